@@ -1,0 +1,22 @@
+using System.Data;
+using DL.CPQ;
+using ISAValveSizing_v01;
+using Shared;
+
+namespace BL.CPQ
+{
+    /// <summary>
+    /// Internal, so it is visible only inside this assembly.
+    /// </summary>
+    class CopyData
+    {
+        private DL.CPQ.CopyData copyData = new DL.CPQ.CopyData();
+
+        public static System.Data.DataTable LoadAllProjects()
+        {
+            DataTable dtReturn = LoadAllProjects();
+            return dtReturn;
+        }
+
+    }
+}

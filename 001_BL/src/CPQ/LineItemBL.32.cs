@@ -1,0 +1,15 @@
+using Excel = Microsoft.Office.Interop.Excel;
+using BL.Common;
+using BL.CPQ;
+using Shared;
+using DL;
+using DL.CPQ;
+using Shared.Common;
+using System.Windows.Forms;
+
+namespace BL.CPQ
+{
+    public partial class LineItemBL : BaseBL, ILineItemBL
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Data.SqlClient;
+using DL.Common;
+using System.Windows.Forms;
+using Shared;
+
+namespace BL.Common
+{
+    public class SqlDataBaseRestoreBackUpBL
+    {
+        private SqlDataBaseRestoreBackUpDL sdbb = new SqlDataBaseRestoreBackUpDL();
+        /// <summary>
+        /// The restore runs first, then OpenConnectionDbBakup is called. If the restore throws,
+        /// OpenConnectionDbBakup is never reached.
+        /// </summary>
+        public void Restore(string FileName)
+        {
+            sdbb.Restore(FileName);
+            SQLFunctions.OpenConnectionDbBakup();
+        }
+
+        public Boolean CheckDBName(string FileName)
+        {
+            return sdbb.CheckDBName(FileName);
+        }
+
+        /// <summary>
+        /// Hands the backup to the data layer. Any error reaches the caller.
+        /// </summary>
+        public void backup(String fileName, string dbname)
+            {
+                try
+                {
+                    sdbb.Backup(fileName, dbname);   
+                }
+
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+            }
+
+        
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Data.SqlTypes;
+using System.Data.SqlClient;
+using Shared;
+using DL.Common;
+using Shared.CommonShared;
+
+namespace DL.CPQ
+{
+    /// <summary>
+    /// Data access for ITP detail activities, keyed by project, project revision, ITP, ITP revision
+    /// and activity.
+    /// </summary>
+    public class ITP_DTLDL : BaseDL
+    {
+        public override void EstablishView(FormMode pFormMode)
+        {
+            PrimaryTable= "ITP_DTL";
+            formMode = pFormMode;
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_DTLID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITPDTLGUID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Project_ID.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Project_RevisionNo.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_ID.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_RevisionNo.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Activity_ID.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Status.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.StatusBy.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.StatusAt.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.NotifiedAt.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.InspectionAt.ToString(), FieldType.NUMBER, false, false));
+
+            fields.Add(new Field(CommonShared.tblITP_DTL.ActualQuantity.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.IsCurrent.ToString(), FieldType.BOOLEAN, false, false));
+
+            fields.Add(new Field(CommonShared.tblITP_DTL.Sort_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ActivityDescription.ToString(), FieldType.CHARACTER, false, false));
+
+            // Created_On and Modified_On are registered as character fields, not dates.
+            fields.Add(new Field(CommonShared.tblITP_DTL.Created_On.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Modified_On.ToString(), FieldType.CHARACTER, false, false));
+        }
+        /// <summary>
+        /// Add loads nothing and leaves the table empty for new rows; Edit and View both load one
+        /// ITP revision's activities.
+        /// </summary>
+        public ITP_DTLDL(ITP_Parameter pITP_Parameter)
+        {
+            EstablishView(pITP_Parameter.FormMode);
+            if (formMode == FormMode.Add)
+            {
+                
+            }
+            else if (formMode == FormMode.Edit)
+            {
+                // The project column name comes from the header enum; this relies on it matching
+                // the ITP_DTL column name.
+                WhereClause = Convert.ToString(CommonShared.tblITP_HDR.Project_ID) + "="+ pITP_Parameter.Project_ID + " and " + Convert.ToString(CommonShared.tblITP_DTL.Project_RevisionNo) + "=" + pITP_Parameter.Project_RevisionNo + " and " + Convert.ToString(CommonShared.tblITP_DTL.ITP_ID) + " = " + pITP_Parameter.ITP_ID + " and " + Convert.ToString(CommonShared.tblITP_DTL.ITP_RevisionNo) + "="+ pITP_Parameter.ITP_RevisionNo;
+                // Sort_ID sets the display order of the activities, so edits and views list them
+                // the same way.
+                OrderByClause = Convert.ToString(CommonShared.tblITP_DTL.Sort_ID) + " ASC";
+                GetData(false);
+            }
+            else if (formMode == FormMode.View)
+            {
+                JoinClause = "";
+                WhereClause = Convert.ToString(CommonShared.tblITP_HDR.Project_ID) + "=" + pITP_Parameter.Project_ID + " and " + Convert.ToString(CommonShared.tblITP_DTL.Project_RevisionNo) + "=" + pITP_Parameter.Project_RevisionNo + " and " + Convert.ToString(CommonShared.tblITP_DTL.ITP_ID) + " = " + pITP_Parameter.ITP_ID + " and " + Convert.ToString(CommonShared.tblITP_DTL.ITP_RevisionNo) + "=" + pITP_Parameter.ITP_RevisionNo;
+                OrderByClause = Convert.ToString(CommonShared.tblITP_DTL.Sort_ID) + " ASC";
+                GetData(false);
+            }
+            
+        }
+    }
+}
