@@ -1,0 +1,63 @@
+#!/usr/bin/env bash
+# Builds, tests and starts the program.
+#   ./build.sh test      installs what is missing, builds everything and runs the tests
+#   ./build.sh start     builds if needed, starts the SQL Server stand-in and runs the program under Mono
+#   ./build.sh utility   the same for 008_UtilityBak (the database restore utility)
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+
+install_missing() {
+    local need=()
+    command -v mono >/dev/null || need+=(mono-complete)
+    command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+    [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || ls /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
+    command -v gcc >/dev/null || need+=(gcc)
+    if [ ${#need[@]} -gt 0 ]; then
+        apt-get update -qq
+        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+    fi
+}
+
+build() {
+    dotnet build Enterprise.sln -v q -nologo -clp:ErrorsOnly
+}
+
+# Runs a command inside a virtual display when none is set.
+with_display() {
+    if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a "$@"; fi
+}
+
+case "${1:-}" in
+    test)
+        install_missing
+        build
+        export MONO_IOMAP=all
+        set +e
+        with_display dotnet test tests/Enterprise.Tests --no-build -v q --logger "console;verbosity=normal" 2>&1 | tee /tmp/enterprise-tests.log
+        rc=${PIPESTATUS[0]}
+        set -e
+        passed=$(grep -oE "Passed: +[0-9]+" /tmp/enterprise-tests.log | tail -1 | grep -oE "[0-9]+" || echo 0)
+        failed=$(grep -oE "Failed: +[0-9]+" /tmp/enterprise-tests.log | tail -1 | grep -oE "[0-9]+" || echo 0)
+        echo "$passed passed, $failed failed"
+        exit $rc
+        ;;
+    start)
+        install_missing
+        [ -f 004_AL/bin/Debug/net48/AL.exe ] || build
+        export MONO_IOMAP=all
+        cd 004_AL/bin/Debug/net48
+        with_display mono AL.exe
+        ;;
+    utility)
+        install_missing
+        [ -f 008_UtilityBak/bin/Debug/net48/UtilityBak.exe ] || build
+        export MONO_IOMAP=all
+        cd 008_UtilityBak/bin/Debug/net48
+        with_display mono UtilityBak.exe
+        ;;
+    *)
+        echo "usage: ./build.sh test | start | utility" >&2
+        exit 2
+        ;;
+esac
