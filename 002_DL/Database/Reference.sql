@@ -1,0 +1,2751 @@
+-- Reference database of the quoting program: products, attributes and their values, rules, prices,
+-- costing, sizing and actuator tables, fluids, units and strings. Plain T-SQL.
+
+IF NOT EXISTS (SELECT name FROM sys.databases WHERE name = N'AlneRenRef') CREATE DATABASE AlneRenRef;
+USE AlneRenRef;
+
+-- Tables
+
+CREATE TABLE [dbo].[DBReleaseInfo] (
+    [DBVersion] nvarchar(50) NULL,
+    [ReleaseDate] datetime NULL
+);
+
+CREATE TABLE [dbo].[ActSeatLoadingRate] (
+    [LeakageClass] int NULL,
+    [SMatlType] int NULL,
+    [TrimSize] int NULL,
+    [LoadingRate_lbIn] float NULL
+);
+
+CREATE TABLE [dbo].[ActTable16XXIV] (
+    [BellowsArea__SqIn] float NULL,
+    [BellowsSpringRate_lbIN] float NULL,
+    [PressureClass] float NULL,
+    [RelaxedPosition_In] float NULL,
+    [StrokeLength_In] float NULL,
+    [ValveSize_In] float NULL
+);
+
+CREATE TABLE [dbo].[ActTable16XXV] (
+    [ActSize_SqIn] float NULL,
+    [MaxAirSupp_Psig] float NULL,
+    [PressureClass] float NULL,
+    [ValveSize_In] float NULL
+);
+
+CREATE TABLE [dbo].[ActuatorSpringData] (
+    [CloseFO_30] float NULL,
+    [CloseSE_lbs] float NULL,
+    [CloseSR_lbs] float NULL,
+    [CySize] float NULL,
+    [OpenSE_lbs] float NULL,
+    [OpenSFC30_lbs] float NULL,
+    [OpenSR_lbs] float NULL,
+    [Rate_lbin] float NULL,
+    [SpringDesign] float NULL,
+    [Stroke] float NULL
+);
+
+CREATE TABLE [dbo].[ActutorData] (
+    [CyBoreDia_In] float NULL,
+    [CyLowerArea_SqIn] float NULL,
+    [CySize] float NULL,
+    [CyUpperArea_SqIn] float NULL,
+    [MaxVolOverPiston_CuIn] float NULL,
+    [StemArea_SqIn] float NULL,
+    [StemDia_In] float NULL
+);
+
+CREATE TABLE [dbo].[Application] (
+    [ApplicationID] int NULL,
+    [ProcessID] int NULL
+);
+
+CREATE TABLE [dbo].[Application_Master] (
+    [TableName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ApprovalType] (
+    [ApprovalTypeID] int NULL,
+    [ApprovalTypeName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[Attributes] (
+    [AffectsDrawing] bit NULL,
+    [AttributeID] int NOT NULL,
+    [ConvertDecimalSeperator] bit NULL,
+    [IgnoreFromRule] bit NULL,
+    [AttributeTypeID] int NULL,
+    [CostingPartID] int NULL,
+    [SparePartID] int NULL,
+    CONSTRAINT [PK_Attributes] PRIMARY KEY ([AttributeID])
+);
+
+CREATE TABLE [dbo].[AttributeValues] (
+    [AttributeID] int NOT NULL,
+    [DescriptionStringID] int NULL,
+    [DrawingShortDescriptionStringId] int NULL,
+    [PrintDescriptionStringID] int NULL,
+    [ValueID] int NOT NULL,
+    [ScrSeq] int NULL,
+    CONSTRAINT [PK_AttributeValues] PRIMARY KEY ([AttributeID], [ValueID])
+);
+
+CREATE TABLE [dbo].[ChargeDtl] (
+    [PriceID] int NULL,
+    [AttributeID] int NULL,
+    [ProductID] int NULL,
+    [ChargeID] int NULL,
+    [AttributeValueID] int NULL
+);
+
+CREATE TABLE [dbo].[ChargeHdr] (
+    [AttributeID] int NULL,
+    [ChargeID] int NULL,
+    [PRODUCTID] int NULL
+);
+
+CREATE TABLE [dbo].[ChargeMaster] (
+    [ChargeID] int NULL,
+    [ChargeStringID] int NULL,
+    [ChargeTypeID] int NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [IsUICharge] bit NULL,
+    [MasterSeq] int NULL,
+    [PRODUCTID] int NULL
+);
+
+CREATE TABLE [dbo].[Class] (
+    [ClassID] int NULL,
+    [ClassName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ClassZone] (
+    [ClassZoneID] int NULL,
+    [ClassZoneName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[CurrencyMaster] (
+    [Currency] nvarchar(255) NULL,
+    [CurrencyCode] nvarchar(255) NULL,
+    [CurrencyExchangeRate] float NULL,
+    [CurrencySymbol] nvarchar(255) NULL,
+    [ID] int NOT NULL,
+    [IsActive] bit NULL,
+    [ScrSeq] int NULL,
+    [Multiplier] float NULL,
+    CONSTRAINT [PK_CurrencyMaster] PRIMARY KEY ([ID])
+);
+
+CREATE TABLE [dbo].[CVStrokePercent] (
+    [ID] int NULL,
+    [StrokePercent] float NULL
+);
+
+CREATE TABLE [dbo].[Division] (
+    [DivisionID] int NULL,
+    [DivisionValue] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[Dynamic_Torque_Factors] (
+    [DegreeOpen] float NULL,
+    [DynamicTorque] float NULL,
+    [ShaftPosition] float NULL,
+    [TrimCharacteristic] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Dynamic_Torque_Factors_Vflo] (
+    [DegreeOpen] float NULL,
+    [DynamicTorque] float NULL,
+    [ShaftPosition] float NULL,
+    [TrimCharacteristic] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[ExcelReport] (
+    [CellRange] nvarchar(255) NULL,
+    [Location] int NULL,
+    [ProductId] int NULL,
+    [ReportType] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ExcelReportFiles] (
+    [FileName] nvarchar(255) NULL,
+    [ProductId] int NULL
+);
+
+CREATE TABLE [dbo].[ExcelSheetLabels] (
+    [ID] int NULL,
+    [IDForSheet] int NULL,
+    [LabelCellRange] nvarchar(255) NULL,
+    [LabelID] int NULL,
+    [LabelLocation] int NULL,
+    [FormLabel] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ExcelSheetValues] (
+    [CellRangeForValue] nvarchar(255) NULL,
+    [IDForSheet] int NULL,
+    [FormLabel] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficient_AdditionalUIInfo] (
+    [ProductID] int NULL,
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [InfoText] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficient_Master] (
+    [MasterSeq] real NULL,
+    [masterID] int NULL,
+    [ProductID] int NULL,
+    [ReferenceNum] int NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficient_ProductMaster] (
+    [PrdAttributeOrder] int NULL,
+    [masterID] int NULL,
+    [AttributeID] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficient_SizingMaster] (
+    [ReferenceNum] int NULL,
+    [ValueID] int NULL,
+    [ProductID] int NULL,
+    [LineNum] int NULL,
+    [AttributeID] int NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_CV] (
+    [CoeffID] int NULL,
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [PO10] float NULL,
+    [PO20] float NULL,
+    [PO30] float NULL,
+    [PO40] float NULL,
+    [PO50] float NULL,
+    [PO60] float NULL,
+    [PO70] float NULL,
+    [PO80] float NULL,
+    [PO90] float NULL,
+    [PO100] float NULL,
+    [BodySizeNum] real NULL,
+    [RatedCvID] int NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_FdFlXtSigmaMR] (
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [Fd] float NULL,
+    [FL] float NULL,
+    [XT] float NULL,
+    [SigmaMR] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_HoleDiaMM] (
+    [ID] int NULL,
+    [HoleDiaMM] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_HoleLowerDisplacementsEI_mm] (
+    [Dia_From_mm] float NULL,
+    [Dia_To_mm] float NULL,
+    [H] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_HoleTolerancesGrades] (
+    [Col8] float NULL,
+    [Dia_From_mm] float NULL,
+    [Dia_To_mm] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_PlateCV] (
+    [CV1] float NULL,
+    [CV2] float NULL,
+    [CV3] float NULL,
+    [CV4] float NULL,
+    [FL] float NULL,
+    [HoleDia] float NULL,
+    [NoOfHoles] int NULL,
+    [Sizemm_ID] int NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_RodLowerDisplacementsES_mm] (
+    [C] float NULL,
+    [Dia_From_mm] float NULL,
+    [Dia_To_mm] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_RodTolerancesGrades] (
+    [Col7] float NULL,
+    [Col8] float NULL,
+    [Col9] float NULL,
+    [Dia_From_mm] float NULL,
+    [Dia_To_mm] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_TwoPhaseFm] (
+    [ID] int NULL,
+    [Fm] float NULL
+);
+
+CREATE TABLE [dbo].[FlowCoefficients_ValveDiameters] (
+    [InOutDiaMM] float NULL,
+    [ValveSizeIn] float NULL,
+    [RatingGroupID] int NULL
+);
+
+CREATE TABLE [dbo].[Fluid_Ref] (
+    [FluidID] int NOT NULL,
+    [FluidName] nvarchar(255) NULL,
+    [Density] float NULL,
+    [FluidEqA] float NULL,
+    [FluidEqB] float NULL,
+    [FluidEqC] float NULL,
+    [FluidEqD] float NULL,
+    [FluidEqE] float NULL,
+    [FluidEqType] int NULL,
+    [FluidPC] float NULL,
+    [FluidRank] int NULL,
+    [FluidRefTemp] float NULL,
+    [FluidState] int NULL,
+    [FluidTC] float NULL,
+    [FluidType] int NULL,
+    [K] float NULL,
+    [MW] float NULL,
+    [Viscosity] float NULL,
+    [Z] float NULL,
+    CONSTRAINT [PK_Fluid_Ref] PRIMARY KEY ([FluidID])
+);
+
+CREATE TABLE [dbo].[FORM] (
+    [FLUIDSTATE_ID] int NULL,
+    [FORM_DESCRIPTION] nvarchar(255) NULL,
+    [FORM_ID] int NULL,
+    [PROD_ID] int NULL,
+    [SITE_ID] int NULL
+);
+
+CREATE TABLE [dbo].[FORM_LABEL] (
+    [FORM_ID] int NULL,
+    [FORM_LABEL_ID] int NULL,
+    [LOCATION] int NULL,
+    [PrintLabelID] int NULL
+);
+
+CREATE TABLE [dbo].[FormHdr] (
+    [FORM_DESCRIPTION] nvarchar(255) NULL,
+    [FORM_ID] int NULL
+);
+
+CREATE TABLE [dbo].[FormMaster] (
+    [FLUIDSTATE_ID] int NULL,
+    [FORM_ID] int NULL,
+    [PROD_ID] int NULL,
+    [SITE_ID] int NULL
+);
+
+CREATE TABLE [dbo].[GasGroup] (
+    [GasGroupID] int NULL,
+    [GasGroupName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[GroupMaster] (
+    [GroupNameID] int NULL,
+    [GroupUINameID] int NULL
+);
+
+CREATE TABLE [dbo].[HazardousLocation] (
+    [HazardousLocationID] int NULL,
+    [HazardousLocationName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[Ingress] (
+    [IngressID] int NULL,
+    [IngressName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[InterpolationSetDtl] (
+    [InterpolationSetID] int NULL,
+    [SrNo] int NULL,
+    [Attribute1ID] int NULL,
+    [Attribute2ID] int NULL,
+    [Attribute1Value] float NULL,
+    [Attribute2Value] float NULL
+);
+
+CREATE TABLE [dbo].[InterpolationSetHdr] (
+    [InterpolationSetID] int NULL,
+    [RuleSetId] int NULL,
+    [RuleID] int NULL
+);
+
+CREATE TABLE [dbo].[ITP_Agency] (
+    [IsActive] bit NULL,
+    [Rank] int NULL,
+    [Agency_Ref_ID] int NULL,
+    [Agency_Name] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ITP_Category_Visibility] (
+    [Category_ID] int NULL,
+    [ColumnName] nvarchar(255) NULL,
+    [IsVisible] bit NULL
+);
+
+CREATE TABLE [dbo].[ITP_Link] (
+    [Acceptance_Criterias] nvarchar(max) NULL,
+    [Category_ID] int NULL,
+    [ITP_Link_ID] int NULL,
+    [Item_ID] int NULL,
+    [Quality_Plan_ID] int NULL,
+    [ScrSeq] int NULL,
+    [Standards] nvarchar(max) NULL,
+    [SubItem_ID] int NULL,
+    [Verifying_Documents] nvarchar(max) NULL
+);
+
+CREATE TABLE [dbo].[ITP_Product] (
+    [ProductNo] int NULL,
+    [ProductTitle] nvarchar(255) NULL,
+    [ScrSeq] int NULL,
+    [ITP_Applicable_To] int NULL,
+    [ITP_Product_Id] int NULL
+);
+
+CREATE TABLE [dbo].[ITPLinkDetails] (
+    [ITP_Link_ID] int NULL,
+    [Category_ID] int NULL,
+    [Category_Item_ID] int NULL,
+    [Category_Sub_Item_ID] int NULL,
+    [ITP_QualtiyPlan_ID] int NULL,
+    [IsDefault] bit NULL,
+    [ScrSeq] int NULL,
+    [Standards] nvarchar(255) NULL,
+    [Acceptance_Criterias] nvarchar(max) NULL,
+    [Verifying_Documents] nvarchar(max) NULL,
+    [Additional_Notes] nvarchar(max) NULL,
+    [Extent_Of_Inspection] nvarchar(255) NULL,
+    [Agency1] int NULL,
+    [Agency2] int NULL,
+    [Agency3] int NULL,
+    [Agency4] int NULL
+);
+
+CREATE TABLE [dbo].[LeadTime] (
+    [LeadTime] nvarchar(255) NULL,
+    [LeadTimeRecordID] int NULL,
+    [IsActive] bit NULL
+);
+
+CREATE TABLE [dbo].[LeadTimeDtl] (
+    [LeadTimeRecordID] int NULL,
+    [ProductID] int NULL,
+    [LeadTimeID] int NULL,
+    [AttributeID] int NULL,
+    [AttributeValueID] int NULL
+);
+
+CREATE TABLE [dbo].[LeadTimeHdr] (
+    [AttributeID] int NULL,
+    [LeadTimeID] int NULL,
+    [PRODUCTID] int NULL
+);
+
+CREATE TABLE [dbo].[LeadTimeMaster] (
+    [IsActive] bit NULL,
+    [LeadTimeID] int NULL,
+    [LeadTimeStringID] int NULL,
+    [LeadTimeTypeID] int NULL,
+    [PRODUCTID] int NULL
+);
+
+CREATE TABLE [dbo].[LineitemGroup] (
+    [GroupID] int NULL,
+    [GroupName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[LocationMaster] (
+    [LocationStringCode] int NULL,
+    [LocationStringID] int NULL
+);
+
+CREATE TABLE [dbo].[MachineryMaster] (
+    [Description] nvarchar(max) NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [MachineId] int NULL,
+    [UISequence] int NULL,
+    [UnitCost] float NULL
+);
+
+CREATE TABLE [dbo].[MaterialMaster] (
+    [Density] float NULL,
+    [IsCostPerUnit] bit NULL,
+    [IsWeightSlabApplicable] bit NULL,
+    [Machining_correction_factor] float NULL,
+    [MaterialCost] float NULL,
+    [MaterialId] int NULL,
+    [MaterialMasterId] int NULL,
+    [SlabId] int NULL
+);
+
+CREATE TABLE [dbo].[MaterialSlabMaster] (
+    [LowerBound] float NULL,
+    [SlabId] int NULL,
+    [UpperBound] float NULL
+);
+
+CREATE TABLE [dbo].[ModelCodeDtl] (
+    [AttributeID] int NULL,
+    [ModelCodeSetID] int NULL,
+    [ProductID] int NULL,
+    [ScrSeq] int NULL,
+    [SeperatorRequired] bit NULL
+);
+
+CREATE TABLE [dbo].[ModelCodeHdr] (
+    [Description] nvarchar(max) NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [ModelCodeSetID] int NULL,
+    [ModelCodeSetName] nvarchar(255) NULL,
+    [ProductID] int NULL,
+    [ModelPrefix] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ModelCodes] (
+    [AttributeId] int NULL,
+    [Code] nvarchar(255) NULL,
+    [ModelCodeSetID] int NULL,
+    [ProductId] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[NetTorque_16XXXIII] (
+    [ActSize] float NULL,
+    [DegreeOpen] float NULL,
+    [NetTorqueOutput] float NULL,
+    [SpringType] float NULL,
+    [SupplyPressure] float NULL
+);
+
+CREATE TABLE [dbo].[NonSpecAttributes] (
+    [AttributeId] int NULL,
+    [CellRange] nvarchar(255) NULL,
+    [ColumnNo] int NULL,
+    [EngCustNotesLocation] nvarchar(255) NULL,
+    [FormLabel] nvarchar(255) NULL,
+    [Id] int NULL,
+    [Location] int NULL,
+    [PrintLabel] nvarchar(255) NULL,
+    [ProductId] int NULL,
+    [ReportType] nvarchar(255) NULL,
+    [RowNo] int NULL,
+    [SpecRevCellRange] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[OperatorsMaster] (
+    [ID] int NOT NULL,
+    [Operator] nvarchar(255) NULL,
+    [DisplayText] nvarchar(max) NULL,
+    [Rank] int NULL,
+    CONSTRAINT [PK_OperatorsMaster] PRIMARY KEY ([ID])
+);
+
+CREATE TABLE [dbo].[PackingFrictionData] (
+    [IsFireSafe] bit NULL,
+    [PackingFriction_Fp] float NULL,
+    [PackingMaterial] float NULL,
+    [PackingOptions] float NULL,
+    [PackingStyle] float NULL,
+    [StemDia] float NULL
+);
+
+CREATE TABLE [dbo].[PackingFrictionForce] (
+    [Packing] float NULL,
+    [StemDiameter] float NULL
+);
+
+CREATE TABLE [dbo].[PackingPrice] (
+    [PackingID] int NULL,
+    [Packing] nvarchar(255) NULL,
+    [Price] float NULL
+);
+
+CREATE TABLE [dbo].[PartAttributeConfiguration] (
+    [AttributeID] int NULL,
+    [AttributeValueID] int NULL,
+    [ConfigID] int NULL,
+    [PartID] int NULL,
+    [ProductID] int NULL
+);
+
+CREATE TABLE [dbo].[PartAttributeDetails] (
+    [AttributeID] int NULL,
+    [PartID] int NULL
+);
+
+CREATE TABLE [dbo].[PartMachineHours] (
+    [ConfigID] int NULL,
+    [MachineHrs] float NULL,
+    [MachineID] int NULL,
+    [PartID] int NULL,
+    [ProductID] int NULL
+);
+
+CREATE TABLE [dbo].[PartMaster] (
+    [CalculationMethodApplyOn] nvarchar(255) NULL,
+    [ChildList] nvarchar(255) NULL,
+    [ComponentType] int NULL,
+    [CostCalculationMethod] int NULL,
+    [Description] nvarchar(max) NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [IsApplicableForSparePart] bit NULL,
+    [IsInterProduct] bit NULL,
+    [IsMaterialCostApplicable] bit NULL,
+    [IsPrimary] bit NULL,
+    [MaterialAttributeID] int NULL,
+    [MultiplyingFactor] float NULL,
+    [ParentChildInfo] int NULL,
+    [ParentId] int NULL,
+    [ParentLevel] int NULL,
+    [ParentProductId] int NULL,
+    [PartID] int NULL,
+    [PartName] nvarchar(255) NULL,
+    [ProductId] int NULL,
+    [UISequence] int NULL
+);
+
+CREATE TABLE [dbo].[PartsList] (
+    [PartNumber] nvarchar(255) NULL,
+    [PartNumberID] int NULL,
+    [IsActive] bit NULL
+);
+
+CREATE TABLE [dbo].[PartsListDtl] (
+    [PartNumberID] int NULL,
+    [ProductID] int NULL,
+    [PartID] int NULL,
+    [AttributeID] int NULL,
+    [AttributeValueID] int NULL
+);
+
+CREATE TABLE [dbo].[PartsListHdr] (
+    [AttributeID] int NULL,
+    [PRODUCTID] int NULL,
+    [PartID] int NULL
+);
+
+CREATE TABLE [dbo].[PartsListMaster] (
+    [IsActive] bit NULL,
+    [PRODUCTID] int NULL,
+    [PartID] int NULL,
+    [PartStringID] int NULL
+);
+
+CREATE TABLE [dbo].[PartWeightDetails] (
+    [ConfigID] int NULL,
+    [Density] float NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsWeightCalculated] bit NULL,
+    [PartID] int NULL,
+    [ProductID] int NULL,
+    [Purchase_mfg] nvarchar(255) NULL,
+    [Quantity] float NULL,
+    [Rate] float NULL,
+    [Unit] nvarchar(255) NULL,
+    [Volume] float NULL,
+    [Weight] float NULL,
+    [IsActive] bit NULL
+);
+
+CREATE TABLE [dbo].[PipeSize_Ref] (
+    [Rank] int NULL,
+    [PipeSchedID] int NULL,
+    [PipeSchedule] nvarchar(255) NULL,
+    [PipeSizeID] int NULL,
+    [PipeSizeIn] float NULL,
+    [PipeSizeMM] float NULL,
+    [PipeSizeMM_ID] int NULL,
+    [PipeSizePrintDesc] nvarchar(255) NULL,
+    [PipeoD_In] float NULL,
+    [PipeoD_MM] float NULL,
+    [SchRank] int NULL,
+    [WallThickness_In] float NULL,
+    [WallThickness_MM] float NULL,
+    [PipeSize] nvarchar(255) NULL,
+    [BodySizeNum] real NULL
+);
+
+CREATE TABLE [dbo].[Prices] (
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [IsValueInPercent] bit NULL,
+    [Iscalculated] bit NULL,
+    [OperatorID] int NULL,
+    [Price] float NULL,
+    [PriceID] int NULL,
+    [PriceRefChargeID] int NULL,
+    [PriceRefID] int NULL,
+    [Value] float NULL
+);
+
+CREATE TABLE [dbo].[Product] (
+    [ProductID] int NOT NULL,
+    [Description] nvarchar(max) NULL,
+    [IsUIProduct] bit NULL,
+    [ParentProductID] int NULL,
+    [MaxQuantity] int NULL,
+    [IsSelectable] bit NULL,
+    [ProductLevel] int NULL,
+    [ScrSeq] int NULL,
+    [ProductAlias] int NULL,
+    CONSTRAINT [PK_Product] PRIMARY KEY ([ProductID])
+);
+
+CREATE TABLE [dbo].[ProductDtl] (
+    [AffectsActuatorSizing] bit NULL,
+    [AffectsValveSizing] bit NULL,
+    [AllowNA] bit NULL,
+    [AllowOther] bit NULL,
+    [AttributeColor] int NULL,
+    [AttributeID] int NOT NULL,
+    [Drawing] bit NULL,
+    [GroupNameID] int NULL,
+    [IsAttrShowOnlyValidValues] bit NULL,
+    [IsGroupMaster] bit NULL,
+    [IsNonEditable] bit NULL,
+    [IsUIAttribute] bit NULL,
+    [MaterialpopulationonDrawingAttId] int NULL,
+    [Pricing] bit NULL,
+    [ProductID] int NOT NULL,
+    [ScrSeq] int NULL,
+    CONSTRAINT [PK_ProductDtl] PRIMARY KEY ([ProductID], [AttributeID])
+);
+
+CREATE TABLE [dbo].[ProductValidationGroup] (
+    [GroupID] int NULL,
+    [ProductID] int NULL,
+    [ProductName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ProjProdType] (
+    [ProdId] int NULL,
+    [Seq] int NULL
+);
+
+CREATE TABLE [dbo].[PTRuleSetDtl] (
+    [AttributeID] int NULL,
+    [OperatorID] int NULL,
+    [PTSetID] int NULL,
+    [Value] nvarchar(255) NULL,
+    [ConditionNo] int NULL
+);
+
+CREATE TABLE [dbo].[PTRuleSetHdr] (
+    [PTSetID] int NULL,
+    [RuleID] int NULL,
+    [RuleSetID] int NULL
+);
+
+CREATE TABLE [dbo].[QuoteStatus] (
+    [QuoteID] int NULL,
+    [SeqNo] int NULL
+);
+
+CREATE TABLE [dbo].[Region] (
+    [RegionID] int NULL
+);
+
+CREATE TABLE [dbo].[Rot_BreakoutTorque] (
+    [BreakOutTorque] float NULL,
+    [Material] float NULL,
+    [PackingStyle] float NULL,
+    [RatingClass] float NULL,
+    [TorqueType] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rot_BreakoutTorqueVFlo] (
+    [BreakOutTorque] float NULL,
+    [Material] float NULL,
+    [PackingStyle] float NULL,
+    [TorqueType] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rot_Dynamic_Torque_EFlo] (
+    [DegreeOpen] float NULL,
+    [DynamicTorque] float NULL,
+    [ShaftPosition] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rot_Packing_Torque_EFlo] (
+    [PackingStyle] float NULL,
+    [PackingType] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rot_SeatTorqueFactor_Eflo] (
+    [SeatMatlType] float NULL,
+    [TrimeSize] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rot_Torque_Factor_EFlo] (
+    [ShaftOrientation] float NULL,
+    [TrimSize] float NULL,
+    [ValveSize] float NULL
+);
+
+CREATE TABLE [dbo].[Rules] (
+    [AttributeID] int NULL,
+    [AttributeValueID] int NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [IsActive] bit NULL,
+    [ProductAlias] int NULL,
+    [ProductId] int NULL,
+    [RuleID] int NULL,
+    [RuleSetId] int NULL,
+    [Location1] bit NULL,
+    [Location2] bit NULL,
+    [Location3] bit NULL,
+    [Location4] bit NULL,
+    [Location5] bit NULL,
+    [Location6] bit NULL
+);
+
+CREATE TABLE [dbo].[RuleSetDtl] (
+    [AttributeID] int NULL,
+    [ProductAlias] int NULL,
+    [RuleSetId] int NULL
+);
+
+CREATE TABLE [dbo].[RuleSetMaster] (
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [HasInterpolationRules] bit NULL,
+    [HasPTRules] bit NULL,
+    [IsActive] bit NULL,
+    [PressureThreshold] float NULL,
+    [ProductID] int NULL,
+    [RuleSetId] int NULL,
+    [RuleSetName] nvarchar(255) NULL,
+    [TemperatureThreshold] float NULL
+);
+
+CREATE TABLE [dbo].[SigmaMR] (
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [SigmaMR] float NULL
+);
+
+CREATE TABLE [dbo].[SpecOutAction] (
+    [AttributeID] int NULL,
+    [ProductAlias] int NULL,
+    [RuleID] int NULL,
+    [ValueID] int NULL,
+    [RuleTypeID] int NULL
+);
+
+CREATE TABLE [dbo].[SpecOutRule_Condition_Dtl] (
+    [AttributeID] int NULL,
+    [OperatorID] int NULL,
+    [ConditionTypeID] int NULL,
+    [ProductAlias] int NULL,
+    [RuleID] int NULL,
+    [ConditionNo] int NULL,
+    [Indent] int NULL,
+    [Value] nvarchar(255) NULL,
+    [ValueIDs] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[SpecOutRule_Hdr] (
+    [Active] bit NULL,
+    [Description] nvarchar(max) NULL,
+    [Drawing_Rules_Applicable] bit NULL,
+    [Pricing_Rules_Applicable] bit NULL,
+    [ProductID] int NULL,
+    [Rank] int NULL,
+    [RuleID] int NULL,
+    [RuleName] nvarchar(255) NULL,
+    [RuleText] nvarchar(max) NULL,
+    [RuleTypeID] int NULL,
+    [Selection_Applicable] bit NULL,
+    [Sequence] int NULL,
+    [SparePart_Rules_Applicable] bit NULL
+);
+
+CREATE TABLE [dbo].[StiffnessFactorData] (
+    [Jc] float NULL,
+    [Jo] float NULL,
+    [SupplyPressure] float NULL
+);
+
+CREATE TABLE [dbo].[String] (
+    [StringID] int NOT NULL,
+    [LanguageID] int NOT NULL,
+    [String] nvarchar(255) NULL,
+    CONSTRAINT [PK_String] PRIMARY KEY ([StringID], [LanguageID])
+);
+
+CREATE TABLE [dbo].[Temperature] (
+    [TemperatureID] int NULL,
+    [Temperature] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[Template] (
+    [AttrID] int NULL,
+    [ProdID] int NULL,
+    [TempID] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[TemplateIDs] (
+    [Industry] int NULL,
+    [Process] int NULL,
+    [Standard] int NULL,
+    [TempID] int NULL
+);
+
+CREATE TABLE [dbo].[UnitOfMeasure] (
+    [UnitId] int NULL,
+    [Unit] nvarchar(255) NULL,
+    [Category] nvarchar(255) NULL,
+    [Inuse] bit NULL,
+    [TempUnitDesc] nvarchar(255) NULL,
+    [DisplayOrder] int NULL,
+    [UnitDesc] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[UserTypeInfo] (
+    [UserTypeOrder] int NULL
+);
+
+CREATE TABLE [dbo].[Validity] (
+    [AttributeID] int NULL,
+    [ImageSource] nvarchar(255) NULL,
+    [ProductID] int NULL,
+    [ScrSeq] int NULL,
+    [ValueID] int NULL,
+    [EffectFrom] datetime NULL,
+    [EffectTo] datetime NULL,
+    [Location1] bit NULL,
+    [Location2] bit NULL,
+    [Location3] bit NULL,
+    [Location4] bit NULL,
+    [Location5] bit NULL,
+    [Location6] bit NULL
+);
+
+CREATE TABLE [dbo].[Valve_ActuatorData] (
+    [Component] float NULL,
+    [RatingClass] float NULL,
+    [SeatArea_SqIn] float NULL,
+    [StdActSize] float NULL,
+    [StemDia_In] float NULL,
+    [Stroke] float NULL,
+    [TrimType] float NULL,
+    [ValveSize_In] float NULL
+);
+
+CREATE TABLE [dbo].[ValveOutletArea_Ref] (
+    [RatingClassId] int NULL,
+    [ValveOutletArea] float NULL,
+    [ValveSizeId] int NULL
+);
+
+CREATE TABLE [dbo].[ValveRec_IncipientCavFactor] (
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [Fi] float NULL
+);
+
+CREATE TABLE [dbo].[valvesize_ref] (
+    [ValveSizeID] int NULL,
+    [ValveSizeIn] float NULL,
+    [ValveSizeMM] float NULL
+);
+
+CREATE TABLE [dbo].[Zone] (
+    [ZoneID] int NULL,
+    [ZoneName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[Language] (
+    [Id] int NULL,
+    [Language] nvarchar(255) NULL,
+    [CultureCode] nvarchar(20) NULL
+);
+
+CREATE TABLE [dbo].[Country] (
+    [CountryID] int NULL,
+    [CountryName] nvarchar(255) NULL,
+    [RegionID] int NULL,
+    [Seq] int NULL
+);
+
+CREATE TABLE [dbo].[UnitSystem] (
+    [UnitsType] int NULL,
+    [UnitSystemName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[NoOfPlates] (
+    [StringID] int NULL,
+    [Seq] int NULL
+);
+
+CREATE TABLE [dbo].[FluidState] (
+    [FluidState] int NULL,
+    [FluidStateString] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[PvEquationType] (
+    [FluidEqType] int NULL,
+    [FluidEqTypeString] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[ApplicationFactor] (
+    [MediaID] int NULL,
+    [Media] nvarchar(255) NULL,
+    [Factor] float NULL
+);
+
+CREATE TABLE [dbo].[FrequencyFactor] (
+    [FrequencyID] int NULL,
+    [Frequency] nvarchar(255) NULL,
+    [Factor] float NULL
+);
+
+CREATE TABLE [dbo].[DrawingLayer] (
+    [ID] int NULL,
+    [ProductID] int NULL,
+    [LayerID] int NULL,
+    [LayerName] nvarchar(255) NULL,
+    [AttributeID] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[DrawingMaster] (
+    [DrawingMasterID] int NULL,
+    [ProductID] int NULL,
+    [ReferenceNum] int NULL,
+    [DrawingFileName] nvarchar(255) NULL
+);
+
+CREATE TABLE [dbo].[DrawingMasterAttribute] (
+    [DrawingMasterID] int NULL,
+    [AttributeID] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[DrawingDtl] (
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [AttributeID] int NULL,
+    [ValueID] int NULL
+);
+
+CREATE TABLE [dbo].[DrawingDimension] (
+    [ReferenceNum] int NULL,
+    [LineNum] int NULL,
+    [A] float NULL,
+    [Amm] float NULL,
+    [E] float NULL,
+    [Emm] float NULL,
+    [F] float NULL,
+    [Fmm] float NULL,
+    [J] float NULL,
+    [Jmm] float NULL,
+    [K] float NULL,
+    [Kmm] float NULL,
+    [Weight] float NULL
+);
+
+-- Seed rows
+
+INSERT INTO [dbo].[DBReleaseInfo] ([ReleaseDate], [DBVersion]) VALUES
+    ('2024-12-13', N'1000007');
+
+INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempUnitDesc], [DisplayOrder], [UnitDesc]) VALUES
+    (101, N'PSIA', N'Pressure', 1, N'psia', 1, N'Absolute'),
+    (102, N'PSIG', N'Pressure', 1, N'psig', 2, N'Gauge'),
+    (103, N'BARA', N'Pressure', 1, N'bar(a)', 3, N'Absolute'),
+    (104, N'BARG', N'Pressure', 1, N'bar(g)', 4, N'Gauge'),
+    (105, N'KPAA', N'Pressure', 1, N'kPa(a)', 5, N'Absolute'),
+    (106, N'KPAG', N'Pressure', 1, N'kPa(g)', 6, N'Gauge'),
+    (108, N'MPAA', N'Pressure', 1, N'MPa(a)', 7, N'Absolute'),
+    (107, N'MPAG', N'Pressure', 1, N'MPa(g)', 8, N'Gauge'),
+    (109, N'KGCM2A', N'Pressure', 1, N'kg/cm2(a)', 9, N'Absolute'),
+    (110, N'KGCM2G', N'Pressure', 1, N'kg/cm2(g)', 10, N'Gauge'),
+    (111, N'MBARA', N'Pressure', 0, N'mbar(a)', 11, N'Absolute'),
+    (112, N'MBARG', N'Pressure', 0, N'mbar(g)', 12, N'Gauge'),
+    (113, N'ATM', N'Pressure', 0, N'atm', 13, N'Absolute'),
+    (114, N'ATMG', N'Pressure', 0, N'atm(g)', 14, N'Gauge'),
+    (115, N'PAA', N'Pressure', 0, N'Pa(a)', 15, N'Absolute'),
+    (116, N'PAG', N'Pressure', 0, N'Pa(g)', 16, N'Gauge'),
+    (201, N'MMH2OA', N'Pressure', 0, N'mmH2O(a)', 17, N'Absolute'),
+    (202, N'MMH2OG', N'Pressure', 0, N'mmH2O(g)', 18, N'Gauge'),
+    (203, N'INHGA', N'Pressure', 0, N'inHg(a)', 19, N'Absolute'),
+    (204, N'INHGG', N'Pressure', 0, N'inHg(g)', 20, N'Gauge'),
+    (205, N'MMHGA', N'Pressure', 0, N'mmHg(a)', 21, N'Absolute'),
+    (206, N'MMHGG', N'Pressure', 0, N'mmHg(g)', 22, N'Gauge'),
+    (207, N'CMHGA', N'Pressure', 0, N'cmHg(a)', 23, N'Absolute'),
+    (208, N'CMHGG', N'Pressure', 0, N'cmHg(g)', 24, N'Gauge'),
+    (209, N'MH2OA', N'Pressure', 0, N'mH2O(a)', 25, N'Absolute'),
+    (210, N'MH2OG', N'Pressure', 0, N'mH2O(g)', 26, N'Gauge'),
+    (211, N'CMH2OA', N'Pressure', 0, N'cmH2O(a)', 27, N'Absolute'),
+    (212, N'CMH2OG', N'Pressure', 0, N'cmH2O(g)', 28, N'Gauge'),
+    (213, N'INH2OA', N'Pressure', 0, N'inH2O(a)', 29, N'Absolute'),
+    (214, N'INH2OG', N'Pressure', 0, N'inH2O(g)', 30, N'Gauge'),
+    (215, N'FTH2OG', N'Pressure', 0, N'ftH2O(g)', 31, N'Gauge'),
+    (216, N'FTH2OA', N'Pressure', 0, N'ftH2O(a)', 32, N'Absolute'),
+    (217, N'TORR', N'Pressure', 0, N'torr', 33, N'Absolute'),
+    (121, N'DEGF', N'Temperature', 1, N'°F', 1, N''),
+    (122, N'DEGC', N'Temperature', 1, N'°C', 2, N''),
+    (123, N'DEGK', N'Temperature', 1, N'K', 3, N''),
+    (124, N'DEGR', N'Temperature', 1, N'°R', 4, N''),
+    (141, N'LBFT3', N'Density', 1, N'lb/ft3', 1, N''),
+    (142, N'KGM3', N'Density', 1, N'kg/m3', 2, N''),
+    (143, N'KGPDM3', N'Density', 0, N'kg/dm3', 3, N''),
+    (144, N'LBPIN3', N'Density', 0, N'lb/in3', 4, N''),
+    (161, N'CP', N'Viscosity', 1, N'cP', 1, N''),
+    (162, N'PASEC', N'Viscosity', 1, N'Pa.s', 2, N''),
+    (163, N'MPAS', N'Viscosity', 1, N'mPa.s', 3, N''),
+    (164, N'CST', N'Viscosity', 1, N'cSt', 4, N''),
+    (165, N'SSU', N'Viscosity', 0, N'SSU', 5, N''),
+    (166, N'M2S', N'Viscosity', 0, N'm2/s', 6, N''),
+    (167, N'KGSPMSQ', N'Viscosity', 0, N'kg.s/m2', 7, N''),
+    (168, N'POISE', N'Viscosity', 0, N'P', 8, N''),
+    (169, N'STOKES', N'Viscosity', 0, N'St', 9, N''),
+    (171, N'FTS', N'Velocity', 1, N'ft/s', 1, N''),
+    (172, N'MS', N'Velocity', 1, N'm/s', 2, N''),
+    (197, N'MACH', N'Velocity', 1, N'Mach', 3, N''),
+    (174, N'FTM', N'Velocity', 0, N'ft/min', 4, N''),
+    (195, N'in', N'Length', 1, N'in', 1, N''),
+    (196, N'mm', N'Length', 1, N'mm', 2, N''),
+    (192, N'FT', N'Length', 0, N'ft', 3, N''),
+    (193, N'M', N'Length', 0, N'm', 4, N''),
+    (181, N'IN2', N'Area', 1, N'in2', 1, N''),
+    (182, N'MM2', N'Area', 0, N'mm2', 2, N''),
+    (183, N'CM2', N'Area', 0, N'cm2', 3, N''),
+    (184, N'FT2', N'Area', 0, N'ft2', 4, N''),
+    (185, N'M2', N'Area', 0, N'm2', 5, N''),
+    (154, N'LBF', N'Force', 1, N'lbf', 1, N''),
+    (155, N'N', N'Force', 1, N'N', 2, N''),
+    (156, N'LB', N'Mass', 0, N'lb', 1, N''),
+    (157, N'LBM', N'Mass', 0, N'lbm', 2, N''),
+    (158, N'KG', N'Mass', 0, N'kg', 3, N''),
+    (231, N'BTULB', N'KineticEnergy', 1, N'Btu/lb', 1, N''),
+    (232, N'CALGM', N'KineticEnergy', 0, N'cal/g', 2, N''),
+    (233, N'FT3LB', N'SpecificVolume', 0, N'ft3/lb', 1, N''),
+    (234, N'M3KG', N'SpecificVolume', 0, N'm3/kg', 2, N''),
+    (235, N'LBPSFT2', N'MassFlux', 0, N'lb/s.ft2', 1, N''),
+    (236, N'KGPSM2', N'MassFlux', 0, N'kg/s.m2', 2, N''),
+    (50, N'DBA', N'Noise', 1, N'dBA', 1, N''),
+    (4039, N'PERCENT', N'percentOpen', 1, N'%', 1, N''),
+    (4040, N'DEGREE', N'percentOpen', 1, N'Degree', 2, N''),
+    (198, N'KG_KG_MOL', N'MolecularWeight', 1, N'kg/kmol', 1, N''),
+    (241, N'CV', N'FlowCoefficient', 1, N'Cv', 1, N''),
+    (242, N'KV', N'FlowCoefficient', 1, N'Kv', 2, N''),
+    (301, N'GPM_LIQUID', N'liquidflow', 1, N'US gpm', 1, N''),
+    (302, N'GPH_LIQUID', N'liquidflow', 0, N'US gph', 2, N''),
+    (303, N'M3PHR_LIQUID', N'liquidflow', 1, N'm3/h', 3, N''),
+    (304, N'LPM_LIQUID', N'liquidflow', 1, N'l/min', 4, N''),
+    (305, N'LPS_LIQUID', N'liquidflow', 0, N'l/s', 5, N''),
+    (306, N'LPH_LIQUID', N'liquidflow', 0, N'l/h', 6, N''),
+    (307, N'LPD_LIQUID', N'liquidflow', 0, N'l/day', 7, N''),
+    (308, N'M3PD_LIQUID', N'liquidflow', 0, N'm3/day', 8, N''),
+    (309, N'M3PS_LIQUID', N'liquidflow', 0, N'm3/s', 9, N''),
+    (310, N'CM3PHR_LIQUID', N'liquidflow', 0, N'cm3/h', 10, N''),
+    (311, N'CM3PS_LIQUID', N'liquidflow', 0, N'cm3/s', 11, N''),
+    (312, N'FT3PHR_LIQUID', N'liquidflow', 0, N'ft3/h', 12, N''),
+    (313, N'FT3PSEC_LIQUID', N'liquidflow', 0, N'ft3/s', 13, N''),
+    (314, N'BBLPD_LIQUID', N'liquidflow', 0, N'bbl/day', 14, N''),
+    (315, N'BBLPD_UK_LIQUID', N'liquidflow', 0, N'bbl/day (UK)', 15, N''),
+    (316, N'USBBLPHR_LIQUID', N'liquidflow', 0, N'bbl/h', 16, N''),
+    (317, N'1000M3PHR_LIQUID', N'liquidflow', 0, N'1000 m3/h', 17, N''),
+    (318, N'LPM', N'liquidflow', 0, N'lpm', 18, N''),
+    (319, N'CFM', N'gasflow', 0, N'cfm', 1, N''),
+    (320, N'NM3HR', N'gasflow', 0, N'Nm3/h (std)', 2, N''),
+    (331, N'KGPHR', N'MassFlowRate', 1, N'kg/h', 1, N''),
+    (332, N'LBPHR', N'MassFlowRate', 1, N'lb/h', 2, N''),
+    (333, N'KGPS', N'MassFlowRate', 0, N'kg/s', 3, N''),
+    (334, N'LBPMIN', N'MassFlowRate', 0, N'lb/min', 4, N''),
+    (335, N'1000LBPHR', N'MassFlowRate', 0, N'1000 lb/h', 5, N''),
+    (336, N'1000KGPHR', N'MassFlowRate', 0, N'1000 kg/h', 6, N''),
+    (337, N'KGPD', N'MassFlowRate', 0, N'kg/day', 7, N''),
+    (338, N'TPDAY', N'MassFlowRate', 0, N't/day', 8, N''),
+    (339, N'TPHR', N'MassFlowRate', 1, N't/h', 9, N''),
+    (340, N'LBPSEC', N'MassFlowRate', 0, N'lb/s', 10, N''),
+    (341, N'LBPDAY_GAS', N'MassFlowRate', 0, N'lb/day', 11, N''),
+    (351, N'SCFH_GAS', N'gasflow', 1, N'scfh', 3, N''),
+    (352, N'SCFM_GAS', N'gasflow', 1, N'scfm', 4, N''),
+    (353, N'SCFD_GAS', N'gasflow', 0, N'scfd', 5, N''),
+    (354, N'SCFS_GAS', N'gasflow', 0, N'scfs', 6, N''),
+    (355, N'NM3PHR_GAS', N'gasflow', 1, N'Nm3/h', 7, N''),
+    (356, N'AM3PHR_GAS', N'gasflow', 0, N'Am3/h', 8, N''),
+    (357, N'MMSCFD_GAS', N'gasflow', 1, N'MMscfd', 9, N''),
+    (358, N'MMSCFH_GAS', N'gasflow', 0, N'MMscfh', 10, N''),
+    (359, N'MMSCFM_GAS', N'gasflow', 0, N'MMscfm', 11, N''),
+    (360, N'MMSCFS_GAS', N'gasflow', 0, N'MMscfs', 12, N''),
+    (361, N'MSCFD_GAS', N'gasflow', 0, N'Mscfd', 13, N''),
+    (362, N'MSCFH_GAS', N'gasflow', 0, N'Mscfh', 14, N''),
+    (363, N'MSCFM_GAS', N'gasflow', 0, N'Mscfm', 15, N''),
+    (364, N'MSCFS_GAS', N'gasflow', 0, N'Mscfs', 16, N''),
+    (365, N'NLPDAY_GAS', N'gasflow', 0, N'Nl/day', 17, N''),
+    (366, N'NLPHR_GAS', N'gasflow', 0, N'Nl/h', 18, N''),
+    (367, N'NLPSEC_GAS', N'gasflow', 0, N'Nl/s', 19, N''),
+    (368, N'NM3PDAY_GAS', N'gasflow', 0, N'Nm3/day', 20, N''),
+    (369, N'NM3PSEC_GAS', N'gasflow', 0, N'Nm3/s', 21, N''),
+    (371, N'SM3PS_GAS', N'gasflow', 0, N'Sm3/s', 22, N''),
+    (372, N'SM3PHR_GAS', N'gasflow', 1, N'Sm3/h', 23, N''),
+    (373, N'SM3PDAY_GAS', N'gasflow', 0, N'Sm3/day', 24, N''),
+    (374, N'STDM3PHR_GAS', N'gasflow', 0, N'Stdm3/h', 25, N''),
+    (375, N'1000NM3PHR_GAS', N'gasflow', 0, N'1000 Nm3/h', 26, N''),
+    (376, N'1000STDM3PHR_GAS', N'gasflow', 0, N'1000 Stdm3/h', 27, N''),
+    (377, N'1000SCFH_GAS', N'gasflow', 0, N'1000 scfh', 28, N''),
+    (378, N'STDM3PM_GAS', N'gasflow', 0, N'Stdm3/min', 29, N''),
+    (379, N'FT3PDAY_GAS', N'gasflow', 0, N'ft3/day', 30, N''),
+    (194, N'DN', N'Pipe', 1, N'mm', 1, N''),
+    (15017, N'NB', N'Pipe', 1, N'in', 2, N''),
+    (4016, N'PCTOPEN', N'percentOpen', 1, N'% Open', 3, N''),
+    (102, N'PSIG', N'DesignPressure', 1, N'psig', 1, N'Gauge'),
+    (104, N'BARG', N'DesignPressure', 1, N'bar(g)', 2, N'Gauge'),
+    (106, N'KPAG', N'DesignPressure', 1, N'kPa(g)', 3, N'Gauge'),
+    (107, N'MPAG', N'DesignPressure', 1, N'MPa(g)', 4, N'Gauge'),
+    (110, N'KGCM2G', N'DesignPressure', 1, N'kg/cm2(g)', 5, N'Gauge'),
+    (101, N'PSIA', N'Pressuredifferential', 1, N'psia', 1, N'Absolute'),
+    (103, N'BARA', N'Pressuredifferential', 1, N'bar(a)', 2, N'Absolute'),
+    (105, N'KPAA', N'Pressuredifferential', 1, N'kPa(a)', 3, N'Absolute'),
+    (108, N'MPAA', N'Pressuredifferential', 1, N'MPa(a)', 4, N'Absolute'),
+    (109, N'KGCM2A', N'Pressuredifferential', 1, N'kg/cm2(a)', 5, N'Absolute');
+
+INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
+    (50001, N'Control Valves', 0, 0, 1, 0, 1, 1, 50001),
+    (40002, N'Valve', 1, 50001, 1, 0, 2, 1, 40002),
+    (40001, N'Actuator', 1, 50001, 1, 0, 2, 2, 40001),
+    (60001, N'Globe Control Valve GV', 1, 40002, 1, 1, 3, 1, 60001),
+    (60002, N'Spring-Diaphragm Actuator SD', 1, 40001, 1, 1, 3, 2, 60002);
+
+INSERT INTO [dbo].[ProjProdType] ([ProdId], [Seq]) VALUES
+    (40002, 1),
+    (40001, 2);
+
+INSERT INTO [dbo].[GroupMaster] ([GroupNameID], [GroupUINameID]) VALUES
+    (1, 20001),
+    (2, 20002);
+
+INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawing], [ConvertDecimalSeperator], [IgnoreFromRule], [CostingPartID], [SparePartID]) VALUES
+    (30002, 5, 1, 0, 0, 0, 0),
+    (30059, 5, 0, 0, 0, 0, 0),
+    (30166, 5, 1, 0, 0, 1, 0),
+    (30157, 5, 0, 0, 0, 2, 0),
+    (30031, 5, 0, 0, 0, 0, 0),
+    (30032, 5, 0, 0, 0, 0, 0),
+    (30040, 5, 0, 0, 0, 0, 0),
+    (30075, 5, 1, 0, 0, 0, 0),
+    (30080, 5, 0, 0, 0, 0, 0),
+    (30214, 5, 0, 0, 0, 0, 0),
+    (30026, 5, 0, 0, 0, 0, 0),
+    (30010, 5, 0, 0, 0, 0, 0),
+    (30069, 5, 0, 0, 0, 0, 0),
+    (30003, 5, 1, 0, 0, 3, 0),
+    (30009, 5, 0, 0, 0, 0, 0),
+    (30019, 5, 0, 0, 0, 0, 0);
+
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (30002, 70001, 70001, 70001, 70001, 1),
+    (30002, 70002, 70002, 70002, 70002, 2),
+    (30002, 70003, 70003, 70003, 70003, 3),
+    (30002, 70004, 70004, 70004, 70004, 4),
+    (30002, 70005, 70005, 70005, 70005, 5),
+    (30059, 70006, 70006, 70006, 70006, 1),
+    (30059, 70007, 70007, 70007, 70007, 2),
+    (30166, 70008, 70008, 70008, 70008, 1),
+    (30166, 70009, 70009, 70009, 70009, 2),
+    (30157, 70010, 70010, 70010, 70010, 1),
+    (30157, 70011, 70011, 70011, 70011, 2),
+    (30031, 70012, 70012, 70012, 70012, 1),
+    (30031, 70013, 70013, 70013, 70013, 2),
+    (30032, 70014, 70014, 70014, 70014, 1),
+    (30032, 70015, 70015, 70015, 70015, 2),
+    (30040, 70016, 70016, 70016, 70016, 1),
+    (30040, 70017, 70017, 70017, 70017, 2),
+    (30075, 70018, 70018, 70018, 70018, 1),
+    (30075, 70019, 70019, 70019, 70019, 2),
+    (30080, 70020, 70020, 70020, 70020, 1),
+    (30080, 70021, 70021, 70021, 70021, 2),
+    (30080, 70022, 70022, 70022, 70022, 3),
+    (30214, 70023, 70023, 70023, 70023, 1),
+    (30214, 70024, 70024, 70024, 70024, 2),
+    (30026, 70025, 70025, 70025, 70025, 1),
+    (30026, 70026, 70026, 70026, 70026, 2),
+    (30026, 70027, 70027, 70027, 70027, 3),
+    (30010, 70028, 70028, 70028, 70028, 1),
+    (30069, 70029, 70029, 70029, 70029, 1),
+    (30003, 70030, 70030, 70030, 70030, 1),
+    (30003, 70031, 70031, 70031, 70031, 2),
+    (30003, 70032, 70032, 70032, 70032, 3),
+    (30009, 70033, 70033, 70033, 70033, 1),
+    (30009, 70034, 70034, 70034, 70034, 2),
+    (30019, 70035, 70035, 70035, 70035, 1),
+    (30019, 70036, 70036, 70036, 70036, 2);
+
+INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
+    (60001, 30002, 1, 1, 0, 1, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
+    (60001, 30059, 2, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
+    (60001, 30166, 3, 1, 0, 1, 1, 0, 0, 0, 0, 1, 0, 1, 0, 0),
+    (60001, 30157, 4, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
+    (60001, 30031, 5, 1, 0, 0, 1, 0, 0, 1, 0, 1, 0, 1, 0, 0),
+    (60001, 30032, 6, 1, 0, 0, 1, 0, 0, 1, 0, 1, 0, 1, 0, 0),
+    (60001, 30040, 7, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
+    (60001, 30075, 8, 1, 0, 1, 1, 0, 0, 0, 0, 1, 0, 1, 0, 0),
+    (60001, 30080, 9, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 1, 0, 0),
+    (60001, 30214, 10, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 1, 0, 0),
+    (60001, 30026, 11, 1, 0, 0, 1, 0, 0, 1, 0, 1, 0, 1, 0, 0),
+    (60001, 30010, 12, 1, 0, 0, 1, 0, 0, 1, 0, 1, 0, 1, 0, 0),
+    (60002, 30069, 13, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30003, 14, 1, 0, 1, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30009, 15, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30019, 16, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60001, 30002, 70001, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30002, 70002, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30002, 70003, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30002, 70004, 4, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30002, 70005, 5, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30059, 70006, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30059, 70007, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30166, 70008, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30166, 70009, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30157, 70010, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30157, 70011, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30031, 70012, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30031, 70013, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30032, 70014, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30032, 70015, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30040, 70016, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30040, 70017, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30075, 70018, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30075, 70019, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30080, 70020, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30080, 70021, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30080, 70022, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30214, 70023, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30214, 70024, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 70025, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 70026, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 70027, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70028, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30069, 70029, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30003, 70030, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30003, 70031, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30003, 70032, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30009, 70033, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30009, 70034, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30019, 70035, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30019, 70036, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (1, 60001, 30002, 70002),
+    (1, 60001, 30059, 70006),
+    (1, 60001, 30166, 70008),
+    (1, 60001, 30157, 70010),
+    (1, 60001, 30031, 70012),
+    (1, 60001, 30032, 70014),
+    (1, 60001, 30040, 70016),
+    (1, 60001, 30075, 70018),
+    (1, 60001, 30080, 70020),
+    (1, 60001, 30214, 70023),
+    (1, 60001, 30026, 70025),
+    (1, 60001, 30010, 70028),
+    (1, 60002, 30069, 70029),
+    (1, 60002, 30003, 70031),
+    (1, 60002, 30009, 70033),
+    (1, 60002, 30019, 70035);
+
+INSERT INTO [dbo].[TemplateIDs] ([TempID], [Standard], [Industry], [Process]) VALUES
+    (1, 0, 0, 0),
+    (1, 0, 60, 60),
+    (1, 0, 55, 62),
+    (1, 0, 57, 62),
+    (1, 0, 55, 63),
+    (1, 0, 57, 63),
+    (1, 0, 55, 64),
+    (1, 0, 55, 65),
+    (1, 0, 56, 66),
+    (1, 0, 56, 67),
+    (1, 0, 56, 68),
+    (1, 0, 56, 69),
+    (1, 0, 56, 70),
+    (1, 0, 56, 71),
+    (1, 0, 56, 72),
+    (1, 0, 56, 73),
+    (1, 0, 56, 74),
+    (1, 0, 57, 74),
+    (1, 0, 56, 75),
+    (1, 0, 56, 76),
+    (1, 0, 56, 77),
+    (1, 0, 57, 79),
+    (1, 0, 57, 80),
+    (1, 0, 57, 82),
+    (1, 0, 58, 82),
+    (1, 0, 57, 83),
+    (1, 0, 57, 84),
+    (1, 0, 57, 85),
+    (1, 0, 58, 86),
+    (1, 0, 58, 87),
+    (1, 0, 58, 88),
+    (1, 0, 58, 89),
+    (1, 0, 58, 90),
+    (1, 0, 58, 92),
+    (1, 0, 58, 93),
+    (1, 0, 58, 94),
+    (1, 0, 58, 95),
+    (1, 0, 58, 96),
+    (1, 0, 58, 97),
+    (1, 0, 58, 98),
+    (1, 0, 8129, 99),
+    (1, 0, 8129, 8129),
+    (1, 0, 60, 9999),
+    (1, 0, 8129, 9999),
+    (1, 0, 9999, 9999);
+
+INSERT INTO [dbo].[ModelCodeHdr] ([ModelCodeSetID], [ProductID], [ModelCodeSetName], [Description], [ModelPrefix], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, 60001, N'GV', N'Globe valve model code', N'GV', 1, '2000-01-01', '2099-12-31'),
+    (2, 60002, N'SD', N'Actuator model code', N'SD', 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[ModelCodeDtl] ([ModelCodeSetID], [ProductID], [AttributeID], [ScrSeq], [SeperatorRequired]) VALUES
+    (1, 60001, 30002, 1, 0),
+    (1, 60001, 30059, 2, 1),
+    (1, 60001, 30166, 3, 1),
+    (1, 60001, 30031, 4, 1),
+    (2, 60002, 30003, 1, 0),
+    (2, 60002, 30009, 2, 1),
+    (2, 60002, 30019, 3, 1);
+
+INSERT INTO [dbo].[ModelCodes] ([ModelCodeSetID], [ProductId], [AttributeId], [ValueID], [Code]) VALUES
+    (1, 60001, 30002, 70001, N'1'),
+    (1, 60001, 30002, 70002, N'2'),
+    (1, 60001, 30002, 70003, N'3'),
+    (1, 60001, 30002, 70004, N'4'),
+    (1, 60001, 30002, 70005, N'6'),
+    (1, 60001, 30059, 70006, N'ASM'),
+    (1, 60001, 30059, 70007, N'ASM'),
+    (1, 60001, 30166, 70008, N'CAR'),
+    (1, 60001, 30166, 70009, N'STA'),
+    (1, 60001, 30031, 70012, N'EQU'),
+    (1, 60001, 30031, 70013, N'LIN'),
+    (2, 60002, 30003, 70030, N'SIZ'),
+    (2, 60002, 30003, 70031, N'SIZ'),
+    (2, 60002, 30003, 70032, N'SIZ'),
+    (2, 60002, 30009, 70033, N'3-1'),
+    (2, 60002, 30009, 70034, N'6-3'),
+    (2, 60002, 30019, 70035, N'FAI'),
+    (2, 60002, 30019, 70036, N'FAI');
+
+INSERT INTO [dbo].[RuleSetMaster] ([RuleSetId], [ProductID], [RuleSetName], [HasPTRules], [HasInterpolationRules], [TemperatureThreshold], [PressureThreshold], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, 60001, N'Body rating', 1, 1, 0, 0, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[RuleSetDtl] ([RuleSetId], [AttributeID], [ProductAlias]) VALUES
+    (1, 30059, 60001),
+    (1, 30166, 60001);
+
+INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [AttributeValueID], [ProductAlias], [IsActive], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (1, 1, 60001, 30059, 70006, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (1, 1, 60001, 30166, 70008, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (2, 1, 60001, 30059, 70007, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (2, 1, 60001, 30166, 70008, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (3, 1, 60001, 30059, 70006, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (3, 1, 60001, 30166, 70009, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (4, 1, 60001, 30059, 70007, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (4, 1, 60001, 30166, 70009, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[PTRuleSetHdr] ([PTSetID], [RuleSetID], [RuleID]) VALUES
+    (1, 1, 1),
+    (2, 1, 2),
+    (3, 1, 3),
+    (4, 1, 4);
+
+INSERT INTO [dbo].[PTRuleSetDtl] ([PTSetID], [AttributeID], [OperatorID], [Value]) VALUES
+    (1, 35, 4, N'425.0'),
+    (1, 36, 3, N'-29.0'),
+    (2, 35, 4, N'425.0'),
+    (2, 36, 3, N'-29.0'),
+    (3, 35, 4, N'538.0'),
+    (3, 36, 3, N'-196.0'),
+    (4, 35, 4, N'538.0'),
+    (4, 36, 3, N'-196.0');
+
+INSERT INTO [dbo].[InterpolationSetHdr] ([InterpolationSetID], [RuleSetId], [RuleID]) VALUES
+    (1, 1, 1),
+    (2, 1, 2),
+    (3, 1, 3),
+    (4, 1, 4);
+
+INSERT INTO [dbo].[InterpolationSetDtl] ([InterpolationSetID], [SrNo], [Attribute1ID], [Attribute2ID], [Attribute1Value], [Attribute2Value]) VALUES
+    (1, 1, 39, 40, -29, 19.6),
+    (1, 2, 39, 40, 38, 19.6),
+    (1, 3, 39, 40, 93, 17.9),
+    (1, 4, 39, 40, 149, 15.9),
+    (1, 5, 39, 40, 204, 13.8),
+    (1, 6, 39, 40, 260, 11.7),
+    (1, 7, 39, 40, 316, 9.7),
+    (1, 8, 39, 40, 343, 8.6),
+    (1, 9, 39, 40, 371, 7.6),
+    (1, 10, 39, 40, 399, 6.5),
+    (1, 11, 39, 40, 427, 5.5),
+    (2, 1, 39, 40, -29, 51.1),
+    (2, 2, 39, 40, 38, 51.1),
+    (2, 3, 39, 40, 93, 46.6),
+    (2, 4, 39, 40, 149, 45.1),
+    (2, 5, 39, 40, 204, 43.8),
+    (2, 6, 39, 40, 260, 41.7),
+    (2, 7, 39, 40, 316, 39),
+    (2, 8, 39, 40, 343, 37.6),
+    (2, 9, 39, 40, 371, 36.5),
+    (2, 10, 39, 40, 399, 34.7),
+    (2, 11, 39, 40, 427, 28.8),
+    (3, 1, 39, 40, -29, 19),
+    (3, 2, 39, 40, 38, 19),
+    (3, 3, 39, 40, 93, 16.2),
+    (3, 4, 39, 40, 149, 14.8),
+    (3, 5, 39, 40, 204, 13.7),
+    (3, 6, 39, 40, 260, 12.1),
+    (3, 7, 39, 40, 316, 10.2),
+    (3, 8, 39, 40, 343, 9.3),
+    (3, 9, 39, 40, 371, 8.4),
+    (3, 10, 39, 40, 399, 7.4),
+    (3, 11, 39, 40, 427, 6.5),
+    (3, 12, 39, 40, 454, 5.5),
+    (3, 13, 39, 40, 482, 4.6),
+    (3, 14, 39, 40, 510, 3.7),
+    (3, 15, 39, 40, 538, 2.8),
+    (4, 1, 39, 40, -29, 49.6),
+    (4, 2, 39, 40, 38, 49.6),
+    (4, 3, 39, 40, 93, 42.2),
+    (4, 4, 39, 40, 149, 38.5),
+    (4, 5, 39, 40, 204, 35.7),
+    (4, 6, 39, 40, 260, 33.4),
+    (4, 7, 39, 40, 316, 31.6),
+    (4, 8, 39, 40, 343, 30.9),
+    (4, 9, 39, 40, 371, 30.3),
+    (4, 10, 39, 40, 399, 29.9),
+    (4, 11, 39, 40, 427, 29.4),
+    (4, 12, 39, 40, 454, 29.1),
+    (4, 13, 39, 40, 482, 28.8),
+    (4, 14, 39, 40, 510, 28.3),
+    (4, 15, 39, 40, 538, 25.2);
+
+INSERT INTO [dbo].[OperatorsMaster] ([ID], [Operator], [DisplayText], [Rank]) VALUES
+    (1, N'=', N'Equals', 1),
+    (2, N'>', N'Greater Than', 2),
+    (3, N'>=', N'Greater Than or Equals', 3),
+    (4, N'<=', N'Less Than or Equals', 4),
+    (5, N'<', N'Less Than', 5),
+    (6, N'IN', N'In', 6),
+    (7, N'NOT IN', N'Not In', 7);
+
+INSERT INTO [dbo].[SpecOutRule_Hdr] ([RuleID], [ProductID], [RuleName], [RuleTypeID], [Description], [Active], [Rank], [RuleText], [Sequence], [Pricing_Rules_Applicable], [Drawing_Rules_Applicable], [SparePart_Rules_Applicable], [Selection_Applicable]) VALUES
+    (1, 60001, N'Gas service leakage', 2, N'Gas service takes leakage class V', 1, 1, N'IF Fluid Phase IN (Gas) THEN Leakage Class = Class V', 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[SpecOutRule_Condition_Dtl] ([RuleID], [ConditionNo], [ConditionTypeID], [Indent], [ProductAlias], [AttributeID], [OperatorID], [Value], [ValueIDs]) VALUES
+    (1, 1, 2, 1, 60001, 30026, 6, N'', N'70026');
+
+INSERT INTO [dbo].[SpecOutAction] ([RuleID], [ProductAlias], [AttributeID], [ValueID], [RuleTypeID]) VALUES
+    (1, 60001, 30080, 70021, 2);
+
+INSERT INTO [dbo].[ProductValidationGroup] ([GroupID], [ProductID], [ProductName]) VALUES
+    (1, 60001, N'Globe Control Valve GV'),
+    (2, 60002, N'Spring-Diaphragm Actuator SD');
+
+INSERT INTO [dbo].[CurrencyMaster] ([ID], [Currency], [CurrencyCode], [CurrencySymbol], [CurrencyExchangeRate], [Multiplier], [IsActive], [ScrSeq]) VALUES
+    (1, N'US Dollar', N'USD', N'$', 1, 1, 1, 1),
+    (2, N'Euro', N'EUR', N'€', 0.92, 1, 1, 2),
+    (3, N'Indian Rupee', N'INR', N'₹', 83, 1, 1, 3);
+
+INSERT INTO [dbo].[ChargeMaster] ([ChargeID], [PRODUCTID], [ChargeStringID], [ChargeTypeID], [MasterSeq], [IsUICharge], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, 60001, 30101, 1, 1, 1, 1, '2000-01-01', '2099-12-31'),
+    (2, 60001, 30102, 1, 2, 1, 1, '2000-01-01', '2099-12-31'),
+    (3, 60002, 30103, 1, 3, 1, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[ChargeHdr] ([ChargeID], [PRODUCTID], [AttributeID]) VALUES
+    (1, 60001, 30002),
+    (1, 60001, 30059),
+    (2, 60001, 30166),
+    (2, 60001, 30002),
+    (3, 60002, 30003);
+
+INSERT INTO [dbo].[ChargeDtl] ([PriceID], [ChargeID], [ProductID], [AttributeID], [AttributeValueID]) VALUES
+    (1, 1, 60001, 30002, 70001),
+    (1, 1, 60001, 30059, 70006),
+    (2, 1, 60001, 30002, 70001),
+    (2, 1, 60001, 30059, 70007),
+    (3, 2, 60001, 30166, 70008),
+    (3, 2, 60001, 30002, 70001),
+    (4, 2, 60001, 30166, 70009),
+    (4, 2, 60001, 30002, 70001),
+    (5, 1, 60001, 30002, 70002),
+    (5, 1, 60001, 30059, 70006),
+    (6, 1, 60001, 30002, 70002),
+    (6, 1, 60001, 30059, 70007),
+    (7, 2, 60001, 30166, 70008),
+    (7, 2, 60001, 30002, 70002),
+    (8, 2, 60001, 30166, 70009),
+    (8, 2, 60001, 30002, 70002),
+    (9, 1, 60001, 30002, 70003),
+    (9, 1, 60001, 30059, 70006),
+    (10, 1, 60001, 30002, 70003),
+    (10, 1, 60001, 30059, 70007),
+    (11, 2, 60001, 30166, 70008),
+    (11, 2, 60001, 30002, 70003),
+    (12, 2, 60001, 30166, 70009),
+    (12, 2, 60001, 30002, 70003),
+    (13, 1, 60001, 30002, 70004),
+    (13, 1, 60001, 30059, 70006),
+    (14, 1, 60001, 30002, 70004),
+    (14, 1, 60001, 30059, 70007),
+    (15, 2, 60001, 30166, 70008),
+    (15, 2, 60001, 30002, 70004),
+    (16, 2, 60001, 30166, 70009),
+    (16, 2, 60001, 30002, 70004),
+    (17, 1, 60001, 30002, 70005),
+    (17, 1, 60001, 30059, 70006),
+    (18, 1, 60001, 30002, 70005),
+    (18, 1, 60001, 30059, 70007),
+    (19, 2, 60001, 30166, 70008),
+    (19, 2, 60001, 30002, 70005),
+    (20, 2, 60001, 30166, 70009),
+    (20, 2, 60001, 30002, 70005),
+    (21, 3, 60002, 30003, 70030),
+    (22, 3, 60002, 30003, 70031),
+    (23, 3, 60002, 30003, 70032);
+
+INSERT INTO [dbo].[Prices] ([PriceID], [Price], [IsActive], [Iscalculated], [PriceRefID], [PriceRefChargeID], [OperatorID], [Value], [IsValueInPercent], [EffectFrom], [EffectTo]) VALUES
+    (1, 1800, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (2, 2250, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (3, 0, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (4, 810, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (5, 2600, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (6, 3250, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (7, 0, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (8, 1170, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (9, 3900, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (10, 4875, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (11, 0, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (12, 1755, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (13, 5200, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (14, 6500, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (15, 0, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (16, 2340, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (17, 8900, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (18, 11125, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (19, 0, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (20, 4005, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (21, 1200, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (22, 1650, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31'),
+    (23, 2400, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[PartMaster] ([PartID], [ProductId], [PartName], [Description], [ComponentType], [UISequence], [ParentProductId], [ParentLevel], [IsMaterialCostApplicable], [MaterialAttributeID], [ParentChildInfo], [ChildList], [CostCalculationMethod], [CalculationMethodApplyOn], [MultiplyingFactor], [ParentId], [IsApplicableForSparePart], [IsInterProduct], [IsPrimary], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, 60001, N'Body', N'Valve body casting', 0, 1, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 0, 0, 1, 1, '2000-01-01', '2099-12-31'),
+    (2, 60001, N'Trim', N'Plug, seat ring and stem', 0, 2, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 1, 0, 0, 1, '2000-01-01', '2099-12-31'),
+    (3, 60002, N'Actuator', N'Spring-diaphragm actuator', 1, 3, 40001, 2, 0, 0, 0, N'', 0, N'', 1, 0, 0, 0, 1, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[PartAttributeDetails] ([PartID], [AttributeID]) VALUES
+    (1, 30002),
+    (1, 30166),
+    (2, 30002),
+    (3, 30003);
+
+INSERT INTO [dbo].[PartAttributeConfiguration] ([ConfigID], [ProductID], [PartID], [AttributeID], [AttributeValueID]) VALUES
+    (1, 60001, 1, 30002, 70001),
+    (1, 60001, 1, 30166, 70008),
+    (2, 60001, 1, 30002, 70001),
+    (2, 60001, 1, 30166, 70009),
+    (3, 60001, 2, 30002, 70001),
+    (4, 60001, 1, 30002, 70002),
+    (4, 60001, 1, 30166, 70008),
+    (5, 60001, 1, 30002, 70002),
+    (5, 60001, 1, 30166, 70009),
+    (6, 60001, 2, 30002, 70002),
+    (7, 60001, 1, 30002, 70003),
+    (7, 60001, 1, 30166, 70008),
+    (8, 60001, 1, 30002, 70003),
+    (8, 60001, 1, 30166, 70009),
+    (9, 60001, 2, 30002, 70003),
+    (10, 60001, 1, 30002, 70004),
+    (10, 60001, 1, 30166, 70008),
+    (11, 60001, 1, 30002, 70004),
+    (11, 60001, 1, 30166, 70009),
+    (12, 60001, 2, 30002, 70004),
+    (13, 60001, 1, 30002, 70005),
+    (13, 60001, 1, 30166, 70008),
+    (14, 60001, 1, 30002, 70005),
+    (14, 60001, 1, 30166, 70009),
+    (15, 60001, 2, 30002, 70005),
+    (16, 60002, 3, 30003, 70030),
+    (17, 60002, 3, 30003, 70031),
+    (18, 60002, 3, 30003, 70032);
+
+INSERT INTO [dbo].[PartWeightDetails] ([ConfigID], [ProductID], [PartID], [IsWeightCalculated], [Weight], [Volume], [Density], [Quantity], [Unit], [Purchase_mfg], [Rate], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, 60001, 1, 1, 9, 0.00115, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (2, 60001, 1, 1, 9, 0.00115, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (3, 60001, 2, 1, 1.35, 0.00017, 7900, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (4, 60001, 1, 1, 18, 0.00229, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (5, 60001, 1, 1, 18, 0.00229, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (6, 60001, 2, 1, 2.7, 0.00034, 7900, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (7, 60001, 1, 1, 32, 0.00408, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (8, 60001, 1, 1, 32, 0.00408, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (9, 60001, 2, 1, 4.8, 0.00061, 7900, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (10, 60001, 1, 1, 48, 0.00611, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (11, 60001, 1, 1, 48, 0.00611, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (12, 60001, 2, 1, 7.2, 0.00091, 7900, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (13, 60001, 1, 1, 95, 0.0121, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (14, 60001, 1, 1, 95, 0.0121, 7850, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (15, 60001, 2, 1, 14.25, 0.0018, 7900, 1, N'kg', N'Mfg', 0, 1, '2000-01-01', '2099-12-31'),
+    (16, 60002, 3, 0, 25, 0, 0, 1, N'EA', N'Purchase', 650, 1, '2000-01-01', '2099-12-31'),
+    (17, 60002, 3, 0, 40, 0, 0, 1, N'EA', N'Purchase', 900, 1, '2000-01-01', '2099-12-31'),
+    (18, 60002, 3, 0, 70, 0, 0, 1, N'EA', N'Purchase', 1300, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[PartMachineHours] ([ConfigID], [ProductID], [PartID], [MachineID], [MachineHrs]) VALUES
+    (1, 60001, 1, 1, 0.95),
+    (2, 60001, 1, 1, 0.95),
+    (3, 60001, 2, 2, 1.3),
+    (4, 60001, 1, 1, 1.4),
+    (5, 60001, 1, 1, 1.4),
+    (6, 60001, 2, 2, 1.6),
+    (7, 60001, 1, 1, 2.1),
+    (8, 60001, 1, 1, 2.1),
+    (9, 60001, 2, 2, 2.07),
+    (10, 60001, 1, 1, 2.9),
+    (11, 60001, 1, 1, 2.9),
+    (12, 60001, 2, 2, 2.6),
+    (13, 60001, 1, 1, 5.25),
+    (14, 60001, 1, 1, 5.25),
+    (15, 60001, 2, 2, 4.17),
+    (16, 60002, 3, 3, 0.5),
+    (17, 60002, 3, 3, 0.5),
+    (18, 60002, 3, 3, 0.5);
+
+INSERT INTO [dbo].[MachineryMaster] ([MachineId], [Description], [UnitCost], [UISequence], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (1, N'CNC lathe', 45, 1, 1, '2000-01-01', '2099-12-31'),
+    (2, N'Machining centre', 60, 2, 1, '2000-01-01', '2099-12-31'),
+    (3, N'Assembly and test', 35, 3, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[MaterialSlabMaster] ([SlabId], [LowerBound], [UpperBound]) VALUES
+    (1, 0, 50),
+    (2, 50, 100000);
+
+INSERT INTO [dbo].[MaterialMaster] ([MaterialMasterId], [MaterialId], [SlabId], [IsWeightSlabApplicable], [IsCostPerUnit], [MaterialCost], [Machining_correction_factor], [Density]) VALUES
+    (1, 70008, 1, 1, 0, 3.2, 1, 7850),
+    (2, 70008, 2, 1, 0, 2.9, 1, 7850),
+    (3, 70009, 1, 1, 0, 9.5, 1.3, 7900),
+    (4, 70009, 2, 1, 0, 8.8, 1.3, 7900);
+
+INSERT INTO [dbo].[PartsListMaster] ([PRODUCTID], [PartID], [PartStringID], [IsActive]) VALUES
+    (60001, 1, 30111, 1),
+    (60002, 2, 30112, 1);
+
+INSERT INTO [dbo].[PartsListHdr] ([PRODUCTID], [PartID], [AttributeID]) VALUES
+    (60001, 1, 30002),
+    (60001, 1, 30166),
+    (60002, 2, 30003);
+
+INSERT INTO [dbo].[PartsList] ([PartNumberID], [PartNumber], [IsActive]) VALUES
+    (1, N'GV-1C-BA', 1),
+    (2, N'GV-1S-BA', 1),
+    (3, N'GV-2C-BA', 1),
+    (4, N'GV-2S-BA', 1),
+    (5, N'GV-3C-BA', 1),
+    (6, N'GV-3S-BA', 1),
+    (7, N'GV-4C-BA', 1),
+    (8, N'GV-4S-BA', 1),
+    (9, N'GV-6C-BA', 1),
+    (10, N'GV-6S-BA', 1),
+    (11, N'SD-30-AA', 1),
+    (12, N'SD-40-AA', 1),
+    (13, N'SD-60-AA', 1);
+
+INSERT INTO [dbo].[PartsListDtl] ([ProductID], [PartID], [PartNumberID], [AttributeID], [AttributeValueID]) VALUES
+    (60001, 1, 1, 30002, 70001),
+    (60001, 1, 1, 30166, 70008),
+    (60001, 1, 2, 30002, 70001),
+    (60001, 1, 2, 30166, 70009),
+    (60001, 1, 3, 30002, 70002),
+    (60001, 1, 3, 30166, 70008),
+    (60001, 1, 4, 30002, 70002),
+    (60001, 1, 4, 30166, 70009),
+    (60001, 1, 5, 30002, 70003),
+    (60001, 1, 5, 30166, 70008),
+    (60001, 1, 6, 30002, 70003),
+    (60001, 1, 6, 30166, 70009),
+    (60001, 1, 7, 30002, 70004),
+    (60001, 1, 7, 30166, 70008),
+    (60001, 1, 8, 30002, 70004),
+    (60001, 1, 8, 30166, 70009),
+    (60001, 1, 9, 30002, 70005),
+    (60001, 1, 9, 30166, 70008),
+    (60001, 1, 10, 30002, 70005),
+    (60001, 1, 10, 30166, 70009),
+    (60002, 2, 11, 30003, 70030),
+    (60002, 2, 12, 30003, 70031),
+    (60002, 2, 13, 30003, 70032);
+
+INSERT INTO [dbo].[LeadTimeMaster] ([PRODUCTID], [LeadTimeID], [LeadTimeStringID], [LeadTimeTypeID], [IsActive]) VALUES
+    (60001, 1, 30121, 1, 1),
+    (60002, 2, 30122, 1, 1);
+
+INSERT INTO [dbo].[LeadTimeHdr] ([PRODUCTID], [LeadTimeID], [AttributeID]) VALUES
+    (60001, 1, 30166),
+    (60002, 2, 30003);
+
+INSERT INTO [dbo].[LeadTime] ([LeadTimeRecordID], [LeadTime], [IsActive]) VALUES
+    (1, N'8-10 weeks', 1),
+    (2, N'12-14 weeks', 1),
+    (3, N'4-6 weeks', 1);
+
+INSERT INTO [dbo].[LeadTimeDtl] ([ProductID], [LeadTimeID], [LeadTimeRecordID], [AttributeID], [AttributeValueID]) VALUES
+    (60001, 1, 1, 30166, 70008),
+    (60001, 1, 2, 30166, 70009),
+    (60002, 2, 3, 30003, 70030),
+    (60002, 2, 3, 30003, 70031),
+    (60002, 2, 3, 30003, 70032);
+
+INSERT INTO [dbo].[Fluid_Ref] ([FluidID], [FluidName], [FluidState], [FluidPC], [FluidTC], [FluidRank], [FluidType], [MW], [K], [Density], [Z], [Viscosity], [FluidEqType], [FluidEqA], [FluidEqB], [FluidEqC], [FluidEqD], [FluidEqE], [FluidRefTemp]) VALUES
+    (3001, N'Water', 8001, 3200.1, 1164.8, 1, 6, 18.015, 1.33, 998.2, 1, 1, 1, 8.07131, 1730.63, 233.426, 0, 0, 20),
+    (3002, N'Air', 8002, 546.9, 238.7, 2, 6, 28.96, 1.4, 1.204, 1, 0.018, 1, 0, 0, 0, 0, 0, 20),
+    (3003, N'Steam', 8002, 3200.1, 1164.8, 3, 6, 18.015, 1.3, 0.6, 1, 0.012, 1, 8.07131, 1730.63, 233.426, 0, 0, 100),
+    (3004, N'Natural Gas (Methane)', 8002, 667, 343, 4, 6, 16.04, 1.31, 0.668, 0.998, 0.011, 1, 6.61184, 389.93, 266, 0, 0, 20),
+    (3005, N'Nitrogen', 8002, 492.3, 227.2, 5, 6, 28.013, 1.4, 1.165, 1, 0.0176, 1, 6.49457, 255.68, 266.55, 0, 0, 20);
+
+INSERT INTO [dbo].[FlowCoefficients_CV] ([CoeffID], [ReferenceNum], [LineNum], [PO10], [PO20], [PO30], [PO40], [PO50], [PO60], [PO70], [PO80], [PO90], [PO100], [BodySizeNum], [RatedCvID]) VALUES
+    (8006, 1, 1, 0.36, 0.6, 0.96, 1.44, 2.16, 3.24, 4.8, 6.96, 9.6, 12, 25, 0),
+    (8005, 1, 1, 0.311, 0.519, 0.83, 1.246, 1.868, 2.803, 4.152, 6.02, 8.304, 10.38, 25, 0),
+    (8008, 1, 1, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 25, 0),
+    (8009, 1, 1, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 25, 0),
+    (8007, 1, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 25, 0),
+    (8006, 2, 1, 1.32, 2.64, 3.96, 5.28, 6.6, 7.92, 9.24, 10.56, 11.88, 13.2, 25, 0),
+    (8005, 2, 1, 1.142, 2.284, 3.425, 4.567, 5.709, 6.851, 7.993, 9.134, 10.276, 11.418, 25, 0),
+    (8008, 2, 1, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 25, 0),
+    (8009, 2, 1, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 25, 0),
+    (8007, 2, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 25, 0),
+    (8006, 3, 1, 1.38, 2.3, 3.68, 5.52, 8.28, 12.42, 18.4, 26.68, 36.8, 46, 50, 0),
+    (8005, 3, 1, 1.194, 1.99, 3.183, 4.775, 7.162, 10.743, 15.916, 23.078, 31.832, 39.79, 50, 0),
+    (8008, 3, 1, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 50, 0),
+    (8009, 3, 1, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 50, 0),
+    (8007, 3, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 50, 0),
+    (8006, 4, 1, 5.06, 10.12, 15.18, 20.24, 25.3, 30.36, 35.42, 40.48, 45.54, 50.6, 50, 0),
+    (8005, 4, 1, 4.377, 8.754, 13.131, 17.508, 21.884, 26.261, 30.638, 35.015, 39.392, 43.769, 50, 0),
+    (8008, 4, 1, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 0.9, 50, 0),
+    (8009, 4, 1, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 0.72, 50, 0),
+    (8007, 4, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 50, 0),
+    (8006, 5, 1, 3.3, 5.5, 8.8, 13.2, 19.8, 29.7, 44, 63.8, 88, 110, 80, 0),
+    (8005, 5, 1, 2.854, 4.758, 7.612, 11.418, 17.127, 25.691, 38.06, 55.187, 76.12, 95.15, 80, 0),
+    (8008, 5, 1, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 80, 0),
+    (8009, 5, 1, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 80, 0),
+    (8007, 5, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 80, 0),
+    (8006, 6, 1, 12.1, 24.2, 36.3, 48.4, 60.5, 72.6, 84.7, 96.8, 108.9, 121, 80, 0),
+    (8005, 6, 1, 10.467, 20.933, 31.399, 41.866, 52.332, 62.799, 73.265, 83.732, 94.199, 104.665, 80, 0),
+    (8008, 6, 1, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 0.89, 80, 0),
+    (8009, 6, 1, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 0.7, 80, 0),
+    (8007, 6, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 80, 0),
+    (8006, 7, 1, 5.85, 9.75, 15.6, 23.4, 35.1, 52.65, 78, 113.1, 156, 195, 100, 0),
+    (8005, 7, 1, 5.06, 8.434, 13.494, 20.241, 30.361, 45.542, 67.47, 97.831, 134.94, 168.675, 100, 0),
+    (8008, 7, 1, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 100, 0),
+    (8009, 7, 1, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 100, 0),
+    (8007, 7, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 100, 0),
+    (8006, 8, 1, 21.45, 42.9, 64.35, 85.8, 107.25, 128.7, 150.15, 171.6, 193.05, 214.5, 100, 0),
+    (8005, 8, 1, 18.554, 37.109, 55.663, 74.217, 92.771, 111.325, 129.88, 148.434, 166.988, 185.542, 100, 0),
+    (8008, 8, 1, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 0.88, 100, 0),
+    (8009, 8, 1, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 0.69, 100, 0),
+    (8007, 8, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 100, 0),
+    (8006, 9, 1, 12, 20, 32, 48, 72, 108, 160, 232, 320, 400, 150, 0),
+    (8005, 9, 1, 10.38, 17.3, 27.68, 41.52, 62.28, 93.42, 138.4, 200.68, 276.8, 346, 150, 0),
+    (8008, 9, 1, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 150, 0),
+    (8009, 9, 1, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 150, 0),
+    (8007, 9, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 150, 0),
+    (8006, 10, 1, 44, 88, 132, 176, 220, 264, 308, 352, 396, 440, 150, 0),
+    (8005, 10, 1, 38.06, 76.12, 114.18, 152.24, 190.3, 228.36, 266.42, 304.48, 342.54, 380.6, 150, 0),
+    (8008, 10, 1, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 0.86, 150, 0),
+    (8009, 10, 1, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 0.68, 150, 0),
+    (8007, 10, 1, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 0.46, 150, 0);
+
+INSERT INTO [dbo].[FlowCoefficient_Master] ([masterID], [ProductID], [ReferenceNum], [MasterSeq]) VALUES
+    (1, 60001, 1, 1),
+    (2, 60001, 2, 2),
+    (3, 60001, 3, 3),
+    (4, 60001, 4, 4),
+    (5, 60001, 5, 5),
+    (6, 60001, 6, 6),
+    (7, 60001, 7, 7),
+    (8, 60001, 8, 8),
+    (9, 60001, 9, 9),
+    (10, 60001, 10, 10);
+
+INSERT INTO [dbo].[FlowCoefficient_ProductMaster] ([masterID], [PrdAttributeOrder], [AttributeID], [ValueID]) VALUES
+    (1, 1, 30002, 70001),
+    (1, 2, 30031, 70012),
+    (2, 1, 30002, 70001),
+    (2, 2, 30031, 70013),
+    (3, 1, 30002, 70002),
+    (3, 2, 30031, 70012),
+    (4, 1, 30002, 70002),
+    (4, 2, 30031, 70013),
+    (5, 1, 30002, 70003),
+    (5, 2, 30031, 70012),
+    (6, 1, 30002, 70003),
+    (6, 2, 30031, 70013),
+    (7, 1, 30002, 70004),
+    (7, 2, 30031, 70012),
+    (8, 1, 30002, 70004),
+    (8, 2, 30031, 70013),
+    (9, 1, 30002, 70005),
+    (9, 2, 30031, 70012),
+    (10, 1, 30002, 70005),
+    (10, 2, 30031, 70013);
+
+INSERT INTO [dbo].[FlowCoefficient_SizingMaster] ([ProductID], [ReferenceNum], [LineNum], [AttributeID], [ValueID]) VALUES
+    (60001, 1, 1, 30032, 70014),
+    (60001, 2, 1, 30032, 70014),
+    (60001, 3, 1, 30032, 70014),
+    (60001, 4, 1, 30032, 70014),
+    (60001, 5, 1, 30032, 70014),
+    (60001, 6, 1, 30032, 70014),
+    (60001, 7, 1, 30032, 70014),
+    (60001, 8, 1, 30032, 70014),
+    (60001, 9, 1, 30032, 70014),
+    (60001, 10, 1, 30032, 70014);
+
+INSERT INTO [dbo].[FlowCoefficients_ValveDiameters] ([ValveSizeIn], [RatingGroupID], [InOutDiaMM]) VALUES
+    (1, 1, 23.4),
+    (1, 2, 22.9),
+    (2, 1, 46.7),
+    (2, 2, 45.7),
+    (3, 1, 70.1),
+    (3, 2, 68.6),
+    (4, 1, 93.5),
+    (4, 2, 91.4),
+    (6, 1, 140.2),
+    (6, 2, 137.2);
+
+INSERT INTO [dbo].[FlowCoefficients_FdFlXtSigmaMR] ([ReferenceNum], [LineNum], [Fd], [FL], [XT], [SigmaMR]) VALUES
+    (1, 1, 0.46, 0.9, 0.72, 2),
+    (2, 1, 0.46, 0.9, 0.72, 2),
+    (3, 1, 0.46, 0.9, 0.72, 2),
+    (4, 1, 0.46, 0.9, 0.72, 2),
+    (5, 1, 0.46, 0.89, 0.7, 2),
+    (6, 1, 0.46, 0.89, 0.7, 2),
+    (7, 1, 0.46, 0.88, 0.69, 2),
+    (8, 1, 0.46, 0.88, 0.69, 2),
+    (9, 1, 0.46, 0.86, 0.68, 2),
+    (10, 1, 0.46, 0.86, 0.68, 2);
+
+INSERT INTO [dbo].[SigmaMR] ([ReferenceNum], [LineNum], [SigmaMR]) VALUES
+    (1, 1, 2),
+    (2, 1, 2),
+    (3, 1, 2),
+    (4, 1, 2),
+    (5, 1, 2),
+    (6, 1, 2),
+    (7, 1, 2),
+    (8, 1, 2),
+    (9, 1, 2),
+    (10, 1, 2);
+
+INSERT INTO [dbo].[ValveRec_IncipientCavFactor] ([ReferenceNum], [LineNum], [Fi]) VALUES
+    (1, 1, 0.8),
+    (2, 1, 0.8),
+    (3, 1, 0.8),
+    (4, 1, 0.8),
+    (5, 1, 0.8),
+    (6, 1, 0.8),
+    (7, 1, 0.8),
+    (8, 1, 0.8),
+    (9, 1, 0.8),
+    (10, 1, 0.8);
+
+INSERT INTO [dbo].[Application_Master] ([TableName]) VALUES
+    (N'FlowCoefficients_FdFlXtSigmaMR');
+
+INSERT INTO [dbo].[CVStrokePercent] ([ID], [StrokePercent]) VALUES
+    (1, 10),
+    (2, 20),
+    (3, 30),
+    (4, 40),
+    (5, 50),
+    (6, 60),
+    (7, 70),
+    (8, 80),
+    (9, 90),
+    (10, 100);
+
+INSERT INTO [dbo].[FlowCoefficients_TwoPhaseFm] ([ID], [Fm]) VALUES
+    (1, 1);
+
+INSERT INTO [dbo].[FlowCoefficients_HoleDiaMM] ([ID], [HoleDiaMM]) VALUES
+    (1, 3),
+    (2, 5),
+    (3, 8),
+    (4, 12);
+
+INSERT INTO [dbo].[FlowCoefficients_HoleLowerDisplacementsEI_mm] ([Dia_From_mm], [Dia_To_mm], [H]) VALUES
+    (3, 6, 0),
+    (6, 10, 0),
+    (10, 18, 0),
+    (18, 30, 0),
+    (30, 50, 0);
+
+INSERT INTO [dbo].[FlowCoefficients_HoleTolerancesGrades] ([Dia_From_mm], [Dia_To_mm], [Col8]) VALUES
+    (3, 6, 18),
+    (6, 10, 22),
+    (10, 18, 27),
+    (18, 30, 33),
+    (30, 50, 39);
+
+INSERT INTO [dbo].[FlowCoefficients_RodLowerDisplacementsES_mm] ([Dia_From_mm], [Dia_To_mm], [C]) VALUES
+    (3, 6, -70),
+    (6, 10, -80),
+    (10, 18, -95),
+    (18, 30, -110),
+    (30, 50, -120);
+
+INSERT INTO [dbo].[FlowCoefficients_RodTolerancesGrades] ([Dia_From_mm], [Dia_To_mm], [Col7], [Col8], [Col9]) VALUES
+    (3, 6, 12, 18, 30),
+    (6, 10, 15, 22, 36),
+    (10, 18, 18, 27, 43),
+    (18, 30, 21, 33, 52),
+    (30, 50, 25, 39, 62);
+
+INSERT INTO [dbo].[FlowCoefficients_PlateCV] ([Sizemm_ID], [NoOfHoles], [HoleDia], [FL], [CV1], [CV2], [CV3], [CV4]) VALUES
+    (11008, 7, 6, 0.7, 2.5, 1.77, 1.44, 1.25),
+    (11009, 9, 6, 0.7, 5.62, 3.97, 3.24, 2.81),
+    (11010, 11, 6, 0.7, 10, 7.07, 5.77, 5),
+    (11011, 15, 6, 0.7, 22.5, 15.91, 12.99, 11.25),
+    (11012, 19, 6, 0.7, 40, 28.28, 23.09, 20),
+    (11013, 27, 6, 0.7, 90, 63.64, 51.96, 45),
+    (11014, 35, 6, 0.7, 160, 113.14, 92.38, 80);
+
+INSERT INTO [dbo].[PipeSize_Ref] ([Rank], [PipeSizeID], [PipeSize], [PipeSizeMM], [PipeSizeIn], [PipeSizePrintDesc], [PipeoD_In], [PipeSchedule], [WallThickness_In], [PipeSchedID], [SchRank], [PipeoD_MM], [WallThickness_MM], [PipeSizeMM_ID], [BodySizeNum]) VALUES
+    (1, 10008, N'1', 25, 1, N'1"', 1.315, N'10', 0.109, 10026, 1, 33.4, 2.77, 11008, 25),
+    (2, 10008, N'1', 25, 1, N'1"', 1.315, N'40', 0.133, 10027, 2, 33.4, 3.38, 11008, 25),
+    (3, 10008, N'1', 25, 1, N'1"', 1.315, N'80', 0.179, 10028, 3, 33.4, 4.55, 11008, 25),
+    (4, 10009, N'1.5', 40, 1.5, N'1.5"', 1.9, N'10', 0.109, 10026, 1, 48.3, 2.77, 11009, 40),
+    (5, 10009, N'1.5', 40, 1.5, N'1.5"', 1.9, N'40', 0.145, 10027, 2, 48.3, 3.68, 11009, 40),
+    (6, 10009, N'1.5', 40, 1.5, N'1.5"', 1.9, N'80', 0.2, 10028, 3, 48.3, 5.08, 11009, 40),
+    (7, 10010, N'2', 50, 2, N'2"', 2.375, N'10', 0.109, 10026, 1, 60.3, 2.77, 11010, 50),
+    (8, 10010, N'2', 50, 2, N'2"', 2.375, N'40', 0.154, 10027, 2, 60.3, 3.91, 11010, 50),
+    (9, 10010, N'2', 50, 2, N'2"', 2.375, N'80', 0.218, 10028, 3, 60.3, 5.54, 11010, 50),
+    (10, 10011, N'3', 80, 3, N'3"', 3.5, N'10', 0.12, 10026, 1, 88.9, 3.05, 11011, 80),
+    (11, 10011, N'3', 80, 3, N'3"', 3.5, N'40', 0.216, 10027, 2, 88.9, 5.49, 11011, 80),
+    (12, 10011, N'3', 80, 3, N'3"', 3.5, N'80', 0.3, 10028, 3, 88.9, 7.62, 11011, 80),
+    (13, 10012, N'4', 100, 4, N'4"', 4.5, N'10', 0.12, 10026, 1, 114.3, 3.05, 11012, 100),
+    (14, 10012, N'4', 100, 4, N'4"', 4.5, N'40', 0.237, 10027, 2, 114.3, 6.02, 11012, 100),
+    (15, 10012, N'4', 100, 4, N'4"', 4.5, N'80', 0.337, 10028, 3, 114.3, 8.56, 11012, 100),
+    (16, 10013, N'6', 150, 6, N'6"', 6.625, N'10', 0.134, 10026, 1, 168.3, 3.4, 11013, 150),
+    (17, 10013, N'6', 150, 6, N'6"', 6.625, N'40', 0.28, 10027, 2, 168.3, 7.11, 11013, 150),
+    (18, 10013, N'6', 150, 6, N'6"', 6.625, N'80', 0.432, 10028, 3, 168.3, 10.97, 11013, 150),
+    (19, 10014, N'8', 200, 8, N'8"', 8.625, N'10', 0.148, 10026, 1, 219.1, 3.76, 11014, 200),
+    (20, 10014, N'8', 200, 8, N'8"', 8.625, N'40', 0.322, 10027, 2, 219.1, 8.18, 11014, 200),
+    (21, 10014, N'8', 200, 8, N'8"', 8.625, N'80', 0.5, 10028, 3, 219.1, 12.7, 11014, 200);
+
+INSERT INTO [dbo].[valvesize_ref] ([ValveSizeID], [ValveSizeIn], [ValveSizeMM]) VALUES
+    (70001, 1, 25),
+    (70002, 2, 50),
+    (70003, 3, 80),
+    (70004, 4, 100),
+    (70005, 6, 150);
+
+INSERT INTO [dbo].[ValveOutletArea_Ref] ([ValveSizeId], [RatingClassId], [ValveOutletArea]) VALUES
+    (70001, 70006, 0.6648),
+    (70001, 70007, 0.5999),
+    (70002, 70006, 2.659),
+    (70002, 70007, 2.3998),
+    (70003, 70006, 5.9828),
+    (70003, 70007, 5.3995),
+    (70004, 70006, 10.6362),
+    (70004, 70007, 9.5991),
+    (70005, 70006, 23.9314),
+    (70005, 70007, 21.5981);
+
+INSERT INTO [dbo].[Valve_ActuatorData] ([ValveSize_In], [RatingClass], [TrimType], [SeatArea_SqIn], [StemDia_In], [StdActSize], [Stroke], [Component]) VALUES
+    (1, 150, 70010, 0.81, 0.375, 30, 0.75, 1),
+    (1, 150, 70011, 0.81, 0.375, 30, 0.75, 1),
+    (1, 300, 70010, 0.81, 0.375, 30, 0.75, 1),
+    (1, 300, 70011, 0.81, 0.375, 30, 0.75, 1),
+    (2, 150, 70010, 2.41, 0.5, 30, 1.125, 1),
+    (2, 150, 70011, 2.41, 0.5, 30, 1.125, 1),
+    (2, 300, 70010, 2.41, 0.5, 30, 1.125, 1),
+    (2, 300, 70011, 2.41, 0.5, 30, 1.125, 1),
+    (3, 150, 70010, 5.16, 0.5, 40, 1.5, 1),
+    (3, 150, 70011, 5.16, 0.5, 40, 1.5, 1),
+    (3, 300, 70010, 5.16, 0.5, 40, 1.5, 1),
+    (3, 300, 70011, 5.16, 0.5, 40, 1.5, 1),
+    (4, 150, 70010, 8.3, 0.75, 40, 2, 1),
+    (4, 150, 70011, 8.3, 0.75, 40, 2, 1),
+    (4, 300, 70010, 8.3, 0.75, 40, 2, 1),
+    (4, 300, 70011, 8.3, 0.75, 40, 2, 1),
+    (6, 150, 70010, 17.72, 0.75, 60, 2.5, 1),
+    (6, 150, 70011, 17.72, 0.75, 60, 2.5, 1),
+    (6, 300, 70010, 17.72, 0.75, 60, 2.5, 1),
+    (6, 300, 70011, 17.72, 0.75, 60, 2.5, 1);
+
+INSERT INTO [dbo].[ActutorData] ([CySize], [CyBoreDia_In], [CyUpperArea_SqIn], [CyLowerArea_SqIn], [StemDia_In], [StemArea_SqIn], [MaxVolOverPiston_CuIn]) VALUES
+    (30, 8.74, 60, 58, 0.75, 0.44, 180),
+    (40, 10.09, 80, 77.5, 0.75, 0.44, 280),
+    (60, 12.36, 120, 116.5, 1, 0.79, 450);
+
+INSERT INTO [dbo].[ActuatorSpringData] ([CySize], [Stroke], [SpringDesign], [Rate_lbin], [OpenSE_lbs], [OpenSFC30_lbs], [OpenSR_lbs], [CloseSR_lbs], [CloseFO_30], [CloseSE_lbs]) VALUES
+    (30, 0.75, 1, 960, 180, 234, 900, 900, 126, 180),
+    (30, 1.125, 1, 640, 180, 234, 900, 900, 126, 180),
+    (30, 1.5, 1, 480, 180, 234, 900, 900, 126, 180),
+    (30, 2, 1, 360, 180, 234, 900, 900, 126, 180),
+    (30, 2.5, 1, 288, 180, 234, 900, 900, 126, 180),
+    (30, 0.75, 2, 1920, 360, 468, 1800, 1800, 252, 360),
+    (30, 1.125, 2, 1280, 360, 468, 1800, 1800, 252, 360),
+    (30, 1.5, 2, 960, 360, 468, 1800, 1800, 252, 360),
+    (30, 2, 2, 720, 360, 468, 1800, 1800, 252, 360),
+    (30, 2.5, 2, 576, 360, 468, 1800, 1800, 252, 360),
+    (40, 0.75, 1, 1280, 240, 312, 1200, 1200, 168, 240),
+    (40, 1.125, 1, 853.3, 240, 312, 1200, 1200, 168, 240),
+    (40, 1.5, 1, 640, 240, 312, 1200, 1200, 168, 240),
+    (40, 2, 1, 480, 240, 312, 1200, 1200, 168, 240),
+    (40, 2.5, 1, 384, 240, 312, 1200, 1200, 168, 240),
+    (40, 0.75, 2, 2560, 480, 624, 2400, 2400, 336, 480),
+    (40, 1.125, 2, 1706.7, 480, 624, 2400, 2400, 336, 480),
+    (40, 1.5, 2, 1280, 480, 624, 2400, 2400, 336, 480),
+    (40, 2, 2, 960, 480, 624, 2400, 2400, 336, 480),
+    (40, 2.5, 2, 768, 480, 624, 2400, 2400, 336, 480),
+    (60, 0.75, 1, 1920, 360, 468, 1800, 1800, 252, 360),
+    (60, 1.125, 1, 1280, 360, 468, 1800, 1800, 252, 360),
+    (60, 1.5, 1, 960, 360, 468, 1800, 1800, 252, 360),
+    (60, 2, 1, 720, 360, 468, 1800, 1800, 252, 360),
+    (60, 2.5, 1, 576, 360, 468, 1800, 1800, 252, 360),
+    (60, 0.75, 2, 3840, 720, 936, 3600, 3600, 504, 720),
+    (60, 1.125, 2, 2560, 720, 936, 3600, 3600, 504, 720),
+    (60, 1.5, 2, 1920, 720, 936, 3600, 3600, 504, 720),
+    (60, 2, 2, 1440, 720, 936, 3600, 3600, 504, 720),
+    (60, 2.5, 2, 1152, 720, 936, 3600, 3600, 504, 720);
+
+INSERT INTO [dbo].[PackingFrictionData] ([StemDia], [PackingMaterial], [PackingStyle], [PackingOptions], [IsFireSafe], [PackingFriction_Fp]) VALUES
+    (0.375, 70023, 1, 1, 0, 20),
+    (0.375, 70024, 1, 1, 0, 125),
+    (0.5, 70023, 1, 1, 0, 60),
+    (0.5, 70024, 1, 1, 0, 190),
+    (0.75, 70023, 1, 1, 0, 80),
+    (0.75, 70024, 1, 1, 0, 250),
+    (1, 70023, 1, 1, 0, 105),
+    (1, 70024, 1, 1, 0, 320);
+
+INSERT INTO [dbo].[StiffnessFactorData] ([SupplyPressure], [Jc], [Jo]) VALUES
+    (30, 1, 0.9),
+    (45, 1.1, 1),
+    (60, 1.2, 1.1),
+    (80, 1.3, 1.2),
+    (100, 1.4, 1.3);
+
+INSERT INTO [dbo].[ActSeatLoadingRate] ([LeakageClass], [SMatlType], [TrimSize], [LoadingRate_lbIn]) VALUES
+    (70020, 1, 2186, 40),
+    (70020, 1, 50333, 40),
+    (70021, 1, 2186, 300),
+    (70021, 1, 50333, 300),
+    (70022, 1, 2186, 0),
+    (70022, 1, 50333, 0);
+
+INSERT INTO [dbo].[QuoteStatus] ([QuoteID], [SeqNo]) VALUES
+    (31001, 1),
+    (31002, 2),
+    (31003, 3),
+    (31004, 4);
+
+INSERT INTO [dbo].[Region] ([RegionID]) VALUES
+    (31011),
+    (31012),
+    (31013);
+
+INSERT INTO [dbo].[HazardousLocation] ([HazardousLocationID], [HazardousLocationName]) VALUES
+    (1, N'Non-hazardous'),
+    (2, N'Hazardous');
+
+INSERT INTO [dbo].[Zone] ([ZoneID], [ZoneName]) VALUES
+    (1, N'Zone 0'),
+    (2, N'Zone 1'),
+    (3, N'Zone 2');
+
+INSERT INTO [dbo].[Division] ([DivisionID], [DivisionValue]) VALUES
+    (1, N'Division 1'),
+    (2, N'Division 2');
+
+INSERT INTO [dbo].[ApprovalType] ([ApprovalTypeID], [ApprovalTypeName]) VALUES
+    (1, N'ATEX'),
+    (2, N'FM'),
+    (3, N'CSA');
+
+INSERT INTO [dbo].[ClassZone] ([ClassZoneID], [ClassZoneName]) VALUES
+    (1, N'Class'),
+    (2, N'Zone');
+
+INSERT INTO [dbo].[GasGroup] ([GasGroupID], [GasGroupName]) VALUES
+    (1, N'IIA'),
+    (2, N'IIB'),
+    (3, N'IIC');
+
+INSERT INTO [dbo].[Temperature] ([TemperatureID], [Temperature]) VALUES
+    (1, N'T3'),
+    (2, N'T4'),
+    (3, N'T6');
+
+INSERT INTO [dbo].[Class] ([ClassID], [ClassName]) VALUES
+    (1, N'Class I'),
+    (2, N'Class II');
+
+INSERT INTO [dbo].[Ingress] ([IngressID], [IngressName]) VALUES
+    (1, N'IP65'),
+    (2, N'IP66'),
+    (3, N'IP67');
+
+INSERT INTO [dbo].[LineitemGroup] ([GroupID], [GroupName]) VALUES
+    (1, N'Control Valves'),
+    (2, N'Spares');
+
+INSERT INTO [dbo].[Application] ([ApplicationID], [ProcessID]) VALUES
+    (9999, 0);
+
+INSERT INTO [dbo].[LocationMaster] ([LocationStringID], [LocationStringCode]) VALUES
+    (1, 1),
+    (2, 2);
+
+INSERT INTO [dbo].[UserTypeInfo] ([UserTypeOrder]) VALUES
+    (1),
+    (2);
+
+INSERT INTO [dbo].[ITP_Agency] ([Agency_Ref_ID], [Agency_Name], [IsActive], [Rank]) VALUES
+    (1, N'Manufacturer', 1, 1),
+    (2, N'Customer', 1, 2),
+    (3, N'Third Party Inspector', 1, 3);
+
+INSERT INTO [dbo].[ITPLinkDetails] ([ITP_Link_ID], [Category_ID], [Category_Item_ID], [Category_Sub_Item_ID], [ITP_QualtiyPlan_ID], [IsDefault], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents], [Additional_Notes], [Extent_Of_Inspection], [Agency1], [Agency2], [Agency3], [Agency4]) VALUES
+    (1, 0, 1, 0, 1, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report', N'', N'100%', 1, 0, 0, 0),
+    (2, 0, 2, 0, 1, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report', N'', N'100%', 1, 1, 0, 0),
+    (3, 0, 3, 0, 1, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
+
+INSERT INTO [dbo].[ITP_Link] ([ITP_Link_ID], [Category_ID], [Item_ID], [SubItem_ID], [Quality_Plan_ID], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents]) VALUES
+    (1, 0, 1, 0, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report'),
+    (2, 0, 2, 0, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report'),
+    (3, 0, 3, 0, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report');
+
+INSERT INTO [dbo].[ITP_Product] ([ITP_Product_Id], [ProductNo], [ProductTitle], [ScrSeq], [ITP_Applicable_To]) VALUES
+    (1, 60001, N'Globe Control Valve', 1, 1);
+
+INSERT INTO [dbo].[Language] ([Id], [Language], [CultureCode]) VALUES
+    (1, N'English', N'en-US');
+
+INSERT INTO [dbo].[Country] ([CountryID], [CountryName], [RegionID], [Seq]) VALUES
+    (1, N'United States', 31011, 1),
+    (5, N'Canada', 31011, 2),
+    (3, N'Germany', 31012, 3),
+    (4, N'Italy', 31012, 4),
+    (6, N'India', 31013, 5);
+
+INSERT INTO [dbo].[UnitSystem] ([UnitsType], [UnitSystemName]) VALUES
+    (1, N'US Customary'),
+    (2, N'Metric');
+
+INSERT INTO [dbo].[NoOfPlates] ([StringID], [Seq]) VALUES
+    (31021, 1),
+    (31022, 2),
+    (31023, 3),
+    (31024, 4);
+
+INSERT INTO [dbo].[FluidState] ([FluidState], [FluidStateString]) VALUES
+    (8001, N'Liquid'),
+    (8002, N'Gas'),
+    (8003, N'Two-Phase');
+
+INSERT INTO [dbo].[PvEquationType] ([FluidEqType], [FluidEqTypeString]) VALUES
+    (1, N'Antoine: log10(Pv mmHg) = A - B / (C + T degC)');
+
+INSERT INTO [dbo].[ApplicationFactor] ([MediaID], [Media], [Factor]) VALUES
+    (1, N'Clean liquid', 1),
+    (2, N'Dry gas', 1.1),
+    (3, N'Dirty service / slurry', 1.25);
+
+INSERT INTO [dbo].[FrequencyFactor] ([FrequencyID], [Frequency], [Factor]) VALUES
+    (1, N'Modulating', 1),
+    (2, N'Daily', 1.1),
+    (3, N'Rarely operated', 1.3);
+
+INSERT INTO [dbo].[DrawingMaster] ([DrawingMasterID], [ProductID], [ReferenceNum], [DrawingFileName]) VALUES
+    (1, 60001, 1, N'GV_1.png'),
+    (2, 60001, 2, N'GV_2.png'),
+    (3, 60001, 3, N'GV_3.png'),
+    (4, 60001, 4, N'GV_4.png'),
+    (5, 60001, 5, N'GV_6.png');
+
+INSERT INTO [dbo].[DrawingMasterAttribute] ([DrawingMasterID], [AttributeID], [ValueID]) VALUES
+    (1, 30002, 70001),
+    (2, 30002, 70002),
+    (3, 30002, 70003),
+    (4, 30002, 70004),
+    (5, 30002, 70005);
+
+INSERT INTO [dbo].[DrawingDtl] ([ReferenceNum], [LineNum], [AttributeID], [ValueID]) VALUES
+    (1, 1, 30059, 70006),
+    (1, 2, 30059, 70007),
+    (2, 1, 30059, 70006),
+    (2, 2, 30059, 70007),
+    (3, 1, 30059, 70006),
+    (3, 2, 30059, 70007),
+    (4, 1, 30059, 70006),
+    (4, 2, 30059, 70007),
+    (5, 1, 30059, 70006),
+    (5, 2, 30059, 70007);
+
+INSERT INTO [dbo].[DrawingDimension] ([ReferenceNum], [LineNum], [A], [Amm], [E], [Emm], [F], [Fmm], [J], [Jmm], [K], [Kmm], [Weight]) VALUES
+    (1, 1, 7.25, 184.1, 8.2, 208.3, 4.1, 104.1, 5, 127, 4.9, 124.5, 19.8),
+    (1, 2, 7.75, 196.8, 8.2, 208.3, 4.1, 104.1, 5, 127, 4.9, 124.5, 23.8),
+    (2, 1, 10, 254, 10.4, 264.2, 5.2, 132.1, 8, 203.2, 5.8, 147.3, 39.7),
+    (2, 2, 10.5, 266.7, 10.4, 264.2, 5.2, 132.1, 8, 203.2, 5.8, 147.3, 47.6),
+    (3, 1, 11.75, 298.4, 12.6, 320, 6.3, 160, 11, 279.4, 6.7, 170.2, 70.5),
+    (3, 2, 12.5, 317.5, 12.6, 320, 6.3, 160, 11, 279.4, 6.7, 170.2, 84.7),
+    (4, 1, 13.88, 352.6, 14.8, 375.9, 7.4, 188, 14, 355.6, 7.6, 193, 105.8),
+    (4, 2, 14.5, 368.3, 14.8, 375.9, 7.4, 188, 14, 355.6, 7.6, 193, 127),
+    (5, 1, 17.75, 450.8, 19.2, 487.7, 9.6, 243.8, 20, 508, 9.4, 238.8, 209.4),
+    (5, 2, 18.62, 472.9, 19.2, 487.7, 9.6, 243.8, 20, 508, 9.4, 238.8, 251.3);
+
+INSERT INTO [dbo].[DrawingLayer] ([ID], [ProductID], [LayerID], [LayerName], [AttributeID], [ValueID]) VALUES
+    (1, 60001, 1, N'Body', 30166, 70008),
+    (2, 60001, 1, N'Body', 30166, 70009),
+    (3, 60001, 2, N'End connection', 30075, 70018),
+    (4, 60001, 2, N'End connection', 30075, 70019);
+
+INSERT INTO [dbo].[FlowCoefficient_AdditionalUIInfo] ([ProductID], [ReferenceNum], [LineNum], [InfoText]) VALUES
+    (60001, 1, 1, N'Standard trim');
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (0, 1, N''),
+    (1, 1, N'Main Plant'),
+    (2, 1, N'Default Site'),
+    (10, 1, N'kJ/kg'),
+    (15, 1, N'°C'),
+    (33, 1, N'cP'),
+    (50, 1, N'dBA'),
+    (101, 1, N'psia'),
+    (102, 1, N'psig'),
+    (103, 1, N'bar(a)'),
+    (104, 1, N'bar(g)'),
+    (105, 1, N'kPa(a)'),
+    (106, 1, N'kPa(g)'),
+    (107, 1, N'MPa(g)'),
+    (108, 1, N'MPa(a)'),
+    (109, 1, N'kg/cm2(a)'),
+    (110, 1, N'kg/cm2(g)'),
+    (111, 1, N'mbar(a)'),
+    (112, 1, N'mbar(g)'),
+    (113, 1, N'atm'),
+    (114, 1, N'atm(g)'),
+    (115, 1, N'Pa(a)'),
+    (116, 1, N'Pa(g)'),
+    (121, 1, N'°F'),
+    (122, 1, N'°C'),
+    (123, 1, N'K'),
+    (124, 1, N'°R'),
+    (141, 1, N'lb/ft3'),
+    (142, 1, N'kg/m3'),
+    (143, 1, N'kg/dm3'),
+    (144, 1, N'lb/in3'),
+    (153, 1, N'm/s'),
+    (154, 1, N'lbf'),
+    (155, 1, N'N'),
+    (156, 1, N'lb'),
+    (157, 1, N'lbm'),
+    (158, 1, N'kg'),
+    (161, 1, N'cP'),
+    (162, 1, N'Pa.s'),
+    (163, 1, N'mPa.s'),
+    (164, 1, N'cSt'),
+    (165, 1, N'SSU'),
+    (166, 1, N'm2/s'),
+    (167, 1, N'kg.s/m2'),
+    (168, 1, N'P'),
+    (169, 1, N'St'),
+    (171, 1, N'ft/s'),
+    (172, 1, N'm/s'),
+    (174, 1, N'ft/min'),
+    (181, 1, N'in2'),
+    (182, 1, N'mm2'),
+    (183, 1, N'cm2'),
+    (184, 1, N'ft2'),
+    (185, 1, N'm2'),
+    (191, 1, N'kg/m3'),
+    (192, 1, N'ft'),
+    (193, 1, N'm'),
+    (194, 1, N'mm'),
+    (195, 1, N'in'),
+    (196, 1, N'mm'),
+    (197, 1, N'Mach'),
+    (198, 1, N'kg/kmol'),
+    (201, 1, N'mmH2O(a)'),
+    (202, 1, N'mmH2O(g)'),
+    (203, 1, N'inHg(a)'),
+    (204, 1, N'inHg(g)'),
+    (205, 1, N'mmHg(a)'),
+    (206, 1, N'mmHg(g)'),
+    (207, 1, N'cmHg(a)'),
+    (208, 1, N'cmHg(g)'),
+    (209, 1, N'mH2O(a)'),
+    (210, 1, N'mH2O(g)'),
+    (211, 1, N'cmH2O(a)'),
+    (212, 1, N'cmH2O(g)'),
+    (213, 1, N'inH2O(a)'),
+    (214, 1, N'inH2O(g)'),
+    (215, 1, N'ftH2O(g)'),
+    (216, 1, N'ftH2O(a)'),
+    (217, 1, N'torr'),
+    (231, 1, N'Btu/lb'),
+    (232, 1, N'cal/g'),
+    (233, 1, N'ft3/lb'),
+    (234, 1, N'm3/kg'),
+    (235, 1, N'lb/s.ft2'),
+    (236, 1, N'kg/s.m2'),
+    (241, 1, N'Cv'),
+    (242, 1, N'Kv'),
+    (266, 1, N'in'),
+    (301, 1, N'US gpm'),
+    (302, 1, N'US gph'),
+    (303, 1, N'm3/h'),
+    (304, 1, N'l/min'),
+    (305, 1, N'l/s'),
+    (306, 1, N'l/h'),
+    (307, 1, N'l/day'),
+    (308, 1, N'm3/day'),
+    (309, 1, N'm3/s'),
+    (310, 1, N'cm3/h'),
+    (311, 1, N'cm3/s'),
+    (312, 1, N'ft3/h'),
+    (313, 1, N'ft3/s'),
+    (314, 1, N'bbl/day'),
+    (315, 1, N'bbl/day (UK)'),
+    (316, 1, N'bbl/h'),
+    (317, 1, N'1000 m3/h'),
+    (318, 1, N'lpm'),
+    (319, 1, N'cfm'),
+    (320, 1, N'Nm3/h (std)'),
+    (331, 1, N'kg/h'),
+    (332, 1, N'lb/h'),
+    (333, 1, N'kg/s'),
+    (334, 1, N'lb/min'),
+    (335, 1, N'1000 lb/h'),
+    (336, 1, N'1000 kg/h'),
+    (337, 1, N'kg/day'),
+    (338, 1, N't/day'),
+    (339, 1, N't/h'),
+    (340, 1, N'lb/s'),
+    (341, 1, N'lb/day'),
+    (351, 1, N'scfh'),
+    (352, 1, N'scfm'),
+    (353, 1, N'scfd'),
+    (354, 1, N'scfs'),
+    (355, 1, N'Nm3/h'),
+    (356, 1, N'Am3/h'),
+    (357, 1, N'MMscfd'),
+    (358, 1, N'MMscfh'),
+    (359, 1, N'MMscfm'),
+    (360, 1, N'MMscfs'),
+    (361, 1, N'Mscfd'),
+    (362, 1, N'Mscfh'),
+    (363, 1, N'Mscfm'),
+    (364, 1, N'Mscfs'),
+    (365, 1, N'Nl/day'),
+    (366, 1, N'Nl/h'),
+    (367, 1, N'Nl/s'),
+    (368, 1, N'Nm3/day'),
+    (369, 1, N'Nm3/s'),
+    (370, 1, N'mm'),
+    (371, 1, N'Sm3/s'),
+    (372, 1, N'Sm3/h'),
+    (373, 1, N'Sm3/day'),
+    (374, 1, N'Stdm3/h'),
+    (375, 1, N'1000 Nm3/h'),
+    (376, 1, N'1000 Stdm3/h'),
+    (377, 1, N'1000 scfh'),
+    (378, 1, N'Stdm3/min'),
+    (379, 1, N'ft3/day'),
+    (505, 1, N'Actuator'),
+    (506, 1, N'Size'),
+    (1007, 1, N'End Connection'),
+    (1039, 1, N'Trim Type'),
+    (1041, 1, N'Fail Position'),
+    (1046, 1, N'Body Size'),
+    (1120, 1, N'Cp'),
+    (1121, 1, N'cL'),
+    (1122, 1, N'Do'),
+    (1123, 1, N'Di'),
+    (1124, 1, N'tp'),
+    (1125, 1, N'dPc'),
+    (1126, 1, N'Xf'),
+    (1127, 1, N'XFz'),
+    (1128, 1, N'Dj'),
+    (1129, 1, N'Uvc'),
+    (1130, 1, N'Wm'),
+    (1131, 1, N'nCav'),
+    (1132, 1, N'nTurb'),
+    (1133, 1, N'Wa'),
+    (1134, 1, N'TLfr'),
+    (1136, 1, N'NSTR'),
+    (1137, 1, N'fp,turb'),
+    (1138, 1, N'fp,cav'),
+    (1139, 1, N'TL,turb'),
+    (1140, 1, N'TL,cav'),
+    (1141, 1, N'LpAe'),
+    (1142, 1, N'k'),
+    (1143, 1, N'Fp'),
+    (1144, 1, N'FLP'),
+    (1145, 1, N'FL'),
+    (1146, 1, N'T2'),
+    (1147, 1, N'Inlet Density'),
+    (1148, 1, N'Outlet Density'),
+    (1149, 1, N'Fd'),
+    (1151, 1, N'An'),
+    (1152, 1, N'Stp'),
+    (1153, 1, N'Alpha'),
+    (1154, 1, N'x'),
+    (1155, 1, N'xvcc'),
+    (1156, 1, N'xc'),
+    (1157, 1, N'xB'),
+    (1158, 1, N'xCE'),
+    (1159, 1, N'Pvc'),
+    (1163, 1, N'Lwi'),
+    (1164, 1, N'Tvc'),
+    (1166, 1, N'Mvc'),
+    (1167, 1, N'Peak Frequency'),
+    (1168, 1, N'c2'),
+    (1169, 1, N'Mo'),
+    (1170, 1, N'Lg'),
+    (1171, 1, N'Lpi'),
+    (1172, 1, N'Ps'),
+    (1173, 1, N'Fs'),
+    (1174, 1, N'Delta TL'),
+    (1175, 1, N'fr'),
+    (1176, 1, N'fo'),
+    (1177, 1, N'fg'),
+    (1178, 1, N'rhos'),
+    (1179, 1, N'LpAe,1m'),
+    (1180, 1, N'cvc'),
+    (2193, 1, N'Inlet Density'),
+    (3001, 1, N'Water'),
+    (3002, 1, N'Air'),
+    (3003, 1, N'Steam'),
+    (3004, 1, N'Natural Gas (Methane)'),
+    (3005, 1, N'Nitrogen'),
+    (4000, 1, N'Flow Rate'),
+    (4001, 1, N'Condition Name'),
+    (4002, 1, N'Inlet Pressure (P1)'),
+    (4003, 1, N'Outlet Pressure (P2)'),
+    (4004, 1, N'Pressure Drop'),
+    (4005, 1, N'Temperature'),
+    (4007, 1, N'Required Cv'),
+    (4008, 1, N'Molecular Weight'),
+    (4010, 1, N'Compressibility Factor (Z)'),
+    (4011, 1, N'Viscosity'),
+    (4012, 1, N'Vapour Pressure'),
+    (4013, 1, N'Critical Pressure'),
+    (4014, 1, N'Required Cv'),
+    (4016, 1, N'% Open'),
+    (4017, 1, N'Specific Heat Ratio (k)'),
+    (4018, 1, N'Kinetic Energy'),
+    (4019, 1, N'Outlet Velocity'),
+    (4020, 1, N'Inlet Velocity'),
+    (4021, 1, N'Noise'),
+    (4022, 1, N'Service Conditions'),
+    (4023, 1, N'Units'),
+    (4030, 1, N'Maximum Allowable Noise'),
+    (4031, 1, N'Additional Attenuation'),
+    (4039, 1, N'%'),
+    (4040, 1, N'Degree'),
+    (4041, 1, N'Percent Open'),
+    (4042, 1, N'Noise'),
+    (4043, 1, N'Choked Pressure Drop'),
+    (4044, 1, N'Cavitation Index'),
+    (4045, 1, N'Regime'),
+    (4046, 1, N'Warning'),
+    (4055, 1, N'Ring Frequency'),
+    (4073, 1, N'Predicted Noise'),
+    (4080, 1, N'Valve Outlet Velocity'),
+    (4093, 1, N'Regime'),
+    (4101, 1, N'Clause 7'),
+    (4114, 1, N'Reduction'),
+    (4117, 1, N'P1'),
+    (4118, 1, N'P2'),
+    (4122, 1, N'The system clock appears to have been set back.?Please correct the date and time and start the program again.'),
+    (4123, 1, N'The program has been used offline for more than 15 days. Please connect to the internet to continue.'),
+    (7500, 1, N'Valid Pressure Span'),
+    (7501, 1, N'OK'),
+    (8001, 1, N'Liquid'),
+    (8002, 1, N'Gas'),
+    (8003, 1, N'Two-Phase'),
+    (8005, 1, N'Kv'),
+    (8006, 1, N'Cv'),
+    (8007, 1, N'Fd'),
+    (8008, 1, N'FL'),
+    (8009, 1, N'XT'),
+    (9012, 1, N'Customer'),
+    (9028, 1, N'Flow Rate'),
+    (9042, 1, N'Valve Size'),
+    (9094, 1, N'Model No.'),
+    (9095, 1, N'By'),
+    (9096, 1, N'Item'),
+    (9097, 1, N'Rating'),
+    (9098, 1, N'Date'),
+    (9099, 1, N'Sheet'),
+    (9100, 1, N'PO Number'),
+    (9101, 1, N'Revision'),
+    (9102, 1, N'Trim Cv'),
+    (9103, 1, N'Serial No.'),
+    (9104, 1, N'3rd Angle Projection'),
+    (9999, 1, N'Other'),
+    (10008, 1, N'1"'),
+    (10009, 1, N'1.5"'),
+    (10010, 1, N'2"'),
+    (10011, 1, N'3"'),
+    (10012, 1, N'4"'),
+    (10013, 1, N'6"'),
+    (10014, 1, N'8"'),
+    (10025, 1, N'Spring Rate'),
+    (10026, 1, N'10'),
+    (10027, 1, N'40'),
+    (10028, 1, N'80'),
+    (11008, 1, N'DN 25'),
+    (11009, 1, N'DN 40'),
+    (11010, 1, N'DN 50'),
+    (11011, 1, N'DN 80'),
+    (11012, 1, N'DN 100'),
+    (11013, 1, N'DN 150'),
+    (11014, 1, N'DN 200'),
+    (15000, 1, N'Please select a fluid first.'),
+    (15001, 1, N'Please enter a valid value for'),
+    (15002, 1, N'The value is out of range for'),
+    (15003, 1, N'Please calculate the valve first.'),
+    (15004, 1, N'The line item has been saved.'),
+    (15006, 1, N'Value entered by the user'),
+    (15007, 1, N'Noise'),
+    (15010, 1, N'Copy'),
+    (15011, 1, N'Paste'),
+    (15012, 1, N'Clear'),
+    (15013, 1, N'Insert Column'),
+    (15014, 1, N'Delete Column'),
+    (15016, 1, N'Dimension'),
+    (15017, 1, N'in'),
+    (15019, 1, N'kg'),
+    (15020, 1, N'No dimensions found for this configuration.'),
+    (15021, 1, N'Reset'),
+    (17011, 1, N'Actuator'),
+    (20001, 1, N'Valve'),
+    (20002, 1, N'Actuator'),
+    (21001, 1, N'Incipient Cavitation (Sigma i)'),
+    (21002, 1, N'Constant Cavitation (Sigma c)'),
+    (21003, 1, N'Manufacturer Recommended (Sigma mr)'),
+    (21004, 1, N'Process Sigma'),
+    (21005, 1, N'Pressure Scale Effect'),
+    (21006, 1, N'Size Scale Effect'),
+    (21007, 1, N'Cavitation Status'),
+    (30002, 1, N'Valve Size (in)'),
+    (30003, 1, N'Actuator Size'),
+    (30009, 1, N'Spring Range'),
+    (30010, 1, N'Valve Size / Flow Coefficient'),
+    (30019, 1, N'Fail Action'),
+    (30026, 1, N'Fluid Phase'),
+    (30031, 1, N'Trim Characteristic'),
+    (30032, 1, N'Trim Size'),
+    (30040, 1, N'Flow Direction'),
+    (30059, 1, N'Pressure Rating'),
+    (30069, 1, N'Actuator Type'),
+    (30075, 1, N'End Connection'),
+    (30080, 1, N'Leakage Class'),
+    (30101, 1, N'Valve base price'),
+    (30102, 1, N'Body material adder'),
+    (30103, 1, N'Actuator price'),
+    (30111, 1, N'Body assembly'),
+    (30112, 1, N'Actuator assembly'),
+    (30121, 1, N'Valve lead time'),
+    (30122, 1, N'Actuator lead time'),
+    (30157, 1, N'Trim Type'),
+    (30166, 1, N'Body Material'),
+    (30214, 1, N'Packing Material'),
+    (31001, 1, N'Open'),
+    (31002, 1, N'Submitted'),
+    (31003, 1, N'Won'),
+    (31004, 1, N'Lost'),
+    (31011, 1, N'Americas'),
+    (31012, 1, N'Europe'),
+    (31013, 1, N'Asia Pacific'),
+    (31021, 1, N'1'),
+    (31022, 1, N'2'),
+    (31023, 1, N'3'),
+    (31024, 1, N'4'),
+    (40001, 1, N'Actuator'),
+    (40002, 1, N'Valve'),
+    (50001, 1, N'Control Valves'),
+    (50038, 1, N'Purchase'),
+    (60001, 1, N'Globe Control Valve GV'),
+    (60002, 1, N'Spring-Diaphragm Actuator SD'),
+    (61273, 1, N'Purchase'),
+    (61329, 1, N'Mfg'),
+    (61881, 1, N'Double Value'),
+    (63041, 1, N'Fluid State'),
+    (63052, 1, N'Pipe Outlet Velocity'),
+    (64257, 1, N'Mfg'),
+    (70001, 1, N'1'),
+    (70002, 1, N'2'),
+    (70003, 1, N'3'),
+    (70004, 1, N'4'),
+    (70005, 1, N'6'),
+    (70006, 1, N'ASME Class 150'),
+    (70007, 1, N'ASME Class 300'),
+    (70008, 1, N'Carbon Steel WCB'),
+    (70009, 1, N'Stainless Steel CF8M'),
+    (70010, 1, N'Contoured Plug'),
+    (70011, 1, N'Cage Guided'),
+    (70012, 1, N'Equal Percentage'),
+    (70013, 1, N'Linear'),
+    (70014, 1, N'Full'),
+    (70015, 1, N'Reduced'),
+    (70016, 1, N'Flow Up'),
+    (70017, 1, N'Flow Down'),
+    (70018, 1, N'Raised Face Flanged'),
+    (70019, 1, N'Butt Weld'),
+    (70020, 1, N'Class IV'),
+    (70021, 1, N'Class V'),
+    (70022, 1, N'Class VI'),
+    (70023, 1, N'PTFE V-Ring'),
+    (70024, 1, N'Graphite'),
+    (70025, 1, N'Liquid'),
+    (70026, 1, N'Gas'),
+    (70027, 1, N'Two-Phase'),
+    (70028, 1, N'Auto'),
+    (70029, 1, N'Spring-Diaphragm'),
+    (70030, 1, N'Size 30'),
+    (70031, 1, N'Size 40'),
+    (70032, 1, N'Size 60'),
+    (70033, 1, N'3-15 psig'),
+    (70034, 1, N'6-30 psig'),
+    (70035, 1, N'Fail Close'),
+    (70036, 1, N'Fail Open'),
+    (70256, 1, N'Machining');
