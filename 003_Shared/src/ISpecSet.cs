@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CommonShared;
+using static Shared.CommonShared;
 using System.Data;
 
 namespace Shared

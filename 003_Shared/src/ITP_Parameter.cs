@@ -1,4 +1,4 @@
-using CommonShared;
+using static Shared.CommonShared;
 
 namespace Shared
 {

@@ -1,6 +1,6 @@
 using System;
 using UOMConversion;
-using Sizing_DataStructures;
+using static ISAValveSizing_v01.Sizing_DataStructures;
 
 
 namespace ISAValveSizing_v01
@@ -83,21 +83,21 @@ namespace ISAValveSizing_v01
 
                 if (_sizingParameters.FlowStateCondition == (long)FlowState.CHOKED)
                 {
-                    _sizingParameters.Status = (long)ValveStatus.Profile_Unacceptable;
+                    _sizingParameters.Status = (int)ValveStatus.Profile_Unacceptable;
                 }
                 else if (_sizingParameters.ProcessSigma < _sizingParameters.SigmaP)
                 {
                     if (_sizingParameters.ProcessSigma > 1.7)
                     {
-                        _sizingParameters.Status = (long)ValveStatus.NOTCAVITATING;
+                        _sizingParameters.Status = (int)ValveStatus.NOTCAVITATING;
                     }
                     else if ((_sizingParameters.ProcessSigma > 1.5) && (_sizingParameters.SigmaMR >= _sizingParameters.ProcessSigma) && (_sizingParameters.ProcessSigma >= _sizingParameters.SigmaV))
                     {
-                        _sizingParameters.Status = (long)ValveStatus.INCIPIENT;
+                        _sizingParameters.Status = (int)ValveStatus.INCIPIENT;
                     }
                     else
                     {
-                        _sizingParameters.Status = (long)ValveStatus.CAVITATING;
+                        _sizingParameters.Status = (int)ValveStatus.CAVITATING;
                     }
                 }
                 else

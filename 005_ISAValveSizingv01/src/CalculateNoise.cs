@@ -1,5 +1,5 @@
 using UOMConversion;
-using Sizing_DataStructures;
+using static ISAValveSizing_v01.Sizing_DataStructures;
 
 
 namespace ISAValveSizing_v01

@@ -1,5 +1,5 @@
 using System;
-using Sizing_DataStructures;
+using static ISAValveSizing_v01.Sizing_DataStructures;
 using UOMConversion;
 
 namespace ISAValveSizing_v01

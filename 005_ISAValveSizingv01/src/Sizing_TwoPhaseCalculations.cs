@@ -7,7 +7,6 @@ using System.Globalization;
 
 
 using UOMConversion;
-using ISAValveSizing_v01.DECCalculations;
 
 
 namespace ISAValveSizing_v01

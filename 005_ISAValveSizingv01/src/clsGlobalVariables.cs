@@ -605,9 +605,49 @@ namespace ISAValveSizing_v01
             Cv = 1,
             Flow = 2,
             P1 = 3,
-            P2 = 4
+            P2 = 4,
+            ByForm1 = 5,
+            Plot = 6
         }
 
+        #endregion
+
+        #region Fluid State Enum
+        /// <summary>
+        /// Fluid state of the sizing input, held in sizingDataFromUserInput.FluidState. The ids are
+        /// those of e_FluidType, so 8003 read by the velocity classes is TwoPhase.
+        /// </summary>
+        public enum FluidState
+        {
+            Liquid = 8001,
+            Gas = 8002,
+            TwoPhase = 8003
+        }
+        #endregion
+
+        #region Flow Type Enum
+        /// <summary>
+        /// Flow regime written to sizingParameters.FlowType; the liquid sizing writes the same 1 and
+        /// 2 as literals.
+        /// </summary>
+        public enum FlowType
+        {
+            Laminar = 1,
+            Turbulent = 2
+        }
+        #endregion
+
+        #region Flow State Condition Enum
+        /// <summary>
+        /// Flow state written to sizingParameters.FlowStateCondition by the 2012 solver. The values
+        /// match the literals of the liquid sizing: 1 for a valve that passes its flow below the
+        /// choked limit, 5 for an outlet pressure at or below vapour pressure.
+        /// </summary>
+        public enum FlowStateCondition
+        {
+            PartialOpen = 1,
+            FullCavitation = 5
+        }
         #endregion
         #endregion Enum Definitions
 

@@ -4,6 +4,17 @@ namespace UOMConversion
 {
     public static class UnitConversion
     {
+        /// <summary>
+        /// Unit ids that callers pass without a UOM_ field: bar a (8) and degrees Celsius (15), the
+        /// same ids that the business layer writes as literals (ConvertPressure(x, 8, 12),
+        /// ConvertTemperature(t, unit, 15)).
+        /// </summary>
+        public enum UnitCategoryType
+        {
+            Bara = 8,
+            DegC = 15
+        }
+
         public static Boolean IgnoreZ_forConversion;
 
         public static long UOM_IN2;
