@@ -1,5 +1,5 @@
 using System;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 using DL.Common;
 namespace DL.CPQ
 {

@@ -3,7 +3,7 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using Shared;
 using DL.Common;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 namespace DL.CPQ
 {

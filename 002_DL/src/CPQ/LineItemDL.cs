@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using DL.Common;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 namespace DL.CPQ
 {

@@ -1,6 +1,7 @@
 using System;
 using DL.Common;
-using Shared.CommonShared;
+using Shared;
+using static Shared.CommonShared;
 
 namespace DL.CPQ
 {

@@ -1,5 +1,5 @@
 using System;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 namespace DL.CPQ
 {

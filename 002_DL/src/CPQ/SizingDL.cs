@@ -1,4 +1,4 @@
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 using DL.Common;
 

@@ -1,5 +1,5 @@
 using DL.Common;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 
 namespace DL.CPQ

@@ -2,7 +2,8 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Shared.CommonShared;
+using Shared;
+using static Shared.CommonShared;
 
 namespace DL.Common
 {

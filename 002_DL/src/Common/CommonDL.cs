@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
-using Shared.CommonShared;
+using Shared;
+using static Shared.CommonShared;
 using System.Data;
 
 namespace DL.Common

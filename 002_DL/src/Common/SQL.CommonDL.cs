@@ -12,7 +12,7 @@ namespace DL.Common
     /// translated strings, customer flags and release info. Every method builds one SQL statement
     /// and runs it through SQLFunctions against either MainDB or VAPropertyDB.
     /// </summary>
-    public static class CommonDL
+    public static partial class CommonDL
     {
         /// <summary>
         /// Create and Return Data table HAving List Of Active End Users

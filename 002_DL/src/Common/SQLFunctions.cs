@@ -381,6 +381,79 @@ namespace DL.Common
         }
 
         /// <summary>
+        /// Builds a command for a parameterised query on the connection that the connection type
+        /// selects: Master runs on the application connection, every other type on the user one.
+        /// </summary>
+        private static SqlCommand GetParameterisedCommand(string Query, CommonShared.ConnectionType connectionType, SqlParameter[] parameters)
+        {
+            SqlCommand cmd = new SqlCommand(Query);
+            if (connectionType == CommonShared.ConnectionType.Master)
+            {
+                cmd.Connection = connection;
+                cmd.CommandTimeout = 100;
+            }
+            else
+            {
+                cmd.Connection = Userconnection;
+            }
+            if (parameters != null)
+            {
+                cmd.Parameters.AddRange(parameters);
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// Gets datatable from the specified Sql query, with its values passed as parameters
+        /// </summary>
+        public static DataTable GetDataTable(string Query, CommonShared.ConnectionType connectionType, params SqlParameter[] parameters)
+        {
+            DataTable dt = new DataTable();
+            using (SqlCommand cmd = GetParameterisedCommand(Query, connectionType, parameters))
+            {
+                dt.Load(cmd.ExecuteReader());
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Executes the non query sql command, with its values passed as parameters
+        /// </summary>
+        public static int ExecuteNonQuery(string Query, CommonShared.ConnectionType connectionType, params SqlParameter[] parameters)
+        {
+            using (SqlCommand cmd = GetParameterisedCommand(Query, connectionType, parameters))
+            {
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Gets the scalar of the sql query, with its values passed as parameters
+        /// </summary>
+        public static object ExecuteScalar(string Query, CommonShared.ConnectionType connectionType, params SqlParameter[] parameters)
+        {
+            using (SqlCommand cmd = GetParameterisedCommand(Query, connectionType, parameters))
+            {
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// Gets the scalar of the sql query in the specified transaction, with its values passed as parameters
+        /// </summary>
+        public static object ExecuteScalar(string Query, ref SqlTransaction tran, params SqlParameter[] parameters)
+        {
+            using (SqlCommand cmd = new SqlCommand(Query, tran.Connection, tran))
+            {
+                if (parameters != null)
+                {
+                    cmd.Parameters.AddRange(parameters);
+                }
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
         /// Executes the SqlCommand type parameter which is passed to the function
         /// </summary>
         public static int ExecuteSP(SqlCommand commandPara)
