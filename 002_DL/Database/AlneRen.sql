@@ -1542,6 +1542,9 @@ CREATE TABLE [dbo].[DocumentPath] (
 
 -- Seed rows
 
+INSERT INTO [dbo].[CustomFluid_Ref] ([FluidID], [FluidName], [FluidState], [FluidRank]) VALUES
+    (9999, N'OTHER', 8001, 0);
+
 INSERT INTO [dbo].[DBReleaseInfo] ([ReleaseDate], [DBVersion]) VALUES
     ('2024-12-13', N'1000007');
 

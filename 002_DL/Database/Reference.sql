@@ -197,7 +197,9 @@ CREATE TABLE [dbo].[FlowCoefficient_AdditionalUIInfo] (
     [ProductID] int NULL,
     [ReferenceNum] int NULL,
     [LineNum] int NULL,
-    [InfoText] nvarchar(255) NULL
+    [InfoText] nvarchar(255) NULL,
+    [AttributeID] int NULL,
+    [AttributeDisplayIn] int NULL
 );
 
 CREATE TABLE [dbo].[FlowCoefficient_Master] (
@@ -2336,8 +2338,8 @@ INSERT INTO [dbo].[DrawingLayer] ([ID], [ProductID], [LayerID], [LayerName], [At
     (3, 60001, 2, N'End connection', 30075, 70018),
     (4, 60001, 2, N'End connection', 30075, 70019);
 
-INSERT INTO [dbo].[FlowCoefficient_AdditionalUIInfo] ([ProductID], [ReferenceNum], [LineNum], [InfoText]) VALUES
-    (60001, 1, 1, N'Standard trim');
+INSERT INTO [dbo].[FlowCoefficient_AdditionalUIInfo] ([ProductID], [ReferenceNum], [LineNum], [InfoText], [AttributeID], [AttributeDisplayIn]) VALUES
+    (60001, 1, 1, N'Standard trim', 30031, 1);
 
 INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (0, 1, N''),
