@@ -23,6 +23,23 @@ build() {
     dotnet build Enterprise.sln -v q -nologo -clp:ErrorsOnly
 }
 
+# Starts the SQL Server stand-in on a free local port (14330 when it is free) with the data folder .data, which it fills
+# from the scripts in 002_DL/Database at its first start, and points the program's config in $1 at that port.
+start_sql() {
+    [ -f stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll ] || dotnet build stubs/SqlServer/SqlServer.csproj -v q -nologo
+    local port=14330
+    while (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do port=$((port + 1)); done
+    dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port $port --data "$ROOT/.data" \
+        --load 002_DL/Database/Reference.sql --load 002_DL/Database/AlneRen.sql > "$ROOT/.data.log" 2>&1 &
+    SQL_PID=$!
+    trap 'kill $SQL_PID 2>/dev/null' EXIT
+    until grep -q "listening" "$ROOT/.data.log" 2>/dev/null; do
+        kill -0 $SQL_PID 2>/dev/null || { cat "$ROOT/.data.log" >&2; exit 1; }
+        sleep 0.5
+    done
+    sed -i -E "s/127\.0\.0\.1,[0-9]+/127.0.0.1,$port/g" "$1"
+}
+
 # Runs a command inside a virtual display when none is set.
 with_display() {
     if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a "$@"; fi
@@ -45,6 +62,7 @@ case "${1:-}" in
     start)
         install_missing
         [ -f 004_AL/bin/Debug/net48/AL.exe ] || build
+        start_sql 004_AL/bin/Debug/net48/AL.exe.config
         export MONO_IOMAP=all
         cd 004_AL/bin/Debug/net48
         with_display mono AL.exe
@@ -52,6 +70,7 @@ case "${1:-}" in
     utility)
         install_missing
         [ -f 008_UtilityBak/bin/Debug/net48/UtilityBak.exe ] || build
+        start_sql 008_UtilityBak/bin/Debug/net48/UtilityBak.exe.config
         export MONO_IOMAP=all
         cd 008_UtilityBak/bin/Debug/net48
         with_display mono UtilityBak.exe

@@ -177,8 +177,9 @@ namespace UtilityBak
             {
                 var principal = new WindowsPrincipal(identity);
                 // Without administrator rights nothing is started, and opening the connection
-                // succeeds only if the service is already running.
-                if (principal.IsInRole(WindowsBuiltInRole.Administrator))
+                // succeeds only if the service is already running. Only Windows has the service
+                // to start; elsewhere the server is expected to be running.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && principal.IsInRole(WindowsBuiltInRole.Administrator))
                 {
                     foreach (var service in ServiceController.GetServices())
                     {
