@@ -192,7 +192,7 @@ CREATE TABLE [dbo].[EndUserInfo] (
 CREATE TABLE [dbo].[Industry] (
     [Active] bit NULL,
     [IndustryID] int NOT NULL,
-    [IndustryName] nvarchar NULL,
+    [IndustryName] nvarchar(255) NULL,
     [Sequence] int NULL,
     CONSTRAINT [PK_Industry] PRIMARY KEY ([IndustryID])
 );
@@ -1012,7 +1012,7 @@ CREATE TABLE [dbo].[Process] (
     [Active] bit NULL,
     [IndustryID] int NOT NULL,
     [ProcessID] int NOT NULL,
-    [ProcessName] nvarchar NULL,
+    [ProcessName] nvarchar(255) NULL,
     [Sequence] int NULL,
     CONSTRAINT [PK_Process] PRIMARY KEY ([ProcessID], [IndustryID])
 );
@@ -1176,7 +1176,7 @@ CREATE TABLE [dbo].[Project] (
     [CavitatingVelocityLimit] float NULL,
     [CavitatingVelocityUOM] int NULL,
     [PODate] datetime NULL,
-    [PONumber] nvarchar NULL,
+    [PONumber] nvarchar(255) NULL,
     [LastProjectOpenDate] datetime NULL,
     [PROPOSAL_ATTACH_DOCUMENT_DETAILS] nvarchar(max) NULL,
     [ProjectLocked] bit NULL,

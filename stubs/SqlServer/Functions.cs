@@ -24,7 +24,7 @@ namespace SqlServer
             c.CreateFunction("month", (object x) => Part(x, d => d.Month), true);
             c.CreateFunction("day", (object x) => Part(x, d => d.Day), true);
             c.CreateFunction("datefromparts", (object y, object m, object d) =>
-                IsNull(y) || IsNull(m) || IsNull(d) ? null : Format(new DateTime(Convert.ToInt32(y), Convert.ToInt32(m), Convert.ToInt32(d)), false), true);
+                IsNull(y) || IsNull(m) || IsNull(d) ? null : new DateTime(Convert.ToInt32(y), Convert.ToInt32(m), Convert.ToInt32(d)).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), true);
             c.CreateFunction("dateadd", (string part, object n, object x) => DateAdd(part, n, x), true);
             c.CreateFunction("datediff", (string part, object a, object b) => DateDiff(part, a, b), true);
             c.CreateFunction("datepart", (string part, object x) => Part(x, d => DatePart(part, d)), true);
@@ -135,7 +135,8 @@ namespace SqlServer
         {
             if (string.IsNullOrEmpty(t)) return null;
             int lp = t.IndexOf('(');
-            return (lp < 0 ? t : t.Substring(0, lp)).Trim().ToLowerInvariant();
+            string name = (lp < 0 ? t : t.Substring(0, lp)).Trim().ToLowerInvariant();
+            return name == "integer" ? "int" : name;
         }
 
         private static object TypeLength(string t)

@@ -47,6 +47,10 @@ namespace SqlServer
                 return 2;
             }
             var server = new Server(data);
+            if (!server.IsNew && loads.Count > 0)
+            {
+                Console.Error.WriteLine("The data folder " + data + " is already set up: the scripts are not loaded again.");
+            }
             if (server.IsNew)
             {
                 foreach (var (db, file) in loads)

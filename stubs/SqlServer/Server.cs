@@ -142,10 +142,11 @@ namespace SqlServer
             }
         }
 
-        /// <summary>A file name as the client wrote it; Windows separators become '/'.</summary>
-        private static string Device(string file)
+        /// <summary>A backup file as the client wrote it: Windows separators become '/', a relative name is in the data folder.</summary>
+        private string Device(string file)
         {
-            return file.Contains('\\') && !file.Contains('/') ? file.Replace('\\', '/') : file;
+            string path = file.Contains('\\') && !file.Contains('/') ? file.Replace('\\', '/') : file;
+            return Path.IsPathRooted(path) ? path : Path.Combine(_dir, path);
         }
 
         private static SqlError DeviceError(string file, string op)

@@ -63,7 +63,7 @@ namespace SqlServer
         }
 
         /// <summary>A pooled connection is handed on: back to the login database, no transaction.</summary>
-        public void ResetConnection()
+        public void ResetConnection(IResultSink sink)
         {
             if (_tranCount > 0)
             {
@@ -72,7 +72,9 @@ namespace SqlServer
             }
             if (Database != _loginDb && _server.DatabaseName(_loginDb) != null)
             {
+                string old = Database;
                 Open(_loginDb);
+                sink.DatabaseChanged(old, _loginDb);
             }
         }
 
@@ -102,6 +104,16 @@ namespace SqlServer
                 "CREATE TEMP TABLE _sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, state_desc TEXT);" +
                 "CREATE TEMP TABLE _sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER, filename TEXT);" +
                 "CREATE TEMP TABLE _syslogins (name TEXT COLLATE NOCASE, loginname TEXT COLLATE NOCASE, sysadmin INTEGER, type TEXT);");
+        }
+
+        /// <summary>Stops the running statement (the client sent an attention).</summary>
+        public void Interrupt()
+        {
+            SqliteConnection c = _conn;
+            if (c != null)
+            {
+                raw.sqlite3_interrupt(c.Handle);
+            }
         }
 
         public void Dispose()
@@ -200,9 +212,10 @@ namespace SqlServer
                     }
                     if (t.Any(x => x.Is("INDEX")))
                     {
+                        // CREATE [UNIQUE] [NON]CLUSTERED INDEX i ON t (c ASC) WITH (...) ON [PRIMARY]: the options after the column list go.
                         var idx = TSql.Qualifiers(t, this).Where(x => !x.Is("CLUSTERED") && !x.Is("NONCLUSTERED")).ToList();
-                        int with = idx.FindIndex(x => x.Is("WITH") || x.Is("ON") && idx.IndexOf(x) > idx.FindIndex(y => y.K == TK.RP));
-                        if (with > 0) idx = idx.Take(with).ToList();
+                        int columns = idx.FindIndex(x => x.K == TK.RP);
+                        if (columns > 0) idx = idx.Take(columns + 1).ToList();
                         Ddl(TSql.Emit(idx), sink);
                         return;
                     }
@@ -359,7 +372,11 @@ namespace SqlServer
             string table = q[2].T;
             if (add < 0 || (add + 1 < q.Count && (q[add + 1].Is("CONSTRAINT") || q[add + 1].Is("PRIMARY") || q[add + 1].Is("FOREIGN") || q[add + 1].Is("UNIQUE"))))
             {
+                // SQLite will not drop a column that a trigger names: the bit triggers are made again afterwards.
+                string n = table.Replace("]", "");
+                Exec("DROP TRIGGER IF EXISTS [_bit_" + n + "_i]; DROP TRIGGER IF EXISTS [_bit_" + n + "_u];");
                 Ddl(TSql.Rewrite(t, this, null), sink);
+                BitTriggers(q.Count > 5 && q[3].Is("RENAME") && q[4].Is("TO") ? q[5].T : table);
                 return;
             }
             foreach (var col in TSql.Split(q, add + 1, q.Count).Where(x => x.Count > 0))
@@ -559,6 +576,7 @@ namespace SqlServer
 
         private static int ErrorNumber(string m)
         {
+            if (m.Contains("Conversion failed")) return 245;
             if (m.Contains("no such table")) return 208;
             if (m.Contains("no such column")) return 207;
             if (m.Contains("UNIQUE constraint") || m.Contains("PRIMARY KEY")) return 2627;
@@ -574,6 +592,7 @@ namespace SqlServer
             if (i >= 0) return "Invalid object name '" + m.Substring(i + 15).Trim('\'', '.').Replace("main.", "") + "'.";
             i = m.IndexOf("no such column: ", StringComparison.Ordinal);
             if (i >= 0) return "Invalid column name '" + m.Substring(i + 16).Trim('\'', '.') + "'.";
+            if (m.Contains("Conversion failed")) return m;
             if (m.Contains("UNIQUE constraint")) return "Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key (" + m + ").";
             if (m.Contains("NOT NULL constraint")) return "Cannot insert the value NULL into a column that does not allow nulls (" + m + ").";
             return "Incorrect syntax or statement the SQLite store refused: " + m;

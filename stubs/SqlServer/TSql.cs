@@ -312,6 +312,7 @@ namespace SqlServer
             {
                 case "SELECT":
                     if (first == "INSERT" && !values) return false;
+                    if (first == "WITH" && prev != null && prev.K == TK.RP) return false;
                     if (prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS"))) return false;
                     return true;
                 case "SET":
@@ -469,6 +470,7 @@ namespace SqlServer
                             o.Add(W("IFNULL")); o.Add(LP()); o.AddRange(A(0)); o.Add(new Tok(TK.Comma, ",")); o.AddRange(A(1)); o.Add(RP());
                             break;
                         case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
+                            castType = f == "DATEADD" ? "datetime" : null;
                             o.Add(W(f)); o.Add(LP()); o.Add(new Tok(TK.Str, args[0].Count > 0 ? args[0][0].T : ""));
                             for (int k = 1; k < args.Count; k++) { o.Add(new Tok(TK.Comma, ",")); o.AddRange(A(k)); }
                             o.Add(RP());
@@ -500,6 +502,7 @@ namespace SqlServer
                             o.AddRange(Tokenize("last_insert_rowid()"));
                             break;
                         default:
+                            castType = f == "DATEFROMPARTS" ? "date" : f == "GETDATE" ? "datetime" : null;
                             o.Add(t); o.Add(LP());
                             o.AddRange(Rw(src, i + 2, close, ctx, types));
                             o.Add(RP());
@@ -522,7 +525,7 @@ namespace SqlServer
                     o.AddRange(Tokenize("last_insert_rowid()"));
                     continue;
                 }
-                if (t.K == TK.Op && t.T == "+" && o.Count > 0 && (concat || IsText(o, ctx) || IsTextAhead(src, i + 1, to, ctx)))
+                if (t.K == TK.Op && t.T == "+" && o.Count > 0 && (concat || IsText(o, ctx) || IsTextAhead(src, i + 1, to, ctx)) && !IsNumber(o[o.Count - 1], ctx) && !(i + 1 < to && IsNumber(src[i + 1], ctx)))
                 {
                     o.Add(new Tok(TK.Op, "||"));
                     concat = true;
@@ -577,6 +580,12 @@ namespace SqlServer
         {
             "IFNULL", "COALESCE", "substr", "SUBSTRING", "UPPER", "LOWER", "LTRIM", "RTRIM", "TRIM", "REPLACE", "LEFT", "RIGHT",
         };
+
+        /// <summary>A number, or a numeric column: '+' with it adds, as SQL Server converts the string to a number.</summary>
+        private static bool IsNumber(Tok t, IRewriteContext ctx)
+        {
+            return t.K == TK.Num || (t.IsName && ctx.ColumnKind(t.T) == "num");
+        }
 
         /// <summary>Whether the operand that ends the output so far is a string.</summary>
         private static bool IsText(List<Tok> o, IRewriteContext ctx)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 namespace SqlServer
 {
@@ -14,6 +15,10 @@ namespace SqlServer
     {
         #region fields
         private readonly Stream _stream;
+        private readonly TcpClient _client;
+        private readonly object _attentionLock = new object();
+        private bool _executing;
+        private bool _attention;
         private readonly Server _server;
         private readonly Session _session;
         private int _packetSize = 4096;
@@ -26,6 +31,7 @@ namespace SqlServer
         public TdsConnection(TcpClient client, Server server)
         {
             client.NoDelay = true;
+            _client = client;
             _stream = client.GetStream();
             _server = server;
             _session = new Session(server);
@@ -49,14 +55,14 @@ namespace SqlServer
                     }
                     if ((status & 0x08) != 0 || (status & 0x10) != 0)
                     {
-                        _session.ResetConnection();
+                        _session.ResetConnection(this);
                     }
                     switch (type)
                     {
                         case 0x12: PreLogin(); break;
                         case 0x10: Login(msg); break;
-                        case 0x01: Batch(msg); break;
-                        case 0x03: Rpc(msg); break;
+                        case 0x01: Execute(() => Batch(msg)); break;
+                        case 0x03: Execute(() => Rpc(msg)); break;
                         case 0x0E: TransactionRequest(msg); break;
                         case 0x06: WriteDone(0xFD, 0x0020, 0, 0); Flush(); break;
                         default:
@@ -73,10 +79,58 @@ namespace SqlServer
             catch (ObjectDisposedException)
             {
             }
+            catch (Exception e)
+            {
+                // A fault in one connection ends that connection, not the server.
+                Console.Error.WriteLine("Connection ended: " + e);
+            }
             finally
             {
                 _session.Dispose();
                 _stream.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs a request while watching for an attention (cancel / timeout) from the client, which interrupts SQLite.
+        /// </summary>
+        private void Execute(Action request)
+        {
+            lock (_attentionLock)
+            {
+                _executing = true;
+                _attention = false;
+            }
+            using (new Timer(_ => CheckAttention(), null, 100, 100))
+            {
+                request();
+            }
+        }
+
+        private void CheckAttention()
+        {
+            lock (_attentionLock)
+            {
+                if (!_executing || _attention)
+                {
+                    return;
+                }
+                if (_client.Available == 0 && _client.Client.Poll(0, SelectMode.SelectRead))
+                {
+                    // The client has gone: nobody waits for the result.
+                    _attention = true;
+                    _session.Interrupt();
+                    return;
+                }
+                if (_client.Available < 8)
+                {
+                    return;
+                }
+                if (ReadMessage(out byte type, out _) != null && type == 0x06)
+                {
+                    _attention = true;
+                    _session.Interrupt();
+                }
             }
         }
 
@@ -329,6 +383,19 @@ namespace SqlServer
         /// </summary>
         private void EndResponse(byte doneToken)
         {
+            lock (_attentionLock)
+            {
+                _executing = false;
+                if (_attention)
+                {
+                    _attention = false;
+                    _errorInRequest = false;
+                    _out = new MemoryStream();
+                    WriteDone(0xFD, 0x0020, 0, 0);
+                    Flush();
+                    return;
+                }
+            }
             if (doneToken == 0xFE)
             {
                 WriteDone(0xFE, _errorInRequest ? 0x0002 : 0, 0, 0);

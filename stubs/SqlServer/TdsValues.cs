@@ -303,7 +303,7 @@ namespace SqlServer
                     int len = m[p++];
                     if (len == 0) return null;
                     bool positive = m[p] == 1;
-                    byte[] mag = new byte[len];
+                    byte[] mag = new byte[len + 1];
                     Buffer.BlockCopy(m, p + 1, mag, 0, len - 1);
                     p += len;
                     decimal d = (decimal)new System.Numerics.BigInteger(mag) / Pow10(scale);
