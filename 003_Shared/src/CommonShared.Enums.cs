@@ -526,7 +526,7 @@ namespace Shared
 
         public enum DensityUnits
         {
-            LBCUFT = 141,
+            LBCUFT = 190,
             Gmcc = 143
         }
 
@@ -594,8 +594,8 @@ namespace Shared
 
         public enum FailSafeMode
         {
-            FAIL_CLOSE = 1,
-            FAIL_OPEN = 2
+            FAIL_CLOSE = 70035,
+            FAIL_OPEN = 70036
         }
 
         public enum Fields
@@ -649,8 +649,8 @@ namespace Shared
 
         public enum FlowDirection
         {
-            FlowOver = 1,
-            FlowUnder = 2
+            FlowOver = 70017,
+            FlowUnder = 70016
         }
 
         public enum FlowForceAction
@@ -959,8 +959,8 @@ namespace Shared
 
         public enum PressureUnits
         {
-            PSIA = 101,
-            BARA = 103
+            PSIA = 5,
+            BARA = 8
         }
 
         public enum ProcessCalculations
@@ -1007,14 +1007,14 @@ namespace Shared
         {
             Actuator = 40001,
             Valve = 40002,
-            CONTROL_VALVE = 40003,
-            BODY = 40004,
+            CONTROL_VALVE = 40002,
+            BODY = 40002,
             AirSet = 40005,
             PneumaticTubingFittings = 40006,
-            ACTUATOR = 40007,
+            ACTUATOR = 40001,
             Positioner = 40008,
             SRVActuator = 40009,
-            ControlValve = 40010,
+            ControlValve = 40002,
             Trim = 40011,
             VALVES = 40012,
             QUOTE = 40013,
@@ -1030,7 +1030,7 @@ namespace Shared
             ValveTypeSeriesLevel = 40023,
             Valve_Model = 40024,
             Vario = 40025,
-            ACT = 40026,
+            ACT = 40001,
             ACTUATORASSEMBLY = 40027,
             AHEX_LinearScotchYoke = 40028,
             API_6D = 40029,
@@ -1040,11 +1040,11 @@ namespace Shared
             AirControlledTrim = 40033,
             Bonnet = 40034,
             CONTROLVALVE = 40035,
-            VALVE = 40036,
+            VALVE = 40002,
             ValveBodies = 40037,
             ValveType = 40038,
             ValveType_BodyTypeSeriesLevel = 40039,
-            ValvesModel = 40040,
+            ValvesModel = 40002,
             ACTUATOR_SCOTCH_YOKE = 40041,
             AESOLENOIDVALVE = 40042,
             API_607_V5 = 40043,
@@ -1052,7 +1052,7 @@ namespace Shared
             BiTorqSeriesType = 40045,
             BoosterPump = 40046,
             Certificate = 40047,
-            Control_valve = 40048,
+            Control_valve = 40002,
             Controller = 40049,
             HandWheel = 40050,
             ISA190PP = 40051,
@@ -1068,7 +1068,7 @@ namespace Shared
             TRIM = 40061,
             TStrainer = 40062,
             Transmitter = 40063,
-            VALVEMODEL = 40064,
+            VALVEMODEL = 40002,
             ValveAccessories = 40065
         }
 
@@ -1538,25 +1538,25 @@ namespace Shared
 
         public enum Temp1Units
         {
-            DegF = 121,
-            DegC = 122
+            DegF = 14,
+            DegC = 15
         }
 
         public enum TemperatureUnits
         {
-            Degree_Fahrenheit = 121
+            Degree_Fahrenheit = 14
         }
 
         public enum TrimCharacteristic
         {
-            Linear = 1,
+            Linear = 70013,
             EUModifiedEQ = 2,
-            Equal = 3,
-            EqualPercentage = 4,
-            Equalpercentage = 5,
+            Equal = 70012,
+            EqualPercentage = 70012,
+            Equalpercentage = 70012,
             FastOpening = 6,
             FullyOpenEqual = 7,
-            LinearTrim = 8,
+            LinearTrim = 70013,
             ModifiedEqualPercentage = 9,
             ModifiedEqualpercentage = 10,
             ModifiedLinear = 11,
@@ -1572,17 +1572,17 @@ namespace Shared
 
         public enum UnitofMeasure
         {
-            PRESSURE_bar = 103,
-            PRESSURE_KPa = 105,
+            PRESSURE_bar = 8,
+            PRESSURE_KPa = 10,
             PRESSURE_KPaG = 106,
-            TEMPERATURE_Cel = 122,
-            TEMPERATURE_C = 122,
-            DENSITY_Kg_M3 = 142
+            TEMPERATURE_Cel = 15,
+            TEMPERATURE_C = 15,
+            DENSITY_Kg_M3 = 191
         }
 
         public enum Units
         {
-            PERCENT = 4039,
+            PERCENT = 4016,
             Degrees = 4040
         }
 
@@ -1620,11 +1620,11 @@ namespace Shared
 
         public enum UOM
         {
-            Pressure_PSIA = 101,
-            KILOPASCALABSOLUTE = 105,
-            MEGAPASCAL = 108,
-            Temperature_F = 121,
-            KG_M3 = 142,
+            Pressure_PSIA = 5,
+            KILOPASCALABSOLUTE = 10,
+            MEGAPASCAL = 12,
+            Temperature_F = 14,
+            KG_M3 = 191,
             PASCAL_SECOND = 162,
             PipeDiameter_mm = 194
         }
@@ -1677,7 +1677,7 @@ namespace Shared
 
         public enum ViscosityUnits
         {
-            cP = 161
+            cP = 33
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace Shared
     /// </summary>
     /// <remarks>
     /// Unit ids named in this class and in its enums are UnitOfMeasure ids, as AssignUOMIDsTODll
-    /// lists them (for example 101 psia, 103 bar(a), 122 degC, 142 kg/m3, 194 mm, 15017 inch).
+    /// lists them (for example 4 psig, 5 psia, 8 bar(a), 15 degC, 16 K, 191 kg/m3, 194 mm, 15017 inch).
     /// </remarks>
     public static partial class CommonShared
     {
@@ -140,25 +140,25 @@ namespace Shared
         public static int OtherFluid = 9999;
         public static int FluidState_Liq = 8001;
         public static double NullDoubleValue = -777777.7777777;
-        public static long UomPressureBarAId = 103;
+        public static long UomPressureBarAId = 8;
         public static int FluidState_Gas = 8002;
-        public static long PRESSURE_TYPE_GAUGE = 104;
-        public static long TEMPERATURE_TYPE_CELSIUS = 122;
+        public static long PRESSURE_TYPE_GAUGE = 9;
+        public static long TEMPERATURE_TYPE_CELSIUS = 15;
         public static long ShutOffPressureUnit;
         public static int FluidSpecific = 1;
         public static double NoEffectiveCapacity = -777777.7777777;
         public static int FluidStandardSpecific = 2;
-        public static long UomDensityKgM3Id = 142;
+        public static long UomDensityKgM3Id = 191;
         public static int OtherValue = 9999;
-        public static long UomDensityLbFt3Id = 141;
-        public static long UomViscosityCentiPoiseId = 161;
+        public static long UomDensityLbFt3Id = 190;
+        public static long UomViscosityCentiPoiseId = 33;
         public static int UniqueOption = 9998;
         public static int FluidState_Two_P = 8003;
         public static double SupplyPressure;
         public static int SupplyPressUnit;
         public static int Fluid_SIMILAR_TO_ID = 9997;
-        public static long UomRankineId = 124;
-        public static long UomPoundInch2Id = 101;
+        public static long UomRankineId = 17;
+        public static long UomPoundInch2Id = 5;
         public static int BCC_WELD_ENDS;
         public static double MaxPressureP2;
         public static int FluidState_AL;
@@ -380,145 +380,145 @@ namespace Shared
         /// </summary>
         public static void AssignUOMIDsTODll()
         {
-            UnitConversion.UOM_IN2 = 251;
-            UnitConversion.UOM_MM2 = 252;
-            UnitConversion.UOM_CM2 = 253;
-            UnitConversion.UOM_PSIG = 102;
-            UnitConversion.UOM_PSIA = 101;
-            UnitConversion.UOM_KGCM2A = 201;
-            UnitConversion.UOM_KGCM2G = 202;
-            UnitConversion.UOM_BARA = 103;
-            UnitConversion.UOM_BARG = 104;
-            UnitConversion.UOM_KPAA = 105;
+            UnitConversion.UOM_IN2 = 192;
+            UnitConversion.UOM_MM2 = 2;
+            UnitConversion.UOM_CM2 = 183;
+            UnitConversion.UOM_PSIG = 4;
+            UnitConversion.UOM_PSIA = 5;
+            UnitConversion.UOM_KGCM2A = 109;
+            UnitConversion.UOM_KGCM2G = 110;
+            UnitConversion.UOM_BARA = 8;
+            UnitConversion.UOM_BARG = 9;
+            UnitConversion.UOM_KPAA = 10;
             UnitConversion.UOM_KPAG = 106;
-            UnitConversion.UOM_MPAA = 108;
+            UnitConversion.UOM_MPAA = 12;
             UnitConversion.UOM_MPAG = 107;
-            UnitConversion.UOM_MMH2OA = 203;
-            UnitConversion.UOM_MMH2OG = 204;
-            UnitConversion.UOM_INHGA = 205;
-            UnitConversion.UOM_INHGG = 206;
-            UnitConversion.UOM_MMHGA = 207;
-            UnitConversion.UOM_MMHGG = 208;
-            UnitConversion.UOM_CMHGA = 209;
-            UnitConversion.UOM_CMHGG = 210;
-            UnitConversion.UOM_MH2OA = 211;
-            UnitConversion.UOM_MH2OG = 212;
-            UnitConversion.UOM_CMH2OA = 213;
-            UnitConversion.UOM_CMH2OG = 214;
-            UnitConversion.UOM_INH2OA = 215;
-            UnitConversion.UOM_INH2OG = 216;
-            UnitConversion.UOM_PAA = 217;
-            UnitConversion.UOM_PAG = 218;
-            UnitConversion.UOM_ATM = 219;
-            UnitConversion.UOM_FTH2OG = 220;
-            UnitConversion.UOM_ATMG = 221;
-            UnitConversion.UOM_MBARA = 222;
-            UnitConversion.UOM_MBARG = 223;
-            UnitConversion.UOM_FTH2OA = 224;
-            UnitConversion.UOM_TORR = 225;
-            UnitConversion.UOM_DEGF = 121;
-            UnitConversion.UOM_DEGC = 122;
-            UnitConversion.UOM_DEGK = 123;
-            UnitConversion.UOM_DEGR = 124;
-            UnitConversion.UOM_LPM = 301;
-            UnitConversion.UOM_CFM = 302;
-            UnitConversion.UOM_NM3HR = 303;
-            UnitConversion.UOM_CP = 161;
-            UnitConversion.UOM_SSU = 163;
+            UnitConversion.UOM_MMH2OA = 201;
+            UnitConversion.UOM_MMH2OG = 202;
+            UnitConversion.UOM_INHGA = 203;
+            UnitConversion.UOM_INHGG = 204;
+            UnitConversion.UOM_MMHGA = 205;
+            UnitConversion.UOM_MMHGG = 206;
+            UnitConversion.UOM_CMHGA = 207;
+            UnitConversion.UOM_CMHGG = 208;
+            UnitConversion.UOM_MH2OA = 209;
+            UnitConversion.UOM_MH2OG = 210;
+            UnitConversion.UOM_CMH2OA = 211;
+            UnitConversion.UOM_CMH2OG = 212;
+            UnitConversion.UOM_INH2OA = 213;
+            UnitConversion.UOM_INH2OG = 214;
+            UnitConversion.UOM_PAA = 170;
+            UnitConversion.UOM_PAG = 116;
+            UnitConversion.UOM_ATM = 113;
+            UnitConversion.UOM_FTH2OG = 215;
+            UnitConversion.UOM_ATMG = 114;
+            UnitConversion.UOM_MBARA = 111;
+            UnitConversion.UOM_MBARG = 112;
+            UnitConversion.UOM_FTH2OA = 216;
+            UnitConversion.UOM_TORR = 217;
+            UnitConversion.UOM_DEGF = 14;
+            UnitConversion.UOM_DEGC = 15;
+            UnitConversion.UOM_DEGK = 16;
+            UnitConversion.UOM_DEGR = 17;
+            UnitConversion.UOM_LPM = 318;
+            UnitConversion.UOM_CFM = 319;
+            UnitConversion.UOM_NM3HR = 320;
+            UnitConversion.UOM_CP = 33;
+            UnitConversion.UOM_SSU = 165;
             UnitConversion.UOM_CST = 164;
-            UnitConversion.UOM_M2S = 165;
-            UnitConversion.UOM_MPAS = 166;
+            UnitConversion.UOM_M2S = 166;
+            UnitConversion.UOM_MPAS = 193;
             UnitConversion.UOM_KGSPMSQ = 167;
             UnitConversion.UOM_PASEC = 162;
             UnitConversion.UOM_POISE = 168;
             UnitConversion.UOM_STOKES = 169;
-            UnitConversion.UOM_FT = 191;
-            UnitConversion.UOM_M = 192;
-            UnitConversion.UOM_mm = 194;
-            UnitConversion.UOM_in = 15017;
-            UnitConversion.UOM_LBFT3 = 141;
-            UnitConversion.UOM_KGM3 = 142;
+            UnitConversion.UOM_FT = 188;
+            UnitConversion.UOM_M = 189;
+            UnitConversion.UOM_mm = 196;
+            UnitConversion.UOM_in = 195;
+            UnitConversion.UOM_LBFT3 = 190;
+            UnitConversion.UOM_KGM3 = 191;
             UnitConversion.UOM_KGPDM3 = 143;
             UnitConversion.UOM_LBPIN3 = 144;
-            UnitConversion.UOM_BTULB = 261;
-            UnitConversion.UOM_CALGM = 262;
-            UnitConversion.UOM_FT2 = 254;
-            UnitConversion.UOM_M2 = 255;
-            UnitConversion.UOM_FT3LB = 263;
-            UnitConversion.UOM_M3KG = 264;
-            UnitConversion.UOM_LBPSFT2 = 265;
-            UnitConversion.UOM_KGPSM2 = 266;
-            UnitConversion.UOM_LB = 267;
+            UnitConversion.UOM_BTULB = 231;
+            UnitConversion.UOM_CALGM = 232;
+            UnitConversion.UOM_FT2 = 184;
+            UnitConversion.UOM_M2 = 43;
+            UnitConversion.UOM_FT3LB = 233;
+            UnitConversion.UOM_M3KG = 234;
+            UnitConversion.UOM_LBPSFT2 = 235;
+            UnitConversion.UOM_KGPSM2 = 236;
+            UnitConversion.UOM_LB = 156;
             UnitConversion.UOM_N = 155;
             UnitConversion.UOM_LBF = 154;
-            UnitConversion.UOM_LBM = 268;
-            UnitConversion.UOM_KG = 269;
-            UnitConversion.UOM_DBA = 270;
+            UnitConversion.UOM_LBM = 157;
+            UnitConversion.UOM_KG = 158;
+            UnitConversion.UOM_DBA = 50;
             UnitConversion.UOM_FTS = 171;
-            UnitConversion.UOM_MS = 172;
-            UnitConversion.UOM_MACH = 181;
-            UnitConversion.UOM_FTM = 173;
-            UnitConversion.UOM_PERCENT = 4039;
+            UnitConversion.UOM_MS = 153;
+            UnitConversion.UOM_MACH = 197;
+            UnitConversion.UOM_FTM = 174;
+            UnitConversion.UOM_PERCENT = 4016;
             UnitConversion.UOM_DEGREE = 4040;
-            UnitConversion.UOM_KGPHR = 311;
-            UnitConversion.UOM_LBPHR = 312;
-            UnitConversion.UOM_KGPS = 313;
-            UnitConversion.UOM_LBPMIN = 314;
-            UnitConversion.UOM_1000LBPHR = 315;
-            UnitConversion.UOM_1000KGPHR = 316;
-            UnitConversion.UOM_KGPD = 317;
-            UnitConversion.UOM_TPDAY = 318;
-            UnitConversion.UOM_TPHR = 319;
-            UnitConversion.UOM_LBPSEC = 320;
-            UnitConversion.UOM_GPH_LIQUID = 331;
-            UnitConversion.UOM_GPM_LIQUID = 332;
-            UnitConversion.UOM_CM3PHR_LIQUID = 333;
-            UnitConversion.UOM_BBLPD_UK_LIQUID = 334;
-            UnitConversion.UOM_BBLPD_LIQUID = 335;
-            UnitConversion.UOM_LPM_LIQUID = 336;
-            UnitConversion.UOM_LPS_LIQUID = 337;
-            UnitConversion.UOM_LPD_LIQUID = 338;
-            UnitConversion.UOM_FT3PHR_LIQUID = 339;
-            UnitConversion.UOM_M3PHR_LIQUID = 340;
-            UnitConversion.UOM_M3PD_LIQUID = 341;
-            UnitConversion.UOM_LPH_LIQUID = 342;
-            UnitConversion.UOM_M3PS_LIQUID = 343;
-            UnitConversion.UOM_CM3PS_LIQUID = 344;
-            UnitConversion.UOM_FT3PSEC_LIQUID = 345;
-            UnitConversion.UOM_USBBLPHR_LIQUID = 346;
-            UnitConversion.UOM_1000M3PHR_LIQUID = 347;
-            UnitConversion.UOM_SCFM_GAS = 361;
-            UnitConversion.UOM_MMSCFD_GAS = 362;
-            UnitConversion.UOM_SCFD_GAS = 363;
-            UnitConversion.UOM_SCFH_GAS = 364;
-            UnitConversion.UOM_SCFS_GAS = 365;
-            UnitConversion.UOM_NM3PHR_GAS = 366;
-            UnitConversion.UOM_AM3PHR_GAS = 367;
-            UnitConversion.UOM_LBPDAY_GAS = 368;
-            UnitConversion.UOM_MMSCFH_GAS = 369;
-            UnitConversion.UOM_MMSCFM_GAS = 370;
-            UnitConversion.UOM_MMSCFS_GAS = 371;
-            UnitConversion.UOM_MSCFD_GAS = 372;
-            UnitConversion.UOM_MSCFH_GAS = 373;
-            UnitConversion.UOM_MSCFM_GAS = 374;
-            UnitConversion.UOM_MSCFS_GAS = 375;
-            UnitConversion.UOM_NLPDAY_GAS = 376;
-            UnitConversion.UOM_NLPHR_GAS = 377;
-            UnitConversion.UOM_NLPSEC_GAS = 378;
-            UnitConversion.UOM_NM3PDAY_GAS = 379;
-            UnitConversion.UOM_NM3PSEC_GAS = 380;
-            UnitConversion.UOM_SM3PS_GAS = 381;
-            UnitConversion.UOM_SM3PHR_GAS = 382;
-            UnitConversion.UOM_SM3PDAY_GAS = 383;
-            UnitConversion.UOM_STDM3PHR_GAS = 384;
-            UnitConversion.UOM_1000NM3PHR_GAS = 385;
-            UnitConversion.UOM_1000STDM3PHR_GAS = 386;
-            UnitConversion.UOM_1000SCFH_GAS = 387;
-            UnitConversion.UOM_STDM3PM_GAS = 388;
-            UnitConversion.UOM_FT3PDAY_GAS = 389;
-            UnitConversion.UOM_KG_KG_MOL = 271;
-            UnitConversion.UOM_CV = 272;
-            UnitConversion.UOM_KV = 273;
+            UnitConversion.UOM_KGPHR = 331;
+            UnitConversion.UOM_LBPHR = 332;
+            UnitConversion.UOM_KGPS = 333;
+            UnitConversion.UOM_LBPMIN = 334;
+            UnitConversion.UOM_1000LBPHR = 335;
+            UnitConversion.UOM_1000KGPHR = 336;
+            UnitConversion.UOM_KGPD = 337;
+            UnitConversion.UOM_TPDAY = 338;
+            UnitConversion.UOM_TPHR = 339;
+            UnitConversion.UOM_LBPSEC = 340;
+            UnitConversion.UOM_GPH_LIQUID = 302;
+            UnitConversion.UOM_GPM_LIQUID = 301;
+            UnitConversion.UOM_CM3PHR_LIQUID = 310;
+            UnitConversion.UOM_BBLPD_UK_LIQUID = 315;
+            UnitConversion.UOM_BBLPD_LIQUID = 314;
+            UnitConversion.UOM_LPM_LIQUID = 304;
+            UnitConversion.UOM_LPS_LIQUID = 305;
+            UnitConversion.UOM_LPD_LIQUID = 307;
+            UnitConversion.UOM_FT3PHR_LIQUID = 312;
+            UnitConversion.UOM_M3PHR_LIQUID = 303;
+            UnitConversion.UOM_M3PD_LIQUID = 308;
+            UnitConversion.UOM_LPH_LIQUID = 306;
+            UnitConversion.UOM_M3PS_LIQUID = 309;
+            UnitConversion.UOM_CM3PS_LIQUID = 311;
+            UnitConversion.UOM_FT3PSEC_LIQUID = 313;
+            UnitConversion.UOM_USBBLPHR_LIQUID = 316;
+            UnitConversion.UOM_1000M3PHR_LIQUID = 317;
+            UnitConversion.UOM_SCFM_GAS = 352;
+            UnitConversion.UOM_MMSCFD_GAS = 357;
+            UnitConversion.UOM_SCFD_GAS = 353;
+            UnitConversion.UOM_SCFH_GAS = 351;
+            UnitConversion.UOM_SCFS_GAS = 354;
+            UnitConversion.UOM_NM3PHR_GAS = 355;
+            UnitConversion.UOM_AM3PHR_GAS = 356;
+            UnitConversion.UOM_LBPDAY_GAS = 341;
+            UnitConversion.UOM_MMSCFH_GAS = 358;
+            UnitConversion.UOM_MMSCFM_GAS = 359;
+            UnitConversion.UOM_MMSCFS_GAS = 360;
+            UnitConversion.UOM_MSCFD_GAS = 361;
+            UnitConversion.UOM_MSCFH_GAS = 362;
+            UnitConversion.UOM_MSCFM_GAS = 363;
+            UnitConversion.UOM_MSCFS_GAS = 364;
+            UnitConversion.UOM_NLPDAY_GAS = 365;
+            UnitConversion.UOM_NLPHR_GAS = 366;
+            UnitConversion.UOM_NLPSEC_GAS = 367;
+            UnitConversion.UOM_NM3PDAY_GAS = 368;
+            UnitConversion.UOM_NM3PSEC_GAS = 369;
+            UnitConversion.UOM_SM3PS_GAS = 371;
+            UnitConversion.UOM_SM3PHR_GAS = 372;
+            UnitConversion.UOM_SM3PDAY_GAS = 373;
+            UnitConversion.UOM_STDM3PHR_GAS = 374;
+            UnitConversion.UOM_1000NM3PHR_GAS = 375;
+            UnitConversion.UOM_1000STDM3PHR_GAS = 376;
+            UnitConversion.UOM_1000SCFH_GAS = 377;
+            UnitConversion.UOM_STDM3PM_GAS = 378;
+            UnitConversion.UOM_FT3PDAY_GAS = 379;
+            UnitConversion.UOM_KG_KG_MOL = 198;
+            UnitConversion.UOM_CV = 241;
+            UnitConversion.UOM_KV = 242;
         }
 
         #endregion
@@ -992,13 +992,13 @@ namespace Shared
     public enum PressureUnitEnum
     {
         Default = 0,
-        psi = 101
+        psi = 5
     }
 
     public enum TemperatureUnitEnum
     {
         Default = 0,
-        K = 123
+        K = 16
     }
 
     public enum DensityUnitEnum

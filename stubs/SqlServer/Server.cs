@@ -145,7 +145,7 @@ namespace SqlServer
         /// <summary>A backup file as the client wrote it: Windows separators become '/', a relative name is in the data folder.</summary>
         private string Device(string file)
         {
-            string path = file.Contains('\\') && !file.Contains('/') ? file.Replace('\\', '/') : file;
+            string path = file.Replace('\\', '/');
             return Path.IsPathRooted(path) ? path : Path.Combine(_dir, path);
         }
 

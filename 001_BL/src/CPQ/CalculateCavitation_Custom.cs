@@ -2,7 +2,7 @@ using System.Linq;
 using ISAValveSizing_v01;
 using UOMConversion;
 
-using ISAValveSizing_v01.Sizing_DataStructures;
+using static ISAValveSizing_v01.Sizing_DataStructures;
 
 namespace BL.CPQ
 {

@@ -122,8 +122,8 @@ namespace BL.CPQ
 
             }
             double actualVelocity = 0.0;
-            v4 = UnitConversion.convertGasFlowRateFromKgh(W, UnitConversion.UOM_M3PS_LIQUID, _sizingParameters.rho1, _sizingParameters.Temperature_InStandardUnit, _sizingParameters.P1_InStandardUnit);
-            double qInKGPS = UnitConversion.convertGasFlowRateFromKgh(W, UnitConversion.UOM_KGPS, _sizingParameters.rho1, _sizingParameters.Temperature_InStandardUnit, _sizingParameters.P1_InStandardUnit);
+            v4 = UnitConversion.convertGasFlowRateFromKgh(W, UnitConversion.UOM_M3PS_LIQUID, _sizingParameters.rho1, _sizingParameters.Temperature_InStandardUnit, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
+            double qInKGPS = UnitConversion.convertGasFlowRateFromKgh(W, UnitConversion.UOM_KGPS, _sizingParameters.rho1, _sizingParameters.Temperature_InStandardUnit, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
             double rhoMin = 0;
             //if orifice dia flow area is to be considered instead of Cv size
             if (_sizingParameters.IsChoked)

@@ -4441,6 +4441,54 @@ namespace BL.CPQ
             return CommonDL.FrequencyFactor(FrequencyFactor);
         }
 
+        #region Fluid and unit codes
+
+        /// <summary>
+        /// Source of a fluid's properties, as held in FluidDetails.FluidType: the standard library
+        /// fluids (liquid, gas or mixed) and the liquids of ISA attachment C.
+        /// </summary>
+        public enum FluidType
+        {
+            STANDARD_LIQUID_GAS_MIXED = 1,
+            ISA_ATTACHMENT_C_LIQUID = 2
+        }
+
+        /// <summary>
+        /// Unit ids of the temperatures that the fluid library works in.
+        /// </summary>
+        public static class TemperatureUnit
+        {
+            public static long C { get { return UOMConversion.UnitConversion.UOM_DEGC; } }
+            public static long K { get { return UOMConversion.UnitConversion.UOM_DEGK; } }
+        }
+
+        /// <summary>
+        /// Unit ids of the pressures that the fluid library works in.
+        /// </summary>
+        public static class PressureUnit
+        {
+            public static long PSIA { get { return UOMConversion.UnitConversion.UOM_PSIA; } }
+        }
+
+        /// <summary>
+        /// Unit ids of the densities that the fluid library gives.
+        /// </summary>
+        public static class DensityUnit
+        {
+            public static long kgPerM3A { get { return UOMConversion.UnitConversion.UOM_KGM3; } }
+            public static long kg_m3 { get { return UOMConversion.UnitConversion.UOM_KGM3; } }
+        }
+
+        /// <summary>
+        /// Calculation types that are not a valve sizing.
+        /// </summary>
+        public enum CalType
+        {
+            PackageArea = 4119
+        }
+
+        #endregion
+
        
     }
    

@@ -5,10 +5,9 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BL.Common;
-using DL.CPQ_DataAccess;
 using Shared;
 using Telerik.WinControls.UI;
-using UnitConversion;
+using UOMConversion;
 
 #endregion
 

@@ -4,16 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Resources;
 using BL.Common;
-using BL.Quote;
 using Shared;
 using System.Data.SqlClient;
-using RuleEngine.CPQ;
 using DL.CPQ;
-using DL.CPQ.TableAdapters;
-using DL.Quote.TableAdapters;
-using DropDownViewModel = Shared.DropDownViewModel;
-using ISAValveSizing_v01.Impl;
-using UOM;
 namespace BL.CPQ
 {
     /// <summary>

@@ -7,13 +7,9 @@ using System.Data.Common;
 using BL.Common;
 using UOMConversion;
 using System.Data.OleDb;
-using Shared.EntityBO;
 using RuleEngine;
 using System.Text;
 using System.Xml.Schema;
-using BL.Calc;
-using Shared.Calc;
-using DL.Calc;
 namespace BL.CPQ
 {
     public partial class LineItemBL : BaseBL, ILineItemBL

@@ -6,9 +6,8 @@ using BL.Common;
 using DL.CPQ;
 using DL.Common;
 using Shared;
-using Shared.IBASValveSizing;
 using System.Globalization;
-using ISAValveSizing;
+using ISAValveSizing_v01;
 
 namespace BL.CPQ
 {

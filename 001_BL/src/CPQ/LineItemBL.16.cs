@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using DL.LineItem;
 using Shared;
 using System.Data.SqlClient;
 using DL;

@@ -14,48 +14,8 @@ using System.Globalization;
 
 namespace BL.CPQ
 {
-    public class LineItemBL : BaseBL, ILineItemBL
+    public partial class LineItemBL : BaseBL, ILineItemBL
     {
-        #region Declaration Section
-
-        /// <summary>
-        /// Product wise step process information is stored in ArrSpecOutRulesetHdr object
-        /// </summary>
-        public ISpecOutRuleSetHdr[] ArrSpecOutRuleSetHdr { get; set; }
-
-        private const int EPCMaxLength = 50;
-
-        public int LineItemID { get; set; }
-
-        public string LineItemGUID { get; set; }
-
-        public string ProjectGUID { get; set; }
-
-        public int ProjectID { get; set; }
-
-        public int ProjectRevNo { get; set; }
-
-        public int RevNo { get; set; }
-
-        public Components Components;
-
-        /// <summary>
-        /// Class to  store whole specifications of a project
-        /// </summary>
-        public SpecSet SpecSet;
-
-        public bool DrawingRuleEvaluation;
-
-        public bool PricingRuleEvaluation;
-
-        public bool SparePartRuleEvaluation;
-
-        public bool SupperessSpecoutRule;
-
-        public DataTable DrawingPartListDt;
-
-        #endregion
-
         /// <summary>
         /// Function to Enabled/Disable rule funcationality
         /// </summary>
@@ -106,7 +66,7 @@ namespace BL.CPQ
                                                             // isProductPresent holds the result of the last
                                                             // child tested, so it is true only if the loop
                                                             // stopped on a match.
-                                                            isProductPresent = Components.Any(x => x.ProductID == Convert.ToInt32(drProduct[j]["ProductID"]));
+                                                            isProductPresent = Components.Any(x => x.ProductId == Convert.ToInt32(drProduct[j]["ProductID"]));
                                                             //if child product is present make the Drawing notation flag enable
                                                             if (isProductPresent)
                                                             {
@@ -133,7 +93,7 @@ namespace BL.CPQ
                                                         // With no children in the hierarchy, AttribID holds
                                                         // the product ID itself, and that product must be a
                                                         // component.
-                                                        isProductPresent = Components.Any(x => x.ProductID == Convert.ToInt32(dtRuleConditions.Rows[i]["AttribID"]));
+                                                        isProductPresent = Components.Any(x => x.ProductId == Convert.ToInt32(dtRuleConditions.Rows[i]["AttribID"]));
                                                         //check if parent product is present. In this case dtRuleConditions will be giving attribid
                                                         //dtRuleConditions.Rows[0]["ProductAlias"] contains parentproductid
                                                         if (!isProductPresent)

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Globalization;
 using System.Windows.Forms;
-using UnitConversion;
+using UOMConversion;
 using Shared;
 using BL.Common;
 using System.Xml.Serialization;

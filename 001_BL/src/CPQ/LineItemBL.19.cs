@@ -4,15 +4,13 @@ using Shared;
 using DL;
 using UOMConversion;
 using System.Data;
-using DL.LinqToSqlDataContext;
-using ISAValveSizing;
-using helper = DL.Helper.DataAdapter;
+using ISAValveSizing_v01;
 using System.Data.SqlClient;
 using RuleEngine;
 
 namespace BL.CPQ
 {
-    public class LineItemBL : BL.Common.BaseBL, ILineItemBL
+    public partial class LineItemBL : BL.Common.BaseBL, ILineItemBL
     {
         /// <summary>
         /// Builds a one-row table for the calculation sheet holding every service condition from
@@ -696,7 +694,7 @@ namespace BL.CPQ
 
                     // For liquids the noise unit text comes from a resource chosen by EPCMaxLength
                     // in CurrentLanguage. The other fluid states use the fixed text "dBA".
-                    _DataRow["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, this.EPCMaxLength);
+                    _DataRow["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, EPCMaxLength);
                     _DataRow["CvUnit"] = string.Empty;
                     _DataRow["SpecificGravityMolWeightUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 198);
                     // OutletDensityUnit is written a second time with the same rule as above, so

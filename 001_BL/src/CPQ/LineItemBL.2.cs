@@ -6,11 +6,12 @@ using System.Data;
 using Shared;
 using BL.Common;
 using RuleEngine;
-using ISAValveSizing;
+using ISAValveSizing_v01;
 using System.Globalization;
 using DL;
 using CommonShared = Shared.CommonShared;
 using AttributesConstants = Shared.CommonShared.Attributes;
+using SpecStatus = Shared.CommonShared.SpecStatus;
 
 namespace BL.CPQ
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Net.Mail;
 using DL.Common;
 using BL.Common;
-using DL.Reports;
 using UOMConversion;
 using Shared;
 using System.Linq;
@@ -557,7 +556,7 @@ namespace BL.CPQ
             // shared default pressure and unit are used.
             if (this.ActuatorSizings.Count > 0)
             {
-                rptSr["ShutOff"] = this.SetCommonFormat(this.ActuatorSizings[0].ShutOffPress) + " " + UnitConversion.GetAbsolutePressure(this.ActuatorSizings[0].ShutOffPressUnit);
+                rptSr["ShutOff"] = SetCommonFormat(this.ActuatorSizings[0].ShutOffPress) + " " + UnitConversion.GetAbsolutePressure(this.ActuatorSizings[0].ShutOffPressUnit);
             }
             else
             {

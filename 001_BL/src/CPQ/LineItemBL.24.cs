@@ -9,8 +9,6 @@ using System.Windows.Forms;
 
 using DL.CPQ;
 using Shared;
-using Shared.Base_Classes;
-using Shared.ProteusExceptions;
 
 namespace BL.CPQ
 {

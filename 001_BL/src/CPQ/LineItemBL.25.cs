@@ -767,7 +767,7 @@ namespace BL.CPQ
                     && SpecSet[CommonShared.Attributes.RetainerType] != null
                     && SpecSet[CommonShared.Attributes.D005_KE_STROKETEST] != null
                     && SpecSet[CommonShared.Attributes.FlowCharacteristic].ValueId == 2137
-                    && SpecSet[CommonShared.Attributes.RetainerType].ValueId == CommonShared.RetainerTypeValue.Alpha
+                    && SpecSet[CommonShared.Attributes.RetainerType].ValueId == (int)CommonShared.RetainerTypeValue.Alpha
                     && SpecSet[CommonShared.Attributes.D005_KE_STROKETEST].ValueId != 2216
                     && SpecSet[CommonShared.Attributes.D005_KE_STROKETEST].ValueStr.Trim() != string.Empty)
                     && Convert.ToInt16(SpecSet[CommonShared.Attributes.D005_KE_STROKETEST].ValueStr.TrimStart(new char[] { '*' })) > 1)

@@ -1,10 +1,9 @@
 using System;
 using System.Data;
 using BL.Common;
-using BL.PROLINK;
 using DL;
 using Shared;
-using UnitConversion;
+using UOMConversion;
 
 namespace BL.CPQ
 {
@@ -12,7 +11,7 @@ namespace BL.CPQ
     /// Line item business logic layer class.
     /// </summary>
     /// 
-    public class LineItemBL : BaseBL, ILineItemBL
+    public partial class LineItemBL : BaseBL, ILineItemBL
     {
         #region MemberVariables
         /// <summary>
@@ -27,23 +26,10 @@ namespace BL.CPQ
         /// This shorter cap applies only to the Project header cell.
         /// </summary>
         private const int detailInfoprojectlength = 23;
-        public ServiceConditions ServiceConditions;
-        public ProjectBL ProjectBL;
-        public string custname;
         #endregion
 
         #region Properties
-        public string Tag { set; get; }
-        public int Application { set; get; }
-        public int Quantity { set; get; }
-        public int Item { get; set; }
-        public string PreparedBy { set; get; }
-        public int Temperature { get; set; }
-        public int RevNo { get; set; }
-        public decimal MaxAllowableNoise { get; set; }
-        public decimal AdditionalAttenuation { get; set; }
        
-        public string OtherApplication { get; set; }   
         #endregion
         #region Public Methods
         /// <summary>

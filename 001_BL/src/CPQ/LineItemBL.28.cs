@@ -5,20 +5,17 @@ using Shared;
 using DL;
 using System.Data;
 using BL.Common;
+using FluidState = ISAValveSizing_v01.clsGlobalVariables.FluidState;
 
 namespace BL.CPQ
 {
     /// <summary>
     /// Managing all Get methods related to line item
     /// </summary>
-    public class LineItemBL : BaseBL, ILineItemBL
+    public partial class LineItemBL : BaseBL, ILineItemBL
     {
-        public int Temperature { get; set; }
-        public ServiceConditions ServiceConditions;
 
-        public decimal MaxAllowableNoise { get; set; }
 
-        public decimal AdditionalAttenuation { get; set; }
         //for serializing of calc sheet details
         #region Calculation Details
 

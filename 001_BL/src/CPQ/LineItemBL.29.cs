@@ -621,7 +621,7 @@ namespace BL.CPQ
                 // start from an empty set before the rules are evaluated.
                 arrRuleSetHdr = new IRuleSetHdr[0];
                 IsGlobalRulesLoaded = false;
-                foreach (Component pc in Components)
+                foreach (BL.Common.Component pc in Components)
                 {
                     Components.LoadRules(pc);
                 }
@@ -653,7 +653,7 @@ namespace BL.CPQ
         /// </summary>
         public void CheckSpecSetForValidity(Spec pSpec)
         {
-            foreach (Component pc in Components)
+            foreach (BL.Common.Component pc in Components)
             {
                 pc.CanGenerateModelCode = false;
             }

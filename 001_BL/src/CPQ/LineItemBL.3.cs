@@ -11,21 +11,9 @@ using static Shared.CommonShared;
 
 namespace BL.CPQ
 {
-    public class LineItemBL : BaseBL, ILineItemBL
+    public partial class LineItemBL : BaseBL, ILineItemBL
     {   
         
-        public bool IsSpecialTrim { get; set; }
-        public int LineNum_FlowCoefficient { get; set; }
-        public int ReferenceNum_FlowCoefficient { get; set; }
-        public int VelocityUnit { get; set; }
-        public decimal LiquidVelocityTolerance { get; set; }
-        public decimal GasVelocityTolerance { get; set; }
-        public decimal FlashingVelocityTolerance { get; set; }
-        public ServiceConditions ServiceConditions;
-        public bool IsPipeSizeIncremental;
-        public SpecSet SpecSet;
-        public string strID;
-        public int PercentOpen { get; set; }
 
         /// <summary>
         /// Builds one table of every flow-coefficient curve under the product, filtered to the
@@ -332,7 +320,7 @@ namespace BL.CPQ
                             {
                                 // With Method1 on the trim Cv screen, every coefficient type for
                                 // the line is listed; otherwise only CoeffID 8006 rows are listed.
-                                if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == FlowCoeffTableMethod.Method1)
+                                if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == Shared.FlowCoeffTableMethod.Method1)
                                 {
                                     drCoeffs = dtCvData.Select("LineNum = " + item["LineNum"]);
                                 }
@@ -379,7 +367,7 @@ namespace BL.CPQ
                                         // blank, presumably so shared attributes are not shown
                                         // again under the 8006 row of the same line. The id
                                         // columns are still filled below.
-                                        if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == FlowCoeffTableMethod.Method1 && (Convert.ToInt32(drCoeffs[rowCoeff]["CoeffID"]) != 8006))
+                                        if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == Shared.FlowCoeffTableMethod.Method1 && (Convert.ToInt32(drCoeffs[rowCoeff]["CoeffID"]) != 8006))
                                         {
                                             dtValveItem.Rows[iRowIdx][GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]))] = "";
                                         }
@@ -484,7 +472,7 @@ namespace BL.CPQ
                             // line, yet later Selects still read its rows.
                             using (dtCvData)
                             {
-                                if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == FlowCoeffTableMethod.Method1)
+                                if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == Shared.FlowCoeffTableMethod.Method1)
                                 {
                                     drCoeffs = dtCvData.Select("LineNum = " + item["LineNum"]);
                                 }
@@ -525,7 +513,7 @@ namespace BL.CPQ
                                     }
                                     for (int rowAttr = 0; rowAttr < dtAttrValuesAll.Rows.Count; rowAttr++)
                                     {
-                                        if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == FlowCoeffTableMethod.Method1 && (Convert.ToInt32(drCoeffs[rowCoeff]["CoeffID"]) != 8006))
+                                        if (IsForTrimCvUI && Shared.CommonShared.FlowCoeffTableMethod == Shared.FlowCoeffTableMethod.Method1 && (Convert.ToInt32(drCoeffs[rowCoeff]["CoeffID"]) != 8006))
                                         {
                                             dtValveSelection.Rows[iRowIdx][GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]))] = "";
                                         }

@@ -4,7 +4,6 @@ using BL.CPQ;
 using Shared;
 using DL;
 using DL.CPQ;
-using Shared.Common;
 using System.Windows.Forms;
 
 namespace BL.CPQ

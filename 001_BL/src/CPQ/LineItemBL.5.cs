@@ -9,14 +9,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using BL.Common;
-using BL.NPD.NPDQuote;
 using DL.Common;
 using DRASATOR.KIPSS.Drawing;
-using RulesEngine;
-using RulesEngine.SpecOut;
 using Shared;
-using UnitConversion;
-using BE = DL.JSONVariables.Entity;
+using UOMConversion;
 
 
 namespace BL.CPQ

@@ -1,7 +1,7 @@
 using System;
 using CALLERO = Shared.CommonShared;
 using Shared;
-using UnitConversion;
+using UOMConversion;
 
 namespace BL.CPQ
 {

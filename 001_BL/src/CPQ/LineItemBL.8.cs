@@ -10,34 +10,11 @@ using DL.CPQ;
 
 namespace BL.CPQ
 {
-    public class LineItemBL : BaseBL, ILineItemBL
+    public partial class LineItemBL : BaseBL, ILineItemBL
     {
         #region "Declarations"
-        public SpecSet SpecSet;
-        public int revNo;
-        public int projectrevNo;
-        public bool IsForCopyRevision;
-        public bool IsForCopyLineitem;       
-        public int MaxLineitemId;
-        public static bool CopytoOtherProject { get; set; }
-        public bool SaveAsNewRevision;
-        public ProjectBL ProjectBL;
-        public DataTable dtPreviousSpec;
         #endregion
         #region "Properties"
-        public int LineItemID { get; set; }
-        public string Tag { get; set; }
-        public string LineItemGUID { get; set; }      
-        public string ProjectGUID { get; set; }       
-        public int ProjectID { get; set; }       
-        public int ProjectRevNo { get; set; }      
-        public int UserID { get; set; }        
-        public string ItemNumber { get; set; }       
-        public DateTime CreationDate { get; set; }       
-        public int RevNo { get; set; }       
-        public DateTime LastLIOpenDate { get; set; }
-        public bool Islocked { get; set; }
-        public int lockedby { get; set; }
 
         public bool IsDrivingConditionsFirst
         {

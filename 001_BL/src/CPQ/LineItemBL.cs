@@ -11,8 +11,7 @@ using Shared;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using UOMConversion;
-using UOMConversion.CPQ;
-using ISAValveSizing;
+using ISAValveSizing_v01;
 using RuleEngine;
 
 using SpecDL = DL.CPQ;
@@ -23,11 +22,8 @@ namespace BL.CPQ
 {
     public partial class LineItemBL : BL.Common.BaseBL, ILineItemBL
     {
-        private const int MaxLength = 25;
-        private const int EPCMaxLength = 50;
         private const int NoteLength = 60;
         private const int NoteLength1 = 40;
-        private const int detailInfoprojectlength = 23;
         private const int DetailInfoReportLength = 15;
         public ServiceConditions ServiceConditions;
 
@@ -731,7 +727,6 @@ namespace BL.CPQ
         public bool blIsActuatorExists;
         public int SizingFailflag;
 
-        public int Orifice_NumberOfPlates = 0;
         public int ValveType = (int)CommonShared.DynamicValue.DynamicValueNotSet;
 
         public System.Data.DataTable DrawingPartListDt;

@@ -1,4 +1,3 @@
-using DataAccess;
 using System.Data.SqlClient;
 using Shared;
 using System.Data;
@@ -6,12 +5,7 @@ using Telerik.WinControls.UI;
 using Microsoft.Office.Interop;
 using Microsoft.Office.Interop.Excel;
 using System.Linq.Expressions;
-using BL.Common.BusinessRules.Rules;
 using BL.Common;
-using BL.Common.BusinessRules;
-using BL.Common.BusinessRules.RuleEngine.TreeVisitor;
-using BL.Common.BusinessRules.RuleEngine.Tree;
-using BL.Common.BusinessRules.RuleEngine;
 using DL.CPQ;
 using DataTable = System.Data.DataTable;
 

@@ -1,7 +1,7 @@
 using System;
 using DL.CPQ;
 using BL.Common;
-using Shared.CommonShared;
+using static Shared.CommonShared;
 
 namespace BL.CPQ
 {

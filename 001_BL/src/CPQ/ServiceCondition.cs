@@ -1,18 +1,7 @@
 using System;
 using System.Data;
 using Shared;
-using BL.CPQ.ActuatorSizing;
-using BL.CPQ.SpringCalculation;
-using UnitConversion;
-using BL.CPQ.SpringCalculation_Piston;
-using BL.CPQ.SpringCalculation_OvershadowedType;
-using BL.CPQ.ActuatorSizing_Piston;
-using BL.CPQ.ActuatorSizing_VR;
-using BL.CPQ.ActuatorSizing_OvershadowedType;
-using BL.CPQ.ActuatorSizing_DAAirSpring;
-using BL.CPQ.ActuatorSizing_ScotchYoke;
-using BL.CPQ.ActuatorSizing_ElectroHydraulic;
-using BL.CPQ.SpringCalculation_DAAirSpring;
+using UOMConversion;
 
 
 namespace BL.CPQ

@@ -3,20 +3,14 @@ using System.Data;
 using System.Text;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using CPQDatamanager;
-using DL.DBConstants;
 using System.IO;
 using DL;
-using DL.SPParameter;
 using Telerik.WinControls;
 using Shared;
-using UnitConversion;
+using UOMConversion;
 using BL.Common;
-using DL.CommandParameter;
 using System.Windows;
 using System.Runtime.InteropServices;
-using BL.RuleEngines.Specification;
-using BL.CPQ.Helper;
 
 namespace BL.CPQ
 {

@@ -125,7 +125,7 @@ namespace BL.Common
                                                             // The product hierarchy decides the product an
                                                             // attribute is checked against. If the product is
                                                             // not found exactly once, its level counts as 0.
-                                                            DataRow[] row = CommonShared.dtProductHierarchy.Select("ProductID=" + AttributeDtls.AttributeDtls.ProductID);
+                                                            DataRow[] row = CommonShared.dtProductHierarchy.Select("ProductID=" + AttributeDtls.ProductID);
                                                             int productlevel = 0;
                                                             if (row.Length == 1)
                                                                 productlevel = Convert.ToInt32(row[0]["ProductLevel"]);                                                           
@@ -135,7 +135,7 @@ namespace BL.Common
                                                             // earlier value: 0, or the 50002 component id.
                                                             if (productlevel <= 2)
                                                             {
-                                                                DataRow[] drProduct = CommonShared.dtProductHierarchy.Select("ParentProductID=" + AttributeDtls.AttributeDtls.ProductID);
+                                                                DataRow[] drProduct = CommonShared.dtProductHierarchy.Select("ParentProductID=" + AttributeDtls.ProductID);
                                                                 if (drProduct != null && drProduct.Length >= 1)
                                                                 {
                                                                     bool isProductAvailable = false;
@@ -152,22 +152,22 @@ namespace BL.Common
                                                             }
                                                             else
                                                             {
-                                                                productid = AttributeDtls.AttributeDtls.ProductID;
+                                                                productid = AttributeDtls.ProductID;
                                                             }
                                                         }
                                                         // i is the spec's ValueId when the configured value
                                                         // equals the attribute value required by this
                                                         // configuration row, and 0 when no spec holds that
                                                         // value.
-                                                        i = (from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeDtls.AttributeID && ss.ValueId == AttributeDtls.AttributeDtls.AttributeValueID && ss.ProductId == productid select ss.ValueId).FirstOrDefault();
+                                                        i = (from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeID && ss.ValueId == AttributeDtls.AttributeValueID && ss.ProductId == productid select ss.ValueId).FirstOrDefault();
                                                         Spec SpecSet = null;
-                                                        SpecSet = (Spec)((from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeDtls.AttributeID && ss.ProductId == productid select ss).FirstOrDefault());
+                                                        SpecSet = (Spec)((from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeID && ss.ProductId == productid select ss).FirstOrDefault());
                                                         // A matched attribute contributes its ConfigId. An
                                                         // unmatched one contributes 0, which forces a
                                                         // mismatch below.
                                                         if (i != 0 && SpecSet != null && SpecSet.ValueId != 0)
                                                         {
-                                                            lst.Add(AttributeDtls.AttributeDtls.ConfigId);
+                                                            lst.Add(AttributeDtls.ConfigId);
                                                         }
                                                         else if (i == 0)
                                                         {
@@ -591,17 +591,17 @@ namespace BL.Common
                                             }
                                             else
                                             {
-                                                productid = AttributeDtls.AttributeDtls.ProductID;
+                                                productid = AttributeDtls.ProductID;
                                             }
                                             if (oPartSetHdr.IsInterProduct && oPartSetHdr.IsPrimary)
                                             {
-                                                DataRow[] row = CommonShared.dtProductHierarchy.Select("ProductID=" + AttributeDtls.AttributeDtls.ProductID);
+                                                DataRow[] row = CommonShared.dtProductHierarchy.Select("ProductID=" + AttributeDtls.ProductID);
                                                 int productlevel = 0;
                                                 if (row.Length == 1)
                                                     productlevel = Convert.ToInt32(row[0]["ProductLevel"]);
                                                 if (productlevel <= 2)
                                                 {
-                                                    DataRow[] drProduct = CommonShared.dtProductHierarchy.Select("ParentProductID=" + AttributeDtls.AttributeDtls.ProductID);
+                                                    DataRow[] drProduct = CommonShared.dtProductHierarchy.Select("ParentProductID=" + AttributeDtls.ProductID);
                                                     if (drProduct != null && drProduct.Length >= 1)
                                                     {
                                                         bool isProductAvailable = false;
@@ -618,15 +618,15 @@ namespace BL.Common
                                                 }
                                                 else
                                                 {
-                                                    productid = AttributeDtls.AttributeDtls.ProductID;
+                                                    productid = AttributeDtls.ProductID;
                                                 }
                                             }
-                                            i = (from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeDtls.AttributeID && ss.ValueId == AttributeDtls.AttributeDtls.AttributeValueID && ss.ProductId == productid select ss.ValueId).FirstOrDefault();
+                                            i = (from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeID && ss.ValueId == AttributeDtls.AttributeValueID && ss.ProductId == productid select ss.ValueId).FirstOrDefault();
                                             Spec SpecSet = null;
-                                            SpecSet = (Spec)((from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeDtls.AttributeID && ss.ProductId == productid select ss).FirstOrDefault());
+                                            SpecSet = (Spec)((from ss in lSpecSet where ss.AttribId == AttributeDtls.AttributeID && ss.ProductId == productid select ss).FirstOrDefault());
                                             if (i != 0 && SpecSet != null && SpecSet.ValueId != 0)
                                             {
-                                                lst.Add(AttributeDtls.AttributeDtls.ConfigId);
+                                                lst.Add(AttributeDtls.ConfigId);
                                             }
                                             else if (i == 0)
                                             {

@@ -7,7 +7,7 @@ using System.Data;
 using Shared;
 using DL.Common;
 
-using UnitConversion;
+using UOMConversion;
 #endregion
 
 namespace BL.Common

@@ -1,13 +1,10 @@
 using System;
 namespace BL.Common {
 	using BL.CPQ;
-	using RL_UnitConversion;
 	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
 	using Shared;
-	using ProdConECT;
-	using ProdConECT.Common;
 	
 	
 	/// <summary>

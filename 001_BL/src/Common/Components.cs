@@ -389,7 +389,7 @@ namespace BL.Common
                 string[] arrRules = dtRuleIDs.AsEnumerable().Select(ar => Convert.ToString(ar[0]) + ":0" + Convert.ToString(ar[3])).Distinct().Cast<string>().ToArray();
                 Int32 rCnt = arrRules.Count();
                 //Rule C#objects Allocation
-                tH.Rules = new Rule[rCnt];
+                tH.Rules = new RuleEngine.Rule[rCnt];
                 tH.RulescCnt = rCnt;
 
 
@@ -397,7 +397,7 @@ namespace BL.Common
                 foreach (string rt in arrRules)
                 {
                     //Single Rule C#Object
-                    Rule tR = new Rule();
+                    RuleEngine.Rule tR = new RuleEngine.Rule();
 
                     //To Avoide Null Assigning 
                     tH.Rules[h] = tR;

@@ -211,7 +211,7 @@ namespace BL.Common
             }
             finally
             {
-                rk.Close();
+                rk?.Close();
             }
 
         }

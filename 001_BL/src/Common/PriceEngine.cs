@@ -9,7 +9,7 @@ using System.Data.OleDb;
 using Shared;
 using BL.CPQ;
 using System.Data;
-using UnitConversion;
+using UOMConversion;
 using System.Linq;
 
 namespace BL.Common

@@ -622,7 +622,7 @@ namespace DL.Common
             dt.AcceptChanges();
         }
 
-        public virtual void ImportData(DataTable dtImport, bool IsForCopy)
+        public virtual void ImportData(DataTable dtImport, bool IsForCopy = false)
         {
             if (dtImport != null)
             {

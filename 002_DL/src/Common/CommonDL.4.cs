@@ -423,8 +423,8 @@ namespace DL.Common
 
         public static int LoadLoginDetails(string UserName, string Password)
         {
-            // The user id for the name and password, 0 when they do not match an active user.
-            return ScalarToInt(SQLFunctions.ExecuteScalar("SELECT UserID FROM UserInfo WHERE UserName = @UserName AND Password = @Password AND ISNULL(IsActive, 1) <> 0", CommonShared.ConnectionType.OfflineGlobalDB,
+            // The user id for the name and password, 0 when they do not match a user.
+            return ScalarToInt(SQLFunctions.ExecuteScalar("SELECT UserID FROM UserInfo WHERE UserName = @UserName AND Password = @Password", CommonShared.ConnectionType.OfflineGlobalDB,
                                                           Param("@UserName", UserName), Param("@Password", Password)));
         }
 
@@ -940,5 +940,37 @@ namespace DL.Common
         }
 
         #endregion
+
+        #region Forms that the first commit calls with fewer arguments
+
+        public static int CustomerExistOrNot(string custName, int custid)
+        {
+            // Another customer (any other id) with the same name.
+            return ScalarToInt(SQLFunctions.ExecuteScalar("SELECT CustomerID FROM CustomerInfo WHERE Customer = @Customer AND CustomerID <> @CustomerID", CommonShared.ConnectionType.OfflineGlobalDB,
+                                                          Param("@Customer", custName), Param("@CustomerID", custid)));
+        }
+
+        public static int CustomerContactExistOrNot(string custcontactName, int CustContactId)
+        {
+            return ScalarToInt(SQLFunctions.ExecuteScalar("SELECT CustContactId FROM CustomerContactDetails WHERE ContactPersonName = @Name AND CustContactId <> @CustContactId", CommonShared.ConnectionType.OfflineGlobalDB,
+                                                          Param("@Name", custcontactName), Param("@CustContactId", CustContactId)));
+        }
+
+        public static DataTable GetRevisionData(string Lineitemguid, string Projectguid, int Userid)
+        {
+            // Every revision of the line item, oldest first, with the columns of the two-revision form.
+            return SQLFunctions.GetDataTable("SELECT RevNo,LineItemDisplayRevNo,Tag,Item,Application,Quantity,ListPrice,CNMultiplier,CNPrice,MarkUp,NetPrice,LeadTime,LineItemID,ProjectID,UserID,OtherApplication,CreationDate,RevisionComments,IsPriceCF,CurrencyID,DiscountTypeID,ProjectRevNo FROM LineItem WHERE ProjectGUID = @ProjectGUID AND LineItemGUID = @LineItemGUID AND UserID = @UserID ORDER BY RevNo", CommonShared.ConnectionType.Local,
+                                             Param("@ProjectGUID", Projectguid), Param("@LineItemGUID", Lineitemguid), Param("@UserID", Userid));
+        }
+
+        public static int GetComponentType(int ProductId)
+        {
+            // The component type of a product is its parent product.
+            return ScalarToInt(SQLFunctions.ExecuteScalar("SELECT ParentProductID FROM Product WHERE ProductID = @ProductID", CommonShared.ConnectionType.All,
+                                                          Param("@ProductID", ProductId)));
+        }
+
+        #endregion
+
     }
 }

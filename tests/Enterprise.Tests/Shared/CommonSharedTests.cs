@@ -20,8 +20,8 @@ namespace Enterprise.Tests.Shared
             dt.Columns.Add("String", typeof(string));
             dt.Rows.Add(7500, 1, "Valid Pressure Span");
             dt.Rows.Add(7500, 2, "Plage de pression valide");
-            dt.Rows.Add(101, 1, "psia");
-            dt.Rows.Add(103, 1, "bar(a)");
+            dt.Rows.Add(5, 1, "psia");
+            dt.Rows.Add(8, 1, "bar(a)");
             return dt;
         }
 
@@ -30,8 +30,8 @@ namespace Enterprise.Tests.Shared
             DataTable dt = new DataTable();
             dt.Columns.Add("UnitId", typeof(int));
             dt.Columns.Add("Category", typeof(string));
-            dt.Rows.Add(101, "Pressure");
-            dt.Rows.Add(103, "Pressure");
+            dt.Rows.Add(5, "Pressure");
+            dt.Rows.Add(8, "Pressure");
             return dt;
         }
 
@@ -51,12 +51,12 @@ namespace Enterprise.Tests.Shared
         {
             CommonShared.dtStrings = Strings();
             CommonShared.CurrentLanguage = 1;
-            Assert.Equal("psia", CommonShared.GetString(101));
+            Assert.Equal("psia", CommonShared.GetString(5));
 
             DataTable changed = Strings();
             changed.Rows[2]["String"] = "psi(a)";
             CommonShared.dtStrings = changed;
-            Assert.Equal("psi(a)", CommonShared.GetString(101));
+            Assert.Equal("psi(a)", CommonShared.GetString(5));
         }
 
         [Fact]
@@ -66,8 +66,8 @@ namespace Enterprise.Tests.Shared
             CommonShared.dtunits = Units();
             CommonShared.CurrentLanguage = 1;
 
-            Assert.Equal("bar(a)", CommonShared.GetUnits(103L));
-            Assert.Equal(103, CommonShared.GetUnitsID("bar(a)"));
+            Assert.Equal("bar(a)", CommonShared.GetUnits(8L));
+            Assert.Equal(8, CommonShared.GetUnitsID("bar(a)"));
             Assert.Equal(0, CommonShared.GetUnitsID("furlong"));
         }
 

@@ -1,0 +1,941 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using ISAValveSizing_v01;
+using Shared;
+using UOMConversion;
+using static ISAValveSizing_v01.Sizing_DataStructures;
+
+namespace BL.CPQ
+{
+    /// <summary>
+    /// The service conditions of one line item, in condition order, together with what they share:
+    /// the fluid, the valve and trim ids picked by the sizing, the pipe data, the units and the
+    /// limits. CalculateSizing runs the sizing of every existing condition and writes the results
+    /// back into the condition rows, which the forms show and the line item saves.
+    /// </summary>
+    public class ServiceConditions : List<ServiceCondition>, IServiceConditions
+    {
+        #region Variables
+
+        /// <summary>
+        /// Number of orifice plates; the plate arrays hold one more slot, for the valve itself.
+        /// </summary>
+        public static int ORIFICE_COUNT = ServiceCondition.ORIFICE_COUNT;
+
+        /// <summary>
+        /// Coefficient ids of the flow coefficient curves (FlowCoefficients_CV.CoeffID).
+        /// </summary>
+        private const int COEFF_CV = 8006;
+        private const int COEFF_FD = 8007;
+        private const int COEFF_FL = 8008;
+        private const int COEFF_XT = 8009;
+
+        /// <summary>
+        /// Calculation types that solve the flow (9028), the inlet pressure (4117) or the outlet
+        /// pressure (4118) for a given Cv; every other type sizes the Cv.
+        /// </summary>
+        private const int CALCULATION_FLOW = 9028;
+        private const int CALCULATION_P1 = 4117;
+        private const int CALCULATION_P2 = 4118;
+
+        /// <summary>
+        /// Molecular weight of air, the reference of a gas's specific gravity.
+        /// </summary>
+        private const double AIR_MW = 28.97;
+
+        public tFluidDetails FluidDetails = new tFluidDetails();
+
+        /// <summary>
+        /// The sizing inputs shared by all conditions. CalculateSizing copies them for each
+        /// condition and adds the condition's own values.
+        /// </summary>
+        public sizingDataFromUserInput _sizingDataFromUserInput;
+
+        /// <summary>
+        /// The sizing results of the last condition sized.
+        /// </summary>
+        public sizingParameters _sizingParameters;
+
+        public DataSet dsCharts = new DataSet();
+
+        #region Noise frequency tables
+        public DataTable dtLpi_fi = new DataTable();
+        public DataTable dtTL_fi = new DataTable();
+        public DataTable dtLpe1m_fi = new DataTable();
+        public DataTable dtfTurb_fi = new DataTable();
+        public DataTable dtfCav_fi = new DataTable();
+        public DataTable dtDeltaTL_fi = new DataTable();
+        public DataTable dtLpiS_fi = new DataTable();
+        public DataTable dtLpiR_fi = new DataTable();
+        public DataTable dtGy_fi = new DataTable();
+        public DataTable dtGx_fi = new DataTable();
+        public DataTable dtEtaS_fi = new DataTable();
+        #endregion
+
+        #region Orifice and clearance data
+        public DataTable dtOrificeDataDetails = new DataTable();
+        public DataTable dtOrificeHeaderDataDetails = new DataTable();
+        public DataTable dtClearanceCvData_CT;
+        public DataTable dtClearanceCvData_MinCv;
+
+        public double[] CVSelected_Orifice = new double[ORIFICE_COUNT + 1];
+        public double[] KVSelected_Orifice = new double[ORIFICE_COUNT + 1];
+        public double[] FLSelected_Orifice = new double[ORIFICE_COUNT + 1];
+        public double[] PlateSizeID_Orifice = new double[ORIFICE_COUNT + 1];
+        public double[] PlateSizeMM_Orifice = new double[ORIFICE_COUNT + 1];
+        public double[] PlateSizeIN_Orifice = new double[ORIFICE_COUNT + 1];
+
+        public int Orifice_HoleCount;
+        public int Orifice_Plate1SizeID;
+        public int Orifice_Plate2SizeID;
+        public int Orifice_Plate3SizeID;
+        public int Orifice_Plate4SizeID;
+        public int Orifice_PipeDataSchIn;
+        public int Orifice_PipeDataSchOut;
+        public string OrificeCalcP1GreaterWarning = string.Empty;
+
+        public double clearance_NecRangeability;
+        public double clearance_RatedRangeability;
+        #endregion
+
+        #region Calculation settings
+        public int calculationType;
+        public bool IsOrificeCalculation;
+        public bool IsPreliminaryCalculation;
+        public bool IsReCalculate;
+        public bool IsDiverting3Way;
+        public bool IsConverging3Way;
+        public bool IsTwoPhase;
+        public int DominantFluid;
+        public int SimilarToFluidID;
+        #endregion
+
+        #region Valve and trim
+        public int ProductID;
+        public int valveModelID;
+        public int valveTypeID;
+        public double valveSize;
+        public int vsID_MultiStageNoise;
+        public double ratedCV;
+        public int ratedCVID;
+        public double maxCV;
+        public double minCV;
+        public int limitPercentOpen = 100;
+        public int stageID;
+        public int Stages;
+        public int trimNumber;
+        public int trimSizeID;
+        public int trim_FlowCharacteristicsID;
+        public int trim_SeatRetainerID;
+        public int seatDiaID;
+        public int cageDiaID;
+        public int bodyStyleID;
+        public int flowDirectionID;
+        public int ratingClassID;
+        public int ratingGroupID;
+        public int LineNum_FlowCoefficient;
+        public int ReferenceNum_FlowCoefficient;
+        public double defaultPreliminaryFL;
+        #endregion
+
+        #region Pipe data, in inches
+        public double inletPipeSize;
+        public double inletPipeSizeId;
+        public double inletPipeOD;
+        public double inletPipeWallThickness;
+        public double outletPipeSize;
+        public double outletPipeSizeId;
+        public double outletPipeOD;
+        public double outletPipeWallThickness;
+        public double pipeInletArea;
+        public double pipeOutletArea;
+        public double valveOutletArea;
+        public double valveOutletArea_MM;
+        #endregion
+
+        #region Units
+        public long pressureUnit;
+        public long temperatureUnit;
+        public long densityUnit;
+        public long viscosityUnit;
+        public long vaporPressureUnit;
+        public long criticalPressureUnit;
+        public long WUnit;
+        public long QUnit;
+        #endregion
+
+        #region Limits
+        public int additionalAttn;
+        public double maxAllowableNoise;
+        public double defaultMaxSoundLevel;
+        public double minTempDegF;
+        public double maxTempDegF;
+        public double[] temperatureDegF = new double[CommonShared.MaxServiceConditions];
+        public double LiquidVelocityLimit;
+        public double GasVelocityLimit;
+        public double FlashingVelocityLimit;
+        public double LiquidVelocityTolerence;
+        public double GasVelocityTolerence;
+        public double FlashingVelocityTolerence;
+        #endregion
+
+        #endregion
+
+        #region Sizing
+
+        /// <summary>
+        /// Sizes every condition that exists (see ServiceCondition.ServiceConditionExist) with the
+        /// shared inputs and the condition's own values, and writes Cv, percent open, the flow
+        /// factors, velocities, noise and cavitation results into the condition. A condition whose
+        /// sizing throws is marked ServiceCond_Fail and keeps the message in Warning.
+        /// </summary>
+        public void CalculateSizing()
+        {
+            // The sizing classes keep their culture and noise tables on the shared instance.
+            clsGlobalVariables.GetclsGlobalVariablesInstance();
+            PrepareNoiseTables();
+            OrificeCalcP1GreaterWarning = string.Empty;
+            for (int i = 0; i < this.Count; i++)
+            {
+                ServiceCondition serviceCondition = this[i];
+                if (!serviceCondition.ServiceConditionExist)
+                {
+                    continue;
+                }
+                try
+                {
+                    serviceCondition.ServiceCond_Fail = false;
+                    CalculateConditionSizing(serviceCondition, i);
+                }
+                catch (Exception ex)
+                {
+                    serviceCondition.ServiceCond_Fail = true;
+                    serviceCondition.Warning = ex.Message;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sizes one condition through Sizing_CommonFunctions, then works out its velocities,
+        /// cavitation and noise.
+        /// </summary>
+        private void CalculateConditionSizing(ServiceCondition sc, int index)
+        {
+            sizingDataFromUserInput input = _sizingDataFromUserInput;
+            sizingParameters parameters = new sizingParameters();
+            sizingParametersLiquidNoise liquidNoise = new sizingParametersLiquidNoise();
+            sizingParametersGasNoise gasNoise = new sizingParametersGasNoise();
+
+            int fluidState = GetFluidState(sc);
+            bool isGas = fluidState == (int)CPQFluidState.Gas;
+            CommonShared.tUnitValue flow = isGas ? sc.FlowRateGas : sc.FlowRate;
+
+            #region Inputs shared by the conditions
+            input.FluidState = fluidState;
+            input.CurServiceCondition = index;
+            switch (calculationType)
+            {
+                case CALCULATION_FLOW: input.calculationType = (int)clsGlobalVariables.CalculationType.Flow; break;
+                case CALCULATION_P1: input.calculationType = (int)clsGlobalVariables.CalculationType.P1; break;
+                case CALCULATION_P2: input.calculationType = (int)clsGlobalVariables.CalculationType.P2; break;
+                default: input.calculationType = (int)clsGlobalVariables.CalculationType.Cv; break;
+            }
+            input.fluidName = GetFluidName();
+            input.fluidType = input.fluidName == string.Empty ? "OTHER" : "STANDARD";
+            input.flowType = IsMassFlowUnit(flow.uomId) ? "MASS" : "VOLUME";
+            input.pressureUnit = sc.P1.uomId;
+            input.temperatureUnit = sc.Temperature.uomId;
+            input.vaporPressureUnit = sc.PV.uomId;
+            input.criticalPressureUnit = sc.PC.uomId;
+            input.densityUnit = sc.InletDensity.uomId;
+            input.valveSize = valveSize;
+            input.ratedCV = ratedCV;
+            input.Cn = ratedCV;
+            input.inletPipeSize = inletPipeSize;
+            input.outletPipeSize = outletPipeSize;
+            input.inletPipeOD = inletPipeOD;
+            input.outletPipeOD = outletPipeOD;
+            input.inletPipeWallThickness = inletPipeWallThickness;
+            input.outletPipeWallThickness = outletPipeWallThickness;
+            input.percentOpenLimit = limitPercentOpen > 0 ? limitPercentOpen : 100;
+            input.PreliminaryFL = defaultPreliminaryFL > 0 ? defaultPreliminaryFL : 0.9;
+            input.defaultMaxSoundLevel = defaultMaxSoundLevel;
+            input.IsPreliminaryCalculation = IsPreliminaryCalculation;
+            input.Stages = Stages;
+            input.valveLine = ReferenceNum_FlowCoefficient > 0 ? ReferenceNum_FlowCoefficient.ToString() : string.Empty;
+            if (fluidState == (int)CPQFluidState.Gas)
+            {
+                input.velocityTolerence = GasVelocityTolerence;
+                input.velocityLimit = GasVelocityLimit;
+            }
+            else
+            {
+                input.velocityTolerence = LiquidVelocityTolerence;
+                input.velocityLimit = LiquidVelocityLimit;
+            }
+            // The flow coefficient curves of the chosen valve line; a preliminary calculation runs
+            // on the preliminary FL alone.
+            input.dtCvData = input.dtFlData = input.dtXtData = input.dtFdData = input.dtSigmaMRData = null;
+            if (!IsPreliminaryCalculation && ReferenceNum_FlowCoefficient > 0)
+            {
+                input.dtCvData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_CV, 0));
+                input.dtFlData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_FL, 0));
+                input.dtXtData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_XT, 0));
+                input.dtFdData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_FD, 0));
+                input.dtSigmaMRData = GetFactorCurve("SigmaMR");
+                if (input.dtFdData == null)
+                {
+                    input.dtFdData = GetFactorCurve("Fd");
+                }
+                if (input.dtFlData == null)
+                {
+                    input.dtFlData = GetFactorCurve("FL");
+                }
+                if (input.dtXtData == null)
+                {
+                    input.dtXtData = GetFactorCurve("XT");
+                }
+            }
+            #endregion
+
+            #region The condition's own values
+            parameters.P1 = sc.P1.value;
+            parameters.P2 = sc.P2.value;
+            parameters.DeltaP = sc.PD.value;
+            parameters.T1 = sc.Temperature.value;
+            // The outlet temperature that the form works out before sizing; the inlet one until then.
+            parameters.T2 = sc.T2.value != 0 ? UnitConversion.ConvertTemperature(sc.T2.value, sc.T2.uomId, sc.Temperature.uomId) : sc.Temperature.value;
+            if (sc.OutletDensity.value > 0)
+            {
+                parameters.rho2 = UnitConversion.convertDensity(sc.OutletDensity.value, sc.OutletDensity.uomId, UnitConversion.UOM_KGM3);
+            }
+            parameters.Pv = sc.PV.value;
+            parameters.Pc = sc.PC.value;
+            double densityKgM3 = sc.InletDensity.value > 0 ? UnitConversion.convertDensity(sc.InletDensity.value, sc.InletDensity.uomId, UnitConversion.UOM_KGM3) : 0;
+            parameters.rho1 = densityKgM3;
+            parameters.InletDensity = densityKgM3;
+            parameters.Gf = sc.SpecificGravity > 0 ? sc.SpecificGravity : densityKgM3 / 1000.0;
+            parameters.Mw = sc.MW;
+            // Gas specific gravity, relative to air.
+            parameters.Gg = sc.MW > 0 ? sc.MW / AIR_MW : sc.SpecificGravity;
+            parameters.k = sc.K;
+            parameters.Z = sc.Z > 0 ? sc.Z : 1;
+            parameters.Viscosity = sc.Viscosity.value > 0 ? UnitConversion.convertViscosityToCentipoise(sc.Viscosity.value, sc.Viscosity.uomId, parameters.Gf) : 0;
+            if (input.flowType == "MASS")
+            {
+                parameters.W = flow.value;
+                parameters.WUnit = flow.uomId;
+            }
+            else
+            {
+                parameters.Q = flow.value;
+                parameters.QUnit = flow.uomId;
+            }
+            parameters.Cv = sc.Cv;
+            parameters.FL_Overridden = sc.isFlOverriden ? sc.FL_Overridden : 0;
+            parameters.pipeInletArea = pipeInletArea;
+            parameters.pipeOutletArea = pipeOutletArea;
+            parameters.valveOutletArea = valveOutletArea > 0 ? valveOutletArea : pipeOutletArea;
+            parameters.valveOutletArea_MM = valveOutletArea_MM;
+            parameters.DominantFluid = DominantFluid;
+            #endregion
+
+            new Sizing_CommonFunctions().CalculateSizingParameters(ref input, ref parameters, ref liquidNoise, ref gasNoise);
+
+            #region Velocities, cavitation and noise
+            if (isGas)
+            {
+                new CalculateVelocity_GasCustom().Calculate_Velocities(ref input, ref parameters);
+                if (parameters.T2_StandardUnit <= 0)
+                {
+                    parameters.T2_StandardUnit = UnitConversion.convertTemperatureToDegK(parameters.T2, input.temperatureUnit);
+                }
+                CalculateNoise_Gas gasNoiseCalculation = new CalculateNoise_Gas();
+                gasNoiseCalculation.ServiceConditionName = NoiseColumnName(index);
+                gasNoiseCalculation.Calculate_Noise(ref input, ref parameters, ref gasNoise);
+            }
+            else
+            {
+                if (fluidState == (int)CPQFluidState.Liquid && parameters.P2_InStandardUnit <= parameters.Pv_InStandardUnit && parameters.Pv_InStandardUnit > 0)
+                {
+                    parameters.Status = (int)Sizing_DataStructures.FlowStateCondition.Flashing;
+                    input.velocityTolerence = FlashingVelocityTolerence;
+                    input.velocityLimit = FlashingVelocityLimit;
+                    new CalculateVelocity_FlashingCustom().Calculate_Velocities(ref input, ref parameters);
+                }
+                else
+                {
+                    new CalculateVelocity_LiquidCustom().Calculate_Velocities(ref input, ref parameters);
+                    new CalculateCavitation_Custom().Calculate_Cavitation(ref input, ref parameters);
+                }
+                CalculateNoise_Liquid liquidNoiseCalculation = new CalculateNoise_Liquid();
+                liquidNoiseCalculation.ServiceConditionName = NoiseColumnName(index);
+                liquidNoiseCalculation.Calculate_Noise(ref input, ref parameters, ref liquidNoise);
+            }
+            SetNoiseBands(sc, NoiseColumnName(index));
+            #endregion
+
+            _sizingParameters = parameters;
+            SetResults(sc, ref input, ref parameters, ref liquidNoise, ref gasNoise, isGas);
+        }
+
+        /// <summary>
+        /// Writes the sizing results of one condition into its row.
+        /// </summary>
+        private void SetResults(ServiceCondition sc, ref sizingDataFromUserInput input, ref sizingParameters parameters,
+            ref sizingParametersLiquidNoise liquidNoise, ref sizingParametersGasNoise gasNoise, bool isGas)
+        {
+            if (calculationType == CALCULATION_P1)
+            {
+                sc.P1 = new CommonShared.tUnitValue(parameters.P1, input.pressureUnit);
+            }
+            else if (calculationType == CALCULATION_P2)
+            {
+                sc.P2 = new CommonShared.tUnitValue(parameters.P2, input.pressureUnit);
+            }
+            else if (calculationType == CALCULATION_FLOW)
+            {
+                if (input.flowType == "MASS")
+                {
+                    SetFlow(sc, isGas, new CommonShared.tUnitValue(parameters.W, parameters.WUnit));
+                }
+                else
+                {
+                    SetFlow(sc, isGas, new CommonShared.tUnitValue(parameters.Q, parameters.QUnit));
+                }
+            }
+            sc.Cv = parameters.Cv;
+            sc.ValveSize = valveSize;
+            sc.ValveDiaRequired_IN = parameters.ValveDiaRequired_IN;
+            sc.PercentOpen = new CommonShared.tUnitValue(parameters.PercentOpen, UnitConversion.UOM_PERCENT);
+            sc.FL = parameters.FL;
+            sc.Fp = parameters.Fp;
+            sc.Flp = parameters.FLp;
+            sc.XT = parameters.Xt;
+            sc.XTP = parameters.Xtp;
+            sc.ExpFactor_Y = parameters.Y;
+            sc.Fd = parameters.Fd;
+            sc.ChokeDrop = new CommonShared.tUnitValue(parameters.DeltaPMax, UnitConversion.UOM_BARA);
+            sc.FlowState = parameters.FlowStateCondition;
+            sc.Status = parameters.Status;
+            sc.CavIndex = parameters.P1_InStandardUnit != parameters.P2_InStandardUnit
+                ? (parameters.P1_InStandardUnit - parameters.Pv_InStandardUnit) / (parameters.P1_InStandardUnit - parameters.P2_InStandardUnit) : 0;
+            sc.ProcessSigma = parameters.ProcessSigma;
+            sc.SigmaMR = parameters.SigmaMR;
+            sc.PSE = parameters.PSE;
+            sc.SSE = parameters.SSE;
+            sc.SigmaV = parameters.SigmaV;
+            sc.SigmaP = parameters.SigmaP;
+            sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(parameters.InletVelocity, UnitConversion.UOM_MS);
+            sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(parameters.OutletVelocity, UnitConversion.UOM_MS);
+            sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(parameters.ValveVelocity, UnitConversion.UOM_MS);
+            sc.KE_Calculated = sc.KE = new CommonShared.tUnitValue(parameters.KE, sc.KE.uomId);
+            sc.MachValveOutlet = new CommonShared.tUnitValue(parameters.MachValveOutlet, UnitConversion.UOM_MACH);
+            sc.MachPipeOutlet = new CommonShared.tUnitValue(parameters.MachPipeOutlet, UnitConversion.UOM_MACH);
+            sc.Noise = new CommonShared.tUnitValue(parameters.Noise, UnitConversion.UOM_DBA);
+            if (!string.IsNullOrEmpty(parameters.Msg_InsufficientPipeFitting_ISA2012))
+            {
+                sc.Warning = parameters.Msg_InsufficientPipeFitting_ISA2012;
+            }
+
+            if (isGas)
+            {
+                                sc.T2GasNoise = gasNoise.T2;
+                sc.InletDensityGasNoise = gasNoise.InletDensity;
+                sc.OutletDensityGasNoise = gasNoise.OutletDensity;
+                sc.Di = gasNoise.Di;
+                sc.An = gasNoise.An;
+                sc.Stp = gasNoise.Stp;
+                sc.Alpha = gasNoise.Alpha;
+                sc.X = gasNoise.X;
+                sc.Xvcc = gasNoise.Xvcc;
+                sc.Xc = gasNoise.Xc;
+                sc.XB = gasNoise.XB;
+                sc.XCE = gasNoise.XCE;
+                sc.Pvc = gasNoise.Pvc;
+                sc.Dj = gasNoise.Dj;
+                sc.Regime = gasNoise.Regime;
+                sc.Wa = gasNoise.Wa;
+                sc.Wm = gasNoise.Wm;
+                sc.Lwi = gasNoise.Lwi;
+                sc.Tvc = gasNoise.Tvc;
+                sc.Cvc = gasNoise.Cvc;
+                sc.Mvc = gasNoise.Mvc;
+                sc.PeakFrequency = gasNoise.PeakFrequency;
+                sc.CLAUSE7 = gasNoise.CLAUSE7;
+                sc.C2 = gasNoise.C2;
+                sc.Mo = gasNoise.Mo;
+                sc.Lg = gasNoise.Lg;
+                sc.Lpi = gasNoise.Lpi;
+                sc.Ps = gasNoise.Ps;
+                sc.Fs = gasNoise.Fs;
+                sc.DeltaTL = gasNoise.DeltaTL;
+                sc.Fr = gasNoise.Fr;
+                sc.Fo = gasNoise.Fo;
+                sc.Fg = gasNoise.Fg;
+                sc.rhos = gasNoise.rhos;
+                sc.LpAe1m = gasNoise.LpAe1m;
+            }
+            else
+            {
+                                sc.Cp = liquidNoise.Cp;
+                sc.cL = liquidNoise.cL;
+                sc.Do = liquidNoise.Do;
+                sc.Liq_Di = liquidNoise.Di;
+                sc.tp = liquidNoise.tp;
+                sc.ringFrequency = liquidNoise.ringFrequency;
+                sc.dpa = liquidNoise.dpa;
+                sc.Xf = liquidNoise.Xf;
+                sc.deltaPc = liquidNoise.deltaPc;
+                sc.XFZ = liquidNoise.XFZ;
+                sc.Liq_Dj = liquidNoise.Dj;
+                sc.Uvc = liquidNoise.Uvc;
+                sc.Liq_Wm = liquidNoise.Wm;
+                sc.nCav = liquidNoise.nCav;
+                sc.nTurb = liquidNoise.nTurb;
+                sc.Liq_Wa = liquidNoise.Wa;
+                sc.TLfr = liquidNoise.TLfr;
+                sc.LpiInitial = liquidNoise.LpiInitial;
+                sc.NSTR = liquidNoise.NSTR;
+                sc.fpTurb = liquidNoise.fpTurb;
+                sc.fpCav = liquidNoise.fpCav;
+                sc.TLTurb = liquidNoise.TLTurb;
+                sc.TLCav = liquidNoise.TLCav;
+                sc.LpAe = liquidNoise.LpAe;
+            }
+        }
+
+        #region Noise frequency bands
+
+        /// <summary>
+        /// The noise calculations write nine frequency bands of each condition into the tables of
+        /// the shared sizing instance, one column per condition. Each sizing run starts them empty.
+        /// </summary>
+        private static void PrepareNoiseTables()
+        {
+            clsGlobalVariables shared = clsGlobalVariables.objclsGlobalVariables;
+            shared.dtLpi_fi = new DataTable();
+            shared.dtTL_fi = new DataTable();
+            shared.dtLpe1m_fi = new DataTable();
+            shared.dtfTurb_fi = new DataTable();
+            shared.dtfCav_fi = new DataTable();
+            shared.dtDeltaTL_fi = new DataTable();
+            shared.dtLpiS_fi = new DataTable();
+            shared.dtLpiR_fi = new DataTable();
+            shared.dtGy_fi = new DataTable();
+            shared.dtGx_fi = new DataTable();
+            shared.dtEtaS_fi = new DataTable();
+        }
+
+        private static string NoiseColumnName(int index)
+        {
+            return "Condition" + index;
+        }
+
+        /// <summary>
+        /// Copies the condition's nine bands from the shared tables into its Fi1 to Fi9 values,
+        /// which the noise tab and the saves read.
+        /// </summary>
+        private static void SetNoiseBands(ServiceCondition sc, string columnName)
+        {
+            clsGlobalVariables shared = clsGlobalVariables.objclsGlobalVariables;
+            SetNoiseBand(sc, shared.dtLpi_fi, columnName, "LpiFi");
+            SetNoiseBand(sc, shared.dtEtaS_fi, columnName, "EtaSFi");
+            SetNoiseBand(sc, shared.dtGx_fi, columnName, "GxFi");
+            SetNoiseBand(sc, shared.dtGy_fi, columnName, "GyFi");
+            SetNoiseBand(sc, shared.dtTL_fi, columnName, "TLFi");
+            SetNoiseBand(sc, shared.dtLpe1m_fi, columnName, "Lpe1mFi");
+            SetNoiseBand(sc, shared.dtLpiR_fi, columnName, "LpiRFi");
+            SetNoiseBand(sc, shared.dtLpiS_fi, columnName, "LpiSFi");
+        }
+
+        private static void SetNoiseBand(ServiceCondition sc, DataTable dtBand, string columnName, string bandName)
+        {
+            if (dtBand == null || !dtBand.Columns.Contains(columnName))
+            {
+                return;
+            }
+            for (int band = 0; band < 9 && band < dtBand.Rows.Count; band++)
+            {
+                double value;
+                if (double.TryParse(Convert.ToString(dtBand.Rows[band][columnName], CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                {
+                    typeof(ServiceCondition).GetProperty(bandName + (band + 1)).SetValue(sc, value, null);
+                }
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Stores a solved flow in the flow of the condition's phase.
+        /// </summary>
+        private static void SetFlow(ServiceCondition sc, bool isGas, CommonShared.tUnitValue flow)
+        {
+            if (isGas)
+            {
+                sc.FlowRateGas = flow;
+            }
+            else
+            {
+                sc.FlowRate = flow;
+            }
+        }
+
+        /// <summary>
+        /// The condition's own fluid state, else the state of the line item's fluid; steam counts as
+        /// a gas.
+        /// </summary>
+        private int GetFluidState(ServiceCondition sc)
+        {
+            int fluidState = sc.FluidStateID_Cond > 0 ? sc.FluidStateID_Cond : FluidDetails.FluidStateID;
+            if (fluidState == (int)clsGlobalVariables.e_FluidType.Steam)
+            {
+                fluidState = (int)CPQFluidState.Gas;
+            }
+            if (fluidState == (int)clsGlobalVariables.e_FluidType.Water || fluidState == 0)
+            {
+                fluidState = (int)CPQFluidState.Liquid;
+            }
+            return fluidState;
+        }
+
+        /// <summary>
+        /// The fluid's catalogue name, else the name the user gave.
+        /// </summary>
+        private string GetFluidName()
+        {
+            string fluidName = FluidDetails.FluidName;
+            if (string.IsNullOrEmpty(fluidName))
+            {
+                fluidName = FluidDetails.OtherFluidNameFirst ?? string.Empty;
+            }
+            return fluidName.Trim();
+        }
+
+        /// <summary>
+        /// True when the flow unit is a mass flow unit.
+        /// </summary>
+        private static bool IsMassFlowUnit(long uomId)
+        {
+            long[] massUnits = { UnitConversion.UOM_KGPHR, UnitConversion.UOM_LBPHR, UnitConversion.UOM_KGPS, UnitConversion.UOM_LBPMIN,
+                UnitConversion.UOM_1000LBPHR, UnitConversion.UOM_1000KGPHR, UnitConversion.UOM_KGPD, UnitConversion.UOM_TPDAY,
+                UnitConversion.UOM_TPHR, UnitConversion.UOM_LBPSEC };
+            return uomId != 0 && massUnits.Contains(uomId);
+        }
+
+        private static DataTable CurveOrNull(DataTable dtCurve)
+        {
+            return dtCurve != null && dtCurve.Rows.Count > 0 ? dtCurve : null;
+        }
+
+        #endregion
+
+        #region Flow coefficient curves
+
+        /// <summary>
+        /// One flow coefficient curve, as a table of the columns PO10 to PO100 (the coefficient at
+        /// each tenth of the travel). Rows of FlowCoefficients_CV are taken by coefficient id, and by
+        /// reference and line number where these are above 0; stageID, where above 0, picks the rows
+        /// of that value id when the table holds one. The table has no row when no curve matches.
+        /// </summary>
+        public DataTable GetCvData(int valveModelId, int lineNumber, int referenceNumber, int coeffID, int stageID)
+        {
+            DataTable dtCurve = new DataTable();
+            for (int po = 10; po <= 100; po += 10)
+            {
+                dtCurve.Columns.Add("PO" + po, typeof(double));
+            }
+            DataTable dtCoefficients = CommonShared.dtFlowCoefficients_CV;
+            if (dtCoefficients == null || !dtCoefficients.Columns.Contains("CoeffID"))
+            {
+                return dtCurve;
+            }
+
+            string filter = "CoeffID = " + coeffID;
+            if (referenceNumber > 0 && dtCoefficients.Columns.Contains(CommonConstants.CVTreeColumnReferenceNum))
+            {
+                filter += " AND " + CommonConstants.CVTreeColumnReferenceNum + " = " + referenceNumber;
+            }
+            if (lineNumber > 0 && dtCoefficients.Columns.Contains(CommonConstants.CVTreeColumnLineNum))
+            {
+                filter += " AND " + CommonConstants.CVTreeColumnLineNum + " = " + lineNumber;
+            }
+            DataRow[] rows = dtCoefficients.Select(filter);
+            if (stageID > 0 && dtCoefficients.Columns.Contains(CommonConstants.CVTreeColumnValueID))
+            {
+                DataRow[] stageRows = rows.Where(r => r[CommonConstants.CVTreeColumnValueID] != DBNull.Value && Convert.ToInt32(r[CommonConstants.CVTreeColumnValueID]) == stageID).ToArray();
+                if (stageRows.Length > 0)
+                {
+                    rows = stageRows;
+                }
+            }
+            if (rows.Length > 0)
+            {
+                DataRow drCurve = dtCurve.NewRow();
+                for (int po = 10; po <= 100; po += 10)
+                {
+                    object value = rows[0]["PO" + po];
+                    drCurve["PO" + po] = value == DBNull.Value ? 0 : Convert.ToDouble(value);
+                }
+                dtCurve.Rows.Add(drCurve);
+            }
+            return dtCurve;
+        }
+
+        /// <summary>
+        /// A flat curve (PO10 to PO100 all alike) of one factor of the valve line, from the Fd, FL,
+        /// XT and SigmaMR columns of FlowCoefficients_FdFlXtSigmaMR; null when the line has none.
+        /// </summary>
+        private DataTable GetFactorCurve(string factorColumn)
+        {
+            DataTable dtFactors = CommonShared.dtFlowCoefficients_FdFlXtSigmaMR;
+            if (dtFactors == null || !dtFactors.Columns.Contains(factorColumn) || !dtFactors.Columns.Contains(CommonConstants.CVTreeColumnReferenceNum))
+            {
+                return null;
+            }
+            string filter = CommonConstants.CVTreeColumnReferenceNum + " = " + ReferenceNum_FlowCoefficient;
+            if (LineNum_FlowCoefficient > 0 && dtFactors.Columns.Contains(CommonConstants.CVTreeColumnLineNum))
+            {
+                filter += " AND " + CommonConstants.CVTreeColumnLineNum + " = " + LineNum_FlowCoefficient;
+            }
+            DataRow[] rows = dtFactors.Select(filter);
+            if (rows.Length == 0 || rows[0][factorColumn] == DBNull.Value)
+            {
+                return null;
+            }
+            double factor = Convert.ToDouble(rows[0][factorColumn]);
+            DataTable dtCurve = new DataTable();
+            DataRow drCurve = dtCurve.NewRow();
+            for (int po = 10; po <= 100; po += 10)
+            {
+                dtCurve.Columns.Add("PO" + po, typeof(double));
+            }
+            drCurve = dtCurve.NewRow();
+            for (int po = 10; po <= 100; po += 10)
+            {
+                drCurve["PO" + po] = factor;
+            }
+            dtCurve.Rows.Add(drCurve);
+            return dtCurve;
+        }
+
+        /// <summary>
+        /// Builds the clearance Cv tables of the rated trim: dtClearanceCvData_CT holds the rated
+        /// curve with the required Cv of each condition, and dtClearanceCvData_MinCv the conditions
+        /// whose Cv is at or above minCV. The rated and the necessary rangeability follow from the
+        /// curve and the conditions.
+        /// </summary>
+        public void ClearanceCvCalculation()
+        {
+            DataTable dtCurve = GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_CV, 0);
+            dtClearanceCvData_CT = dtCurve.Copy();
+            dtClearanceCvData_MinCv = new DataTable();
+            dtClearanceCvData_MinCv.Columns.Add("Condition", typeof(string));
+            dtClearanceCvData_MinCv.Columns.Add("Cv", typeof(double));
+            double minConditionCv = 0, maxConditionCv = 0;
+            for (int i = 0; i < this.Count; i++)
+            {
+                if (!this[i].ServiceConditionExist)
+                {
+                    continue;
+                }
+                double cv = this[i].Cv;
+                if (cv >= minCV)
+                {
+                    dtClearanceCvData_MinCv.Rows.Add(this[i].CondName, cv);
+                }
+                if (cv > 0 && (minConditionCv == 0 || cv < minConditionCv))
+                {
+                    minConditionCv = cv;
+                }
+                maxConditionCv = Math.Max(maxConditionCv, cv);
+            }
+            clearance_NecRangeability = minConditionCv > 0 ? maxConditionCv / minConditionCv : 0;
+            if (dtCurve.Rows.Count > 0 && Convert.ToDouble(dtCurve.Rows[0]["PO10"]) > 0)
+            {
+                clearance_RatedRangeability = Convert.ToDouble(dtCurve.Rows[0]["PO100"]) / Convert.ToDouble(dtCurve.Rows[0]["PO10"]);
+            }
+            else
+            {
+                clearance_RatedRangeability = 0;
+            }
+        }
+
+        #endregion
+
+        #region Fluid properties
+
+        /// <summary>
+        /// Compressibility factor Z of the fluid at the temperature and pressure.
+        /// </summary>
+        public double CalculateNIST_CompressibilityFactor(string strFluidName, double Temp, long TempUOM, double UpPress, long strUpPressUOM)
+        {
+            double density = CalculateNIST_Density(strFluidName, Temp, TempUOM, UpPress, strUpPressUOM);
+            double molarMass = GetNISTValue("Density", strFluidName, "TP", "SI", 300, 0.101325) / GetNISTValue("Density", strFluidName, "TP", "Molar SI", 300, 0.101325);
+            double tK = UnitConversion.convertTemperatureToDegK(Temp, TempUOM);
+            double pPa = UnitConversion.convertPressureToPaA(UpPress, strUpPressUOM);
+            if (density <= 0 || double.IsNaN(molarMass) || tK <= 0)
+            {
+                return 1;
+            }
+            // Z = p M / (rho R T), with M in kg/mol.
+            return pPa * (molarMass / 1000.0) / (density * 8.314462618 * tK);
+        }
+
+        /// <summary>
+        /// Density of the fluid in kg/m3.
+        /// </summary>
+        public double CalculateNIST_Density(string strFluidName, double Temp, long TempUOM, double UpPress, long strUpPressUOM)
+        {
+            double tK = UnitConversion.convertTemperatureToDegK(Temp, TempUOM);
+            double pMPa = UnitConversion.convertPressureToBarA(UpPress, strUpPressUOM) / 10.0;
+            return ZeroIfNaN(GetNISTValue("Density", strFluidName, "TP", "SI", tK, pMPa));
+        }
+
+        /// <summary>
+        /// Saturation temperature at the pressure, in the unit of the fluid library's SI system
+        /// (K) converted to degF.
+        /// </summary>
+        public double CalculateSaturatedTemp(string strFluidName, double press, long pressUOM)
+        {
+            double pPsia = UnitConversion.ConvertPressure(press, pressUOM, UnitConversion.UOM_PSIA);
+            return ZeroIfNaN(GetNISTValue("Pressure Temperature", strFluidName, "Pliq", "E", pPsia, 0));
+        }
+
+        /// <summary>
+        /// Saturation pressure at the temperature, in psia.
+        /// </summary>
+        public double CalculateSaturatedPress(string strFluidName, double t1, long t1UOM)
+        {
+            double tF = UnitConversion.ConvertTemperature(t1, t1UOM, UnitConversion.UOM_DEGF);
+            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "E", tF, 0));
+        }
+
+        /// <summary>
+        /// Ratio of specific heats cp/cv from the enthalpy slope at constant pressure and the ideal
+        /// gas relation cv = cp - R/M. cpbycvMethod 1 takes the ideal ratio; any other value the
+        /// real-gas ratio from Z.
+        /// </summary>
+        public double CalculateNIST_SpecificHeatRatio(string strFluidName, double Temp, long TempUOM, double UpPress, long strUpPressUOM, int cpbycvMethod)
+        {
+            double tK = UnitConversion.convertTemperatureToDegK(Temp, TempUOM);
+            double pMPa = UnitConversion.convertPressureToBarA(UpPress, strUpPressUOM) / 10.0;
+            double h1 = GetNISTValue("Enthalpy", strFluidName, "TP", "Molar SI", tK - 0.5, pMPa);
+            double h2 = GetNISTValue("Enthalpy", strFluidName, "TP", "Molar SI", tK + 0.5, pMPa);
+            if (double.IsNaN(h1) || double.IsNaN(h2))
+            {
+                return 0;
+            }
+            double cpMolar = (h2 - h1) * 1000.0; // J/(mol K)
+            double r = 8.314462618;
+            if (cpMolar <= r)
+            {
+                return 0;
+            }
+            if (cpbycvMethod == 1)
+            {
+                return cpMolar / (cpMolar - r);
+            }
+            double z = CalculateNIST_CompressibilityFactor(strFluidName, Temp, TempUOM, UpPress, strUpPressUOM);
+            return cpMolar / (cpMolar - r * z);
+        }
+
+        /// <summary>
+        /// Vapour pressure at the temperature, in barA.
+        /// </summary>
+        public double CalculateNIST_VaporPressure(string strFluidName, double temp, long tempUOM)
+        {
+            double tK = UnitConversion.convertTemperatureToDegK(temp, tempUOM);
+            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "SI", tK, 0)) * 10.0;
+        }
+
+        /// <summary>
+        /// Dynamic viscosity in Pa-s.
+        /// </summary>
+        public double CalculateNIST_Viscosity(string strFluidName, double Temp, long TempUOM, double UpPress, long strUpPressUOM)
+        {
+            double tK = UnitConversion.convertTemperatureToDegK(Temp, TempUOM);
+            double pMPa = UnitConversion.convertPressureToBarA(UpPress, strUpPressUOM) / 10.0;
+            return ZeroIfNaN(GetNISTValue("Viscosity", strFluidName, "TP", "SI", tK, pMPa)) * 1e-6;
+        }
+
+        /// <summary>
+        /// Vapour pressure of water (the standard fluid) at the temperature, in barA.
+        /// </summary>
+        public double CalculateSTANDARD_VaporPressure(double temp, long tempUOM)
+        {
+            return CalculateNIST_VaporPressure("WATER", temp, tempUOM);
+        }
+
+        /// <summary>
+        /// Specific volume of steam in ft3/lbm, from pressure in psia and temperature in degF.
+        /// </summary>
+        public double CalculateSTEAM_SpecificVolume(ref double pressurePsia, ref double temperatureDegF)
+        {
+            return ZeroIfNaN(GetNISTValue("Volume", "STEAM", "TP", "E", temperatureDegF, pressurePsia));
+        }
+
+        /// <summary>
+        /// Outlet temperature after a throttling from P1 to P2 at constant enthalpy, in the unit of
+        /// the inlet temperature. Liquids keep the inlet temperature.
+        /// </summary>
+        public double CalculateOutletTemp(string fluidName, double P1, double P2, long pressureUOM, double T1, long temperatureUOM, int fluidStateID)
+        {
+            if (fluidStateID == (int)CPQFluidState.Liquid)
+            {
+                return T1;
+            }
+            double t1K = UnitConversion.convertTemperatureToDegK(T1, temperatureUOM);
+            double p1MPa = UnitConversion.convertPressureToBarA(P1, pressureUOM) / 10.0;
+            double p2MPa = UnitConversion.convertPressureToBarA(P2, pressureUOM) / 10.0;
+            double h1 = GetNISTValue("Enthalpy", fluidName, "TP", "SI", t1K, p1MPa);
+            if (double.IsNaN(h1))
+            {
+                return T1;
+            }
+            double t2K = GetNISTValue("Temperature", fluidName, "PH", "SI", p2MPa, h1);
+            if (double.IsNaN(t2K) || t2K <= 0)
+            {
+                return T1;
+            }
+            return UnitConversion.convertTemperatureFromDegK(t2K, temperatureUOM);
+        }
+
+        /// <summary>
+        /// Compressibility factor from the reduced temperature and pressure.
+        /// </summary>
+        public double Calc_Z(double temperature, double criticalTemp, double pressure, double criticalPressure)
+        {
+            return new Sizing_CalculateThermoDynamicProperties().Calculate_Z(temperature, criticalTemp, pressure, criticalPressure);
+        }
+
+        /// <summary>
+        /// One value from the fluid library, or NaN when it gives no number.
+        /// </summary>
+        private static double GetNISTValue(string property, string fluidName, string inputCode, string units, double value1, double value2)
+        {
+            object result = new NISTFluidLibrary().Calculate_Parameters(property, fluidName, inputCode, units, value1, value2);
+            double number;
+            if (result is double)
+            {
+                return (double)result;
+            }
+            if (result != null && double.TryParse(Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number))
+            {
+                return number;
+            }
+            return double.NaN;
+        }
+
+        private static double ZeroIfNaN(double value)
+        {
+            return double.IsNaN(value) || double.IsInfinity(value) ? 0 : value;
+        }
+
+        #endregion
+    }
+}
