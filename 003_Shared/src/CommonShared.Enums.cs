@@ -1079,20 +1079,20 @@ namespace Shared
 
         public enum ProjectStatus
         {
-            CANCELLED = 1,
-            DEF = 2,
-            DORMANT = 3,
-            INPLANNING = 4,
-            INPLANNINGBUDGETARY = 5,
-            LOST = 6,
-            ONHOLD = 7,
-            OUTFORDESIGN = 8,
-            OUTFORDESIGNBUDGETARY = 9,
-            REBID = 10,
-            SUBMITTED = 11,
-            SUBMITTEDBUDGETARY = 12,
-            WON = 13,
-            WONBUDGETARY = 14
+            CANCELLED = 31101,
+            DEF = 31102,
+            DORMANT = 31103,
+            INPLANNING = 31104,
+            INPLANNINGBUDGETARY = 31105,
+            LOST = 31106,
+            ONHOLD = 31107,
+            OUTFORDESIGN = 31108,
+            OUTFORDESIGNBUDGETARY = 31109,
+            REBID = 31110,
+            SUBMITTED = 31111,
+            SUBMITTEDBUDGETARY = 31112,
+            WON = 31113,
+            WONBUDGETARY = 31114
         }
 
         public enum ProjectType
