@@ -11,6 +11,8 @@
 //
 // When ready it prints "SqlServer listening on 127.0.0.1:PORT" and serves until it is killed.
 // Logins are not checked: any user name and password open a session; CREATE LOGIN only adds to the login list.
+// ALTER DATABASE ... SET SINGLE_USER WITH ROLLBACK IMMEDIATE ends the other sessions in that database (their next request fails,
+// unless it is a pooled connection's reset, which opens its database again); other ALTER DATABASE options change nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -56,6 +56,23 @@ namespace SqlServer
         {
             lock (_lock) _sessions.Remove(s);
         }
+
+        /// <summary>Ends every session but <paramref name="caller"/> whose current database is <paramref name="name"/>.</summary>
+        public void EndSessions(string name, Session caller)
+        {
+            List<Session> inDatabase;
+            lock (_lock)
+            {
+                inDatabase = _sessions.Where(s => s != caller && name.Equals(s.Database, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
+            foreach (Session s in inDatabase)
+            {
+                if (!s.End())
+                {
+                    throw new SqlError(5061, "ALTER DATABASE failed because a lock could not be placed on database '" + name + "'. Try again later.");
+                }
+            }
+        }
         #endregion
 
         #region databases

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Microsoft.Data.Sqlite;
 using SQLitePCL;
 
@@ -72,7 +73,7 @@ namespace SqlServer
             }
             if (Database != _loginDb && _server.DatabaseName(_loginDb) != null)
             {
-                string old = Database;
+                string old = Database ?? _loginDb;
                 Open(_loginDb);
                 sink.DatabaseChanged(old, _loginDb);
             }
@@ -84,6 +85,7 @@ namespace SqlServer
             _attached.Clear();
             _conn = _server.OpenSqlite(name);
             Database = name;
+            Ended = false;
             _kindsVersion = -1;
             string db = name.Replace("'", "''");
             const string user = "m.type IN ('table','view') AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!' AND m.name NOT LIKE '!_%' ESCAPE '!'";
@@ -104,6 +106,42 @@ namespace SqlServer
                 "CREATE TEMP TABLE _sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER, state_desc TEXT);" +
                 "CREATE TEMP TABLE _sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER, filename TEXT);" +
                 "CREATE TEMP TABLE _syslogins (name TEXT COLLATE NOCASE, loginname TEXT COLLATE NOCASE, sysadmin INTEGER, type TEXT);");
+        }
+
+        /// <summary>Held while the session serves a request; <see cref="End"/> waits for it.</summary>
+        public object Gate { get; } = new object();
+
+        /// <summary>True once another session has ended this one, until a pooled connection's reset opens its database again.</summary>
+        public bool Ended { get; private set; }
+
+        /// <summary>
+        /// ALTER DATABASE ... WITH ROLLBACK IMMEDIATE from another session: a running statement is stopped, the open transaction
+        /// rolled back and the database left. Returns false when the session could not be stopped.
+        /// </summary>
+        public bool End()
+        {
+            if (!Monitor.TryEnter(Gate))
+            {
+                Interrupt();
+                if (!Monitor.TryEnter(Gate, TimeSpan.FromSeconds(30)))
+                {
+                    return false;
+                }
+            }
+            try
+            {
+                _conn?.Dispose();
+                _conn = null;
+                _attached.Clear();
+                _tranCount = 0;
+                Database = null;
+                Ended = true;
+            }
+            finally
+            {
+                Monitor.Exit(Gate);
+            }
+            return true;
         }
 
         /// <summary>Stops the running statement (the client sent an attention).</summary>
@@ -228,7 +266,13 @@ namespace SqlServer
                 case "ALTER":
                     if (w1 == "DATABASE")
                     {
-                        if (_server.DatabaseName(t[2].T) == null) throw new SqlError(5011, "User does not have permission to alter database '" + t[2].T + "', the database does not exist, or the database is not in a state that allows access checks.");
+                        string db = _server.DatabaseName(t[2].T);
+                        if (db == null) throw new SqlError(5011, "User does not have permission to alter database '" + t[2].T + "', the database does not exist, or the database is not in a state that allows access checks.");
+                        if (t.Any(x => x.Is("SINGLE_USER")) && t.Any(x => x.Is("ROLLBACK")))
+                        {
+                            // WITH ROLLBACK IMMEDIATE: the other sessions in the database are ended, so that it can be dropped or restored.
+                            _server.EndSessions(db, this);
+                        }
                         sink.Done(0, 0, false);
                         return;
                     }

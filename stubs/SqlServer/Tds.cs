@@ -53,23 +53,34 @@ namespace SqlServer
                     {
                         break;
                     }
-                    if ((status & 0x08) != 0 || (status & 0x10) != 0)
+                    lock (_session.Gate)
                     {
-                        _session.ResetConnection(this);
-                    }
-                    switch (type)
-                    {
-                        case 0x12: PreLogin(); break;
-                        case 0x10: Login(msg); break;
-                        case 0x01: Execute(() => Batch(msg)); break;
-                        case 0x03: Execute(() => Rpc(msg)); break;
-                        case 0x0E: TransactionRequest(msg); break;
-                        case 0x06: WriteDone(0xFD, 0x0020, 0, 0); Flush(); break;
-                        default:
-                            Error(0, "Unsupported TDS message type " + type + ".", 20);
+                        if ((status & 0x08) != 0 || (status & 0x10) != 0)
+                        {
+                            _session.ResetConnection(this);
+                        }
+                        if (_session.Ended && (type == 0x01 || type == 0x03 || type == 0x0E))
+                        {
+                            // Another session ended this one (ROLLBACK IMMEDIATE): the client's connection is broken.
+                            Error(596, "Cannot continue the execution because the session is in the kill state.", 20);
                             WriteDone(0xFD, 0x0002, 0, 0);
                             Flush();
                             break;
+                        }
+                        switch (type)
+                        {
+                            case 0x12: PreLogin(); break;
+                            case 0x10: Login(msg); break;
+                            case 0x01: Execute(() => Batch(msg)); break;
+                            case 0x03: Execute(() => Rpc(msg)); break;
+                            case 0x0E: TransactionRequest(msg); break;
+                            case 0x06: WriteDone(0xFD, 0x0020, 0, 0); Flush(); break;
+                            default:
+                                Error(0, "Unsupported TDS message type " + type + ".", 20);
+                                WriteDone(0xFD, 0x0002, 0, 0);
+                                Flush();
+                                break;
+                        }
                     }
                 }
             }

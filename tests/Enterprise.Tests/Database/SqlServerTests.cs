@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using BL.Common;
 using DL.Common;
 using Shared;
 using Xunit;
@@ -9,7 +10,7 @@ using Xunit;
 namespace Enterprise.Tests.Database
 {
     /// <summary>
-    /// The program's data access (SQLFunctions and the backup / restore DL) on the SQL Server stand-in.
+    /// The program's data access (SQLFunctions and the database backup / restore) on the SQL Server stand-in.
     /// </summary>
     [Collection("SqlServer")]
     public class SqlServerTests
@@ -74,17 +75,26 @@ namespace Enterprise.Tests.Database
         [Fact]
         public void BackupAndRestore_BringBackTheBackedUpData()
         {
-            string file = Path.Combine(_server.DataFolder, "AlneRenDB_test.bak");
-            SqlDataBaseRestoreBackUpDL backup = new SqlDataBaseRestoreBackUpDL();
+            // The path as the program builds it under Mono: a Unix folder, then a name joined with a backslash.
+            string file = _server.DataFolder + @"\AlneRenDB_test.bak";
+            SqlDataBaseRestoreBackUpBL restore = new SqlDataBaseRestoreBackUpBL();
             SQLFunctions.ExecuteNonQuery("INSERT INTO AppSettings (ParamName,ParamValue)VALUES( 'BeforeBackup','1');", CommonShared.ConnectionType.User);
-            backup.Backup(file, SqlServerFixture.UserDatabase);
+            restore.backup(file, SqlServerFixture.UserDatabase);
             SQLFunctions.ExecuteNonQuery("Delete from AppSettings where ParamName='BeforeBackup'", CommonShared.ConnectionType.User);
+            // A connection that stays open, which the restore ends, and one back in the pool, which the program takes again after it.
+            SqlConnection kept = new SqlConnection(CommonShared.UserConnectionString);
+            kept.Open();
+            using (SqlConnection pooled = new SqlConnection(CommonShared.UserConnectionString))
+            {
+                pooled.Open();
+            }
 
-            Assert.True(backup.CheckDBName(file));
-            backup.Restore(file);
+            Assert.True(restore.CheckDBName(file));
+            restore.Restore(file);
 
             Assert.Equal(SqlServerFixture.UserDatabase, SQLFunctions.Userconnection.Database);
             Assert.Equal(1, Convert.ToInt32(SQLFunctions.ExecuteScalar("Select count(*) from AppSettings where ParamName='BeforeBackup'", CommonShared.ConnectionType.User)));
+            Assert.Throws<SqlException>(() => new SqlCommand("Select count(*) from AppSettings", kept).ExecuteScalar());
         }
 
         [Fact]

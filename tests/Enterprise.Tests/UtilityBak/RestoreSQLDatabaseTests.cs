@@ -2,7 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using BL.Common;
 using DL.Common;
 using Enterprise.Tests.Database;
@@ -56,7 +58,7 @@ namespace Enterprise.Tests.UtilityBak
             RestoreSettings.TranFilepath = tranFile;
             RestoreSettings.RefFilepath = refFile;
             RestoreSettings.IsTranDatabaseOvveride = true;
-            RestoreSettings.TimeOut = 120;
+            RestoreSettings.TimeOut = 30;
             RestoreSettings.success = false;
             RestoreSettings.Exception = false;
             // A failing step shows a message box and waits, so the restore runs beside the test.
@@ -70,7 +72,8 @@ namespace Enterprise.Tests.UtilityBak
             restore.IsBackground = true;
             restore.Start();
 
-            Assert.True(restore.Join(TimeSpan.FromMinutes(3)), "The restore stopped on an error message.");
+            string shown = WaitForRestore(restore, TimeSpan.FromSeconds(60));
+            Assert.True(shown == null, "The restore stopped on an error message: " + shown);
             Assert.True(RestoreSettings.success);
             Assert.False(RestoreSettings.Exception);
             SqlConnection.ClearAllPools();
@@ -78,6 +81,54 @@ namespace Enterprise.Tests.UtilityBak
             DataTable added = SQLFunctions.GetDataTable("Select * from AppSettings where ParamName = 'AfterBackup'", CommonShared.ConnectionType.User);
             Assert.Equal(0, added.Rows.Count);
             Assert.Equal(strings, Convert.ToInt32(SQLFunctions.ExecuteScalar("Select count(*) from String", CommonShared.ConnectionType.Master)));
+        }
+
+        /// <summary>
+        /// Waits until the restore ends; returns null then, or the text of the message box that the form shows
+        /// instead (the box is closed so that the restore can end), or a note when it runs past <paramref name="limit"/>.
+        /// </summary>
+        private static string WaitForRestore(Thread restore, TimeSpan limit)
+        {
+            DateTime until = DateTime.UtcNow + limit;
+            while (!restore.Join(100))
+            {
+                Form box = MessageBoxShown();
+                if (box != null)
+                {
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    string message = text != null ? Convert.ToString(text.GetValue(box)) : box.Text;
+                    box.BeginInvoke(new Action(box.Close));
+                    restore.Join(TimeSpan.FromSeconds(10));
+                    return message;
+                }
+                if (DateTime.UtcNow > until)
+                {
+                    return "(none shown, but the restore had not ended after " + limit.TotalSeconds + " s)";
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The message box that is open, or null (Mono lists its message boxes among the open forms).
+        /// </summary>
+        private static Form MessageBoxShown()
+        {
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name.Contains("MessageBox") && form.IsHandleCreated)
+                    {
+                        return form;
+                    }
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // The list changed while it was read: it is read again on the next round.
+            }
+            return null;
         }
 
         /// <summary>
