@@ -335,6 +335,17 @@ namespace ISAValveSizing_v01
                 {
                     OutletDensity = (28.97 / 8.314) * (Gg * P2Pa / (T2 * Z)) / 1000.0;
                 }
+                // The IEC default acoustic efficiency and Strouhal numbers, as in the multistage
+                // path, when the trim gives none.
+                if (An1 == 0)
+                {
+                    An1 = -4.2;
+                }
+
+                if (Stp1 == 0)
+                {
+                    Stp1 = 0.19;
+                }
 
                 // When no valve line is set, the pipe diameters are used as the valve end
                 // diameters.

@@ -353,6 +353,15 @@ namespace BL.CPQ
                 {
                     parameters.T2_StandardUnit = UnitConversion.convertTemperatureToDegK(parameters.T2, input.temperatureUnit);
                 }
+                // The gas sizing converts the pipe sizes only; the noise takes the outlet pipe's
+                // outside diameter and wall in mm, as the liquid sizing converts them.
+                if (parameters.OutletPipeOD_InStandardUnit <= 0)
+                {
+                    parameters.InletPipeOD_InStandardUnit = UnitConversion.convertLengthToMM(input.inletPipeOD, input.valveSizeUnit);
+                    parameters.OutletPipeOD_InStandardUnit = UnitConversion.convertLengthToMM(input.outletPipeOD, input.valveSizeUnit);
+                    parameters.InletPipeWallThickness_InStandardUnit = UnitConversion.convertLengthToMM(input.inletPipeWallThickness, input.valveSizeUnit);
+                    parameters.OutletPipeWallThickness_InStandardUnit = UnitConversion.convertLengthToMM(input.outletPipeWallThickness, input.valveSizeUnit);
+                }
                 CalculateNoise_Gas gasNoiseCalculation = new CalculateNoise_Gas();
                 gasNoiseCalculation.ServiceConditionName = NoiseColumnName(index);
                 gasNoiseCalculation.Calculate_Noise(ref input, ref parameters, ref gasNoise);
@@ -443,7 +452,7 @@ namespace BL.CPQ
 
             if (isGas)
             {
-                                sc.T2GasNoise = gasNoise.T2;
+                sc.T2GasNoise = gasNoise.T2;
                 sc.InletDensityGasNoise = gasNoise.InletDensity;
                 sc.OutletDensityGasNoise = gasNoise.OutletDensity;
                 sc.Di = gasNoise.Di;
@@ -481,7 +490,7 @@ namespace BL.CPQ
             }
             else
             {
-                                sc.Cp = liquidNoise.Cp;
+                sc.Cp = liquidNoise.Cp;
                 sc.cL = liquidNoise.cL;
                 sc.Do = liquidNoise.Do;
                 sc.Liq_Di = liquidNoise.Di;

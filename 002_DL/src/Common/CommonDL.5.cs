@@ -174,15 +174,16 @@ namespace DL.Common
         }
 
         /// <summary>
-        /// Loads the machines and part weights in force on the project date. The machine columns
-        /// keep this order, since the costing reads them by position (id 0, cost 2, sequence 6).
+        /// Loads the machines and part weights in force on the project date. The columns keep this
+        /// order, since the costing reads them by position (machine id 0, cost 2, sequence 6; weight
+        /// config 0, calculated 3, weight 4 to unit 8, product 9, part 10, purchase/mfg 11, rate 12).
         /// </summary>
         public static void GetFullCostingDataProjectdt(DateTime ProjectDate)
         {
             CommonShared.dtAllMachineryMaster = SQLFunctions.GetDataTable("SELECT MachineId, Description, UnitCost, IsActive, EffectFrom, EffectTo, UISequence FROM MachineryMaster" +
                                                                           " WHERE IsActive = 1 AND (EffectFrom IS NULL OR EffectFrom <= @ProjectDate) AND (EffectTo IS NULL OR EffectTo >= @ProjectDate) ORDER BY UISequence", CommonShared.ConnectionType.OfflineDefaultDB,
                                                                           Param("@ProjectDate", ProjectDate));
-            CommonShared.dtAllPartsWeight = SQLFunctions.GetDataTable("SELECT * FROM PartWeightDetails" +
+            CommonShared.dtAllPartsWeight = SQLFunctions.GetDataTable("SELECT ConfigID, EffectFrom, EffectTo, IsWeightCalculated, Weight, Volume, Density, Quantity, Unit, ProductID, PartID, Purchase_Mfg, Rate FROM PartWeightDetails" +
                                                                       " WHERE ISNULL(IsActive, 1) = 1 AND (EffectFrom IS NULL OR EffectFrom <= @ProjectDate) AND (EffectTo IS NULL OR EffectTo >= @ProjectDate) ORDER BY ProductID, PartID, ConfigID", CommonShared.ConnectionType.OfflineDefaultDB,
                                                                       Param("@ProjectDate", ProjectDate));
         }

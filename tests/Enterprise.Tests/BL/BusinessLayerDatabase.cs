@@ -33,6 +33,11 @@ namespace Enterprise.Tests.BL
                 CommonBL.LoadProductTable();
                 CommonBL.LoadAttributes();
                 CommonBL.GetFullCvData();
+                // The rule, costing and actuator reference tables that the line item jobs read.
+                CommonBL.LoadAllPTRules();
+                CommonBL.LoadAllInterpolationRules();
+                CommonBL.GetFullCostingData();
+                CommonBL.GetActuatorAppRefData();
                 _openedPort = server.Port;
             }
         }

@@ -7,8 +7,9 @@ using Xunit;
 namespace Enterprise.Tests.BL
 {
     /// <summary>
-    /// A project created, saved and opened again through ProjectBL, as the project form does, on
-    /// the seeded user's active profile.
+    /// A project created and saved through ProjectBL, as the project form does, on the seeded
+    /// user's active profile, and opened again by its GUID and revision the way the Project
+    /// Manager opens a saved project for editing (FormMode.Edit).
     /// </summary>
     [Collection("SqlServer")]
     public class ProjectJobTests

@@ -147,6 +147,9 @@ namespace Enterprise.Tests.BL
             double rho2 = 7e5 * 28.97 / (8314.0 * t2);
             double velocity = 1000 / 3600.0 / rho2 / (Math.PI / 4 * Math.Pow(4.026 * 0.0254, 2));
             Assert.InRange(air.VelocityPipeOutlet.value, velocity * 0.95, velocity * 1.05);
+            // The aerodynamic noise is taken in the outlet pipe's 4.026 in bore.
+            Assert.Equal(4.026 * 0.0254, air.Di, 4);
+            Assert.InRange(air.Noise.value, 50, 110);
         }
 
         [Fact]
