@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
@@ -136,9 +137,13 @@ namespace Telerik.WinControls
     /// Node of a control's element tree. Children past the end are made on demand, of the type that the
     /// owning control names for that place, so that designer chains of GetChildAt calls find an element.
     /// </summary>
-    public class RadElement : RadObject, IDisposable
+    public class RadElement : RadObject, IDisposable, ISupportInitialize
     {
         private RadElementCollection children;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private ElementVisibility visibility = ElementVisibility.Visible;
         private bool enabled = true;
 
@@ -346,6 +351,8 @@ namespace Telerik.WinControls
     /// <summary>Element that paints: colours and font.</summary>
     public class VisualElement : RadElement
     {
+        public static readonly RadProperty BackColorProperty = RadProperty.Register("BackColor", typeof(Color), typeof(VisualElement), new RadElementPropertyMetadata(Color.Empty));
+
         public virtual Color BackColor { get; set; }
         public virtual Color ForeColor { get; set; }
         public virtual Font Font { get; set; }
@@ -618,78 +625,152 @@ namespace Telerik.WinControls
         public void LoadTheme(string path) { LoadedThemes.Add(path); }
     }
 
-    /// <summary>Message box: shown through the Windows Forms MessageBox.</summary>
+    /// <summary>The shared window of the message box: an icon, the text in a label named "radlabel1" and a row of buttons.</summary>
+    public class RadMessageBoxForm : RadForm
+    {
+        private readonly PictureBox picture = new PictureBox { Location = new Point(12, 16), Size = new Size(32, 32), SizeMode = PictureBoxSizeMode.CenterImage };
+        private readonly RadLabel label = new RadLabel { Name = "radlabel1", AutoSize = false, TextWrap = true };
+        private readonly FlowLayoutPanel buttonRow = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Bottom, Height = 40, Padding = new Padding(6) };
+
+        public RadMessageBoxForm()
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(label);
+            Controls.Add(picture);
+            Controls.Add(buttonRow);
+        }
+
+        /// <summary>Lays the window out for one message and shows it modally.</summary>
+        internal DialogResult ShowMessage(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, Image icon, MessageBoxDefaultButton defaultButton)
+        {
+            Text = caption ?? string.Empty;
+            label.Text = text ?? string.Empty;
+            picture.Image = icon;
+            picture.Visible = icon != null;
+            int left = icon != null ? 56 : 12;
+            TextFormatFlags flags = TextFormatFlags.WordBreak | (label.UseMnemonic ? TextFormatFlags.Default : TextFormatFlags.NoPrefix);
+            Size textSize = TextRenderer.MeasureText(label.Text.Length == 0 ? " " : label.Text, label.Font, new Size(480, 0), flags);
+            label.Bounds = new Rectangle(left, 16, textSize.Width + 8, Math.Max(textSize.Height + 4, 32));
+
+            buttonRow.Controls.Clear();
+            List<Button> made = new List<Button>();
+            foreach (DialogResult result in Results(buttons))
+            {
+                Button b = new Button { Text = result.ToString(), DialogResult = result, Width = 80, UseVisualStyleBackColor = true };
+                made.Add(b);
+            }
+            for (int i = made.Count - 1; i >= 0; i--)
+            {
+                buttonRow.Controls.Add(made[i]);
+            }
+            int index = defaultButton == MessageBoxDefaultButton.Button3 ? 2 : defaultButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
+            AcceptButton = made[Math.Min(index, made.Count - 1)];
+            CancelButton = made.FirstOrDefault(b => b.DialogResult == DialogResult.Cancel) ?? (made.Count == 1 ? made[0] : null);
+            ClientSize = new Size(Math.Max(label.Right + 12, made.Count * 86 + 24), label.Bottom + 16 + buttonRow.Height);
+            ActiveControl = (Control)AcceptButton;
+            return owner != null ? ShowDialog(owner) : ShowDialog();
+        }
+
+        private static DialogResult[] Results(MessageBoxButtons buttons)
+        {
+            switch (buttons)
+            {
+                case MessageBoxButtons.OKCancel: return new[] { DialogResult.OK, DialogResult.Cancel };
+                case MessageBoxButtons.AbortRetryIgnore: return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
+                case MessageBoxButtons.YesNoCancel: return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+                case MessageBoxButtons.YesNo: return new[] { DialogResult.Yes, DialogResult.No };
+                case MessageBoxButtons.RetryCancel: return new[] { DialogResult.Retry, DialogResult.Cancel };
+                default: return new[] { DialogResult.OK };
+            }
+        }
+    }
+
+    /// <summary>Message box: one shared window, whose label callers may set up before a Show call.</summary>
     public static class RadMessageBox
     {
-        private static string themeName;
+        private static RadMessageBoxForm instance;
 
-        public static object Instance { get { return null; } }
+        public static RadMessageBoxForm Instance
+        {
+            get
+            {
+                if (instance == null || instance.IsDisposed)
+                {
+                    instance = new RadMessageBoxForm();
+                }
+                return instance;
+            }
+        }
 
         public static void SetThemeName(string name)
         {
-            themeName = name;
+            Instance.ThemeName = name;
         }
 
-        private static MessageBoxIcon ToIcon(RadMessageIcon icon)
+        private static Image ToIcon(RadMessageIcon icon)
         {
             switch (icon)
             {
-                case RadMessageIcon.Info: return MessageBoxIcon.Information;
-                case RadMessageIcon.Question: return MessageBoxIcon.Question;
-                case RadMessageIcon.Exclamation: return MessageBoxIcon.Exclamation;
-                case RadMessageIcon.Error: return MessageBoxIcon.Error;
-                default: return MessageBoxIcon.None;
+                case RadMessageIcon.Info: return SystemIcons.Information.ToBitmap();
+                case RadMessageIcon.Question: return SystemIcons.Question.ToBitmap();
+                case RadMessageIcon.Exclamation: return SystemIcons.Exclamation.ToBitmap();
+                case RadMessageIcon.Error: return SystemIcons.Error.ToBitmap();
+                default: return null;
             }
         }
 
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(text);
+            return Show(null, text, string.Empty, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string text, string caption)
         {
-            return MessageBox.Show(text, caption);
+            return Show(null, text, caption, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(text, caption, buttons);
+            return Show(null, text, caption, buttons, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, ToIcon(icon));
+            return Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
         {
-            return MessageBox.Show(text, caption, buttons, ToIcon(icon), defaultButton);
+            return Show(null, text, caption, buttons, icon, defaultButton);
         }
 
         public static DialogResult Show(IWin32Window owner, string text)
         {
-            return MessageBox.Show(owner, text);
+            return Show(owner, text, string.Empty, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption)
         {
-            return MessageBox.Show(owner, text, caption);
+            return Show(owner, text, caption, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(owner, text, caption, buttons);
+            return Show(owner, text, caption, buttons, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
         {
-            return MessageBox.Show(owner, text, caption, buttons, ToIcon(icon));
+            return Show(owner, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
         }
 
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
         {
-            return MessageBox.Show(owner, text, caption, buttons, ToIcon(icon), defaultButton);
+            return Instance.ShowMessage(owner, text, caption, buttons, ToIcon(icon), defaultButton);
         }
     }
 

@@ -110,6 +110,10 @@ namespace Telerik.WinControls.UI.Docking
             Form form = value as Form;
             if (form != null)
             {
+                if (form.MdiParent != null)
+                {
+                    form.MdiParent = null;
+                }
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.TopLevel = false;
                 form.ShowInTaskbar = false;
@@ -122,15 +126,36 @@ namespace Telerik.WinControls.UI.Docking
                 };
                 form.TextChanged += (s, e) => Text = form.Text;
             }
-            value.Dock = DockStyle.Fill;
-            Controls.Add(value);
             if (form != null)
             {
+                // A hosted form is sized by hand and never to nothing: under Mono a shown form that
+                // grows from zero size loops on its show message until the stack runs out.
+                form.Dock = DockStyle.None;
+                form.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                FitContent();
+                Controls.Add(value);
                 form.Show();
             }
             else
             {
+                value.Dock = DockStyle.Fill;
+                Controls.Add(value);
                 value.Visible = true;
+            }
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            FitContent();
+        }
+
+        private void FitContent()
+        {
+            if (content is Form && (content.Parent == this || content.Parent == null))
+            {
+                Size size = ClientSize;
+                content.Bounds = new Rectangle(0, 0, Math.Max(1, size.Width), Math.Max(1, size.Height));
             }
         }
     }
@@ -168,13 +193,10 @@ namespace Telerik.WinControls.UI.Docking
         {
             MouseUp += (s, e) =>
             {
-                if (e.Button != MouseButtons.Middle)
-                {
-                    return;
-                }
                 for (int i = 0; i < TabCount; i++)
                 {
-                    if (GetTabRect(i).Contains(e.Location))
+                    bool onClose = e.Button == MouseButtons.Left && HasCloseButton(i) && CloseButtonBounds(i).Contains(e.Location);
+                    if (GetTabRect(i).Contains(e.Location) && (e.Button == MouseButtons.Middle || onClose))
                     {
                         (TabPages[i] as DockWindow)?.Close();
                         break;
@@ -182,6 +204,64 @@ namespace Telerik.WinControls.UI.Docking
                 }
             };
         }
+
+        #region Close buttons
+
+        private bool closeButtons;
+
+        /// <summary>Draws a close mark on each tab whose item allows it; a click on the mark closes the window.</summary>
+        internal bool CloseButtons
+        {
+            get { return closeButtons; }
+            set
+            {
+                if (closeButtons == value)
+                {
+                    return;
+                }
+                closeButtons = value;
+                DrawMode = value ? TabDrawMode.OwnerDrawFixed : TabDrawMode.Normal;
+                Padding = value ? new Point(14, 3) : new Point(6, 3);
+                Invalidate();
+            }
+        }
+
+        private bool HasCloseButton(int index)
+        {
+            TabPanel panel = TabPages[index] as TabPanel;
+            return closeButtons && (panel == null || panel.TabStripItem.ShowCloseButton);
+        }
+
+        private Rectangle CloseButtonBounds(int index)
+        {
+            Rectangle tab = GetTabRect(index);
+            return new Rectangle(tab.Right - 15, tab.Top + (tab.Height - 9) / 2, 9, 9);
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= TabCount)
+            {
+                return;
+            }
+            Rectangle tab = GetTabRect(e.Index);
+            bool close = HasCloseButton(e.Index);
+            Rectangle textBounds = new Rectangle(tab.X + 4, tab.Y, tab.Width - (close ? 22 : 8), tab.Height);
+            TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, Font, textBounds, ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            if (close)
+            {
+                Rectangle mark = CloseButtonBounds(e.Index);
+                using (Pen pen = new Pen(ForeColor, 1.6f))
+                {
+                    e.Graphics.DrawLine(pen, mark.Left, mark.Top, mark.Right, mark.Bottom);
+                    e.Graphics.DrawLine(pen, mark.Left, mark.Bottom, mark.Right, mark.Top);
+                }
+            }
+        }
+
+        #endregion
 
         public RootRadElement RootElement { get { return rootElement ?? (rootElement = new RootRadElement(this)); } }
         public SplitPanelSizeInfo SizeInfo { get; } = new SplitPanelSizeInfo();
@@ -290,10 +370,29 @@ namespace Telerik.WinControls.UI.Docking
         public DockWindowCollection DockWindows { get { return new DockWindowCollection(this); } }
         public AutoHideContainer SerializableAutoHideContainer { get; } = new AutoHideContainer();
         public TabStripAlignment DocumentTabsAlignment { get; set; }
-        public bool ShowDocumentCloseButton { get; set; }
+        public bool ShowDocumentCloseButton
+        {
+            get { return showDocumentCloseButton; }
+            set
+            {
+                showDocumentCloseButton = value;
+                foreach (DocumentTabStrip strip in FindAll<DocumentTabStrip>(this))
+                {
+                    strip.CloseButtons = value;
+                }
+            }
+        }
+
+        private bool showDocumentCloseButton;
         public bool ShowToolCloseButton { get; set; }
         public bool AutoDetectMdiChildren { get; set; }
         public ContextMenuService ContextMenuService { get; } = new ContextMenuService();
+
+        /// <summary>The dock's service of the given type (the context menu service), or null.</summary>
+        public T GetService<T>() where T : class
+        {
+            return ContextMenuService as T;
+        }
 
         public event DockWindowCancelEventHandler DockWindowClosing;
         public event DockWindowEventHandler DockWindowClosed;
@@ -353,14 +452,28 @@ namespace Telerik.WinControls.UI.Docking
             {
                 return;
             }
-            DockWindowCancelEventArgs changing = new DockWindowCancelEventArgs(activeWindow, window);
-            ActiveWindowChanging?.Invoke(this, changing);
+            // Before the dock is on screen a window is only recorded as active: activation and its
+            // events start once the dock has a window of its own.
+            bool live = IsHandleCreated;
+            if (live)
+            {
+                DockWindowCancelEventArgs changing = new DockWindowCancelEventArgs(activeWindow, window);
+                ActiveWindowChanging?.Invoke(this, changing);
+            }
             activeWindow = window;
             if (window != null && window.DockType == DockType.Document)
             {
                 documentManager.ActiveDocument = window;
             }
-            ActiveWindowChanged?.Invoke(this, new DockWindowEventArgs(window));
+            RadForm child = (window as HostWindow)?.Content as RadForm;
+            if (child != null && child.MdiParent != null)
+            {
+                child.MdiParent.ActivateMdiChild(child, live);
+            }
+            if (live)
+            {
+                ActiveWindowChanged?.Invoke(this, new DockWindowEventArgs(window));
+            }
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -372,6 +485,10 @@ namespace Telerik.WinControls.UI.Docking
         private void Hook(Control c)
         {
             TabControl strip = c as TabControl;
+            if (strip is DocumentTabStrip)
+            {
+                ((DocumentTabStrip)strip).CloseButtons = showDocumentCloseButton;
+            }
             if (strip != null)
             {
                 strip.SelectedIndexChanged -= OnStripSelected;
@@ -393,6 +510,10 @@ namespace Telerik.WinControls.UI.Docking
 
         private void OnStripSelected(object sender, EventArgs e)
         {
+            if (switchingTabs)
+            {
+                return;
+            }
             DockWindow w = ((TabControl)sender).SelectedTab as DockWindow;
             if (w != null)
             {
@@ -424,6 +545,24 @@ namespace Telerik.WinControls.UI.Docking
             return strip;
         }
 
+        private static IEnumerable<T> FindAll<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T)
+                {
+                    yield return (T)c;
+                }
+                else if (!(c is Form))
+                {
+                    foreach (T t in FindAll<T>(c))
+                    {
+                        yield return t;
+                    }
+                }
+            }
+        }
+
         private static T Find<T>(Control root) where T : Control
         {
             foreach (Control c in root.Controls)
@@ -452,9 +591,33 @@ namespace Telerik.WinControls.UI.Docking
                 strip.TabPages.Add(host);
             }
             DockWindowAdded?.Invoke(this, new DockWindowEventArgs(host));
-            strip.SelectedTab = host;
+            ShowWindow(strip, host);
             SetActive(host);
             return host;
+        }
+
+        private bool switchingTabs;
+
+        /// <summary>
+        /// Brings a window's tab forward. A tab put in front of the selected one takes over its index,
+        /// and Mono's tab control then keeps showing the old page; stepping to another tab first
+        /// makes it show the new one.
+        /// </summary>
+        private void ShowWindow(TabControl strip, DockWindow window)
+        {
+            if (strip.SelectedTab == window && strip.TabCount > 1)
+            {
+                switchingTabs = true;
+                try
+                {
+                    strip.SelectedIndex = strip.TabPages.IndexOf(window) == 0 ? 1 : 0;
+                }
+                finally
+                {
+                    switchingTabs = false;
+                }
+            }
+            strip.SelectedTab = window;
         }
 
         public HostWindow DockControl(Control control, DockPosition position)
@@ -466,7 +629,7 @@ namespace Telerik.WinControls.UI.Docking
         {
             DockTabStrip strip = MainStrip();
             strip.TabPages.Add(window);
-            strip.SelectedTab = window;
+            ShowWindow(strip, window);
             SetActive(window);
         }
 

@@ -493,8 +493,8 @@ namespace Telerik.WinControls.UI
         public int ArrowButtonMinWidth { get; set; }
         public bool DropDownAnimationEnabled { get; set; }
         public RadEasingType DropDownAnimationEasing { get; set; }
-        public bool AutoCompleteAppend { get; set; }
-        public bool AutoCompleteSuggest { get; set; }
+        public object AutoCompleteAppend { get; set; }
+        public object AutoCompleteSuggest { get; set; }
         public object AutoCompleteDataSource { get; set; }
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
@@ -507,7 +507,7 @@ namespace Telerik.WinControls.UI
         public object EditorElement { get; set; }
         public object EditorManager { get; set; }
         public object Owner { get; set; }
-        public Point OwnerOffset { get; set; }
+        public int OwnerOffset { get; set; }
         public bool ShowImageInEditorArea { get; set; }
         public bool SuspendSelectionEvents { get; set; }
         public SizingMode DropDownSizingMode { get; set; }

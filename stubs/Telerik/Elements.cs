@@ -16,7 +16,6 @@ namespace Telerik.WinControls.UI
     {
         public static readonly RadProperty DrawFillProperty = RadProperty.Register("DrawFill", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(false));
         public static readonly RadProperty DrawBorderProperty = RadProperty.Register("DrawBorder", typeof(bool), typeof(LightVisualElement), new RadElementPropertyMetadata(false));
-        public static readonly RadProperty BackColorProperty = RadProperty.Register("BackColor", typeof(Color), typeof(LightVisualElement), new RadElementPropertyMetadata(Color.Empty));
         public static readonly RadProperty GradientStyleProperty = RadProperty.Register("GradientStyle", typeof(GradientStyles), typeof(LightVisualElement), new RadElementPropertyMetadata(GradientStyles.Linear));
         public static readonly RadProperty ForeColorProperty = RadProperty.Register("ForeColor", typeof(Color), typeof(LightVisualElement), new RadElementPropertyMetadata(Color.Empty));
         public static readonly RadProperty FontProperty = RadProperty.Register("Font", typeof(Font), typeof(LightVisualElement), new RadElementPropertyMetadata(null));

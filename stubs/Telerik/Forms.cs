@@ -52,9 +52,72 @@ namespace Telerik.WinControls.UI
         public bool AllowTheming { get; set; } = true;
         public bool EnableGestures { get; set; }
         public bool AllowShowFocusCues { get; set; }
+        public ImageScaling IconScaling { get; set; }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
+
+        #region MDI children hosted in a dock
+
+        private RadForm mdiParent;
+        private readonly List<Form> mdiChildren = new List<Form>();
+        private Form activeMdiChild;
+
+        /// <summary>
+        /// The form's MDI parent. Kept as a plain reference: the children live as documents of a dock
+        /// rather than inside the parent's MDI client, so the window relation itself is not set up.
+        /// </summary>
+        public new RadForm MdiParent
+        {
+            get { return mdiParent; }
+            set
+            {
+                if (mdiParent != null)
+                {
+                    mdiParent.mdiChildren.Remove(this);
+                }
+                mdiParent = value;
+                if (value != null && !value.mdiChildren.Contains(this))
+                {
+                    value.mdiChildren.Add(this);
+                }
+            }
+        }
+
+        /// <summary>The open forms that name this form as their MDI parent.</summary>
+        public new Form[] MdiChildren
+        {
+            get { return base.MdiChildren.Concat(mdiChildren.Where(f => !f.IsDisposed)).Distinct().ToArray(); }
+        }
+
+        /// <summary>The child whose dock window was activated last, while it is open.</summary>
+        public new Form ActiveMdiChild
+        {
+            get
+            {
+                if (activeMdiChild != null && !activeMdiChild.IsDisposed && mdiChildren.Contains(activeMdiChild))
+                {
+                    return activeMdiChild;
+                }
+                return base.ActiveMdiChild;
+            }
+        }
+
+        /// <summary>Called by a dock when the window holding one of this form's children becomes active.</summary>
+        internal void ActivateMdiChild(Form child, bool raise)
+        {
+            if (child == activeMdiChild)
+            {
+                return;
+            }
+            activeMdiChild = child;
+            if (raise)
+            {
+                OnMdiChildActivate(EventArgs.Empty);
+            }
+        }
+
+        #endregion
     }
 
     /// <summary>Form that carries a ribbon bar.</summary>
@@ -95,7 +158,21 @@ namespace Telerik.WinControls.UI
         public RadItemOwnerCollection Items { get { return Owner?.CommandTabs; } }
     }
 
-    public class RadApplicationMenuButtonElement : RadDropDownButtonElement { }
+    /// <summary>The ribbon's application button: a border, then a part that holds the image and, one level down, the button's fill.</summary>
+    public class RadApplicationMenuButtonElement : RadDropDownButtonElement
+    {
+        protected override void CreateChildElements()
+        {
+            base.CreateChildElements();
+            LightVisualElement face = new LightVisualElement();
+            LightVisualElement fillHolder = new LightVisualElement();
+            fillHolder.Children.Add(ButtonFillElement);
+            face.Children.Add(ImagePrimitive);
+            face.Children.Add(fillHolder);
+            Children.Add(BorderElement);
+            Children.Add(face);
+        }
+    }
 
     public class RadQuickAccessToolBar : LightVisualElement
     {
@@ -529,6 +606,12 @@ namespace Telerik.WinControls.UI
                 return;
             }
             Rectangle area = DisplayRectangle;
+            if (area.Width <= 0 || area.Height <= 0)
+            {
+                // Not sized yet: a hosted form shrunk to nothing loops on its show message under Mono.
+                base.OnLayout(e);
+                return;
+            }
             bool horizontal = Orientation == Orientation.Vertical;
             int total = (horizontal ? area.Width : area.Height) - SplitterWidth * (panels.Count - 1);
             int fixedSum = 0;
@@ -555,6 +638,7 @@ namespace Telerik.WinControls.UI
                 {
                     size = Math.Max(size, (horizontal ? area.Right : area.Bottom) - pos);
                 }
+                size = Math.Max(1, size);
                 p.Dock = DockStyle.None;
                 p.Bounds = horizontal ? new Rectangle(pos, area.Top, size, area.Height) : new Rectangle(area.Left, pos, area.Width, size);
                 pos += size + SplitterWidth;

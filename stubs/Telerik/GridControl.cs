@@ -280,10 +280,141 @@ namespace Telerik.WinControls.UI
                     syncing = true;
                     c.Width = e.Column.Width;
                     syncing = false;
+                    if (summaryView != null && e.Column.Index < summaryView.Columns.Count)
+                    {
+                        summaryView.Columns[e.Column.Index].Width = e.Column.Width;
+                    }
                 }
             };
             view.MouseUp += OnViewMouseUp;
+            template.SummaryRowsBottom.Changed += (s, e) => SyncSummary();
+            view.Scroll += (s, e) =>
+            {
+                if (summaryView != null && e.ScrollOrientation == ScrollOrientation.HorizontalScroll)
+                {
+                    summaryView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+                }
+            };
         }
+
+        #region Summary footer
+
+        private DataGridView summaryView;
+
+        /// <summary>Shows the bottom summary rows under the grid: each item's aggregate over the visible rows, under its column.</summary>
+        internal void SyncSummary()
+        {
+            if (template.SummaryRowsBottom.Count == 0)
+            {
+                if (summaryView != null)
+                {
+                    summaryView.Visible = false;
+                }
+                return;
+            }
+            if (summaryView == null)
+            {
+                summaryView = new DataGridView
+                {
+                    Dock = DockStyle.Bottom,
+                    ReadOnly = true,
+                    ColumnHeadersVisible = false,
+                    AllowUserToAddRows = false,
+                    AllowUserToDeleteRows = false,
+                    AllowUserToResizeRows = false,
+                    AllowUserToResizeColumns = false,
+                    ScrollBars = ScrollBars.None,
+                    BackgroundColor = SystemColors.Control,
+                    TabStop = false,
+                };
+                summaryView.DefaultCellStyle.BackColor = SystemColors.Control;
+                summaryView.DefaultCellStyle.Font = new Font(view.Font, FontStyle.Bold);
+                summaryView.SelectionChanged += (s, e) => summaryView.ClearSelection();
+                Controls.Add(summaryView);
+                view.BringToFront();
+            }
+            summaryView.Visible = true;
+            summaryView.RowHeadersVisible = view.RowHeadersVisible;
+            summaryView.RowHeadersWidth = view.RowHeadersWidth;
+            summaryView.Columns.Clear();
+            foreach (DataGridViewColumn vc in view.Columns)
+            {
+                summaryView.Columns.Add(new DataGridViewTextBoxColumn { Name = vc.Name, Width = vc.Width, Visible = vc.Visible, SortMode = DataGridViewColumnSortMode.NotSortable });
+                summaryView.Columns[summaryView.Columns.Count - 1].DefaultCellStyle.Alignment = vc.DefaultCellStyle.Alignment;
+            }
+            summaryView.Rows.Clear();
+            List<GridViewRowInfo> rows = Rows.Where(r => r.IsVisible).ToList();
+            foreach (GridViewSummaryRowItem item in template.SummaryRowsBottom)
+            {
+                int index = summaryView.Rows.Add();
+                for (int i = 0; i < shownColumns.Count && i < summaryView.Columns.Count; i++)
+                {
+                    GridViewDataColumn col = shownColumns[i];
+                    string[] parts = item.Where(si => si.Name == col.Name).Select(si => SummaryText(si, col, rows)).ToArray();
+                    summaryView.Rows[index].Cells[i].Value = string.Join(" ", parts);
+                }
+            }
+            summaryView.Height = summaryView.Rows.Cast<DataGridViewRow>().Sum(r => r.Height) + 3;
+            summaryView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+            summaryView.CurrentCell = null;
+            summaryView.ClearSelection();
+        }
+
+        private static string SummaryText(GridViewSummaryItem item, GridViewDataColumn column, List<GridViewRowInfo> rows)
+        {
+            List<object> values = rows.Select(r => r.GetValue(column)).Where(v => v != null && !(v is DBNull)).ToList();
+            object result;
+            switch (item.Aggregate)
+            {
+                case GridAggregateFunction.Count:
+                    result = rows.Count;
+                    break;
+                case GridAggregateFunction.First:
+                    result = values.FirstOrDefault();
+                    break;
+                case GridAggregateFunction.Last:
+                    result = values.LastOrDefault();
+                    break;
+                case GridAggregateFunction.None:
+                    result = null;
+                    break;
+                default:
+                    List<double> numbers = new List<double>();
+                    foreach (object v in values)
+                    {
+                        double d;
+                        if (double.TryParse(Convert.ToString(v, System.Globalization.CultureInfo.CurrentCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d))
+                        {
+                            numbers.Add(d);
+                        }
+                    }
+                    result = Aggregate(item.Aggregate, numbers);
+                    break;
+            }
+            string format = string.IsNullOrEmpty(item.FormatString) ? "{0}" : item.FormatString;
+            return format.Contains("{0") ? string.Format(format, result) : format;
+        }
+
+        private static object Aggregate(GridAggregateFunction function, List<double> numbers)
+        {
+            if (numbers.Count == 0)
+            {
+                return function == GridAggregateFunction.Sum ? (object)0d : null;
+            }
+            double mean = numbers.Average();
+            switch (function)
+            {
+                case GridAggregateFunction.Sum: return numbers.Sum();
+                case GridAggregateFunction.Avg: return mean;
+                case GridAggregateFunction.Max: return numbers.Max();
+                case GridAggregateFunction.Min: return numbers.Min();
+                case GridAggregateFunction.Var: return numbers.Count > 1 ? numbers.Sum(n => (n - mean) * (n - mean)) / (numbers.Count - 1) : 0d;
+                case GridAggregateFunction.StdDev: return numbers.Count > 1 ? Math.Sqrt(numbers.Sum(n => (n - mean) * (n - mean)) / (numbers.Count - 1)) : 0d;
+                default: return null;
+            }
+        }
+
+        #endregion
 
         internal DataGridView View { get { return view; } }
 
@@ -766,6 +897,10 @@ namespace Telerik.WinControls.UI
                 syncing = false;
             }
             ShowCurrent();
+            if (summaryView != null)
+            {
+                SyncSummary();
+            }
         }
 
         internal void RowVisibilityChanged(GridViewRowInfo row)
@@ -998,6 +1133,10 @@ namespace Telerik.WinControls.UI
         internal void CellValueSet(GridViewRowInfo row, GridViewColumn column, object oldValue)
         {
             InvalidateRow(row);
+            if (summaryView != null)
+            {
+                SyncSummary();
+            }
             ValueChanged?.Invoke(this, EventArgs.Empty);
             CellValueChanged?.Invoke(this, new GridViewCellEventArgs(row, column, activeEditor));
         }

@@ -780,12 +780,51 @@ namespace Telerik.WinControls.UI
         public GridViewSummaryRowItem(GridViewSummaryItem[] items) : base(items) { }
     }
 
-    public class GridViewSummaryRowItemCollection : List<GridViewSummaryRowItem> { }
+    /// <summary>Summary rows of a grid; the grid rebuilds its footer when rows come or go.</summary>
+    public class GridViewSummaryRowItemCollection : System.Collections.ObjectModel.Collection<GridViewSummaryRowItem>
+    {
+        internal event EventHandler Changed;
+
+        protected override void InsertItem(int index, GridViewSummaryRowItem item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void SetItem(int index, GridViewSummaryRowItem item)
+        {
+            base.SetItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
 
     public class DataGroup : List<GridViewRowInfo>
     {
         public object Key { get; set; }
         public string Header { get; set; }
+        public bool IsExpanded { get; set; } = true;
+
+        public void Expand()
+        {
+            IsExpanded = true;
+        }
+
+        public void Collapse()
+        {
+            IsExpanded = false;
+        }
     }
 
     public class DataGroupCollection : List<DataGroup> { }

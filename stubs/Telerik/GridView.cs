@@ -14,9 +14,13 @@ namespace Telerik.WinControls.UI
     #region Template
 
     /// <summary>Columns, rows, data binding and the behaviour switches of a grid.</summary>
-    public class GridViewTemplate
+    public class GridViewTemplate : ISupportInitialize
     {
         private object dataSource;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         private IList boundList;
         private PropertyDescriptorCollection boundProperties;
         private GridViewInfo masterViewInfo;

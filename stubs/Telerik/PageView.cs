@@ -326,6 +326,6 @@ namespace Telerik.WinControls.UI
 
     public class TabItem : LightVisualElement
     {
-        public bool ShowCloseButton { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
     }
 }

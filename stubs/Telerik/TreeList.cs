@@ -236,6 +236,8 @@ namespace Telerik.WinControls.UI
         public string ParentMember { get; set; }
         public string ChildMember { get; set; }
         public string CheckedMember { get; set; }
+        public TreeLineStyle LineStyle { get { return element.LineStyle; } set { element.LineStyle = value; } }
+        public List<RelationBinding> RelationBindings { get; } = new List<RelationBinding>();
 
         public event RadTreeViewEventHandler SelectedNodeChanged;
         public event RadTreeViewEventHandler NodeCheckedChanged2;
