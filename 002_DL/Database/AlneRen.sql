@@ -1194,7 +1194,8 @@ CREATE TABLE [dbo].[ProjectAdderDetails] (
     [LineAmount] float NULL,
     [ProjectGUID] nvarchar(50) NULL,
     [Discount] float NULL,
-    [Quantity] float NULL
+    [Quantity] float NULL,
+    [Location] nvarchar(10) NULL
 );
 
 CREATE TABLE [dbo].[ProjectPreference] (

@@ -588,11 +588,11 @@ CREATE TABLE [dbo].[PackingPrice] (
 );
 
 CREATE TABLE [dbo].[PartAttributeConfiguration] (
+    [PartID] int NULL,
+    [ProductID] int NULL,
     [AttributeID] int NULL,
     [AttributeValueID] int NULL,
-    [ConfigID] int NULL,
-    [PartID] int NULL,
-    [ProductID] int NULL
+    [ConfigID] int NULL
 );
 
 CREATE TABLE [dbo].[PartAttributeDetails] (
@@ -601,11 +601,11 @@ CREATE TABLE [dbo].[PartAttributeDetails] (
 );
 
 CREATE TABLE [dbo].[PartMachineHours] (
-    [ConfigID] int NULL,
-    [MachineHrs] float NULL,
     [MachineID] int NULL,
-    [PartID] int NULL,
-    [ProductID] int NULL
+    [MachineHrs] float NULL,
+    [ConfigID] int NULL,
+    [ProductID] int NULL,
+    [PartID] int NULL
 );
 
 CREATE TABLE [dbo].[PartMaster] (
@@ -1433,39 +1433,6 @@ INSERT INTO [dbo].[TemplateIDs] ([TempID], [Standard], [Industry], [Process]) VA
     (1, 0, 8129, 9999),
     (1, 0, 9999, 9999);
 
-INSERT INTO [dbo].[ModelCodeHdr] ([ModelCodeSetID], [ProductID], [ModelCodeSetName], [Description], [ModelPrefix], [IsActive], [EffectFrom], [EffectTo]) VALUES
-    (1, 60001, N'GV', N'Globe valve model code', N'GV', 1, '2000-01-01', '2099-12-31'),
-    (2, 60002, N'SD', N'Actuator model code', N'SD', 1, '2000-01-01', '2099-12-31');
-
-INSERT INTO [dbo].[ModelCodeDtl] ([ModelCodeSetID], [ProductID], [AttributeID], [ScrSeq], [SeperatorRequired]) VALUES
-    (1, 60001, 30002, 1, 0),
-    (1, 60001, 30059, 2, 1),
-    (1, 60001, 30166, 3, 1),
-    (1, 60001, 30031, 4, 1),
-    (2, 60002, 30003, 1, 0),
-    (2, 60002, 30009, 2, 1),
-    (2, 60002, 30019, 3, 1);
-
-INSERT INTO [dbo].[ModelCodes] ([ModelCodeSetID], [ProductId], [AttributeId], [ValueID], [Code]) VALUES
-    (1, 60001, 30002, 70001, N'1'),
-    (1, 60001, 30002, 70002, N'2'),
-    (1, 60001, 30002, 70003, N'3'),
-    (1, 60001, 30002, 70004, N'4'),
-    (1, 60001, 30002, 70005, N'6'),
-    (1, 60001, 30059, 70006, N'ASM'),
-    (1, 60001, 30059, 70007, N'ASM'),
-    (1, 60001, 30166, 70008, N'CAR'),
-    (1, 60001, 30166, 70009, N'STA'),
-    (1, 60001, 30031, 70012, N'EQU'),
-    (1, 60001, 30031, 70013, N'LIN'),
-    (2, 60002, 30003, 70030, N'SIZ'),
-    (2, 60002, 30003, 70031, N'SIZ'),
-    (2, 60002, 30003, 70032, N'SIZ'),
-    (2, 60002, 30009, 70033, N'3-1'),
-    (2, 60002, 30009, 70034, N'6-3'),
-    (2, 60002, 30019, 70035, N'FAI'),
-    (2, 60002, 30019, 70036, N'FAI');
-
 INSERT INTO [dbo].[RuleSetMaster] ([RuleSetId], [ProductID], [RuleSetName], [HasPTRules], [HasInterpolationRules], [TemperatureThreshold], [PressureThreshold], [IsActive], [EffectFrom], [EffectTo]) VALUES
     (1, 60001, N'Body rating', 1, 1, 0, 0, 1, '2000-01-01', '2099-12-31');
 
@@ -1566,7 +1533,10 @@ INSERT INTO [dbo].[OperatorsMaster] ([ID], [Operator], [DisplayText], [Rank]) VA
     (4, N'<=', N'Less Than or Equals', 4),
     (5, N'<', N'Less Than', 5),
     (6, N'IN', N'In', 6),
-    (7, N'NOT IN', N'Not In', 7);
+    (7, N'NOT IN', N'Not In', 7),
+    (8, N'+', N'+', 8),
+    (9, N'-', N'-', 9),
+    (10, N'*', N'*', 10);
 
 INSERT INTO [dbo].[SpecOutRule_Hdr] ([RuleID], [ProductID], [RuleName], [RuleTypeID], [Description], [Active], [Rank], [RuleText], [Sequence], [Pricing_Rules_Applicable], [Drawing_Rules_Applicable], [SparePart_Rules_Applicable], [Selection_Applicable]) VALUES
     (1, 60001, N'Gas service leakage', 2, N'Gas service takes leakage class V', 1, 1, N'IF Fluid Phase IN (Gas) THEN Leakage Class = Class V', 1, 1, 1, 1, 1);
@@ -1669,9 +1639,9 @@ INSERT INTO [dbo].[Prices] ([PriceID], [Price], [IsActive], [Iscalculated], [Pri
     (23, 2400, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31');
 
 INSERT INTO [dbo].[PartMaster] ([PartID], [ProductId], [PartName], [Description], [ComponentType], [UISequence], [ParentProductId], [ParentLevel], [IsMaterialCostApplicable], [MaterialAttributeID], [ParentChildInfo], [ChildList], [CostCalculationMethod], [CalculationMethodApplyOn], [MultiplyingFactor], [ParentId], [IsApplicableForSparePart], [IsInterProduct], [IsPrimary], [IsActive], [EffectFrom], [EffectTo]) VALUES
-    (1, 60001, N'Body', N'Valve body casting', 0, 1, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 0, 0, 1, 1, '2000-01-01', '2099-12-31'),
-    (2, 60001, N'Trim', N'Plug, seat ring and stem', 0, 2, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 1, 0, 0, 1, '2000-01-01', '2099-12-31'),
-    (3, 60002, N'Actuator', N'Spring-diaphragm actuator', 1, 3, 40001, 2, 0, 0, 0, N'', 0, N'', 1, 0, 0, 0, 1, 1, '2000-01-01', '2099-12-31');
+    (1, 60001, N'Body', N'Valve body casting', 0, 1, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31'),
+    (2, 60001, N'Trim', N'Plug, seat ring and stem', 0, 2, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 1, 1, 1, 1, '2000-01-01', '2099-12-31'),
+    (3, 60002, N'Actuator', N'Spring-diaphragm actuator', 1, 3, 40001, 2, 0, 0, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31');
 
 INSERT INTO [dbo].[PartAttributeDetails] ([PartID], [AttributeID]) VALUES
     (1, 30002),
@@ -1814,17 +1784,17 @@ INSERT INTO [dbo].[PartsListDtl] ([ProductID], [PartID], [PartNumberID], [Attrib
     (60002, 2, 13, 30003, 70032);
 
 INSERT INTO [dbo].[LeadTimeMaster] ([PRODUCTID], [LeadTimeID], [LeadTimeStringID], [LeadTimeTypeID], [IsActive]) VALUES
-    (60001, 1, 30121, 1, 1),
-    (60002, 2, 30122, 1, 1);
+    (60001, 1, 30121, 4, 1),
+    (60002, 2, 30122, 3, 1);
 
 INSERT INTO [dbo].[LeadTimeHdr] ([PRODUCTID], [LeadTimeID], [AttributeID]) VALUES
     (60001, 1, 30166),
     (60002, 2, 30003);
 
 INSERT INTO [dbo].[LeadTime] ([LeadTimeRecordID], [LeadTime], [IsActive]) VALUES
-    (1, N'8-10 weeks', 1),
-    (2, N'12-14 weeks', 1),
-    (3, N'4-6 weeks', 1);
+    (1, N'10', 1),
+    (2, N'14', 1),
+    (3, N'6', 1);
 
 INSERT INTO [dbo].[LeadTimeDtl] ([ProductID], [LeadTimeID], [LeadTimeRecordID], [AttributeID], [AttributeValueID]) VALUES
     (60001, 1, 1, 30166, 70008),

@@ -125,7 +125,7 @@ namespace Shared
         public static double DesignMaxTemp;
         public static double MaxPressure;
         public static double DesignMinPress;
-        public static int FluidState_Rule;
+        public static long FluidState_Rule;
         public static double ShutOffPressure;
         public static int ActiveUserProfileId;
         public static int SystemUnit;

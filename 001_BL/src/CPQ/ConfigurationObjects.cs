@@ -37,6 +37,15 @@ namespace BL.CPQ
             set { DLRow["Quantity"] = value; }
         }
 
+        /// <summary>
+        /// The part of the printed quote that the adder is written in.
+        /// </summary>
+        public String Location
+        {
+            get { return Convert.ToString(DLRow["Location"]); }
+            set { DLRow["Location"] = value; }
+        }
+
         public int ProjectRevNo
         {
             get { return Convert.ToInt32(DLRow["ProjectRevNo"]); }

@@ -146,6 +146,16 @@ namespace BL.CPQ
                     ((List<Relation>)BaseDL.relations).Add(new Relation("LineItemSparePart", new DL.CPQ.LineItemSparePartDL(formMode, PGuid, UserID, LGuid, RevNo, PRevNo)));
                     BaseDL.relations["LineItemSparePart"].SqlConnection = SqlConnection;
 
+                    // The price, parts list and lead time engines add their rows to these.
+                    ((List<Relation>)BaseDL.relations).Add(new Relation("LineItemPricing", new DL.CPQ.LineItemPricingDL(formMode, PGuid, UserID, LGuid, RevNo, PRevNo)));
+                    BaseDL.relations["LineItemPricing"].SqlConnection = SqlConnection;
+
+                    ((List<Relation>)BaseDL.relations).Add(new Relation("PartList", new DL.CPQ.PartsListDL(formMode, PGuid, UserID, LGuid, RevNo, PRevNo)));
+                    BaseDL.relations["PartList"].SqlConnection = SqlConnection;
+
+                    ((List<Relation>)BaseDL.relations).Add(new Relation("LineItemLeadTime", new DL.CPQ.LineItemLeadTimeDL(formMode, PGuid, UserID, LGuid, RevNo, PRevNo)));
+                    BaseDL.relations["LineItemLeadTime"].SqlConnection = SqlConnection;
+
                     this.ProjectID = ProjectID;
                     this.LineItemID = LineItemID;
                     this.RevNo = RevNo;
@@ -181,6 +191,9 @@ namespace BL.CPQ
                     BaseDL.relations["ActuatorSizing"].GetData();
                     BaseDL.relations["LineItemCosting"].GetData();
                     BaseDL.relations["LineItemSparePart"].GetData();
+                    BaseDL.relations["LineItemPricing"].GetData();
+                    BaseDL.relations["PartList"].GetData();
+                    BaseDL.relations["LineItemLeadTime"].GetData();
 
                     // A new item takes a fresh GUID and most of its defaults from the project.
                     // Some project values are assigned more than once below; the last assignment
@@ -413,6 +426,21 @@ namespace BL.CPQ
                         {
                             LineItemSparePart LineItemSparePart = new LineItemSparePart(BaseDL.relations["LineItemSparePart"].GetRow(i), this);
                             LineItemSpareParts.Add(LineItemSparePart);
+                        }
+
+                        for (int i = 0; i < BaseDL.relations["LineItemPricing"].RowCount; i++)
+                        {
+                            LineItemPricings.AddPricing(new LineItemPricing(BaseDL.relations["LineItemPricing"].GetRow(i), this));
+                        }
+
+                        for (int i = 0; i < BaseDL.relations["PartList"].RowCount; i++)
+                        {
+                            PartsList.AddPartList(new PartList(BaseDL.relations["PartList"].GetRow(i), this));
+                        }
+
+                        for (int i = 0; i < BaseDL.relations["LineItemLeadTime"].RowCount; i++)
+                        {
+                            LineItemLeadTimes.AddLeadTime(new LineItemLeadTime(BaseDL.relations["LineItemLeadTime"].GetRow(i), this));
                         }
                         //rev modification start
                         if (Shared.CommonShared.IsNetworkEnabled)

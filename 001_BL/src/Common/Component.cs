@@ -143,7 +143,7 @@ namespace BL.Common {
 		/// <summary>
 		/// Clears only specs whose status is in the given list; an empty list clears nothing.
 		/// </summary>
-		public void Clear(CommonShared.SpecStatus[] pSpecStatus) {
+		public void Clear(params CommonShared.SpecStatus[] pSpecStatus) {
 			this.CanGenerateModelCode = false;
 			CommonShared.SpecStatus[] Arr_CommonShared_SpecStatus = pSpecStatus;
 			for (int i_CommonShared_SpecStatus = 0; (i_CommonShared_SpecStatus < Arr_CommonShared_SpecStatus.Length); i_CommonShared_SpecStatus = (i_CommonShared_SpecStatus + 1)) {

@@ -53,7 +53,8 @@ namespace BL.Common
 
         /// <summary>
         /// Hides List.Add, so code calling through a List&lt;Component&gt; reference skips all of
-        /// this loading. Rules and costing are loaded before the component joins the list. Spec-out
+        /// this loading. Rules, costing, prices, parts lists and lead times are loaded before the
+        /// component joins the list. Spec-out
         /// rules read LineItemBL.Components and model codes are stored on the component, so both
         /// load after base.Add.
         /// </summary>
@@ -70,6 +71,12 @@ namespace BL.Common
                 sw1.Start();
                 LoadCosting(Component);
                 sw1.Stop();
+
+                // The price, parts list and lead time sets of the product, which Remove takes out
+                // again.
+                LoadPricing(Component);
+                LoadBom(Component);
+                LoadLeadTime(Component);
             }
             // Dropping the cached configuration table and allowing a rebuild forces the spec set
             // to rebuild it with the new component's specs. CheckApplicableRuleSetHdr is set after

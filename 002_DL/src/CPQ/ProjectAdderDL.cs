@@ -27,6 +27,7 @@ namespace DL.CPQ
             fields.Add(new DL.Common.Field("ProjectGUID", FieldType.String, true));
             fields.Add(new DL.Common.Field("Discount", FieldType.Integer));
             fields.Add(new DL.Common.Field("Quantity", FieldType.Integer));
+            fields.Add(new DL.Common.Field("Location", FieldType.String));
         }
 
         public ProjectAdderDL(FormMode formMode, string ProjectGUID = "",int UserID=0,int PRevNo = 0)

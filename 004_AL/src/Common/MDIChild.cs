@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using BL.Common;
 using AL.CPQ;
-using BLFloSelect;
 using DL.CPQ;
-using Shared.CPQ;
 using Shared;
-using Shared.Common;
 
 namespace AL.Common
 {

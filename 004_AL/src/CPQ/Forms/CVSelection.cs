@@ -20,6 +20,15 @@ namespace AL.CPQ.Forms
     public partial class CVSelection : Common.ModalForm
     {
         /// <summary>
+        /// Where an attribute of the flow coefficient tables is shown
+        /// (FlowCoefficient_AdditionalUIInfo.AttributeDisplayIn): 1 on the Cv selection screen.
+        /// </summary>
+        enum AttributeDisplayIn
+        {
+            Cv = 1
+        }
+
+        /// <summary>
         /// Full CV data for the trim product. Each filter run works on a copy, so its PO column
         /// names stay unchanged.
         /// </summary>

@@ -10,9 +10,6 @@ using BL.Common;
 using System.Data;
 using Shared;
 using BL.CPQ;
-using BL.MDM;
-using BL.Masters;
-using UserManagement;
 using AL.Common;
 
 namespace AL.CPQ.Forms

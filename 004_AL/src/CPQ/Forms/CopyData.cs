@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Shared;
 using AL;
-using CommonAL;
+using AL.CPQ;
 using BL;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;

@@ -4,7 +4,6 @@ using System.Data;
 using Telerik.WinControls.UI.Data;
 using BL.CPQ;
 using Shared;
-using Shared.CPQ;
 
 namespace AL.CPQ.Forms {
     public class CreateITP : AL.Common.ModalForm {

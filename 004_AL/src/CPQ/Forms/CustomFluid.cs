@@ -9,7 +9,6 @@ using Telerik.WinControls.UI;
 using Shared;
 using Telerik.WinControls;
 using UOMConversion;
-using AL.Common.Forms;
 using AL.DraviNo;
 using Telerik.WinControls.Primitives;
 using System.Globalization;

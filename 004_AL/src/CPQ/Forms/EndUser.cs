@@ -1,4 +1,5 @@
 using System;
+using Shared;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -6,8 +7,7 @@ using Telerik.WinControls.UI;
 using AL.Common;
 using BL.Common;
 using BL.CPQ;
-using Shared.CommonShared;
-using Shared.CPQ.ERP;
+using static Shared.CommonShared;
 using Telerik.WinControls;
 using Telerik.WinControls.UI.Docking;
 

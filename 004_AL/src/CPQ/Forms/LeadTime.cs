@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AL.Common;
 using BL.CPQ;
 using Shared;
+using static Shared.CommonShared;
 using Telerik.WinControls.UI;
 
 namespace AL.CPQ.Forms

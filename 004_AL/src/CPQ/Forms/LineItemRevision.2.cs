@@ -1,26 +1,15 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using AL.BusinessLogic;
 using AL.Common;
-using AL.Shared;
-using EL;
 using RGV = Telerik.WinControls.UI;
-using AL.Validation;
 using Telerik.WinControls.Primitives;
 using System.Linq;
-using AL.CPQ.Forms.Quote;
-using AL.CalculationEngine;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
-using MergePDFs;
 using SPLPDFMerger;
 using ISAValveSizing_v01;
 
-using AL.CPQ.Engineering.ViewModel;
-using AL.CPQ.Engineering.Model;
-using AL.CPQ.Engineering.View;
-using AL.CPQ.Engineering.Presenter;
 
 namespace AL.CPQ.Forms
 {

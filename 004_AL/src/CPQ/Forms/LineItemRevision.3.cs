@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AL.Common;
-using CommonAL;
+using AL.CPQ;
 using Telerik.WinControls.UI;
 using System.Data;
 using System.Linq;

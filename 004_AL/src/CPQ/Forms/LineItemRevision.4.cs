@@ -4,11 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using AL.Common;
 using Telerik.WinControls.UI;
-using AL.CPQ.GenericControls;
 using DL.CPQ;
 using BL.CPQ;
 using RuleEngine;
-using UnitConversion;
+using UOMConversion;
 using System.Linq;
 using Shared;
 namespace AL.CPQ.Forms

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using AL.Common;
 using BL.CPQ;
 using Shared;
-using CPQ.AlneRenDesktopApp;
 using Telerik.WinControls.UI;
 
 namespace AL.CPQ.Forms

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using BL;
 using BL.CPQ;
-using BL.QuoteModule;
 using AL.Common;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
@@ -14,18 +13,13 @@ using DL.CPQ;
 using Shared;
 using UOMConversion;
 using Telerik.WinControls.UI.Docking;
-using BL.UserProfileBL;
 using System.Data.SqlClient;
 using DL;
-using Shared.ALUser;
-using AL.CPQ.Process;
 using AL;
-using BL.ReportModule;
 using Microsoft.Reporting.WinForms;
 using SPLPDFMerger;
-using Shared.Controls;
 using System.Security.Principal;
-using CommonAL;
+using AL.CPQ;
 
 namespace AL.CPQ.Forms
 {
@@ -221,7 +215,7 @@ namespace AL.CPQ.Forms
                                 // while 100.06 rounds to 100.1 and is clamped to 100.0.
                                 if (Math.Round(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value, 1) > Math.Round(dsatTemp, 1))
                                 {
-                                    RadMessageBox.Show("Entered temperature (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value) + ") is greater than saturated temperature (" + dsatTemp + ")", AL.Common.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
+                                    RadMessageBox.Show("Entered temperature (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value) + ") is greater than saturated temperature (" + dsatTemp + ")", AL.CPQ.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                                     // The temperature is clamped to the saturated value in
                                     // condition 0's unit, and the grid is refreshed to match.
                                     LineItemBL.ServiceConditions[colIndex - 2].Temperature = new CommonShared.tUnitValue(dsatTemp, LineItemBL.ServiceConditions[0].Temperature.uomId);
@@ -237,7 +231,7 @@ namespace AL.CPQ.Forms
                                 double dPressConvVal = Convert.ToDouble(UnitConversion.ConvertPressure(dSatPress, 12, LineItemBL.ServiceConditions[0].P1.uomId));
                                 if (dSatPress > UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P1.value, LineItemBL.ServiceConditions[0].P1.uomId, 12))
                                 {
-                                    RadMessageBox.Show("Entered pressure (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].P1.value) + ") is greater than saturated pressure (" + dSatPress + ")", AL.Common.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
+                                    RadMessageBox.Show("Entered pressure (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].P1.value) + ") is greater than saturated pressure (" + dSatPress + ")", AL.CPQ.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                                     LineItemBL.ServiceConditions[colIndex - 2].P1 = new CommonShared.tUnitValue(dPressConvVal, LineItemBL.ServiceConditions[0].P1.uomId);
                                     rgvServiceConditions.Rows[2].Cells[colIndex].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].P1.value);
                                 }
@@ -251,7 +245,7 @@ namespace AL.CPQ.Forms
                             {
                                 if (Math.Round(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value, 1) < Math.Round(dsatTemp, 1))
                                 {
-                                    RadMessageBox.Show("Entered temperature (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value) + ") is less than saturated temperature (" + dsatTemp + ")", AL.Common.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
+                                    RadMessageBox.Show("Entered temperature (" + CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value) + ") is less than saturated temperature (" + dsatTemp + ")", AL.CPQ.CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                                     LineItemBL.ServiceConditions[colIndex - 2].Temperature = new CommonShared.tUnitValue(dsatTemp, LineItemBL.ServiceConditions[0].Temperature.uomId);
                                     rgvServiceConditions.Rows[6].Cells[colIndex].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value);
                                 }

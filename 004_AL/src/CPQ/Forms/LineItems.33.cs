@@ -5,8 +5,6 @@ using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
 using AL.Common;
-using AL.Client.BL;
-using Telerik.WinControls.UI.Localization;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Data;

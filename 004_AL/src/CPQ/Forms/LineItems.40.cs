@@ -12,9 +12,7 @@ using BL.CPQ;
 using BL.Common;
 
 using AL.Common.DraviNo;
-using AL.Common.Controls;
 
-using AL.Common.Dialog;
 
 
 namespace AL.CPQ.Forms

@@ -9,7 +9,6 @@ using BL.CPQ;
 using Shared;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Design;
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls;
 

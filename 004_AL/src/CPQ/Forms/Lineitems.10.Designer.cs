@@ -1,5 +1,4 @@
 using AL.Common;
-using AL.CPQ.BL;
 namespace AL.CPQ.Forms
 {
     public partial class Lineitems

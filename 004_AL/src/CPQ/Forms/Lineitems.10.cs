@@ -12,6 +12,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using UOMConversion;
 using Shared;
+using static Shared.CommonShared;
 #endregion
 
 namespace AL.CPQ.Forms

@@ -873,52 +873,5 @@ namespace AL.CPQ.Forms
         }
 
         #endregion
-
-        private System.Windows.Forms.CheckBox checkBox_AllDetails;
-        private Telerik.WinControls.UI.RadGroupBox rgbPricing;
-        private Telerik.WinControls.UI.RadGridView rgvPricing;
-        private Telerik.WinControls.UI.RadGroupBox GroupBoxPricing;
-        internal Telerik.WinControls.UI.RadGridView rgvPricingGrid;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
-        private System.Windows.Forms.Label lbl_AdjustmentFactor_val;
-        private System.Windows.Forms.Label label28;
-        private System.Windows.Forms.Label lbl_material_val;
-        private System.Windows.Forms.Label lbl_Purchase_Mfg_val;
-        private System.Windows.Forms.Label label22;
-        private System.Windows.Forms.Label lbl_PCost_Quantity;
-        private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.Label lbl_PCost_PartName;
-        private System.Windows.Forms.Label label26;
-        private System.Windows.Forms.Label lbl_Density_val;
-        private System.Windows.Forms.Label lbl_Volume_val;
-        private System.Windows.Forms.Label label31;
-        private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.Label lbl_weight_val;
-        private System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label lbl_UroKg_val;
-        private System.Windows.Forms.Label lbl_UroKg_text;
-        private System.Windows.Forms.Label lbl_PCF_val;
-        private System.Windows.Forms.Label label20;
-        private System.Windows.Forms.Label lbl_Uro_val;
-        private System.Windows.Forms.Label PDetails_PCost_Label;
-        private System.Windows.Forms.Label lbl_PCost_val;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label lbl_purchsingDetail_CostPCF;
-        private Telerik.WinControls.UI.RadGridView radGridView_MachinHoursDetail;
-        private System.Windows.Forms.Label label43;
-        private System.Windows.Forms.Label label44;
-        private Telerik.WinControls.UI.SplitPanel splitPanel2;
-        private Telerik.WinControls.UI.RadSplitContainer radSplitContainer1;
-        private Telerik.WinControls.UI.SplitPanel spltPnlSpecSet;
-        internal Telerik.WinControls.UI.RadDropDownList ddlCPositionerSeries;
-        internal Telerik.WinControls.UI.RadDropDownList ddlCActuatorSeries;
-        internal Telerik.WinControls.UI.RadGridView CheckBox_ShowAllParts;
-        private Telerik.WinControls.UI.RadPageView rpvComponent;
-        private Telerik.WinControls.UI.RadPageViewPage rpvpDefault;
-        private Telerik.WinControls.UI.RadDropDownList ddlCValveType;
-        internal Telerik.WinControls.UI.RadDropDownList ddlCActuatorType;
-        internal Telerik.WinControls.UI.RadDropDownList ddlCValveSeries;
-        internal Telerik.WinControls.UI.RadGridView rgvSpecSet;
-        private Telerik.WinControls.UI.SplitPanel spltPnlPricing;
     }
 }

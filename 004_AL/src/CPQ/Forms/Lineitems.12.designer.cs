@@ -1,15 +1,10 @@
 #region Using directives
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Renderers;
 using Telerik.WinControls.Layouts;
-using Telerik.WinControls.RichTextBoxUI;
-using Telerik.WinControls.SpellChecker;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.Data;
 using System.Windows.Forms;
-using Telerik.WinControls.RichTextBoxUI.Commands;
-using Telerik.WinControls.UI.Export;
 #endregion
 
 namespace AL.CPQ.Forms

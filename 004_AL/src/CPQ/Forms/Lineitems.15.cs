@@ -8,15 +8,11 @@ using BL.CPQ;
 
 using BL.Common;
 
-using Shared.SharepointStorage;
 using Telerik.WinControls.UI;
 using Shared;
 using System.Drawing;
 using Telerik.WinControls.UI.Data;
-using Telerik.WinControls.UI.Export;
-using SettingsSecurity;
 using RuleEngine;
-using BL.DRAVOVO.Actuation;
 
 namespace AL.CPQ.Forms
 {

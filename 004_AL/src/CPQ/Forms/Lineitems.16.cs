@@ -8,22 +8,16 @@ using System.Drawing;
 
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using Telerik.WinControls.UI.Export;
-using Telerik.WinControls.RichTextBoxUI;
 
 using AL.Common;
 
 using BL;
 using BL.CPQ;
-using UnitConversion;
 using Shared;
 using SPLPDFMerger;
-using CPQWebServices;
-using BL.Security;
 using BL.Common;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
-using SPLPDFMerger.Core;
 using System.Xml.Serialization;
 using Attributes = Shared.CommonShared.Attributes;
 

@@ -3,14 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using BL.CPQ;
-using BL.Generic;
 using Shared;
 
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Export;
 using AL.Common;
-using BL.SAP;
 
 
 namespace AL.CPQ.Forms

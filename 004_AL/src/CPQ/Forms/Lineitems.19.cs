@@ -9,9 +9,7 @@ using System.Data;
 using Telerik.WinControls.UI;
 using Shared;
 using BL;
-using DL.Database;
 using DL.CPQ;
-using UnitConversion;
 #endregion
 
 namespace AL.CPQ.Forms

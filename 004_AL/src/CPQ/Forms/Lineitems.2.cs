@@ -10,9 +10,6 @@ using Telerik.WinControls.UI.Data;
 using AL.Common;
 using BL.CPQ;
 using Shared;
-using DataObjects;
-using Telerik.WinControls.UI.Export;
-using BL.Service;
 namespace AL.CPQ.Forms
 {
     public partial class Lineitems : MDIChild

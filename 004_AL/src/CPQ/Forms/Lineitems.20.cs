@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using AL.Control;
 using BL;
 using Microsoft.Reporting.WinForms;
 using Shared;

@@ -1,22 +1,14 @@
 using AL.Common;
-using AL.CPQ.Common;
 using BL.CPQ;
-using BL.CPQ.Quoting;
-using CommonDatasets;
 using DL;
-using OfflineRuleMaintenance;
 using Shared;
-using Shared.CPQ.QuoteDatasets;
-using Shared.CPQ.QuoteDatasets.QuoteDataSetTableAdapters;
-using Shared.CPQ.Quoting;
+using static Shared.CommonShared;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.UI.Zip;
 using UOMConversion;
 
 using System;
@@ -27,15 +19,6 @@ namespace AL.CPQ.Forms
 {
     public partial class Lineitems : AL.Common.MDIChild
     {
-        private bool checkServiceCond_Valid=false;
-        private RadGridView rgvServiceConditions;
-        private RadCheckBox chkTwoPhase;        
-        private RadDropDownList ddlLiquidFluid;
-        private bool[] CheckVpWaring;
-
-        public BL.CPQ.LineItemBL LineItemBL { get; private set; }
-
-
         /// <summary>
         /// Fills the viscosity row (row 10) of one grid column from the NIST lookup. colIndex is a
         /// grid column, and service condition colIndex - 2 belongs to it, so the first data column
@@ -337,7 +320,7 @@ namespace AL.CPQ.Forms
                     int fluidType = Convert.ToInt32(FluidType.STANDARD); //By default add as STANDARD liquid
                     // The English name is used because the NIST density lookup below is keyed by
                     // that name.
-                    liquidPhaseFluidName = CommonShared.GetString(CommonShared.Language.ENGLISH, LineItemBL.ServiceConditions.FluidDetails.FluidID_Liquid);
+                    liquidPhaseFluidName = CommonShared.GetString((int)CommonShared.Language.ENGLISH, LineItemBL.ServiceConditions.FluidDetails.FluidID_Liquid);
                     if (ddlLiquidFluid.SelectedValue != null && fluidInfo.Count() > 0)
                     {
                         fluidType = fluidInfo[0].FluidType;

@@ -18,7 +18,6 @@ using System.Media;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Valvesizing;
 using static Shared.CommonShared;
 using GridViewDataColumn = Telerik.WinControls.UI.GridViewDataColumn;
 using System.Net.NetworkInformation;
@@ -28,7 +27,6 @@ using static UOMConversion.UnitConversion;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Runtime.CompilerServices;
-using static BL.CPQ.Pipe;
 
 namespace AL.CPQ.Forms
 {
@@ -49,7 +47,7 @@ namespace AL.CPQ.Forms
                 // FluidStateName is the English name for the fluid ID and is passed to
                 // CalculateNIST_Density below, so the density lookup uses the fluid name, not its
                 // ID.
-                FluidStateName = CommonShared.GetString(CommonShared.Language.Eng, LineItemBL.ServiceConditions.FluidDetails.FluidID);
+                FluidStateName = CommonShared.GetString((int)CommonShared.Language.Eng, LineItemBL.ServiceConditions.FluidDetails.FluidID);
                 if (LineItemBL.ServiceConditions.FluidDetails.FluidID != CommonShared.OtherFluid)
                 {
                     LineItemBL.ServiceConditions.FluidDetails.FluidID_Gas = LineItemBL.ServiceConditions.FluidDetails.FluidID;

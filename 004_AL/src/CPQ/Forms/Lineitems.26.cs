@@ -12,7 +12,6 @@ using Shared;
 using RuleEngine;
 using Telerik.WinControls.Primitives;
 using System.Data.SqlClient;
-using Telerik.WinControls.UI.Localization;
 using Microsoft.Win32;
 namespace AL.CPQ.Forms
 {

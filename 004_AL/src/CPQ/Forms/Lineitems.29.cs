@@ -4,15 +4,13 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using AL.Common;
 using BL.CPQ;
-using BL.CPQ.Valtek;
 using Shared;
+using static Shared.CommonShared;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 
 using BL;
-using BL.CPQ.ISA75_Calcs;
-using BL.CPQ.Masoneilan;
 using Attributes = Shared.CommonShared.Attributes;
 using SpecStatus = Shared.CommonShared.SpecStatus;
 

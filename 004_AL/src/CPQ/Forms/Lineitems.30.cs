@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using BL.DatasheetCPQ;
 using BL.CPQ;
 using BL;
 using DL;
@@ -48,7 +47,7 @@ namespace AL.CPQ.Forms
             // While closing the cell editor on cell value change ,CellEditor Initialize event fires and EndEdit() is called once again, due to that CellEndEdit event fires twice. 
             // Hence used EndEditExecuted variable to ensure that the event will fire only once and will skip doing multiplication twice.
 
-            if (e.RowIndex == (int)gridRowIndex.Select)
+            if (e.RowIndex == (int)gridRowIndex.ValveModel)
             {
                 // The Select row's editor may not be a drop-down list; the models are bound only
                 // when it is.

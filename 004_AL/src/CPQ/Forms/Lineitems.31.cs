@@ -1,3 +1,4 @@
+using Telerik.WinControls;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,10 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using AL.Common;
 using BL.CPQ;
-using DL.UOWCPQ.FagUow;
 using Shared;
-using RuleEngine.ActualEngine;
-using UnitConversion;
 using AL.CPQ;
 
 using Telerik.WinControls.UI;

@@ -7,7 +7,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.RichTextBox.Model;
-using Telerik.WinControls.RichTextBoxUI;
 using Telerik.WinControls.UI;
 
 namespace AL.CPQ.Forms

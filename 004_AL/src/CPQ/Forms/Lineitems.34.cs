@@ -13,9 +13,6 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI.Data;
 using Shared;
 using UserControl = System.Windows.Forms.UserControl;
-using AL.Common.ALControls;
-using UserControls;
-using DataLayer.CPQ;
 
 
 namespace AL.CPQ.Forms
@@ -344,7 +341,7 @@ namespace AL.CPQ.Forms
                 // chosen in the dropdown, and only when that text is not blank. A blank text
                 // leaves the previous minTempDegF in place.
                 if (txtMinTemp.Text.Trim() != "")
-                    LineItemBL.ServiceConditions.minTempDegF = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(txtMinTemp.Text), Convert.ToInt32(rddlDesignTempUnits.SelectedValue), (long)DataLayer.CPQ.TemperatureUnits.degF);
+                    LineItemBL.ServiceConditions.minTempDegF = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(txtMinTemp.Text), Convert.ToInt32(rddlDesignTempUnits.SelectedValue), (long)TemperatureUOM._Fahrenheit);
 
                 //Max temp
                 if (LineItemBL.DesignDataTemperatureMax == -777777.7777777)
@@ -355,7 +352,7 @@ namespace AL.CPQ.Forms
                 // The same rule applies to the maximum: a blank maxTempDegF keeps its previous
                 // value.
                 if (txtMaxTemp.Text.Trim() != "")
-                    LineItemBL.ServiceConditions.maxTempDegF = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(txtMaxTemp.Text), Convert.ToInt32(rddlDesignTempUnits.SelectedValue), (long)DataLayer.CPQ.TemperatureUnits.degF);
+                    LineItemBL.ServiceConditions.maxTempDegF = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(txtMaxTemp.Text), Convert.ToInt32(rddlDesignTempUnits.SelectedValue), (long)TemperatureUOM._Fahrenheit);
 
                 // A single refresh after all the columns are reset redraws the whole grid.
                 rgvServiceConditions.MasterTemplate.Refresh();

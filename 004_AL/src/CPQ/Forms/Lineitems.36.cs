@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using AL.Common;
 using System.Data;
 using BL.CPQ;
-using BL.MFG;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using System.Drawing;
-using AL.CPQ.TaskPanel;
 using Shared;
-using Globalization;
 using UOMConversion;
 
 

@@ -11,7 +11,6 @@ using BL.CPQ;
 using DL.CPQ;
 using System.Web;
 using Telerik.WinControls.UI.Data;
-using Telerik.WinControls.UI.Export;
 using Telerik.WinControls.Data;
 using UOMConversion;
 using Telerik.WinControls.UI.Docking;
@@ -345,13 +344,13 @@ namespace AL.CPQ.Forms
 
                 // A single CustomFluid form is kept in CommonAL and reused. LineItemBL is
                 // reassigned on every open so that the dialog edits the current line item.
-                if (AL.Common.CommonAL.CustomFluid == null)
+                if (AL.CPQ.CommonAL.CustomFluid == null)
                 {
-                    AL.Common.CommonAL.CustomFluid = new AL.CPQ.Forms.CustomFluid();
+                    AL.CPQ.CommonAL.CustomFluid = new AL.CPQ.Forms.CustomFluid();
                 }
 
-                AL.Common.CommonAL.CustomFluid.LineItemBL = LineItemBL;
-                AL.Common.CommonAL.CustomFluid.ShowDialog();
+                AL.CPQ.CommonAL.CustomFluid.LineItemBL = LineItemBL;
+                AL.CPQ.CommonAL.CustomFluid.ShowDialog();
 
 
                 // The dialog reports its outcome only through ISFluidCancelled and

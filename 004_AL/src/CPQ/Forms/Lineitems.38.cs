@@ -151,7 +151,7 @@ namespace AL.CPQ.Forms
         /// <summary>
         /// Declaring a Object of Telerik.WinControls.UI.ColumnGroupsViewDefinition class
         /// </summary>
-        readonly Telerik.WinControls.UI.ColumnGroupsViewDefinition columnGroupsView = new Telerik.WinControls.UI.ColumnGroupsViewDefinition();
+        Telerik.WinControls.UI.ColumnGroupsViewDefinition columnGroupsView = new Telerik.WinControls.UI.ColumnGroupsViewDefinition();
 
         /// <summary>
         /// Declaring a string 

@@ -7,14 +7,11 @@ using System.Windows.Forms;
 using System.Data;
 using System.Runtime.CompilerServices;
 using Telerik.WinControls.UI;
-using AL.SkylineControlsNLayer.WinForms;
 using AL.Common;
 using BL;
 using BL.Common;
 using BL.CPQ;
 using Shared;
-using Shared.BaseFormLayouts;
-using AL.SkylineControlsNLayer.NLayerCommonService;
 
 namespace AL.CPQ.Forms
 {

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using UnitConversion;
 
 namespace AL.CPQ.Forms
 {

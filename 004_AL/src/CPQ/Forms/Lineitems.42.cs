@@ -7,13 +7,11 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls;
 using AL.Common;
-using AL.Common.UserControls;
 using BL.Common;
 using DL.Common;
 using DL.CPQ;
 using BL.CPQ;
 using Shared;
-using Shared.CPQ;
 using UOMConversion;
 
 namespace AL.CPQ.Forms

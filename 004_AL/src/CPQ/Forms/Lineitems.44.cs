@@ -2,19 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using AL.Common;
-using AL.Common.Service_References.CommonServiceReference;
 using BL.CPQ;
-using BL.Fluid;
-using BL.Globalization;
-using BL.License;
-using BL.LineItems;
-using BL.RuleEngine;
-using BL.ServiceCondition;
-using BL.Shut_Off;
-using BL.Velocity;
-using DL.ISAValveSizing_v01.DataSets;
 using Shared;
-using BL.Specification;
 
 using BL.Common;
 

@@ -457,7 +457,7 @@ namespace AL.CPQ.Forms
                                                     {
                                                         for (int j = 0; j < drProduct.Length; j++)
                                                         {
-                                                            bResult = LineItemBL.Components.Any(x => x.ProductID == System.Convert.ToInt32(drProduct[j]["ProductID"]));
+                                                            bResult = LineItemBL.Components.Any(x => x.ProductId == System.Convert.ToInt32(drProduct[j]["ProductID"]));
                                                             if (bResult)
                                                             {
                                                                 specOutRuleHdr.IsEnabled = true;
@@ -482,7 +482,7 @@ namespace AL.CPQ.Forms
                                                         // An alias with no children in the hierarchy is
                                                         // matched against each component's top-level product
                                                         // instead.
-                                                        bResult = LineItemBL.Components.Any(x => x.TopLevelProductID == System.Convert.ToInt32(dtRuleConditions.Rows[i]["ProductAlias"]));
+                                                        bResult = LineItemBL.Components.Any(x => x.ParentProductID == System.Convert.ToInt32(dtRuleConditions.Rows[i]["ProductAlias"]));
                                                         if (!bResult)
                                                         {
                                                             specOutRuleHdr.IsEnabled = false;
@@ -512,7 +512,7 @@ namespace AL.CPQ.Forms
                                                     {
                                                         for (int j = 0; j < drProduct.Length; j++)
                                                         {
-                                                            bResult = LineItemBL.Components.Any(x => x.ProductID == System.Convert.ToInt32(drProduct[j]["ProductID"]));
+                                                            bResult = LineItemBL.Components.Any(x => x.ProductId == System.Convert.ToInt32(drProduct[j]["ProductID"]));
                                                             if (bResult)
                                                             {
                                                                 specOutRuleHdr.IsEnabled = true;
@@ -533,7 +533,7 @@ namespace AL.CPQ.Forms
                                                     {
                                                         // When the alias is not in the hierarchy, it is
                                                         // compared with the component product IDs directly.
-                                                        bResult = LineItemBL.Components.Any(x => x.ProductID == System.Convert.ToInt32(dtRuleConditions.Rows[i]["ProductAlias"]));
+                                                        bResult = LineItemBL.Components.Any(x => x.ProductId == System.Convert.ToInt32(dtRuleConditions.Rows[i]["ProductAlias"]));
                                                         if (!bResult)
                                                         {
                                                             specOutRuleHdr.IsEnabled = false;

@@ -12,15 +12,10 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls;
-using Telerik.WinControls.RichTextEditor.UI;
-using Telerik.WinControls.RichTextEditor.Export;
-using Telerik.WinControls.UI.Export.Word.Docx;
-using Telerik.WinControls.UI.Export;
 using Shared;
 using BL.CPQ;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
-using ISAValveSizing_v01.Properties;
 using System.Net.Mail;
 using static Shared.CommonShared;
 

@@ -15,8 +15,6 @@ using BL.CPQ;
 using BL.Common;
 using DL.CPQ;
 using Shared;
-using Shared.CPQ;
-using UnitConversion;
 using AL.Common;
 
 namespace AL.CPQ.Forms

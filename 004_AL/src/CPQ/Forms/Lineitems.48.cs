@@ -8,15 +8,12 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinForms.Documents.Primitives;
 
 using BL.CPQ;
 using BL.Common;
 using Shared;
 using RuleEngine;
-using BL.CPQ.WCF_Services.AlneRen_Calculation;
 using AL.Common;
-using UnitConversion;
 using System.Data.Common;
 
 
@@ -383,7 +380,7 @@ namespace AL.CPQ.Forms
                 if (ddlCPositionerSeries.SelectedValue != null)
                 {
                     _SelectedValue = Convert.ToInt32(ddlCPositionerSeries.SelectedValue);
-                    foreach (Component c in LineItemBL.Components)
+                    foreach (BL.Common.Component c in LineItemBL.Components)
                     {
                         // Only a positioner different from the new selection is removed first, so
                         // reselecting the same positioner keeps it. The loop stops at the first
@@ -422,7 +419,7 @@ namespace AL.CPQ.Forms
             if (pRadDropDownList.SelectedValue != null)
             {
                 _SelectedValue = Convert.ToInt32(pRadDropDownList.SelectedValue);
-                foreach (Component c in LineItemBL.Components)
+                foreach (BL.Common.Component c in LineItemBL.Components)
                 {
                     // The loop stops after the first component of this type that differs from the
                     // selection, because the removal changes Components. Selecting the product
@@ -649,7 +646,7 @@ namespace AL.CPQ.Forms
 
                 // Accessories on the line item add their own invalid sets. Any product excluded by
                 // either source is shown red and cannot be picked.
-                foreach (Component c in LineItemBL.Components)
+                foreach (BL.Common.Component c in LineItemBL.Components)
                 {
                     if (Enum.IsDefined(typeof(CommonShared.Accessories), c.ProductId))
                     {
@@ -717,7 +714,7 @@ namespace AL.CPQ.Forms
             if (CommonBL.ActiveProfile.ShowValidSpecvalues)
             {
                 bool _InvalidCase = false;
-                foreach (Component c in LineItemBL.Components)
+                foreach (BL.Common.Component c in LineItemBL.Components)
                 {
                     // Only the component whose page is selected is tested. The flag collapses any
                     // matches into a single message.

@@ -9,12 +9,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 using Shared;
-using LS;
+using static Shared.CommonShared;
 using AL.Common;
 using AL.Common.DraviNo;
-using AL.Common.CSComponents;
-using AL.Common.Codes;
-using AL.CPQ.Controls;
 using AL.CPQ.Forms;
 
 using BL.Common;

@@ -15,16 +15,9 @@ using Telerik.WinControls.Data;
 using BL;
 using BL.CPQ;
 using DL.CPQ;
-using BL.UOMCalculators;
-using UnitConversion;
 using Shared;
-using Shared.Helpers;
 using DL;
 using System.Text;
-using ISA.Common;
-using ISAValveSizing;
-using RemotingClient;
-using SPLPDFMergerInterface;
 using BL.Common;
 
 #endregion UsingStatements

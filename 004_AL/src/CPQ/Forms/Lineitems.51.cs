@@ -13,7 +13,6 @@ using Telerik.WinControls.Data;
 
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls.Primitives;
-using ISAValveSizing.Application.Springer;
 using UOMConversion;
 using Shared;
 using AL.Common;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Shared;
 using static Shared.CommonShared;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.GridView;
 using Telerik.WinControls;
 using static BL.CPQ.CommonBL;
 namespace AL.CPQ.Forms

@@ -15,7 +15,6 @@ using BL.Common;
 using AL.Common;
 using System.Diagnostics;
 using System.Globalization;
-using Telerik.WinControls.RichTextEditor.UI;
 
 
 namespace AL.CPQ.Forms
@@ -112,7 +111,7 @@ namespace AL.CPQ.Forms
             // empty.
             if (((RadDropDownListElement)(sender)).EditableElementText != "")
             {
-                this.OtherTextStr = ((RadDropDownListElement)(sender)).EditableElementText;
+                OtherTextStr = ((RadDropDownListElement)(sender)).EditableElementText;
             }
         }
         #endregion

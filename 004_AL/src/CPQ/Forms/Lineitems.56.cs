@@ -11,8 +11,6 @@ using PdfSharp.Pdf.IO;
 using System.Drawing;
 using BL.Common;
 using UOMConversion;
-using DL.Master;
-using BL.Master;
 
 namespace AL.CPQ.Forms
 {

@@ -1,7 +1,6 @@
 #region "Imports"
 
 using AL.Common;
-using AL.CPQ.Reports;
 using AL.Properties;
 using BL;
 using BL.CPQ;

@@ -5,6 +5,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using BL.CPQ;
 using Shared;
+using static Shared.CommonShared;
 using System.Text;
 
 namespace AL.CPQ.Forms

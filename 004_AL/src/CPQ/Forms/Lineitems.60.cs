@@ -6,16 +6,11 @@ using System.Drawing;
 using AL.Common;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using AL.DAL;
 using Microsoft.Reporting.WinForms;
 using BL;
 using System.Drawing.Printing;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.Data;
-using Action = BL.Action;
-using AL.Common.MessageBoxes;
-using SaveAction = Shared.SaveAction;
-using Telerik.WinControls.UI.Export;
 using ISAValveSizing_v01; //Added VSCRM-155 For Calling Dll
 
 

@@ -244,48 +244,49 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Row positions in the orifice detail grid. The suffixes give the unit each row holds, so
-        /// a value in another unit has to be converted first.
+        /// Row positions in the orifice detail grid. Pressures are held in kPa, temperatures in K,
+        /// densities in kg/m3, velocity in m/s and the plate diameter in m, so a value in another
+        /// unit has to be converted first.
         /// </summary>
         enum OrificeDetailsRowIndex
         {
-            P1_Kpa_Orifice = 0,
-            P2_Kpa_Orifice = 1,
-            DeltaP_Kpa_Orifice = 2,
-            T1_K_Orifice = 3,
-            InletDensity_Kgpm3_Orifice = 4,
-            Z = 5,
-            CpByCv = 6,
-            T2_K_Orifice = 7,
-            OutletDensity_Kgpm3_Orifice = 8,
-            ChokeDrop_Kpa_Orifice = 9,
-            IncipientCavDeltaP_Kpa_Orifice = 10,
-            Pv_Kpa_Orifice = 11,
-            Viscosity_Orifice = 12,
-            CV = 13,
-            KV = 14,
-            FL = 15,
-            Fd = 16,
-            Xt = 17,
-            SigmaMr = 18,
-            IsChoked = 19,
-            KE_Kpa_Orifice = 20,
-            VelocityOutlet_Mps_Orifice = 21,
-            MachNo = 22,
-            NoOfHoles = 23,
-            PlateDia_m = 24,
-            Regime = 25,
+            P1 = 0,
+            P2 = 1,
+            DELTA_P = 2,
+            T1 = 3,
+            DENSITY = 4,
+            ORIFICE_COMPRESSIBILITY_FACTOR = 5,
+            ORIFICE_K = 6,
+            T2 = 7,
+            DENSITY_DOWNSTREAM = 8,
+            CHOKE_DROP = 9,
+            INCIPIENT_CAV_DROP = 10,
+            PV = 11,
+            VISCOSITY = 12,
+            LIQ_ORIFICE_CV = 13,
+            ORIFICE_KV_RECALCULATED = 14,
+            ORIFICE_FL = 15,
+            ORIFICE_FD = 16,
+            ORIFICE_XT = 17,
+            ORIFICE_SIGMAMR = 18,
+            ORIFICE_WARNING_STATUS = 19,
+            KE = 20,
+            ORIFICE_VELOCITY_OUTLET = 21,
+            ORIFICE_MACH = 22,
+            ORIFICE_NO_OF_HOLES = 23,
+            ORIFICE_DIA = 24,
+            ORIFICE_REGIME = 25,
             LPI = 26,
-            SPL = 27
+            LIQ_SPL = 27
         }
 
         enum OrificeGridRowIndex
         {
-            OverallValveKE = 0,
-            SystemNoise = 1,
-            MachNo = 2,
+            KE = 0,
+            NOISE = 1,
+            MachNumber = 2,
             Velocity = 3,
-            FlowWarning = 4
+            FlowConditions = 4
         }
 
         /// <summary>

@@ -2,9 +2,6 @@ namespace AL.CPQ.Forms
 {
     using AL.Common;
     using BL.CPQ;
-    using Dal.CPQ;
-    using DAL.CPQ;
-    using Microsoft.ReportingServices.ReportRendering;
     using Microsoft.Reporting.WinForms;
     using Microsoft.Synchronization.Data;
     using Microsoft.Synchronization.Data.SqlServer;
@@ -22,17 +19,12 @@ namespace AL.CPQ.Forms
     using Telerik.WinControls.Data;
     using Telerik.WinControls.Primitives;
     using Telerik.WinControls.RichTextBox;
-    using Telerik.WinControls.RichTextBox.Commands;
-    using Telerik.WinControls.RichTextBox.Constants;
-    using Telerik.WinControls.RichTextBox.Elements;
     using Telerik.WinControls.RichTextBox.Model;
     using Telerik.WinControls.UI;
     using Telerik.WinControls.UI.Docking;
     using DataTable = System.Data.DataTable;
     using Document = Telerik.WinControls.RichTextBox.Model.RadDocument;
     using FileMode = System.IO.FileMode;
-    using TextAlignment = Shared.TextAlignment;
-    using Table = Telerik.WinControls.RichTextBox.Model.Table;
 
     public partial class Lineitems : MDIChild
     {
@@ -410,7 +402,7 @@ namespace AL.CPQ.Forms
                 plugTypeID = LineItemBL.SpecSet[ProductAdvisor.PlugType].ValueId;
             }
             DataTable dtPercentDegree = new DataTable();
-            dtPercentDegree = LineItemBL.ServiceConditions.GetCvData(inletCVCompid, LineItemBL.LineNum_FlowCoefficient, LineItemBL.ReferenceNum_FlowCoefficient, Shared.CommonShared.Attributes.Trim_Size, plugTypeID);
+            dtPercentDegree = LineItemBL.ServiceConditions.GetCvData(inletCVCompid, LineItemBL.LineNum_FlowCoefficient, LineItemBL.ReferenceNum_FlowCoefficient, (int)Shared.CommonShared.Attributes.Trim_Size, plugTypeID);
 
             if (dtPercentDegree != null && dtPercentDegree.Rows.Count > 0)
             {

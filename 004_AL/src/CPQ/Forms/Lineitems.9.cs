@@ -17,6 +17,7 @@ using AL.Common;
 using AL.Common.DraviNo;
 using BL.CPQ;
 using Shared;
+using static Shared.CommonShared;
 using UOMConversion;
 using RuleEngine;
 using SpecStatus = Shared.CommonShared.SpecStatus;

@@ -324,6 +324,27 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn37,
             gridViewTextBoxColumn38,
             gridViewTextBoxColumn39});
+			// The columns that the ITP page binds by name (BindGridColumnFieldName, BindITPList).
+			rgvITPDetails.MasterTemplate.Columns.AddRange(new GridViewDataColumn[] {
+			new GridViewTextBoxColumn { Name = "ITP_GUID", HeaderText = "ITP_GUID", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_ActivityName_ProcessMapping_GUID", HeaderText = "Activity", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Hold_Witness_Point_ProcessMapping_GUID", HeaderText = "Hold/Witness Point", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Responsibility_ProcessMapping_GUID", HeaderText = "Responsibility", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Acceptance_Document_ProcessMapping_GUID", HeaderText = "Acceptance Document", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Order_No", HeaderText = "Order No", Width = 60 },
+			new GridViewTextBoxColumn { Name = "ITP_Row_No", HeaderText = "Row No", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Application_No", HeaderText = "Application No", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Activity_Comments", HeaderText = "Activity", Width = 200 },
+			new GridViewTextBoxColumn { Name = "Notes", HeaderText = "Notes", Width = 150 },
+			new GridViewTextBoxColumn { Name = "Is_External_Comment", HeaderText = "External Comment", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ITP_Hold_Witness_Point_ID", HeaderText = "Hold/Witness Point", Width = 100 },
+			new GridViewTextBoxColumn { Name = "ITP_Responsibility_ID", HeaderText = "Responsibility", Width = 100 },
+			new GridViewTextBoxColumn { Name = "Acceptance_Document_ID", HeaderText = "Acceptance Document", Width = 120 },
+			new GridViewTextBoxColumn { Name = "Terms_Documents_ID", HeaderText = "Terms Documents", Width = 120 },
+			new GridViewTextBoxColumn { Name = "ITP_ISA_Agency_1", HeaderText = "Agency 1", Width = 80 },
+			new GridViewTextBoxColumn { Name = "ITP_ISA_Agency_2", HeaderText = "Agency 2", Width = 80 },
+			new GridViewTextBoxColumn { Name = "ITP_ISA_Agency_3", HeaderText = "Agency 3", Width = 80 },
+			new GridViewTextBoxColumn { Name = "ITP_ISA_Agency_4", HeaderText = "Agency 4", Width = 80 }});
 			rgvITPDetails.MasterTemplate.AllowAddNewRow = false;
 			rgvITPDetails.MasterTemplate.AllowCellContextMenu = false;
 			rgvITPDetails.MasterTemplate.AllowColumnChooser = false;
@@ -385,6 +406,12 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn41,
             gridViewTextBoxColumn42,
             gridViewTextBoxColumn43});
+			// The columns that the ITP page binds by name (BindGridColumnFieldName, BindITPList).
+			rgvSurveillanceAgencyDetails.MasterTemplate.Columns.AddRange(new GridViewDataColumn[] {
+			new GridViewTextBoxColumn { Name = "ITP_Agency_ID", HeaderText = "Agency ID", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "Surveillance_Agency", HeaderText = "Surveillance Agency", Width = 150 },
+			new GridViewTextBoxColumn { Name = "Created_Date_Time", HeaderText = "Created On", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "Modified_Date_Time", HeaderText = "Modified On", IsVisible = false }});
 			rgvSurveillanceAgencyDetails.MasterTemplate.AllowAddNewRow = false;
 			rgvSurveillanceAgencyDetails.MasterTemplate.AllowDeleteRow = false;
 			rgvSurveillanceAgencyDetails.MasterTemplate.AllowDragToGroup = false;
@@ -479,6 +506,14 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn52,
             gridViewTextBoxColumn53,
             gridViewTextBoxColumn54});
+			// The columns that the ITP page binds by name (BindGridColumnFieldName, BindITPList).
+			rgvITPSelection.MasterTemplate.Columns.AddRange(new GridViewDataColumn[] {
+			new GridViewTextBoxColumn { Name = "ITP_Title", HeaderText = "Title", Width = 150 },
+			new GridViewTextBoxColumn { Name = "Created_Date_Time", HeaderText = "Created On", Width = 100 },
+			new GridViewTextBoxColumn { Name = "Is_Used_in_Purcahse_Text", HeaderText = "Used in Purchase", Width = 100 },
+			new GridViewTextBoxColumn { Name = "Is_Used_in_Proposal_Text", HeaderText = "Used in Proposal", Width = 100 },
+			new GridViewTextBoxColumn { Name = "CreatedBy_UserName", HeaderText = "Created By", IsVisible = false },
+			new GridViewTextBoxColumn { Name = "ModifiedBy_UserName", HeaderText = "Modified By", IsVisible = false }});
 			rgvITPSelection.MasterTemplate.AllowAddNewRow = false;
 			rgvITPSelection.MasterTemplate.AllowCellContextMenu = false;
 			rgvITPSelection.MasterTemplate.AllowColumnHeaderContextMenu = false;

@@ -20,7 +20,7 @@ namespace AL.CPQ.Forms {
             if (rgvServiceConditions.Rows[2].Cells[columnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[columnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[columnIndex].Value).Equals("...")
                 && rgvServiceConditions.Rows[6].Cells[columnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[columnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[columnIndex].Value).Equals("..."))
             {
-                if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)CommonBL.FluidState.Liquid)
+                if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.Liquid)
                 {
                     //  Item start 272 - Fluid type - Gas (Real) and state - liquid from NIST
 
@@ -65,7 +65,7 @@ namespace AL.CPQ.Forms {
                         //If Temperature is > saturated Liquid Temperature then gas state
                     }
                 }
-                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)CommonBL.FluidState.GAS)
+                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.GAS)
                 {
                     //  Item start 272
 
@@ -104,7 +104,7 @@ namespace AL.CPQ.Forms {
                         //If Temperature is > saturated gas Temperature then gas state
                     }
                 }
-                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)CommonBL.FluidState.TwoPhase)
+                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.TwoPhase)
                 {
                     rgvServiceConditions_TwoPhaseLiquidFluidProperties(columnIndex, this.checkServiceCond_Valid);
                     rgvServiceConditions_TwoPhaseGasFluidProperties(columnIndex, this.checkServiceCond_Valid);
@@ -117,13 +117,13 @@ namespace AL.CPQ.Forms {
 
                 if (LineItemBL.ServiceConditions.Exists(s => s.FluidStateID_Cond != LineItemBL.ServiceConditions.FluidDetails.FluidStateID))
                 {
-                    if (LineItemBL.ServiceConditions.Exists(s => s.FluidStateID_Cond == (Int64)CommonBL.FluidState.GAS))
+                    if (LineItemBL.ServiceConditions.Exists(s => s.FluidStateID_Cond == (Int64)fluidState.GAS))
                     {
-                        CommonShared.FluidState_Rule = (Int64)CommonBL.FluidState.GAS;
+                        CommonShared.FluidState_Rule = (Int64)fluidState.GAS;
                     }
                     else
                     {
-                        CommonShared.FluidState_Rule = (Int64)CommonBL.FluidState.Liquid;
+                        CommonShared.FluidState_Rule = (Int64)fluidState.Liquid;
                     }
                 }
                 else
@@ -182,7 +182,7 @@ namespace AL.CPQ.Forms {
         private bool SetGasStateUI(int ColumnIndex)
         {
             bool bStatus = false;
-            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)CommonBL.FluidState.GAS;
+            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)fluidState.GAS;
             foreach (int i in System.Enum.GetValues(typeof(DisableRowIndexOnGas)))
             {
                 this.rgvServiceConditions.Rows[i].Cells[ColumnIndex].ReadOnly = true;
@@ -223,7 +223,7 @@ namespace AL.CPQ.Forms {
         private bool SetLiquidStateUI(int ColumnIndex)
         {
             bool bStatus = false;
-            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)CommonBL.FluidState.Liquid;
+            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)fluidState.Liquid;
             foreach (int i in System.Enum.GetValues(typeof(DisableRowIndexOnLiquid)))
             {
                 this.rgvServiceConditions.Rows[i].Cells[ColumnIndex].ReadOnly = true;

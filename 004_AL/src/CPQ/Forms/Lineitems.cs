@@ -2,12 +2,9 @@ using System.Linq;
 using System.Windows.Forms;
 using BL.CPQ;
 using AL.Common;
-using UnitConversion;
 using Telerik.WinControls.UI;
 using Shared;
 using BL.Common;
-using ISA_Valve_Sizing_v01;
-using Shared.Helper;
 using Telerik.Charting;
 
 namespace AL.CPQ.Forms

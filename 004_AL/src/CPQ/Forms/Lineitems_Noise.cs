@@ -2,7 +2,6 @@ using AL.Common;
 using BL;
 using BL.CPQ;
 using DL;
-using AlneRen.Models.Admin;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Data;
@@ -13,24 +12,16 @@ using System.Windows.Forms;
 using Shared;
 using System.Security;
 using ISAValveSizing_v01;
-using ClassSizingCalc;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using UnitConversion;
-using AL.CPQ.GlobalSettings;
 using Telerik.WinControls;
-using AL.Reports;
-using DynamicSizingCalc;
 using Telerik.WinControls.Primitives;
-using AL.CPQ.BusinessDelegate;
 using Telerik.WinControls.UI.Docking;
 
 namespace AL.CPQ.Forms
 {
     public partial class Lineitems : AL.Common.MDIChild
     {
-        private Telerik.WinControls.UI.RadPanel radPanelLpi;
-
         #region SettingAttributesToTenNoiseGraphs
         /// <summary>
         /// Builds one chart and caption per column of dt on radPanelLpi, without clearing the panel

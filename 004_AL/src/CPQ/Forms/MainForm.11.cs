@@ -1,8 +1,3 @@
-using AL.CPQ.BL;
-using AL.CPQ.BL.Manager;
-using AL.CPQ.DL;
-using AL.CPQ.Shared;
-using AL.Kernel;
 using Microsoft.Synchronization;
 using Microsoft.Synchronization.Data;
 using Microsoft.Synchronization.Data.SqlServer;
@@ -14,7 +9,7 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Web.Services;
 using System.Windows;
 using System.Windows.Forms;
-using UnitConversion;
+using UOMConversion;
 using System.Dynamic;
 using Microsoft.Reporting.WinForms;
 using System.CodeDom.Compiler;

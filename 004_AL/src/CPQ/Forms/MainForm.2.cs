@@ -10,13 +10,11 @@ using BL.CPQ;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.UI.RichTextBoxUI;
 using BL.Common;
 using BL;
 using DL;
 using System.Data.Sql;
-using UnitConversion;
+using UOMConversion;
 using AL.Common;
 
 namespace AL.CPQ.Forms
@@ -168,10 +166,10 @@ namespace AL.CPQ.Forms
                             // DockControl can tell it is a freshly created line item. It is
                             // cleared before Show.
                             lineitems.LineItemBL.IsCalledFromCreateNewLineItem = true;
-                            HostWindow hostWindow = radDock1.DockControl(lineitems, DockPosition.Right, DockType.Document);
+                            HostWindow lineItemHostWindow = radDock1.DockControl(lineitems, DockPosition.Right, DockType.Document);
                             lineitems.LineItemBL.IsCalledFromCreateNewLineItem = false;
                             lineitems.Show();
-                            hostWindow.EnsureVisible();
+                            lineItemHostWindow.EnsureVisible();
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
 
@@ -510,7 +508,7 @@ namespace AL.CPQ.Forms
                     li.LineItemBL.Components[id].Clear(new CommonShared.SpecStatus[] { CommonShared.SpecStatus.SpRE, CommonShared.SpecStatus.SpVE,CommonShared.SpecStatus.SpRV });
 
                     // when you clear default it has to go through rule engine and get effected by the rules with the attributes already selected by clicking defaults button.
-                    RuleEngine.RuleEngine.EvaluateRules(li.LineItemBL, isUserChanged: true);
+                    RuleEngine.RuleEngine.EvaluateRules(li.LineItemBL, true);
                     // After the rules run, each spec that still holds a value (ValueId not 0) is
                     // marked special when its selected option is no longer valid. Its
                     // loaded-string flags are reset so its texts are built again.
@@ -612,7 +610,7 @@ namespace AL.CPQ.Forms
                 }
                 // Rules are evaluated once, after every component has been cleared, as a user
                 // change.
-                RuleEngine.RuleEngine.EvaluateRules(li.LineItemBL, isUserChanged: true);
+                RuleEngine.RuleEngine.EvaluateRules(li.LineItemBL, true);
 
                 li.LineItemBL.LineNum_FlowCoefficient = 0;
                 li.LineItemBL.ReferenceNum_FlowCoefficient = 0;

@@ -10,11 +10,12 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 
 using RE = RuleEngine;
-using Common = Shared.CommonShared;
 using PdfSharp;
 
 namespace AL.CPQ.Forms
 {
+    using Common = Shared.CommonShared;
+
     public partial class MainForm : RadRibbonForm
     {
         /// <summary>
@@ -36,7 +37,7 @@ namespace AL.CPQ.Forms
                 // parts.
                 for (int i = 1; i < activeform.rpvComponent.Pages.Count; i++)
                 {
-                    activeform.LineItemBL.Components[(int)activeform.rpvComponent.Pages[i].Tag].Clear(Common.SpecStatus.DEFAULT, Common.SpecStatus.NOVALUE, Common.SpecStatus.Assigned);
+                    activeform.LineItemBL.Components[(int)activeform.rpvComponent.Pages[i].Tag].Clear(new Common.SpecStatus[] { Common.SpecStatus.DEFAULT, Common.SpecStatus.NOVALUE, Common.SpecStatus.Assigned });
                     activeform.RemoveCosting(Convert.ToInt32(activeform.rpvComponent.Pages[i].Tag));
                     activeform.RemoveSparePart(Convert.ToInt32(activeform.rpvComponent.Pages[i].Tag));
                 }

@@ -4,9 +4,7 @@ using System.Data;
 using System.Threading;
 
 using BL.Common;
-using BL.Spec;
 using BL.CPQ;
-using BL.Synchronize;
 using BL;
 
 using System.Reflection;
@@ -20,14 +18,7 @@ using Telerik.WinControls.UI.Docking;
 
 using System.Windows.Forms;
 using Shared;
-using Shared.Bundles;
-using AL.Spec.Rule;
 using System.Runtime.InteropServices;
-using Telerik.Windows.Documents.Model;
-using BL.Reports;
-using AL.Common.Bundles;
-using AL.Common.Forms;
-using AL.Common.Modules;
 
 namespace AL.CPQ.Forms
 {

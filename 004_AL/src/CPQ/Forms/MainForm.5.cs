@@ -9,17 +9,13 @@ using ISAValveSizing_v01;
 
 using BL.CPQ;
 using BL.Common;
-using BL.LineItem;
-using BL.LineItemList;
 
 using DL.CPQ;
-using DL.LineItem;
 
 using Shared;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
-using AL.CPQ.Forms.User_Controls;
 using Telerik.WinControls.UI.Docking;
 using Microsoft.Synchronization;
 using Microsoft.Synchronization.Data;

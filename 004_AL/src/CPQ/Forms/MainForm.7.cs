@@ -5,8 +5,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using AL;
-using AL.CPQ.CommonForms;
-using AL.CPQ.CPQ_HelpAndSupport;
 using BL.CPQ;
 using DL.CPQ;
 using Shared;
@@ -18,16 +16,10 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using BL.Common;
 using AL.Common;
-using Shared.Common;
-using Shared.Interfaces;
 using System.Web.Services;
 
 using SPLPDFMerger;
-using Telerik.WinControls.ChartView;
-using Telerik.WinControls.Styles;
-using Telerik.WinControls.Themes.Office2010Blue;
 using Telerik.WinControls.UI.Data;
-using BL.MW.Product;
 
 
 namespace AL.CPQ.Forms

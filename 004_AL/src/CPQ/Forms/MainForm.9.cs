@@ -9,14 +9,13 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Localization;
 using BL = BL;
 using DL;
 using Shared;
 using BL.CPQ;
 using BL.Common;
 using System.Data.SqlClient;
-using UnitConversion;
+using UOMConversion;
 
 
 

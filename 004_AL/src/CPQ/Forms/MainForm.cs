@@ -11,7 +11,6 @@ using BL;
 using BL.Common;
 using Shared;
 using RuleEngine;
-using Telerik.WinControls.UI.Export;
 using System.Data.SqlClient;
 using Telerik.WinControls.Data;
 using System.Net.NetworkInformation;

@@ -1,9 +1,4 @@
 using AL.Common;
-using AL.Common.ExceptionHandling;
-using AL.Common.Logging;
-using AL.CPQ.Common;
-using AL.CPQ.DL;
-using AL.CPQ.DL.DLServices;
 using System;
 using System.Windows.Forms;
 using Telerik.WinControls;

@@ -5,21 +5,16 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Drawing.Printing;
 using Telerik.WinControls.UI;
-using ErrorManager;
-using SunUtility;
 using Telerik.WinControls;
-using SharedMemory;
 using System.IO.Compression;
 using Telerik.WinControls.Enumerations;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using Microsoft.Reporting.WinForms;
 using MessageBox = System.Windows.Forms.MessageBox;
-using SqlSyncService;
 using Microsoft.Synchronization;
 using Microsoft.Synchronization.Data;
 using Microsoft.Synchronization.Data.SqlServer;
-using Telerik.WinControls.UI.TextBoxItem;
 
 
 namespace AL.CPQ.Forms

@@ -5,15 +5,12 @@ using System.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using System.Globalization;
-using Telerik.WinControls.UI.Localization;
 using BL;
 using BL.CPQ;
 using BL.Common;
-using BL.User;
 using Shared;
 using Telerik.WinControls.UI.Docking;
 using UOMConversion;
-using Shared.Localization;
 #endregion
 
 namespace AL.CPQ.Forms

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Shared;
-using Shared.DraviNo;
 using AL.Common;
 using BL.Common;
 using AL.Common.DraviNo;
@@ -16,11 +15,7 @@ using Microsoft.Synchronization.Data.SqlServer;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using BL.CPQ.SPSPriceService;
 using System.Web;
-using Telerik.WinControls.UI.Export;
-using BL.CPQ.Admin;
-using Telerik.WinControls.Themes;
 using Excel = Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable; 
 
@@ -640,8 +635,8 @@ namespace AL.CPQ.Forms
         /// </summary>
         private Excel.Application CheckIfExcelPresent()
         {
-            // The ProgID lookup checks that Excel is registered without starting it.
-            if (Type.GetTypeFromProgID("Excel.Application") != null)
+            // The interop type stands for the Excel program; a ProgID lookup fails on Mono.
+            if (typeof(Excel.Application) != null)
             {
                 if (xlCommonApp == null)
                 {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -602,6 +604,18 @@ namespace AL.CPQ.Forms
                 ddlFluid.Popup.MinimumSize = new Size(width, 145);
             else
                 ddlFluid.Popup.MinimumSize = new Size(width, m_height + 2);
+        }
+
+        /// <summary>
+        /// Returns every control of exactly the given type on the control and, at any depth,
+        /// inside its children.
+        /// </summary>
+        public IEnumerable<Control> GetAll(Control control, Type type)
+        {
+            var controls = control.Controls.Cast<Control>();
+            return controls.SelectMany(ctrl => GetAll(ctrl, type))
+                                      .Concat(controls)
+                                      .Where(c => c.GetType() == type);
         }
     }
 }

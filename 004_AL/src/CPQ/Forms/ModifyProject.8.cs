@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 using System.Windows.Forms;
 using UOMConversion;
 using BL.CPQ;

@@ -3,8 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AL.CPQ.BL;
-using AL.CPQ.UI;
 using BL.Common;
 using BL.CPQ;
 using Shared;
@@ -12,7 +10,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using AL.CPQ;
-using Shared.Constants;   
 
 namespace AL.CPQ.Forms
 {
@@ -21,6 +18,22 @@ namespace AL.CPQ.Forms
     /// </summary>
     public partial class ModifyProject : AL.Common.MDIChild
     {
+        #region Folder names
+
+        /// <summary>
+        /// Ending of the issue folder name after the inquiry date: the first issue of an offer is
+        /// its revision 0, so "24.03.15" becomes "24.03.15 - Revision0".
+        /// </summary>
+        private const string FirstIssue = " - Revision0";
+
+        /// <summary>
+        /// Innermost folder of the project folder structure, holding the customer's enquiry
+        /// documents.
+        /// </summary>
+        private const string CustomerEnqFolderName = "Customer Enquiry";
+
+        #endregion Folder names
+
         /// <summary>
         /// Method to call on End User changed
         /// </summary>

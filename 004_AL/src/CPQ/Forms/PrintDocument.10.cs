@@ -188,9 +188,9 @@ namespace AL.CPQ.Forms
             {
                 // Releases the COM references and rethrows. The finally block still calls Close
                 // and Quit on these objects after they are released.
-                Marshal.FinalReleaseComObject(xlApp);
-                Marshal.FinalReleaseComObject(wb);
-                Marshal.FinalReleaseComObject(ws);
+                if (Marshal.IsComObject(xlApp)) Marshal.FinalReleaseComObject(xlApp);
+                if (Marshal.IsComObject(wb)) Marshal.FinalReleaseComObject(wb);
+                if (Marshal.IsComObject(ws)) Marshal.FinalReleaseComObject(ws);
                 throw exWord;
             }
             finally

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using AL.Common;
-using AL.CPQ.Resources;
 using AL.Common.DraviNo;
 using BL.CPQ;
 using Shared;
@@ -242,14 +241,14 @@ namespace AL.CPQ.Forms
 
         void PreviewFile(string filepath)
         {
-            Process.Start(filepath);
+            System.Diagnostics.Process.Start(filepath);
         }
 
         void PreviewAllFiles(string[] allfilespath)
         {
             foreach (var item in allfilespath)
             {
-                Process.Start(item);
+                System.Diagnostics.Process.Start(item);
             }
         }
 

@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using BL.CPQ;
 using BL.Common;
 using AL.DraviNo;
-using AL.CSTextBox;
-using AL.CSGridView;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using BL.Localization;
 using AL.Common;
 using Excel = Microsoft.Office.Interop.Excel;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using BL.Util;
-using BL.Models;
 
 namespace AL.CPQ.Forms
 {

@@ -2,20 +2,15 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using BL.CPQ.ValveSelection.SpecGeneration;
 using System.Reflection;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using AL.Common;
 using BL.Common;
-using BL.CPQ.ValveSelection;
 using BL.CPQ;
-using BL.Masters;
 using DL;
 using DL.CPQ;
-using Models.Masters.Configurator;
 using Shared;
-using Shared.Security;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -141,16 +136,16 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                Marshal.FinalReleaseComObject(xlApp);
-                Marshal.FinalReleaseComObject(xlBook);
-                Marshal.FinalReleaseComObject(xlSheet);
+                if (Marshal.IsComObject(xlApp)) Marshal.FinalReleaseComObject(xlApp);
+                if (Marshal.IsComObject(xlBook)) Marshal.FinalReleaseComObject(xlBook);
+                if (Marshal.IsComObject(xlSheet)) Marshal.FinalReleaseComObject(xlSheet);
                 throw ex;
             }
             finally
             {
-                Marshal.ReleaseComObject(xlApp);
-                Marshal.ReleaseComObject(xlBook);
-                Marshal.ReleaseComObject(xlSheet);
+                if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
+                if (Marshal.IsComObject(xlBook)) Marshal.ReleaseComObject(xlBook);
+                if (Marshal.IsComObject(xlSheet)) Marshal.ReleaseComObject(xlSheet);
             }
             return sTargetSheetFileName;
         }

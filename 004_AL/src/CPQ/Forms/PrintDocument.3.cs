@@ -6,7 +6,6 @@ using Telerik.WinControls.UI;
 using Excel = Microsoft.Office.Interop.Excel;
 using BL.CPQ;
 using PdfSharp.Pdf;
-using SPLSHAREDPDFMERGER;
 using System.IO;
 using BL;
 

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AL.Common;
-using AL.UI;
 using BL.Common;
 using BL.CPQ;
 using DL;
@@ -15,7 +14,6 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using Shared;
-using SPL.PDFMerger;
 using Telerik.WinControls;
 using Excel = Microsoft.Office.Interop.Excel;
 using Image = System.Drawing.Image;
@@ -46,7 +44,7 @@ namespace AL.CPQ.Forms
                 {
                     // A locked file is reported to the user and left in place. An unlocked one is
                     // deleted so that SaveAs further down does not collide with an existing file.
-                    if (this.IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".xlsm"))
+                    if (IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".xlsm"))
                     {
                         RadMessageBox.Show(CommonShared.Translate("Please close the existing SpecSheet(.xlsm) for " + lineItemBL.ItemNumber + " at " + SelectedFilePath + "\\" + sTempFileName + ".xlsm and try again."), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                         return SelectedFilePath + "\\" + sTempFileName + ".xlsm";
@@ -59,7 +57,7 @@ namespace AL.CPQ.Forms
             {
                 if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".xlsx"))
                 {
-                    if (this.IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".xlsx"))
+                    if (IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".xlsx"))
                     {
                         RadMessageBox.Show(CommonShared.Translate("Please close the existing SpecSheet(.xlsx) for " + lineItemBL.ItemNumber + " at " + SelectedFilePath + "\\" + sTempFileName + ".xlsx and try again."), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                         return SelectedFilePath + "\\" + sTempFileName + ".xlsx";
@@ -72,7 +70,7 @@ namespace AL.CPQ.Forms
             {
                 if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".pdf"))
                 {
-                    if (this.IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".pdf"))
+                    if (IsFileLocked(SelectedFilePath + "\\" + sTempFileName + ".pdf"))
                     {
 
                         RadMessageBox.Show(CommonShared.Translate("Please close the existing SpecSheet(pdf) for " + lineItemBL.ItemNumber + " at " + SelectedFilePath + "\\" + sTempFileName + ".pdf and try again."), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
@@ -382,9 +380,9 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oWB);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(ws);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oWB)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oWB);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(ws)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(ws);
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }

@@ -80,7 +80,7 @@ namespace AL.CPQ.Forms
             }
 
             string sFileName = string.Empty;
-            String ids = lineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Control_valve);
+            String ids = Convert.ToString(lineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Control_valve));
             String compIds = String.Join(",", lineItemBL.Components.Select(a => a.ProductId).ToArray());
             sFileName = System.Windows.Forms.Application.StartupPath + @"\SpecSheetTemplates\AlneRen_Sizing_Cal_Sheet.xlsx";
             Microsoft.Office.Interop.Excel.Workbook workbook = xlApp.Workbooks.Open(sFileName);
@@ -163,9 +163,9 @@ namespace AL.CPQ.Forms
             {
                 // On failure the COM references are released so that no hidden Excel process stays
                 // open, and the exception is rethrown.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(workbook);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(sheet1);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(workbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(sheet1)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(sheet1);
                 throw ex;
             }
             return sSaveFilePath;

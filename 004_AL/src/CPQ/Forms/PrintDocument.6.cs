@@ -21,7 +21,6 @@ using AL.Common;
 
 using System.IO.Compression;
 using Microsoft.Office.Interop.Excel;
-using AL.Common.Forms;
 using System.Diagnostics.Eventing.Reader;
 using Microsoft.Reporting.WinForms;
 using Application = System.Windows.Forms.Application;
@@ -406,9 +405,9 @@ namespace AL.CPQ.Forms
             {
                 // On failure the COM references are released before the error is rethrown.
                 // Rethrowing with "throw ex" resets the stack trace.
-                Marshal.FinalReleaseComObject(xlApp);
-                Marshal.FinalReleaseComObject(xlWorkbook);
-                Marshal.FinalReleaseComObject(xlWorksheet);
+                if (Marshal.IsComObject(xlApp)) Marshal.FinalReleaseComObject(xlApp);
+                if (Marshal.IsComObject(xlWorkbook)) Marshal.FinalReleaseComObject(xlWorkbook);
+                if (Marshal.IsComObject(xlWorksheet)) Marshal.FinalReleaseComObject(xlWorksheet);
                 throw ex;
             }
             // The file is queued for export only when the whole build succeeded.

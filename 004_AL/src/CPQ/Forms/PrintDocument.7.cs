@@ -13,10 +13,8 @@ namespace AL.CPQ.Forms
     using Microsoft.Reporting.WinForms;
     using Telerik.WinControls.UI;
     using Telerik.WinControls.Enumerations;
-    using AL.CPQ.Integration;
     using System.Collections.Generic;
     using Shared;
-    using UnitConversion;
 
     #endregion
 

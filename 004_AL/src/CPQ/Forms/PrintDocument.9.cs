@@ -8,12 +8,10 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AL.Common;
-using BL.Services;
 using Shared;
 using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
-using TLB;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using DL.Common;
@@ -135,9 +133,9 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                Marshal.FinalReleaseComObject(xlApp);
-                Marshal.FinalReleaseComObject(xlWorkBook);
-                Marshal.FinalReleaseComObject(worksheet);
+                if (Marshal.IsComObject(xlApp)) Marshal.FinalReleaseComObject(xlApp);
+                if (Marshal.IsComObject(xlWorkBook)) Marshal.FinalReleaseComObject(xlWorkBook);
+                if (Marshal.IsComObject(worksheet)) Marshal.FinalReleaseComObject(worksheet);
                 throw ex;
             }
             return sExcelFileName;

@@ -195,9 +195,9 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorkbookTemp);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorksheetTemp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkbookTemp)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorkbookTemp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorksheetTemp)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(xlWorksheetTemp);
                 throw ex;
             }
             return sFullFileName;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using AL.Common;
-using AL.UserControls;
 
 using BL.CPQ;
 using Shared;
@@ -136,9 +135,9 @@ namespace AL.CPQ.Forms
             {
                 // On failure the COM references are released and the exception is thrown again for
                 // the caller to handle.
-                Marshal.FinalReleaseComObject(xlApp);
-                Marshal.FinalReleaseComObject(workbook);
-                Marshal.FinalReleaseComObject(worksheet);
+                if (Marshal.IsComObject(xlApp)) Marshal.FinalReleaseComObject(xlApp);
+                if (Marshal.IsComObject(workbook)) Marshal.FinalReleaseComObject(workbook);
+                if (Marshal.IsComObject(worksheet)) Marshal.FinalReleaseComObject(worksheet);
                 throw ex;
             }
 

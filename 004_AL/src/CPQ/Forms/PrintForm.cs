@@ -34,7 +34,7 @@ namespace AL.CPQ.Forms
             string pdfFilePath = string.Empty;
             try
             {
-                Type officeType = Type.GetTypeFromProgID("Excel.Application");
+                Type officeType = typeof(Microsoft.Office.Interop.Excel.Application);
                 if (officeType != null)
                 {
                     Microsoft.Office.Interop.Excel.Workbook xlWorkBook = null;
@@ -129,9 +129,9 @@ namespace AL.CPQ.Forms
                         xlWorkBook.Save();
                         xlWorkBook.Close(Missing.Value, Missing.Value, Missing.Value);
                         excelApplication.Quit();
-                        Marshal.ReleaseComObject(xlWorkBook); //release unmanaged object references  
-                        Marshal.ReleaseComObject(excelApplication);
-                        Marshal.ReleaseComObject(xlWorkBook);
+                        if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook); //release unmanaged object references  
+                        if (Marshal.IsComObject(excelApplication)) Marshal.ReleaseComObject(excelApplication);
+                        if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook);
                         throw ex;
                     }
                     finally

@@ -52,7 +52,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void BindProcess(int IndustryId)
         {
-            DataTable processDs = Forms.BL.CPQ.CommonBL.BindProcessDetails(IndustryId);
+            DataTable processDs = BL.CPQ.CommonBL.BindProcessDetails(IndustryId);
             System.Data.DataRow dr = processDs.NewRow();
             dr["ProcessName"] = "---Select---";
             dr["ProcessID"] = 0;
@@ -74,7 +74,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void BindIndustry()
         {
-            System.Data.DataTable IndustryDs = Forms.BL.CPQ.CommonBL.BindIndustryDetails();
+            System.Data.DataTable IndustryDs = BL.CPQ.CommonBL.BindIndustryDetails();
             System.Data.DataRow dr = IndustryDs.NewRow();
             dr["IndustryName"] = "---Select---";
             dr["IndustryID"] = 0;
@@ -96,8 +96,8 @@ namespace AL.CPQ.Forms
                     ModifyProject prj = (ModifyProject)((Telerik.WinControls.UI.Docking.HostWindow)item).Content;
                     // The industry is applied only when IndustryCheck returns 1. Otherwise the
                     // placeholder stays selected and the process list is left unbound.
-                    int IsIndustry = Forms.BL.CPQ.CommonBL.IndustryCheck(prj.CSddlIndustry.Text);
-                    int IndustryId = Forms.BL.CPQ.CommonBL.GetIndustryIDForIndustryName(Convert.ToString(prj.CSddlIndustry.Text));
+                    int IsIndustry = BL.CPQ.CommonBL.IndustryCheck(prj.CSddlIndustry.Text);
+                    int IndustryId = BL.CPQ.CommonBL.GetIndustryIDForIndustryName(Convert.ToString(prj.CSddlIndustry.Text));
                     if (IsIndustry == 1)
                     {
                         raddlIndustry.SelectedValue = IndustryId;
@@ -173,7 +173,7 @@ namespace AL.CPQ.Forms
             int IndustryId = Convert.ToInt32(raddlIndustry.SelectedValue);
             // Suggests the next sequence for this industry. For example, if the highest sequence
             // is 7, the box shows 8, and the user may overwrite it.
-            int MaxId = Forms.BL.CPQ.CommonBL.GetMaxPSequenceID(IndustryId);
+            int MaxId = BL.CPQ.CommonBL.GetMaxPSequenceID(IndustryId);
             MaxId++;
             radTxtSeq.Text = MaxId.ToString();
             radTxtSeq.Enabled = true; radTxtSeq.ReadOnly = false;
@@ -226,7 +226,7 @@ namespace AL.CPQ.Forms
                 // box with its sequence.
                 int SequenceID = Convert.ToInt32(radTxtSeq.Text.Trim());
                 int ProceclID = Convert.ToInt32(raddlProcess.SelectedValue);
-                bool IsAvailable = Forms.BL.CPQ.CommonBL.CheckProcessUsed(IndustryId, ProceclID);
+                bool IsAvailable = BL.CPQ.CommonBL.CheckProcessUsed(IndustryId, ProceclID);
                 if (IsAvailable)
                 {
                     DialogResult result = RadMessageBox.Show(raddlProcess.Text.ToString() + "  is used in project so, unable to delete it. It will be marked as inactive. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Question);
@@ -234,7 +234,7 @@ namespace AL.CPQ.Forms
                     {
                             // Active is 0 here, so this call keeps the row but deactivates it. The
                             // name and sequence in the boxes are written back along with it.
-                            Forms.BL.CPQ.CommonBL.UpdateProcessActive(Active, IndustryId, ProceclID, SequenceID, radtxtProcessName.Text.Trim());
+                            BL.CPQ.CommonBL.UpdateProcessActive(Active, IndustryId, ProceclID, SequenceID, radtxtProcessName.Text.Trim());
                             radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
                     }
                 }
@@ -242,12 +242,12 @@ namespace AL.CPQ.Forms
                 {
                     // The user profile decides whether a plain delete needs confirmation. Both
                     // branches then do the same work.
-                    if (AL.CPQ.Forms.BL.CPQ.CommonBL.ActiveProfile.ConfirmOnDeletion)
+                    if (BL.CPQ.CommonBL.ActiveProfile.ConfirmOnDeletion)
                     {
                         DialogResult result = RadMessageBox.Show("Do you want to delete selected Process details ? ", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                         if (result == DialogResult.Yes)
                         {
-                            Forms.BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
+                            BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                             RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                             // Removes the row from the list directly instead of rebinding, so the
                             // placeholder stays at index 0.
@@ -257,7 +257,7 @@ namespace AL.CPQ.Forms
                     }
                     else
                     {
-                        Forms.BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
+                        BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                         RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                         raddlProcess.Items.RemoveAt(raddlProcess.SelectedIndex);
                         radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
@@ -314,12 +314,12 @@ namespace AL.CPQ.Forms
                     if (radTxtSeq.Text.Trim() != string.Empty) { SequenceID = Convert.ToInt32(radTxtSeq.Text.Trim()); }
                     // Process IDs are shared across industries, and the lookup is by name only. A
                     // result of -1 means the name is unknown everywhere.
-                    int ProcessID = Forms.BL.CPQ.CommonBL.GetProcessIDForProcessName(radtxtProcessName.Text.Trim());
+                    int ProcessID = BL.CPQ.CommonBL.GetProcessIDForProcessName(radtxtProcessName.Text.Trim());
                     if (ProcessID == -1)
                     {
                         // A new name gets the next global ID. For example, if the highest ID is
                         // 12, the new process gets 13.
-                        int MaxId = Forms.BL.CPQ.CommonBL.GetMaxProcessID();
+                        int MaxId = BL.CPQ.CommonBL.GetMaxProcessID();
                         MaxId++;
                         ProcessID = MaxId;
                     }
@@ -327,14 +327,14 @@ namespace AL.CPQ.Forms
                     {
                         // A known name reuses its existing ID. It is refused only if that ID is
                         // already linked to this industry.
-                        DataTable IndustryDs = Forms.BL.CPQ.CommonBL.GetProcessDtls(IndustryId, ProcessID);
+                        DataTable IndustryDs = BL.CPQ.CommonBL.GetProcessDtls(IndustryId, ProcessID);
                         if (IndustryDs != null && IndustryDs.Rows.Count > 0)
                         {
                             RadMessageBox.Show("Process already exist !!!", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                             return;
                         }
                     }
-                    Forms.BL.CPQ.CommonBL.SaveProcessDtls(IndustryId, ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
+                    BL.CPQ.CommonBL.SaveProcessDtls(IndustryId, ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
                     RadMessageBox.Show("Process details saved successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                 }
                 else
@@ -356,17 +356,17 @@ namespace AL.CPQ.Forms
                     {
                         // An unknown new name renames the selected process in place and keeps its
                         // ID.
-                        int ProcessID = Forms.BL.CPQ.CommonBL.GetProcessIDForProcessName(radtxtProcessName.Text.Trim());
+                        int ProcessID = BL.CPQ.CommonBL.GetProcessIDForProcessName(radtxtProcessName.Text.Trim());
                         if (ProcessID == -1)
                         {
                             if (chboxActive.Checked)
                             {
-                                Forms.BL.CPQ.CommonBL.UpdateProcessActive(1, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
+                                BL.CPQ.CommonBL.UpdateProcessActive(1, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
                                 RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                             }
                             else
                             {
-                                Forms.BL.CPQ.CommonBL.UpdateProcessActive(0, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
+                                BL.CPQ.CommonBL.UpdateProcessActive(0, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
                                 RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                             }
                         }
@@ -375,7 +375,7 @@ namespace AL.CPQ.Forms
                             // The new name belongs to another process ID. It is refused if that ID
                             // is already in this industry. Otherwise the selected entry is
                             // remapped to that ID.
-                            System.Data.DataTable IndustryDs = Forms.BL.CPQ.CommonBL.GetProcessDtls(IndustryId, ProcessID);
+                            System.Data.DataTable IndustryDs = BL.CPQ.CommonBL.GetProcessDtls(IndustryId, ProcessID);
                             if (IndustryDs != null && IndustryDs.Rows.Count > 0)
                             {
                                 RadMessageBox.Show("Process already exist !!!", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
@@ -385,7 +385,7 @@ namespace AL.CPQ.Forms
                             {
                                 // Projects that use the old ID are repointed to the new one, but
                                 // only after the user agrees.
-                                bool isAvailable = Forms.BL.CPQ.CommonBL.CheckProcessUsed(IndustryId,Convert.ToInt32(raddlProcess.SelectedValue));
+                                bool isAvailable = BL.CPQ.CommonBL.CheckProcessUsed(IndustryId,Convert.ToInt32(raddlProcess.SelectedValue));
                                 if (isAvailable)
                                 {
                                     if (RadMessageBox.Show(raddlProcess.Text + " Process is already applied in existing one or more projects, it will be updated in existing projects also. Do you want to continue ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question) == DialogResult.Yes)
@@ -393,15 +393,15 @@ namespace AL.CPQ.Forms
                                         // The industry row is remapped before the projects are
                                         // updated, so the projects point to an ID that is already
                                         // in this industry.
-                                        Forms.BL.CPQ.CommonBL.updateProcessDtls(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
-                                        Forms.BL.CPQ.CommonBL.UpdateProcessIdInExistingProjects(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID);
+                                        BL.CPQ.CommonBL.updateProcessDtls(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
+                                        BL.CPQ.CommonBL.UpdateProcessIdInExistingProjects(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID);
                                         RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                                     }
                                     else { radtxtProcessName.Text = string.Empty; chboxActive.Checked = true; }
                                 }
                                 else
                                 {
-                                    Forms.BL.CPQ.CommonBL.updateProcessDtls(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
+                                    BL.CPQ.CommonBL.updateProcessDtls(IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), ProcessID, chboxActive.Checked, SequenceID, radtxtProcessName.Text.Trim());
                                     RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                                 }
                             }
@@ -411,12 +411,12 @@ namespace AL.CPQ.Forms
                     {
                         if (chboxActive.Checked)
                         {
-                            Forms.BL.CPQ.CommonBL.UpdateProcessActive(1, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
+                            BL.CPQ.CommonBL.UpdateProcessActive(1, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
                             RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                         }
                         else
                         {
-                            Forms.BL.CPQ.CommonBL.UpdateProcessActive(0, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
+                            BL.CPQ.CommonBL.UpdateProcessActive(0, IndustryId, Convert.ToInt32(raddlProcess.SelectedValue), SequenceID, radtxtProcessName.Text.Trim());
                             RadMessageBox.Show("Process details updated successfully. ", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                         }
                     }
@@ -508,7 +508,7 @@ namespace AL.CPQ.Forms
             {
                 // Loads the stored name, active flag and sequence for the selected process within
                 // this industry.
-                System.Data.DataTable pDt = Forms.BL.CPQ.CommonBL.GetProcessDtls(Convert.ToInt32(raddlIndustry.SelectedValue), Convert.ToInt32(raddlProcess.SelectedValue));
+                System.Data.DataTable pDt = BL.CPQ.CommonBL.GetProcessDtls(Convert.ToInt32(raddlIndustry.SelectedValue), Convert.ToInt32(raddlProcess.SelectedValue));
                 if (pDt != null && pDt.Rows.Count > 0)
                 {
                     radtxtProcessName.Text = pDt.Rows[0]["ProcessName"].ToString();

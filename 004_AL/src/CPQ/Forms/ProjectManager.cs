@@ -156,6 +156,27 @@ namespace AL.CPQ.Forms
 
         }
 
+        /// <summary>
+        /// Milliseconds between the automatic refreshes; 0 when they are off.
+        /// </summary>
+        public int RefreshInterval
+        {
+            get { return T1.Enabled ? T1.Interval : 0; }
+        }
+
+        /// <summary>
+        /// Changes how often the lists refresh themselves; 0 stops the refreshes.
+        /// </summary>
+        public void SetRefreshTimer(int iInterval)
+        {
+            T1.Enabled = false;
+            if (iInterval > 0)
+            {
+                T1.Interval = iInterval;
+                T1.Enabled = true;
+            }
+        }
+
         private void T1_Tick(object sender, EventArgs e)
         {
             // An automatic refresh is skipped whenever ValidateRefresh reports user work in

@@ -9,15 +9,10 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.RichTextBox;
 using Telerik.WinControls.RichTextBox.Model;
-using Telerik.WinControls.RichTextBox.Model.Floating;
-using Telerik.WinControls.RichTextBox.Resources.Localization;
-using Telerik.WinControls.RichTextBox.Commands;
 using Telerik.WinControls.RichTextBox.Layout;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.RichTextBox.FormatProviders;
 using Telerik.WinControls.RichTextBox.FileFormats.Rtf;
-using Telerik.WinControls.RichTextBox.FileFormats.Txt;
-using Telerik.WinControls.RichTextBox.FileFormats.Dsrf;
 
 namespace AL.CPQ.Forms
 {
@@ -694,11 +689,6 @@ namespace AL.CPQ.Forms
                 return 0;
             }
         }
-       /// <summary>
-       /// Static, so one value is shared by every instance of this form and outlives a closed form.
-       /// It is set only when an option with text is selected.
-       /// </summary>
-       static int ProposalEntitySerialNo;
         private void drpProposalEntity_SelectedValueChanged(object sender, EventArgs e)
         {
 

@@ -209,7 +209,6 @@ namespace AL.CPQ.Forms
         private bool stylesInitializing;
         private static string ProposalEntityOption;
         private RadRichTextBox radRichTextBox1;
-        private static int ProposalEntitySerialNo;
         private string div = "----------------------------------------------------";
         private RadSpellChecker radSpellChecker1;
 

@@ -9,8 +9,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BL.CPQ;
-using CommonAL;
-using Shared.CPQ;
+using AL.CPQ;
 using Microsoft.Win32;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -742,7 +741,7 @@ namespace AL.CPQ.Forms
                         outputDocument.Save(ProposalPdfPath);
                         // Opens the saved proposal with whichever program the shell links to .pdf
                         // files.
-                        Process.Start(ProposalPdfPath);
+                        System.Diagnostics.Process.Start(ProposalPdfPath);
                     }
                     this.outputDocument = null;
                     this.noOfPages = 0;

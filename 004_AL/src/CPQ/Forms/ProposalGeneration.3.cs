@@ -3,25 +3,19 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Telerik.WinControls.UI;
-using AL.CPQ.BL;
 using System.Reflection;
 using System.ComponentModel.Design;
-using AL.CPQ.DomainObjects;
 using System.Xml.Serialization;
 using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using AL.CPQ.DomainObjects.ErrorHandling;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using PdfSharp.Pdf;
 using PdfSharp;
 using PdfSharp.Pdf.IO;
-using AL.CPQ.DomainObjects.ComplexTypes;
-using ISAValveSizing_v01.ISA_namespace;
-using ISAValveSizing_v01.Classes;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Synchronization.Data.SqlServer;
 using System.Data.SqlClient;
@@ -42,7 +36,7 @@ namespace AL.CPQ.Forms
         {
             try
             {
-                Type officeType = Type.GetTypeFromProgID("Excel.Application");
+                Type officeType = typeof(Microsoft.Office.Interop.Excel.Application);
                 if (officeType != null)
                 {
                     Excel.Workbook xlWorkBook = null;

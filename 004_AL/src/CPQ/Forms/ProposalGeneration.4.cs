@@ -168,13 +168,13 @@ namespace AL.CPQ.Forms
 
                         // FinalReleaseComObject drops every runtime callable wrapper reference at
                         // once, so the Word process is not kept alive by lingering COM references.
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(wordDocument);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(wordDocument)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(wordDocument);
 
                         wordDocument = null;
 
                         if (appWord != null)
                             appWord.Quit(Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges);
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(appWord);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(appWord)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(appWord);
 
                         appWord = null;
                     }
@@ -280,10 +280,10 @@ namespace AL.CPQ.Forms
             try
             {
                 // Get all PDFCreator processes
-                Process[] processes = Process.GetProcessesByName("PDFCreator");
+                System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("PDFCreator");
 
                 // Kill those processes
-                foreach (Process p in processes)
+                foreach (System.Diagnostics.Process p in processes)
                 {
                     p.Kill();
                 }

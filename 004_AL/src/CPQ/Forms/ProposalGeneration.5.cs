@@ -7,7 +7,6 @@ using DL;
 using DL.CPQ;
 using BL;
 using BL.CPQ;
-using AL.Help;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;

@@ -4,9 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AL.CPQ.BO.Common;
-using AL.CPQ.Forms.Common;
-using AL.CPQ.Forms.Properties;
 using DL.CPQ;
 using Shared;
 using Application = System.Windows.Forms.Application;
@@ -21,7 +18,6 @@ using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using TextBox = System.Windows.Forms.TextBox;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using AL.CPQ.BO;
 using BL.CPQ;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -53,8 +49,8 @@ namespace AL.CPQ.Forms
             string officeStatus = GetComponentPath(OfficeComponent.Word);
 
             // Major version 14 is Office 2010, so anything older stops here before any printer,
-            // folder or revision change is made.
-            if (GetMajorVersion(officeStatus) < 14)
+            // folder or revision change is made. Only Windows registers Word's path to check.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && GetMajorVersion(officeStatus) < 14)
             {
                 RadMessageBox.SetThemeName(CommonShared.AppTheme);
                 RadMessageBox.Show("Proposal cannot be generated, Microsoft Office 2010 or higher is required.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);

@@ -10,10 +10,8 @@ using DL;
 using Telerik.WinControls.UI.Data;
 using System.Timers;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.TreeView;
 using Telerik.WinControls.Primitives;
 using System.Windows.Forms.DataVisualization.Charting;
-using Telerik.WinControls.UI.Export;
 
 namespace AL.CPQ.Forms
 {

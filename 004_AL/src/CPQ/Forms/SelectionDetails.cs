@@ -130,7 +130,7 @@ namespace AL.CPQ.Forms
             {
                 return  (   c.ProductLineId == Spec.ProductId
                             || c.ProductLineId == 50001
-                            || c.ProductLineId == CommonShared.ValveType.Globe_Linear
+                            || c.ProductLineId == (int)CommonShared.ValveType.Globe_Linear
                             || c.ProductLineId == 50002
                             || c.ProductLineId == 802
                             || c.ProductLineId == 75094

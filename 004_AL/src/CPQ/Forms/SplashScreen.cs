@@ -60,6 +60,10 @@ namespace AL.CPQ.Forms
                     CommonBL.LoadAllFluids();
                     CommonBL.LoadProductTable();
                     CommonBL.LoadAttributes();
+                    CommonBL.LoadAllPTRules();
+                    CommonBL.LoadAllInterpolationRules();
+                    CommonBL.GetFullCostingData();
+                    CommonBL.GetFullCvData();
                     CommonAL.MainForm = new MainForm();
                     this.Hide();
                     CommonAL.MainForm.Show();
@@ -348,9 +352,9 @@ namespace AL.CPQ.Forms
 
         private void SplashScreen_Activated(object sender, EventArgs e)
         {
-            Process currentProcess = Process.GetCurrentProcess();
+            System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
             string procName = currentProcess.ProcessName;
-            if (Process.GetProcessesByName(procName).Length > 1)
+            if (System.Diagnostics.Process.GetProcessesByName(procName).Length > 1)
             {
                 currentProcess.Dispose();
                 Application.ExitThread();
@@ -380,6 +384,7 @@ namespace AL.CPQ.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SplashScreen));
+            this.radButton1 = new Telerik.WinControls.UI.RadButton();
             ((System.ComponentModel.ISupportInitialize)(this.radButton1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
@@ -410,5 +415,7 @@ namespace AL.CPQ.Forms
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private Telerik.WinControls.UI.RadButton radButton1;
     }
 }

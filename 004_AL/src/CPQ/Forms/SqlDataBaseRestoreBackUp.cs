@@ -309,13 +309,20 @@ namespace AL.CPQ.Forms
                 if (!System.IO.Directory.Exists(filepath))
                 {
                     System.IO.Directory.CreateDirectory(filepath);
-                    DirectorySecurity sec = System.IO.Directory.GetAccessControl(filepath);
-                    var account = Environment.UserDomainName + @"\" + Environment.UserName;
-                    sec.AddAccessRule(new FileSystemAccessRule("Authenticated Users", FileSystemRights.FullControl,
-                                         InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
-                                         PropagationFlags.None, AccessControlType.Allow));
+                    try
+                    {
+                        DirectorySecurity sec = System.IO.Directory.GetAccessControl(filepath);
+                        var account = Environment.UserDomainName + @"\" + Environment.UserName;
+                        sec.AddAccessRule(new FileSystemAccessRule("Authenticated Users", FileSystemRights.FullControl,
+                                             InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
+                                             PropagationFlags.None, AccessControlType.Allow));
 
-                    System.IO.Directory.SetAccessControl(filepath, sec);
+                        System.IO.Directory.SetAccessControl(filepath, sec);
+                    }
+                    catch (PlatformNotSupportedException)
+                    {
+                        // A file system without access lists (Mono on Unix) has no rule to add.
+                    }
 
                 }
 
@@ -372,6 +379,10 @@ namespace AL.CPQ.Forms
                 CommonShared._stringBuildLog.Append("\n File.SetAccessControl(fileName, fSecurity)" + fSecurity.ToString());
                 File.SetAccessControl(fileName, fSecurity);
                 CommonShared._stringBuildLog.Append("\n AddFileSecurity End....");
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // A file system without access lists (Mono on Unix) has no right to grant.
             }
             catch (Exception ex)
             {

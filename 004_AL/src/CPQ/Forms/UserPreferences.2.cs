@@ -10,15 +10,13 @@ using BL.Common;
 using BL;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using UnitConversion;
+using UOMConversion;
 using AL.CPQ;
 using Shared;
 using Telerik.WinControls;
-using Shared.Constants;
 using AL.Common.DraviNo;
 using AL.Common;
 using System.Xml.Linq;
-using BL.CPQ.AppConstants;
 using System.Text.RegularExpressions;
 namespace AL.CPQ.Forms
 {

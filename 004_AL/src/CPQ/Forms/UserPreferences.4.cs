@@ -5,21 +5,15 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls;
 using Telerik.WinControls.Layouts;
-using Telerik.WinControls.ElementList;
-using Telerik.WinControls.Themes;
-using Telerik.WinControls.Styles;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.Paint;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
-using Telerik.WinControls.RichTextBoxUI;
 
 
 using AL.Common;
 using DL.CPQ;
 using BL.CPQ;
-using Shared.CPQ;
 using PdfSharp.Drawing;
 #endregion
 namespace AL.CPQ.Forms

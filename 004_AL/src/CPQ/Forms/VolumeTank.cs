@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Shared;
@@ -11,11 +10,6 @@ using DL;
 using Telerik.WinControls;
 using BL.Common;
 using AL.Common.DraviNo;
-using UnitConversion;
-using ISA.ValveSizing.v01.Helper;
-using BL.CalculationEngine;
-using BL.Managers;
-using Telerik.WinControls.UI.Localization;
 using SPLPDFMerger;
 
 namespace AL.CPQ.Forms

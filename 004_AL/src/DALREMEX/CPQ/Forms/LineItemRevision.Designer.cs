@@ -1,4 +1,4 @@
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     partial class LineItemRevision
     {

@@ -13,15 +13,12 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Linq;
 using Telerik.Charting;
-using Shared.Reports;
 using ISAValveSizing_v01;
 using UOMConversion;
-using Shared.CPQ;
-using MergePDF;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-      public partial class Lineitems : DALREMEX.Common.MDIChild
+      public partial class Lineitems : AL.Common.MDIChild
 
       {
           /// <summary>

@@ -1,15 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DALREMEX.Common;
 using Shared;
 using Telerik.WinControls.UI;
 using BL.CPQ;
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : DALREMEX.Common.MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
         #region Methods
 

@@ -13,16 +13,14 @@ using System.Windows.Forms;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 
-using DALREMEX.Common;
 
 using Shared;
-using static DALREMEX.Common.ClientController;
 
 using System.Data.SqlClient;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
 
         #region " Commented "

@@ -6,20 +6,14 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.Layouts;
 using System.Linq;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.UI.SchedulerExtensions;
-using Shared = Shared;
-using BL = BL.CPQ;
-using OMSLibrary;
 using System.Drawing.Printing;
 using RuleEngine;
 using Telerik.WinControls.UI.Docking;
 using System.Data;
 using System.Web;
 using SPLPDFMerger;
-using UnitConversion;
-using DALREMEX.Common;
 #endregion
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class Lineitems : Common.MDIChild
     {

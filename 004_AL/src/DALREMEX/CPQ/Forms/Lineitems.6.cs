@@ -10,9 +10,9 @@ using Telerik.WinControls.Data;
 
 #endregion "Name Spaces"
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : DALREMEX.Common.MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
         #region "Event Handlers"
 

@@ -11,24 +11,20 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Design;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Localization;
 
 using BL.CPQ;
 using DL.CPQ;
 using UOMConversion;
 
-using DALREMEX.OMS.Forms;
-using DALREMEX.Common;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
         #region "Methods"
 
@@ -89,7 +85,7 @@ namespace DALREMEX.CPQ.Forms
             
             // The Cross image on the actuator page marks the sizing as not calculated.
             // ClearActValues sets it too.
-            rpvpActuator.Image = DALREMEX.Properties.Resources.Cross;  
+            rpvpActuator.Image = AL.Properties.Resources.Cross;  
         }
 
 
@@ -113,7 +109,7 @@ namespace DALREMEX.CPQ.Forms
             radTxtSRStrok0Deg.Text = "";
             radTxtSRStrok90Deg.Text = "";
             radTxtSRType.Text = "";
-            rpvpActuator.Image = DALREMEX.Properties.Resources.Cross;   
+            rpvpActuator.Image = AL.Properties.Resources.Cross;   
         }
 
         private void SaveActuatorAttributes()

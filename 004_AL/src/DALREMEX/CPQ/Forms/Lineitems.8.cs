@@ -13,34 +13,25 @@ using System.Media;
 using System.Resources;
 
 using Telerik.WinControls;
-using Telerik.WinControls.Assemblies;
-using Telerik.WinControls.UI.GridView;
 using Telerik.WinControls.UI;
 
-using DALREMEX.Common;
 using BL.Common;
 using Shared;
 using BL.CPQ;
 using DL.CPQ;
 using BL;
 using DL;
-using Shared.BL;
-using DALREMEX.Common.Controls;
 using System.Text.RegularExpressions;
-using DALREMEX.Common.DraviNo;
-using DALREMEX.Controls;
-using CPQ.RuleEnginePDF;
-using BL.Progress;
 using System.Collections;
 
 
 #endregion
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     #region Class    
-    public partial class Lineitems : DALREMEX.Common.MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
         #region Event Handler
 

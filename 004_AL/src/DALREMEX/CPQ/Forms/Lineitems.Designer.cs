@@ -1,6 +1,3 @@
-using DALREMEX.Common;
-using DALREMEX.ProductDomain;
-using DALREMEX.SpecDomains;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,12 +7,10 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.SaveGridViewLayout;
-using DALREMEX.SolutionManager;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
         #region Component Designer generated code
 

@@ -6,65 +6,16 @@ using System.Data;
 using System.Data.SqlClient;
 using UOMConversion;
 using Shared;
-using DALREMEX.Common.DraviNo;
-using DALREMEX.Common;
 using BL.CPQ;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class Lineitems : MDIChild
+    public partial class Lineitems : AL.Common.MDIChild
     {
-        #region Private Variables
-
-        private Boolean bSinglePhaseFluid;
-        private double DesignMaxTemp;
-        private double DesignMinTemp;
-        private double DesignMaxPress;
-        private double DesignMinPress;
-        public CommonShared.FormMode FormMode = new CommonShared.FormMode();
-
-        private CsDropDown ddlSchOut;
-        private CsDropDown ddlSchIn;
-        private Telerik.WinControls.UI.RadDropDownList ddlSizeOut;
-        private Telerik.WinControls.UI.RadDropDownList ddlSizeIn;
-        private Telerik.WinControls.UI.RadCheckBox chkTwoPhase;
-        private Telerik.WinControls.UI.RadTextBox txtwallThickOut;
-        private Telerik.WinControls.UI.RadTextBox txtODOut;
-        private Telerik.WinControls.UI.RadTextBox txtwallThickIn;
-        private Telerik.WinControls.UI.RadTextBox txtODIn;
-        public Telerik.WinControls.UI.RadDropDownList ddlSinglePhaseFluid;
-        private Telerik.WinControls.UI.RadDropDownList ddlGasFluid;
-        private Telerik.WinControls.UI.RadDropDownList ddlLiquidFluid;
-        public Telerik.WinControls.UI.RadDropDownList ddlCValveSeries;
-        private Telerik.WinControls.UI.RadTextBox txtOtherPipeSizeOut;
-        private Telerik.WinControls.UI.RadTextBox txtOtherPipeSizeIn;
-        private CsDropDown ddlPipeDataUnit;
-
-        private Telerik.WinControls.UI.RadDropDownList ddlFlashingVelocityUOM;
-        private Telerik.WinControls.UI.RadTextBox txtMaxPress;
-        private Telerik.WinControls.UI.RadTextBox txtMinTemp;
-        private Telerik.WinControls.UI.RadTextBox txtMaxTemp;
-        private Telerik.WinControls.UI.RadTextBox txtMinPress;
-        private Telerik.WinControls.UI.RadDropDownList rddlDesignTempUnits;
-        private Telerik.WinControls.UI.RadDropDownList rddlDesignPressUnits;
-        private Telerik.WinControls.UI.RadTextBox txtIDOut;
-        private Telerik.WinControls.UI.RadTextBox txtIDIn;
-        private Telerik.WinControls.UI.RadDropDownList ddlCalculationType;
-        public Telerik.WinControls.UI.RadCheckBox chkSpecialTrim;
-        private Telerik.WinControls.UI.RadDropDownList radDrpShutOffUnit;
-        private Telerik.WinControls.UI.RadTextBox txtShutOff;
-        private Telerik.WinControls.UI.RadDropDownList rddlAvailableAirSupply;
-
-        #endregion
-
         #region Public Methods/ Functions/ Procedures
-
-        BL.CPQ.PipeSize DesignDataBL;
-
-        public BL.CPQ.LineItemBL LineItemBL { get; }
 
         public void SetAutoValveSize()
         {

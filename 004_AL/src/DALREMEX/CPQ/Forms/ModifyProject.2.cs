@@ -1,4 +1,5 @@
 using System;
+using AL.Common;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -6,19 +7,14 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Microsoft.Win32;
 using System.Diagnostics;
-using DL.Model;
 using DL;
 using BL;
-using BL.CPQShared;
 using System.Net.Mail;
 using Shared;
-using Shared.CommonShared;
-using DALREMEX.Common;
+using static Shared.CommonShared;
 using System.Data.OleDb;
-using DALREMEX.CPQ.Email;
-using DL.CPQShared;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class ModifyProject : MDIChild
     {

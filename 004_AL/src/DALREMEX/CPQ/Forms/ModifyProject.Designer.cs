@@ -1,28 +1,16 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using DALREMEX.CPQ.DS;
-using DALREMEX.CPQ;
-using DALREMEX.Common.DraviNo;
-using DALREMEX.CPQ.DL;
-using DALREMEX.CPQ.BL;
 using System.Diagnostics;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Web;
 using Microsoft.Reporting.WinForms;
-using ISA_APP;
-using DALREMEX.Reporting;
-using RuleEngineEvaluator;
-using UnitConversion;
-using DALREMEX.DraviNo;
-using DALREMEX.Reporting.Forms;
-using DALREMEX.Reporting.DS;
-using DALREMEX.CPQ.Reports;
+using UOMConversion;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class ModifyProject : DALREMEX.Common.MDIChild
+    public partial class ModifyProject : AL.Common.MDIChild
     {
         #region Properties
         private void InitializeComponent()
@@ -39,13 +27,13 @@ namespace DALREMEX.CPQ.Forms
             this.radButtonAddProcess = new Telerik.WinControls.UI.RadButton();
             this.radButtonAddIndustry = new Telerik.WinControls.UI.RadButton();
             this.radLabelcountry = new Telerik.WinControls.UI.RadLabel();
-            this.csddlcountry = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlcountry = new AL.Common.DraviNo.CsDropDown();
             this.radLabelRegion = new Telerik.WinControls.UI.RadLabel();
-            this.CSddlRegion = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.CSddlRegion = new AL.Common.DraviNo.CsDropDown();
             this.radLabelindustry = new Telerik.WinControls.UI.RadLabel();
-            this.radTxtboxotherprocess = new DALREMEX.DraviNo.CsTextbox();
+            this.radTxtboxotherprocess = new AL.DraviNo.CsTextbox();
             this.CSddlIndustry = new Telerik.WinControls.UI.RadDropDownList();
-            this.radtxtboxotherindustry = new DALREMEX.DraviNo.CsTextbox();
+            this.radtxtboxotherindustry = new AL.DraviNo.CsTextbox();
             this.CSddlProcess = new Telerik.WinControls.UI.RadDropDownList();
             this.radLabelProcess = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBox2 = new Telerik.WinControls.UI.RadGroupBox();
@@ -61,7 +49,7 @@ namespace DALREMEX.CPQ.Forms
             this.radGroupBoxIndustryDetails = new Telerik.WinControls.UI.RadGroupBox();
             this.radddlEndUser = new Telerik.WinControls.UI.RadDropDownList();
             this.radButtonAddEndUser = new Telerik.WinControls.UI.RadButton();
-            this.csTextboxEPC = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxEPC = new AL.DraviNo.CsTextbox();
             this.radLabelEPCContractor = new Telerik.WinControls.UI.RadLabel();
             this.radLabelEndUser = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBoxcustomerDetails = new Telerik.WinControls.UI.RadGroupBox();
@@ -70,19 +58,19 @@ namespace DALREMEX.CPQ.Forms
             this.csDropDownContactPerson = new Telerik.WinControls.UI.RadDropDownList();
             this.radTextCustPO = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel29 = new Telerik.WinControls.UI.RadLabel();
-            this.csTextboxContPhone = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxContPhone = new AL.DraviNo.CsTextbox();
             this.radLabel27 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel28 = new Telerik.WinControls.UI.RadLabel();
-            this.csTextboxContEmail = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxContEmail = new AL.DraviNo.CsTextbox();
             this.radLabel15 = new Telerik.WinControls.UI.RadLabel();
-            this.csTextboxVATNo = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxVATNo = new AL.DraviNo.CsTextbox();
             this.radLabel14 = new Telerik.WinControls.UI.RadLabel();
             this.radddlCustName = new Telerik.WinControls.UI.RadDropDownList();
-            this.csddlCustcountry = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlCustcountry = new AL.Common.DraviNo.CsDropDown();
             this.radLabel13 = new Telerik.WinControls.UI.RadLabel();
-            this.csTextboxPincode = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxPincode = new AL.DraviNo.CsTextbox();
             this.radLabelPincode = new Telerik.WinControls.UI.RadLabel();
-            this.csTextboxCity = new DALREMEX.DraviNo.CsTextbox();
+            this.csTextboxCity = new AL.DraviNo.CsTextbox();
             this.radLabelCity = new Telerik.WinControls.UI.RadLabel();
             this.radtxtboxcustaddress = new Telerik.WinControls.UI.RadTextBoxControl();
             this.radlblcustomer = new Telerik.WinControls.UI.RadLabel();
@@ -92,11 +80,11 @@ namespace DALREMEX.CPQ.Forms
             this.radLabelCustphone = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBoxProjectDetails = new Telerik.WinControls.UI.RadGroupBox();
             this.radLabel36 = new Telerik.WinControls.UI.RadLabel();
-            this.radDrpProdType = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.radDrpProdType = new AL.Common.DraviNo.CsDropDown();
             this.radDrpUserHandling = new Telerik.WinControls.UI.RadDropDownList();
             this.radLblUsersHandling = new Telerik.WinControls.UI.RadLabel();
             this.radLabel30 = new Telerik.WinControls.UI.RadLabel();
-            this.csddlTypeofInquiry = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlTypeofInquiry = new AL.Common.DraviNo.CsDropDown();
             this.radTbLines = new Telerik.WinControls.UI.RadTextBox();
             this.radTbQuantity = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel32 = new Telerik.WinControls.UI.RadLabel();
@@ -112,7 +100,7 @@ namespace DALREMEX.CPQ.Forms
             this.radLabel24 = new Telerik.WinControls.UI.RadLabel();
             this.radDateTimeStatusDate = new Telerik.WinControls.UI.RadDateTimePicker();
             this.radLabel23 = new Telerik.WinControls.UI.RadLabel();
-            this.CSddlQuoteStatus = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.CSddlQuoteStatus = new AL.Common.DraviNo.CsDropDown();
             this.radLabel22 = new Telerik.WinControls.UI.RadLabel();
             this.radTbRevisedBy = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel21 = new Telerik.WinControls.UI.RadLabel();
@@ -120,10 +108,10 @@ namespace DALREMEX.CPQ.Forms
             this.radLabel20 = new Telerik.WinControls.UI.RadLabel();
             this.radlblnquiryDate = new Telerik.WinControls.UI.RadLabel();
             this.radLabelCreatedby = new Telerik.WinControls.UI.RadLabel();
-            this.csTbOfferRevNo = new DALREMEX.DraviNo.CsTextbox();
+            this.csTbOfferRevNo = new AL.DraviNo.CsTextbox();
             this.radtxtCreatedby = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel19 = new Telerik.WinControls.UI.RadLabel();
-            this.csddlOfferType = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlOfferType = new AL.Common.DraviNo.CsDropDown();
             this.radLabel18 = new Telerik.WinControls.UI.RadLabel();
             this.radTextBoxCustRef = new Telerik.WinControls.UI.RadTextBoxControl();
             this.radLabel16 = new Telerik.WinControls.UI.RadLabel();
@@ -132,8 +120,8 @@ namespace DALREMEX.CPQ.Forms
             this.radDateTimePickerInquiryDate = new Telerik.WinControls.UI.RadDateTimePicker();
             this.radlblDueDate = new Telerik.WinControls.UI.RadLabel();
             this.radlblQuotestatus = new Telerik.WinControls.UI.RadLabel();
-            this.csTxtboxOfferNo = new DALREMEX.DraviNo.CsTextbox();
-            this.csTxtboxInquiryNo = new DALREMEX.DraviNo.CsTextbox();
+            this.csTxtboxOfferNo = new AL.DraviNo.CsTextbox();
+            this.csTxtboxInquiryNo = new AL.DraviNo.CsTextbox();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
             this.radlblInquiryNo = new Telerik.WinControls.UI.RadLabel();
             this.radddlCurrency = new Telerik.WinControls.UI.RadDropDownList();
@@ -160,7 +148,7 @@ namespace DALREMEX.CPQ.Forms
             this.lblTemperature = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBox4 = new Telerik.WinControls.UI.RadGroupBox();
             this.radlblUnitSystem = new Telerik.WinControls.UI.RadLabel();
-            this.ddlUnitSystem = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.ddlUnitSystem = new AL.Common.DraviNo.CsDropDown();
             this.radGroupBox3 = new Telerik.WinControls.UI.RadGroupBox();
             this.lblGasFlowRate = new Telerik.WinControls.UI.RadLabel();
             this.ddlGasFlowRate = new Telerik.WinControls.UI.RadDropDownList();
@@ -209,8 +197,8 @@ namespace DALREMEX.CPQ.Forms
             this.radPageViewProcessData = new Telerik.WinControls.UI.RadPageViewPage();
             this.radGroupBoxRenameServiceConditions = new Telerik.WinControls.UI.RadGroupBox();
             this.radGroupBox14 = new Telerik.WinControls.UI.RadGroupBox();
-            this.csUnitValueAmbientMax = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
-            this.csUnitValueAmbientMinimum = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueAmbientMax = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueAmbientMinimum = new AL.Common.DraviNo.CsUnitValueInput1();
             this.radlblAmbientMax = new Telerik.WinControls.UI.RadLabel();
             this.radlblAmbientMin = new Telerik.WinControls.UI.RadLabel();
             this.radTextBox1 = new Telerik.WinControls.UI.RadTextBox();
@@ -223,10 +211,10 @@ namespace DALREMEX.CPQ.Forms
             this.radlblDrivingcond = new Telerik.WinControls.UI.RadLabel();
             this.radLabel6 = new Telerik.WinControls.UI.RadLabel();
             this.ddlFluid = new Telerik.WinControls.UI.RadDropDownList();
-            this.csUnitValueMaxDesignTemperature = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
-            this.csUnitValueMaxDesignPressure = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
-            this.csUnitValueMinDesignTemperature = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
-            this.csUnitValueMinDesignPressure = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMaxDesignTemperature = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMaxDesignPressure = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMinDesignTemperature = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMinDesignPressure = new AL.Common.DraviNo.CsUnitValueInput1();
             this.txtCond3 = new Telerik.WinControls.UI.RadTextBoxControl();
             this.txtCond5 = new Telerik.WinControls.UI.RadTextBoxControl();
             this.txtCond4 = new Telerik.WinControls.UI.RadTextBoxControl();
@@ -245,8 +233,8 @@ namespace DALREMEX.CPQ.Forms
             this.radGroupBox6 = new Telerik.WinControls.UI.RadGroupBox();
             this.radlblActuator = new Telerik.WinControls.UI.RadLabel();
             this.radlblValve = new Telerik.WinControls.UI.RadLabel();
-            this.csddlActuator = new DALREMEX.Common.DraviNo.CsDropDown();
-            this.csddlValve = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlActuator = new AL.Common.DraviNo.CsDropDown();
+            this.csddlValve = new AL.Common.DraviNo.CsDropDown();
             this.radGroupBoxAct = new Telerik.WinControls.UI.RadGroupBox();
             this.radlblActMaterial = new Telerik.WinControls.UI.RadLabel();
             this.lblFailDirection = new Telerik.WinControls.UI.RadLabel();
@@ -254,27 +242,27 @@ namespace DALREMEX.CPQ.Forms
             this.radtxtboxSpringSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
             this.lblAvailableAirSupply = new Telerik.WinControls.UI.RadLabel();
             this.radtxtboxActSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
-            this.csUnitValueAvailableAirSupply = new DALREMEX.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueAvailableAirSupply = new AL.Common.DraviNo.CsUnitValueInput1();
             this.radlblSpringSafetyFac = new Telerik.WinControls.UI.RadLabel();
-            this.csddlActMaterial = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlActMaterial = new AL.Common.DraviNo.CsDropDown();
             this.radlblActSafetyFac = new Telerik.WinControls.UI.RadLabel();
             this.radGroupBoxValve = new Telerik.WinControls.UI.RadGroupBox();
-            this.csddlTrimChar = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlTrimChar = new AL.Common.DraviNo.CsDropDown();
             this.radlblGasketMaterial = new Telerik.WinControls.UI.RadLabel();
             this.radlblTrimChar = new Telerik.WinControls.UI.RadLabel();
             this.radlblPackingMaterial = new Telerik.WinControls.UI.RadLabel();
-            this.csddlRetainerType = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlRetainerType = new AL.Common.DraviNo.CsDropDown();
             this.radlblBodyMaterial = new Telerik.WinControls.UI.RadLabel();
             this.radlblRetainerType = new Telerik.WinControls.UI.RadLabel();
-            this.csddlFlowDir = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlFlowDir = new AL.Common.DraviNo.CsDropDown();
             this.radlblFlowDir = new Telerik.WinControls.UI.RadLabel();
-            this.csddlTrimType = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlTrimType = new AL.Common.DraviNo.CsDropDown();
             this.radlblTrimType = new Telerik.WinControls.UI.RadLabel();
-            this.csddlGasketMat = new DALREMEX.Common.DraviNo.CsDropDown();
-            this.csddlBodyStyle = new DALREMEX.Common.DraviNo.CsDropDown();
-            this.csddlPackingMat = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlGasketMat = new AL.Common.DraviNo.CsDropDown();
+            this.csddlBodyStyle = new AL.Common.DraviNo.CsDropDown();
+            this.csddlPackingMat = new AL.Common.DraviNo.CsDropDown();
             this.radlblBodyStyle = new Telerik.WinControls.UI.RadLabel();
-            this.csddlBodyMat = new DALREMEX.Common.DraviNo.CsDropDown();
+            this.csddlBodyMat = new AL.Common.DraviNo.CsDropDown();
             this.ddlProfileName = new Telerik.WinControls.UI.RadDropDownList();
             this.lblProfileName = new Telerik.WinControls.UI.RadLabel();
             this.radPageViewPricing = new Telerik.WinControls.UI.RadPageViewPage();

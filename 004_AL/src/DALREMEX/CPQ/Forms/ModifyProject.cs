@@ -1,17 +1,16 @@
 #region Using Directives
 
 using System;
+using AL.Common;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using DALREMEX.Common;
 using System.Data;
 using Shared;
-using DALREMEX.Common.DraviNo;
 
 #endregion
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class ModifyProject : MDIChild
     {

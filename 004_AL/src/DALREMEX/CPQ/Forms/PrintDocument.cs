@@ -1,19 +1,15 @@
 using System;
-using DALREMEX.Data.Common;
 using Telerik.WinControls.UI;
-using DALREMEX.SharePoint.Utilities;
 using Microsoft.Office.Interop.Excel;
 using System.IO;
-using DALREMEX.Data.Access.ServerBL;
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
-    public partial class PrintDocument : DALREMEX.Common.ModalForm
+    public partial class PrintDocument : AL.Common.ModalForm
     {
         public string[] AllDocFiles;
         public Telerik.WinControls.UI.RadListView radLVPrintReport;
         private string SelectedFilePath;
         private int indx;
-        public static string DocFolderName;
 
         private string ConvertToPDF(string FilePath, string Filename, string SheetName, Microsoft.Office.Interop.Excel.Application excelApplication)
         {
@@ -118,9 +114,9 @@ namespace DALREMEX.CPQ.Forms
             {
                 excelApplication.Quit();
                 /* Release the COM Objects for Excel here. */
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excelApplication);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(workbook);
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(worksheet);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelApplication)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(excelApplication);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(workbook);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(worksheet);
 
                 throw ex;
             }

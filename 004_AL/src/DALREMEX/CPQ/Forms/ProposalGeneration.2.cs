@@ -1,4 +1,4 @@
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     using BL.CPQ;
     using PdfSharp.Drawing;
@@ -418,7 +418,7 @@ namespace DALREMEX.CPQ.Forms
                     if (wordDocument != null)
                     {
                         wordDocument.Close(WdSaveOptions.wdDoNotSaveChanges);
-                        Marshal.FinalReleaseComObject(wordDocument);
+                        if (Marshal.IsComObject(wordDocument)) Marshal.FinalReleaseComObject(wordDocument);
                         wordDocument = null;
                     }
 
@@ -427,7 +427,7 @@ namespace DALREMEX.CPQ.Forms
                         // Quit has to come before the final release, because the application
                         // object cannot be called once it is released.
                         appWord.Quit(WdSaveOptions.wdDoNotSaveChanges, Type.Missing, Type.Missing);
-                        Marshal.FinalReleaseComObject(appWord);
+                        if (Marshal.IsComObject(appWord)) Marshal.FinalReleaseComObject(appWord);
                         appWord = null;
                     }
                 }
@@ -437,14 +437,14 @@ namespace DALREMEX.CPQ.Forms
                     if (workBook != null)
                     {
                         workBook.Close(false, Type.Missing, Type.Missing);
-                        Marshal.FinalReleaseComObject(workBook);
+                        if (Marshal.IsComObject(workBook)) Marshal.FinalReleaseComObject(workBook);
                         workBook = null;
                     }
 
                     if (application != null)
                     {
                         application.Quit();
-                        Marshal.FinalReleaseComObject(application);
+                        if (Marshal.IsComObject(application)) Marshal.FinalReleaseComObject(application);
                         application = null;
                     }
                 }

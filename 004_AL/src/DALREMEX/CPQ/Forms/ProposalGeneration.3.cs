@@ -22,7 +22,7 @@ using Telerik.WinControls.UI.Docking;
 using BL.CPQ;
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class ProposalGeneration : Telerik.WinControls.UI.RadForm
     {
@@ -1925,11 +1925,11 @@ namespace DALREMEX.CPQ.Forms
                 // not released here.
                 if (_objDocument != null)
                 {
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_objDocument);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_objDocument)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_objDocument);
                     _objDocument = null;
                     if (WORDAPP != null)
                     {
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(WORDAPP);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(WORDAPP)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(WORDAPP);
                     }
                     WORDAPP = null;
                 }

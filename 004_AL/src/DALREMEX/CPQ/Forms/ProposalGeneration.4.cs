@@ -1,9 +1,3 @@
-using DALREMEX.CPQ.BusinessEntities;
-using DALREMEX.CPQ.DataAccess;
-using DALREMEX.CPQ.PresentationLayer.Forms;
-using DALREMEX.CPQ.PresentationLayer.Report;
-using DALREMEX.CPQ.Shared;
-using ReportLibrary;
 using Telerik.WinControls.UI;
 using System;
 using System.Collections.Generic;
@@ -14,25 +8,18 @@ using SMethod = System.Reflection.MethodBase;
 using SException = System.Exception;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Core;
-using DALREMEX.CPQ.BusinessLogicLayer;
-using DALREMEX.CPQ.BusinessEntities.List_classes;
 
 using PdfSharp.Pdf;
 
 using System.Data.SqlClient;
-using Telerik.WinControls.UI.Composition;
-using DALREMEX.CPQ.PresentationLayer.Forms.Items;
 using System.Threading.Tasks;
 
 using Task = System.Threading.Tasks.Task;
-using DALREMEX.CPQ.PresentationLayer.Forms.Enquiry;
 using Microsoft.Reporting.WinForms;
 using SPLPDFMerger;
-using CL_Email;
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class ProposalGeneration : RadForm
     {

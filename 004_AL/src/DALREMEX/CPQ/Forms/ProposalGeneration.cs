@@ -11,7 +11,7 @@ using System.Data;
 using Shared;
 
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class ProposalGeneration : RadForm
     {
@@ -33,8 +33,15 @@ namespace DALREMEX.CPQ.Forms
         string SelectedFilePath = string.Empty;
         string SelectedFilePath_U = string.Empty;
         string MicrosoftXPSPrinter = string.Empty;
-        [System.Runtime.InteropServices.DllImport("Winspool.drv")]
-        private static extern bool SetDefaultPrinter(string printerName);
+        [System.Runtime.InteropServices.DllImport("Winspool.drv", EntryPoint = "SetDefaultPrinter")]
+        private static extern bool SetDefaultPrinterWin(string printerName);
+        /// <summary>
+        /// Makes printerName the default printer; only Windows has the print spooler to ask.
+        /// </summary>
+        private static bool SetDefaultPrinter(string printerName)
+        {
+            return Environment.OSVersion.Platform != PlatformID.Win32NT || SetDefaultPrinterWin(printerName);
+        }
         private int _Model = 0;
         private int manSite = 0;
         private int currency = 0;

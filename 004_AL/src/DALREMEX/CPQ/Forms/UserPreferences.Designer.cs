@@ -1,6 +1,5 @@
-using DALREMEX.Common.Controls;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     partial class UserPreferences
     { 

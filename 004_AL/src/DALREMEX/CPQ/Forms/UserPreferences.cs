@@ -8,16 +8,16 @@ using System.Resources;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DALREMEX.Common.DraviNo;
-using DALREMEX.Common;
 using BL.CPQ;
 using Shared;
+using AL.Common;
 using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
+using AL.Common.DraviNo;
 
-namespace DALREMEX.CPQ.Forms
+namespace AL.CPQ.Forms
 {
     public partial class UserPreferences : ModalForm
     {
@@ -29,10 +29,10 @@ namespace DALREMEX.CPQ.Forms
         {
             if (ddlProfileName.SelectedValue != null)
             {
-                // Constructing the business object in Get mode fetches the profile for the
+                // Constructing the business object in Copy mode (one profile of the user) fetches the profile for the
                 // logged-in user. ProfileID and UserID are taken from what it returned, not from
                 // the list value.
-                var BL = new UserPreferencesBL(CommonShared.FormMode.Get, CommonShared.LoginUserId, Convert.ToInt32(ddlProfileName.SelectedValue));
+                var BL = new UserPreferencesBL(CommonShared.FormMode.Copy, CommonShared.LoginUserId, Convert.ToInt32(ddlProfileName.SelectedValue));
                 ProfileID = BL.ProfileID;
                 UserID = BL.UserID;
                 
