@@ -31,6 +31,8 @@ namespace Enterprise.Tests.BL
                 CommonBL.LoadAllStrings();
                 CommonBL.LoadAllunits();
                 CommonBL.LoadProductTable();
+                // The product master that the line item reads parents and series from.
+                CommonBL.GetProductMaster();
                 CommonBL.LoadAttributes();
                 CommonBL.GetFullCvData();
                 // The rule, costing and actuator reference tables that the line item jobs read.

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using BL.CPQ;
+using DL.Common;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Docking;
+using Xunit;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// The line item document as a user works it: a new line item of a project on the seeded globe
+    /// valve, its service conditions entered in the grid and calculated, and the pages that follow
+    /// from the calculation.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class LineItemJobTests
+    {
+        #region fields
+        /// <summary>The seeded globe valve (product 60001) and the seeded fluids.</summary>
+        private const int GlobeValve = 60001;
+        private const int ValveType = 40002;
+        private const int Water = 3001;
+        private const int Air = 3002;
+
+        private readonly ProgramSession _program;
+        private static DataRow _project;
+        #endregion
+
+        public LineItemJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+            LoadReferenceTables();
+        }
+
+        #region the main window's steps
+        /// <summary>
+        /// The reference tables that the line item pages read from the cache, loaded once as the
+        /// program loads them at start-up.
+        /// </summary>
+        private static void LoadReferenceTables()
+        {
+            if (CommonShared.dtProductMaster != null)
+            {
+                return;
+            }
+            CommonBL.GetProductMaster();
+            CommonBL.GetPipeData();
+            CommonBL.GetValveOutletArea();
+            CommonBL.GetFiFactor();
+            CommonBL.GetSigmaMR();
+            CommonBL.GetITPLinkDetails();
+            CommonBL.LoadAllPTRules();
+            CommonBL.LoadAllInterpolationRules();
+            CommonBL.GetFullCostingData();
+            CommonBL.GetActuatorAppRefData();
+            CommonBL.LoadPricingAttributes();
+            CommonBL.LoadDrawingAttributes();
+        }
+
+        /// <summary>
+        /// A saved project for the line items, created once as the project screen saves one.
+        /// </summary>
+        private DataRow Project()
+        {
+            if (_project == null)
+            {
+                _program.Run(() =>
+                {
+                    ProjectBL project = new ProjectBL(CommonShared.FormMode.New, CommonShared.LoginUserId, 0, 0, string.Empty);
+                    project.ProjectName = "Line Item Quote";
+                    // The project screen requires the industry and process of the quote, and
+                    // writes every other field of its pages, blank or zero when left empty.
+                    project.Industry = 55;
+                    project.Process = 62;
+                    project.CompanyName = (int)CommonShared.CompanyName.JALRIVAN;
+                    project.Manufacutringsite = (int)CommonShared.ManufacturingSite.Bramelix;
+                    DataRow row = project.BaseDL.GetRow(0);
+                    foreach (DataColumn column in row.Table.Columns)
+                    {
+                        if (row[column] == DBNull.Value && !column.ReadOnly && !column.AutoIncrement)
+                        {
+                            row[column] = column.DataType == typeof(DateTime) ? (object)DateTime.Today
+                                : column.DataType == typeof(string) ? (object)string.Empty
+                                : column.DataType == typeof(bool) ? (object)false
+                                : Convert.ChangeType(0, column.DataType);
+                        }
+                    }
+                    project.Save();
+                });
+                DataTable rows = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
+                    CommonShared.ConnectionType.User, new SqlParameter("@Name", "Line Item Quote"));
+                Assert.True(rows.Rows.Count > 0, "The project was not saved.");
+                _project = rows.Rows[0];
+            }
+            return _project;
+        }
+
+        /// <summary>
+        /// Opens a new line item of the project in the main window's dock, as Record > New > Line
+        /// Item does, and picks the globe valve on its default page.
+        /// </summary>
+        private static Lineitems OpenNewLineItem(DataRow project)
+        {
+            Lineitems lineItem = new Lineitems(new LineItemBL(CommonShared.FormMode.New, Convert.ToInt32(project["ProjectID"]), CommonShared.LoginUserId, 0, 0,
+                Convert.ToInt32(project["ProjectRevNo"]), Convert.ToString(project["ProjectGUID"]), ""));
+            lineItem.Text = "New Line Item";
+            lineItem.LineItemBL.IsCalledFromCreateNewLineItem = true;
+            HostWindow window = CommonAL.MainForm.radDock1.DockControl(lineItem, DockPosition.Right, DockType.Document);
+            lineItem.LineItemBL.IsCalledFromCreateNewLineItem = false;
+            lineItem.Show();
+            window.EnsureVisible();
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveType").SelectedValue = ValveType;
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveSeries").SelectedValue = GlobeValve;
+            return lineItem;
+        }
+
+        /// <summary>
+        /// Takes the line item out of the dock without saving it.
+        /// </summary>
+        private static void Close(Lineitems lineItem)
+        {
+            foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
+            {
+                if (window is HostWindow && ((HostWindow)window).Content == lineItem)
+                {
+                    window.Close();
+                    break;
+                }
+            }
+            lineItem.Dispose();
+        }
+
+        /// <summary>
+        /// Types one value into the service conditions grid, as the grid's editor hands it on.
+        /// </summary>
+        private static void Enter(Lineitems lineItem, int row, int column, object value)
+        {
+            RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+            grid.Rows[row].Cells[column].Value = value;
+            ProgramSession.Invoke(lineItem, "rgvServiceConditions_CellEndEdit", grid, new GridViewCellEventArgs(grid.Rows[row], grid.Columns[column], null));
+        }
+
+        /// <summary>
+        /// Picks a fluid of the library in the fluid list above the grid.
+        /// </summary>
+        private static void ChooseFluid(Lineitems lineItem, int fluid)
+        {
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue = fluid;
+        }
+
+        private static string Result(Lineitems lineItem, int row, int column)
+        {
+            return Convert.ToString(ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions").Rows[row].Cells[column].Value);
+        }
+
+        private static string Diag(Lineitems lineItem)
+        {
+            RadDropDownList type = ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveType");
+            RadDropDownList series = ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveSeries");
+            string s = "visible " + lineItem.Visible + " created " + lineItem.IsHandleCreated + " isload " + ProgramSession.Field<bool>(lineItem, "ISLoad")
+                + " type " + type.SelectedValue + "/" + type.Items.Count + (type.Items.Count > 0 ? ":" + type.Items[0].Value + "=" + type.Items[0].Text : "") + " series " + series.SelectedValue + "/" + series.Items.Count + " comps " + lineItem.LineItemBL.Components.Count + (lineItem.LineItemBL.Components.Count > 0 ? " typeid " + System.Linq.Enumerable.First(lineItem.LineItemBL.Components).TypeID + " pid " + System.Linq.Enumerable.First(lineItem.LineItemBL.Components).ProductId : "");
+            for (Control c = lineItem; c != null; c = c.Parent) s += " " + c.GetType().Name + ":" + c.Visible;
+            return s;
+        }
+
+        private static double Number(string text)
+        {
+            double value;
+            Assert.True(double.TryParse(text.Trim('*', ' '), out value), "not a number: '" + text + "'");
+            return value;
+        }
+        #endregion
+
+        #region rows of the service conditions grid (column 2 is the first condition)
+        private const int FlowLiquid = 0;
+        private const int FlowGas = 1;
+        private const int P1 = 2;
+        private const int P2 = 3;
+        private const int Temperature = 6;
+        private const int Cv = 18;
+        private const int PercentOpen = 19;
+        private const int ValveOutletVelocity = 21;
+        private const int Noise = 25;
+        private const int FirstCondition = 2;
+        #endregion
+
+        [Fact]
+        public void LiquidService_CalculateGivesCvOpeningNoiseAndVelocity()
+        {
+            DataRow project = Project();
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    Assert.True(GlobeValve == lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve), Diag(lineItem));
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
+                    Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);
+                    Assert.True(Number(Result(lineItem, Noise, FirstCondition)) > 0);
+                    Assert.True(Number(Result(lineItem, ValveOutletVelocity, FirstCondition)) > 0);
+                    RadGridView cavitation = ProgramSession.Field<RadGridView>(lineItem, "rgvCavitation");
+                    Assert.NotEqual("", Convert.ToString(cavitation.Rows[0].Cells[FirstCondition - 1].Value));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void GasService_CalculateGivesCvOpeningNoiseAndVelocity()
+        {
+            DataRow project = Project();
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Air);
+                    Enter(lineItem, FlowGas, FirstCondition, "1000");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
+                    Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);
+                    Assert.True(Number(Result(lineItem, Noise, FirstCondition)) > 0);
+                    Assert.True(Number(Result(lineItem, ValveOutletVelocity, FirstCondition)) > 0);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void Calculate_WithoutFlowIsRefused()
+        {
+            DataRow project = Project();
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains(messages, m => m.StartsWith("Please ensure ") && m.EndsWith(" is not left empty."));
+        }
+
+        [Fact]
+        public void FluidWithoutName_IsRefused()
+        {
+            DataRow project = Project();
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    string named = lineItem.LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameFirst;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").Text = "";
+                    ProgramSession.Invoke(lineItem, "ddlSinglePhaseFluid_Leave");
+
+                    Assert.Equal(named, lineItem.LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameFirst);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("Other fluid name empty, please enter fluid name.", messages);
+        }
+    }
+}

@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using AL.CPQ.Forms;
+using DL.Common;
+using Enterprise.Tests.Database;
+using Shared;
+using Xunit;
+
+namespace Enterprise.Tests.AL.Projects
+{
+    /// <summary>
+    /// The master-data dialogs of the project screen, driven through their own handlers as a user
+    /// clicks them: customers, representatives, end users, industries, processes and the
+    /// commercial option lists.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class MasterDataJobTests
+    {
+        private const string Required = "* Required fields are mandatory.";
+        private readonly ProgramSession _program;
+
+        public MasterDataJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+        }
+
+        private static int Count(string table, string column, string value)
+        {
+            return Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM " + table + " WHERE " + column + " = @Value",
+                CommonShared.ConnectionType.User, new SqlParameter("@Value", value)));
+        }
+
+        private static void Type(Form form, string control, string text)
+        {
+            ProgramSession.Field<Control>(form, control).Text = text;
+        }
+
+        [Fact]
+        public void Customer_AddedWithNameAndShortName()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (Customer form = new Customer())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radTxtCustomerName", "Brook Chemicals");
+                    Type(form, "radTxtCustomerShortName", "Brook");
+                    Type(form, "radtxtEmail", "orders@brook.example");
+                    Type(form, "radTextboxCity", "Leeds");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Contains("Customer details added successfully. ", messages);
+            Assert.Equal(1, Count("CustomerInfo", "Customer", "Brook Chemicals"));
+        }
+
+        [Fact]
+        public void Customer_WithoutShortNameIsRefused()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (Customer form = new Customer())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radTxtCustomerName", "Nameless Works");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Contains(Required, messages);
+            Assert.Equal(0, Count("CustomerInfo", "Customer", "Nameless Works"));
+        }
+
+        [Fact]
+        public void Representative_AddedAndAnEmptyNameRefused()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (Representative form = new Representative())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    ProgramSession.Click(form, "btnSave_Click");
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radtxtName", "Dana Field");
+                    Type(form, "radtxtEmail", "dana@reps.example");
+                    Type(form, "radtxtRepPhone", "0113 496 0000");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Equal(Required, messages[0]);
+            Assert.Contains("Representative details saved successfully. ", messages);
+            Assert.Equal(1, Count("RepresentativeInfo", "RepresentativeName", "Dana Field"));
+        }
+
+        [Fact]
+        public void EndUser_AddedAndAnEmptyNameRefused()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (EndUser form = new EndUser())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radtxtEmail", "plant@refinery.example");
+                    ProgramSession.Click(form, "btnSave_Click");
+                    Type(form, "radTxtName", "North Refinery");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Equal(Required, messages[0]);
+            Assert.Contains("End user details saved successfully. ", messages);
+            Assert.Equal(1, Count("EndUserInfo", "EndUserName", "North Refinery"));
+        }
+
+        [Fact]
+        public void Industry_AddedAndATakenNameRefused()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (Industry form = new Industry())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radtxtIndustryName", "Desalination");
+                    ProgramSession.Click(form, "btnSave_Click");
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radtxtIndustryName", "Desalination");
+                    ProgramSession.Click(form, "btnSave_Click");
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Equal(new[] { "Industry details saved successfully. ", "Industry already exist !!!", Required }, messages.ToArray());
+            Assert.Equal(1, Count("Industry", "IndustryName", "Desalination"));
+        }
+
+        [Fact]
+        public void Process_AddedToTheIndustryOfTheOpenProject()
+        {
+            int industryId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT MIN(IndustryID) FROM Industry WHERE Active = 1", CommonShared.ConnectionType.User));
+            string industry = global::BL.CPQ.CommonBL.GetIndustryNameforID(industryId);
+            List<string> messages = _program.Run(() =>
+            {
+                ModifyProject project = ProjectJobTests.OpenNewProject();
+                try
+                {
+                    ProgramSession.Field<Control>(project, "CSddlIndustry").Text = industry;
+                    using (Process form = new Process())
+                    {
+                        form.Show();
+                        Assert.Equal(industryId, Convert.ToInt32(ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "raddlIndustry").SelectedValue));
+                        ProgramSession.Click(form, "btnAdd_Click");
+                        ProgramSession.Click(form, "btnSave_Click");
+                        ProgramSession.Click(form, "btnAdd_Click");
+                        Type(form, "radtxtProcessName", "Brine Recirculation");
+                        ProgramSession.Click(form, "btnSave_Click");
+                    }
+                }
+                finally
+                {
+                    ProjectJobTests.CloseWithoutSaving(project);
+                }
+            });
+
+            Assert.Contains(Required, messages);
+            Assert.Contains("Process details saved successfully. ", messages);
+            Assert.Equal(industryId, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT IndustryID FROM Process WHERE ProcessName = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Brine Recirculation"))));
+        }
+
+        [Fact]
+        public void CommercialOptions_AddedEditedAndADuplicateRefused()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (CommercialOptionManager form = new CommercialOptionManager())
+                {
+                    form.Show();
+                    Type(form, "radtxtAddDeliveryTerms", "FCA Rotterdam");
+                    ProgramSession.Click(form, "radbtnAddDeliveryTerms_Click");
+                    Type(form, "radtxtAddDeliveryTerms", "FCA Rotterdam");
+                    ProgramSession.Click(form, "radbtnAddDeliveryTerms_Click");
+
+                    // Picking the new row in the grid and changing its text.
+                    Telerik.WinControls.UI.RadGridView grid = ProgramSession.Field<Telerik.WinControls.UI.RadGridView>(form, "rgvAllDeliveryTerms");
+                    foreach (Telerik.WinControls.UI.GridViewRowInfo row in grid.Rows)
+                    {
+                        if (Convert.ToString(row.Cells["Details"].Value) == "FCA Rotterdam")
+                        {
+                            row.IsSelected = true;
+                            grid.CurrentRow = row;
+                        }
+                    }
+                    ProgramSession.Click(form, "rgvAllDeliveryTerms_Click");
+                    Type(form, "radtxtAddDeliveryTerms", "FCA Antwerp");
+                    ProgramSession.Click(form, "radbtnAddDeliveryTerms_Click");
+                }
+            });
+
+            Assert.Equal(new[] { "Details Added Sccessfully !!!", "Details Already Present !!!.", "Details Updated Sccessfully !!!" }, messages.ToArray());
+            Assert.Equal(0, Count("DeliveryTerms", "Details", "FCA Rotterdam"));
+            Assert.Equal(1, Count("DeliveryTerms", "Details", "FCA Antwerp"));
+        }
+    }
+}

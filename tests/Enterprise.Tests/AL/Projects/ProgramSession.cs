@@ -1,0 +1,284 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using BL.CPQ;
+using Enterprise.Tests.Database;
+using Shared;
+
+namespace Enterprise.Tests.AL.Projects
+{
+    /// <summary>
+    /// The program as a signed-in user has it: the connections to the stand-in open, the cached
+    /// tables loaded, admin signed in as the Login form does, and the main window running on a
+    /// thread of its own. Message boxes and file dialogs that the forms open are answered from
+    /// that thread, and their texts kept for the tests to check.
+    /// </summary>
+    internal sealed class ProgramSession
+    {
+        #region fields
+        private static readonly object OpenLock = new object();
+        private static ProgramSession _session;
+        private readonly List<string> _messages = new List<string>();
+        private Thread _uiThread;
+        private Form _host;
+        #endregion
+
+        #region properties
+        /// <summary>The stand-in that the program is connected to.</summary>
+        public SqlServerFixture Server { get; private set; }
+
+        /// <summary>The answer given to each message box, from its text and buttons; Yes or OK when unset.</summary>
+        public Func<string, MessageBoxButtons, DialogResult> Answer { get; set; }
+
+        /// <summary>The file that the next open or save dialog picks; a dialog is cancelled while it is null.</summary>
+        public string FileToPick { get; set; }
+        #endregion
+
+        #region start
+        /// <summary>
+        /// The session of this stand-in, started at its first use.
+        /// </summary>
+        public static ProgramSession Open(SqlServerFixture server)
+        {
+            lock (OpenLock)
+            {
+                if (_session == null || _session.Server != server)
+                {
+                    _session = new ProgramSession(server);
+                }
+                return _session;
+            }
+        }
+
+        private ProgramSession(SqlServerFixture server)
+        {
+            Server = server;
+            CommonShared.ConnectionString = server.ReferenceConnectionString + ";Pooling=false";
+            CommonShared.UserConnectionString = server.UserConnectionString + ";Pooling=false";
+            CommonShared.AppConnection = new SqlConnection(CommonShared.ConnectionString);
+            CommonShared.UserConnection = new SqlConnection(CommonShared.UserConnectionString);
+            CommonShared.AssignUOMIDsTODll();
+            CommonBL.OpenConnection();
+            CommonBL.LoadAllStrings();
+            CommonBL.GetFullCvData();
+
+            // Signing in as the Login form does.
+            int userId = CommonBL.LoadLoginDetails("admin", "admin");
+            Assert(userId != 0, "admin could not sign in");
+            CommonShared.LoginUserId = userId;
+            CommonShared.UserName = "admin";
+            CommonShared.IsAdmin = CommonBL.GetIsAdmin(userId);
+            CommonShared.ActiveUserProfileId = CommonBL.LoadActivePreferenceOfUser(userId);
+            CommonBL.loadActiveProfile();
+            CommonBL.LoadAllunits();
+            CommonBL.LoadAllFluids();
+            CommonBL.LoadProductTable();
+            CommonBL.LoadAttributes();
+
+            Exception startError = null;
+            ManualResetEvent started = new ManualResetEvent(false);
+            _uiThread = new Thread(() =>
+            {
+                try
+                {
+                    Application.EnableVisualStyles();
+                    _host = new Form { ShowInTaskbar = false, Opacity = 0 };
+                    _host.Show();
+                    System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
+                    answerer.Tick += (s, e) => AnswerDialogs();
+                    answerer.Start();
+                    CommonAL.MainForm = new MainForm();
+                    CommonAL.MainForm.Show();
+                }
+                catch (Exception ex)
+                {
+                    startError = ex;
+                }
+                started.Set();
+                Application.Run();
+            });
+            _uiThread.IsBackground = true;
+            _uiThread.SetApartmentState(ApartmentState.STA);
+            _uiThread.Start();
+            started.WaitOne(TimeSpan.FromMinutes(2));
+            if (startError != null)
+            {
+                throw new InvalidOperationException("The main window did not open.", startError);
+            }
+        }
+
+        private static void Assert(bool condition, string message)
+        {
+            if (!condition)
+            {
+                throw new InvalidOperationException(message);
+            }
+        }
+        #endregion
+
+        #region running on the program's thread
+        /// <summary>
+        /// Runs the action on the program's thread and returns the texts of the message boxes it
+        /// showed; an exception it throws is thrown here.
+        /// </summary>
+        public List<string> Run(Action action)
+        {
+            lock (_messages)
+            {
+                _messages.Clear();
+            }
+            Exception error = null;
+            IAsyncResult result = _host.BeginInvoke(new MethodInvoker(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (TargetInvocationException ex)
+                {
+                    error = ex.InnerException;
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }));
+            if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3)))
+            {
+                throw new TimeoutException("The program did not finish: " + string.Join(" | ", Messages()));
+            }
+            _host.EndInvoke(result);
+            if (error != null)
+            {
+                throw new InvalidOperationException("The program failed: " + error.Message + " | " + string.Join(" | ", Messages()), error);
+            }
+            Answer = null;
+            FileToPick = null;
+            return Messages();
+        }
+
+        private List<string> Messages()
+        {
+            lock (_messages)
+            {
+                return _messages.ToList();
+            }
+        }
+
+        /// <summary>
+        /// Answers the message boxes and file dialogs that are open, as a user clicking them.
+        /// </summary>
+        private void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                string typeName = form.GetType().Name;
+                if (typeName == "MessageBoxForm")
+                {
+                    string text = Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+                    object buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+                    MessageBoxButtons kind = buttons is MessageBoxButtons ? (MessageBoxButtons)buttons : MessageBoxButtons.OK;
+                    lock (_messages)
+                    {
+                        _messages.Add(text);
+                    }
+                    DialogResult answer = Answer != null ? Answer(text, kind) : DialogResult.None;
+                    if (answer == DialogResult.None)
+                    {
+                        answer = (kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel) ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    form.DialogResult = answer;
+                }
+                else if (typeName == "DialogForm" && form.GetType().DeclaringType == typeof(CommonDialog))
+                {
+                    if (FileToPick == null)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    List<Control> controls = AllControls(form).ToList();
+                    ComboBox fileName = controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox));
+                    fileName.Text = FileToPick;
+                    Button accept = controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+                    accept.PerformClick();
+                }
+            }
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+        #endregion
+
+        #region reaching into a form
+        /// <summary>A control or field of a form, by its name.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return (T)field.GetValue(form);
+                }
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        /// <summary>Sets a field of a form, by its name.</summary>
+        public static void SetField(object form, string name, object value)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    field.SetValue(form, value);
+                    return;
+                }
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        /// <summary>Runs a handler of a form as its control raises it (sender null, empty arguments).</summary>
+        public static object Invoke(object form, string handler, params object[] arguments)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == handler && (arguments.Length == 0 ? m.GetParameters().Length <= 2 : m.GetParameters().Length == arguments.Length));
+                if (method != null)
+                {
+                    object[] values = arguments;
+                    if (arguments.Length == 0 && method.GetParameters().Length == 2)
+                    {
+                        values = new object[] { null, EventArgs.Empty };
+                    }
+                    return method.Invoke(form, values);
+                }
+            }
+            throw new MissingMethodException(form.GetType().Name, handler);
+        }
+
+        /// <summary>Runs a handler that the form raises for a click (sender null, empty arguments).</summary>
+        public static void Click(object form, string handler)
+        {
+            Invoke(form, handler);
+        }
+        #endregion
+    }
+}
