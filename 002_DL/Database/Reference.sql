@@ -1468,13 +1468,13 @@ INSERT INTO [dbo].[PTRuleSetHdr] ([PTSetID], [RuleSetID], [RuleID]) VALUES
 
 INSERT INTO [dbo].[PTRuleSetDtl] ([PTSetID], [AttributeID], [OperatorID], [Value]) VALUES
     (1, 35, 4, N'425.0'),
-    (1, 36, 3, N'-29.0'),
+    (1, 36, 5, N'-29.0'),
     (2, 35, 4, N'425.0'),
-    (2, 36, 3, N'-29.0'),
+    (2, 36, 5, N'-29.0'),
     (3, 35, 4, N'538.0'),
-    (3, 36, 3, N'-196.0'),
+    (3, 36, 5, N'-196.0'),
     (4, 35, 4, N'538.0'),
-    (4, 36, 3, N'-196.0');
+    (4, 36, 5, N'-196.0');
 
 INSERT INTO [dbo].[InterpolationSetHdr] ([InterpolationSetID], [RuleSetId], [RuleID]) VALUES
     (1, 1, 1),
@@ -1538,10 +1538,10 @@ INSERT INTO [dbo].[InterpolationSetDtl] ([InterpolationSetID], [SrNo], [Attribut
 
 INSERT INTO [dbo].[OperatorsMaster] ([ID], [Operator], [DisplayText], [Rank]) VALUES
     (1, N'=', N'Equals', 1),
-    (2, N'>', N'Greater Than', 2),
-    (3, N'>=', N'Greater Than or Equals', 3),
+    (2, N'<', N'Less Than', 2),
+    (3, N'>', N'Greater Than', 3),
     (4, N'<=', N'Less Than or Equals', 4),
-    (5, N'<', N'Less Than', 5),
+    (5, N'>=', N'Greater Than or Equals', 5),
     (6, N'IN', N'In', 6),
     (7, N'NOT IN', N'Not In', 7),
     (8, N'+', N'+', 8),

@@ -20,12 +20,12 @@ namespace Shared
         public enum ActionStatus
         {
             None = 0,
-            OneOptionRemain = 1,
-            Conflict = 2,
+            OneOptionRemain = 3,
+            Conflict = 3,
             FormError = 3,
             FormNew = 4,
-            Modified = 5,
-            Success = 6,
+            Modified = 4,
+            Success = 4,
             Warning = 7
         }
 
@@ -563,6 +563,7 @@ namespace Shared
 
         public enum DrawingPartNoAttributes
         {
+            DwgPN_Body = 30301
         }
 
         public enum DynamicValue
@@ -631,7 +632,7 @@ namespace Shared
 
         public enum FilterProjectOption
         {
-            All = 1,
+            All = 2,
             Allquotes = 2,
             Last2Months = 3,
             Last6Months = 4,
@@ -899,10 +900,10 @@ namespace Shared
         public enum Operators
         {
             Equals = 1,
-            GreaterThan = 2,
-            GreaterThanEquals = 3,
+            LesserThan = 2,
+            GreaterThan = 3,
             LessThanEquals = 4,
-            LesserThan = 5
+            GreaterThanEquals = 5
         }
 
         public enum PercentOpen

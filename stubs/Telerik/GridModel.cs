@@ -32,28 +32,59 @@ namespace Telerik.WinControls.UI
 
     #region Styles
 
-    /// <summary>Style of one cell: its colours and font are used when the grid draws the cell.</summary>
+    /// <summary>Style of one cell: its colours and font are used when the grid draws the cell; a changed value redraws the cell's row.</summary>
     public class GridViewCellStyle
     {
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
-        public Font Font { get; set; }
-        public bool CustomizeFill { get; set; }
-        public bool CustomizeBorder { get; set; }
-        public bool DrawFill { get; set; }
-        public bool DrawBorder { get; set; }
-        public Color BorderColor { get; set; }
-        public Color BorderTopColor { get; set; }
-        public Color BorderBottomColor { get; set; }
-        public Color BorderLeftColor { get; set; }
-        public Color BorderRightColor { get; set; }
-        public BorderBoxStyle BorderBoxStyle { get; set; }
-        public GradientStyles GradientStyle { get; set; }
-        public int NumberOfColors { get; set; }
-        public float BorderWidth { get; set; }
+        private Color foreColor;
+        private Color backColor;
+        private Color backColor2;
+        private Font font;
+        private bool customizeFill;
+        private bool customizeBorder;
+        private bool drawFill;
+        private bool drawBorder;
+        private Color borderColor;
+        private Color borderTopColor;
+        private Color borderBottomColor;
+        private Color borderLeftColor;
+        private Color borderRightColor;
+        private BorderBoxStyle borderBoxStyle;
+        private GradientStyles gradientStyle;
+        private int numberOfColors;
+        private float borderWidth;
+
+        /// <summary>Called when a value changes (the cell's row is redrawn).</summary>
+        internal Action Changed { get; set; }
+
+        public Color ForeColor { get { return foreColor; } set { Set(ref foreColor, value); } }
+        public Color BackColor { get { return backColor; } set { Set(ref backColor, value); } }
+        public Color BackColor2 { get { return backColor2; } set { Set(ref backColor2, value); } }
+        public Font Font { get { return font; } set { Set(ref font, value); } }
+        public bool CustomizeFill { get { return customizeFill; } set { Set(ref customizeFill, value); } }
+        public bool CustomizeBorder { get { return customizeBorder; } set { Set(ref customizeBorder, value); } }
+        public bool DrawFill { get { return drawFill; } set { Set(ref drawFill, value); } }
+        public bool DrawBorder { get { return drawBorder; } set { Set(ref drawBorder, value); } }
+        public Color BorderColor { get { return borderColor; } set { Set(ref borderColor, value); } }
+        public Color BorderTopColor { get { return borderTopColor; } set { Set(ref borderTopColor, value); } }
+        public Color BorderBottomColor { get { return borderBottomColor; } set { Set(ref borderBottomColor, value); } }
+        public Color BorderLeftColor { get { return borderLeftColor; } set { Set(ref borderLeftColor, value); } }
+        public Color BorderRightColor { get { return borderRightColor; } set { Set(ref borderRightColor, value); } }
+        public BorderBoxStyle BorderBoxStyle { get { return borderBoxStyle; } set { Set(ref borderBoxStyle, value); } }
+        public GradientStyles GradientStyle { get { return gradientStyle; } set { Set(ref gradientStyle, value); } }
+        public int NumberOfColors { get { return numberOfColors; } set { Set(ref numberOfColors, value); } }
+        public float BorderWidth { get { return borderWidth; } set { Set(ref borderWidth, value); } }
 
         internal bool IsSet { get { return !ForeColor.IsEmpty || !BackColor.IsEmpty || Font != null; } }
+
+        private void Set<T>(ref T field, T value)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return;
+            }
+            field = value;
+            Changed?.Invoke();
+        }
     }
 
     #endregion
@@ -345,7 +376,18 @@ namespace Telerik.WinControls.UI
         public string ErrorText { get; set; }
         public bool IsSelected { get; set; }
         public bool HasStyle { get { return style != null; } }
-        public GridViewCellStyle Style { get { if (style == null) { style = new GridViewCellStyle(); } row.ViewTemplate?.Grid?.InvalidateRow(row); return style; } }
+        public GridViewCellStyle Style
+        {
+            get
+            {
+                if (style == null)
+                {
+                    style = new GridViewCellStyle();
+                    style.Changed = () => row.ViewTemplate?.Grid?.InvalidateRow(row);
+                }
+                return style;
+            }
+        }
         internal GridViewCellStyle StyleOrNull { get { return style; } }
 
         public bool ReadOnly
@@ -403,16 +445,13 @@ namespace Telerik.WinControls.UI
             get { return For(row.ViewTemplate.Columns[index]); }
         }
 
+        /// <summary>The cell of the column of this name, or null when there is no such column.</summary>
         public GridViewCellInfo this[string name]
         {
             get
             {
                 GridViewColumn c = row.ViewTemplate.Columns[name];
-                if (c == null)
-                {
-                    throw new ArgumentException("There is no column named " + name + ".");
-                }
-                return For(c);
+                return c == null ? null : For(c);
             }
         }
 

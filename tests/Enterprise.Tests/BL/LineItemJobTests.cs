@@ -40,6 +40,7 @@ namespace Enterprise.Tests.BL
             project.Industry = 56;
             project.Process = 66;
             project.ProjectDate = DateTime.Today;
+            project.InquiryDate = DateTime.Today;
             project.MaxDesignTemperature = designTemperature;
             project.MaxDesignPressure = designPressure;
             project.Save();
@@ -125,7 +126,7 @@ namespace Enterprise.Tests.BL
             Assert.Equal(3770, reopened.ListPrice);
         }
 
-        [Fact(Skip = "Needs the drawing part number attribute DwgPN_Body = 30301 in CommonShared.DrawingPartNoAttributes")]
+        [Fact]
         public void CostingPricesTheBodyOfTheDrawingPartsList()
         {
             LineItemBL item = NewValveLineItem();

@@ -28,6 +28,7 @@ namespace Enterprise.Tests.BL
         {
             ProjectBL project = new ProjectBL(CommonShared.FormMode.New, 1, 0, 0, string.Empty);
             project.ProjectName = "Cooling water loop";
+            project.InquiryDate = DateTime.Today;
 
             project.Save();
 
@@ -42,6 +43,7 @@ namespace Enterprise.Tests.BL
         {
             ProjectBL project = new ProjectBL(CommonShared.FormMode.New, 1, 0, 0, string.Empty);
             project.ProjectName = "First name";
+            project.InquiryDate = DateTime.Today;
             project.Save();
             int projectId = project.ProjectID;
 

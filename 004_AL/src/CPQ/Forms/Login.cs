@@ -101,6 +101,7 @@ namespace AL.CPQ.Forms
             CommonBL.LoadAllInterpolationRules();
             CommonBL.GetFullCostingData();
             CommonBL.GetFullCvData();
+            CommonBL.GetProductMaster();
             CommonAL.MainForm = new MainForm();
             bLoggedIn = true;
             this.Hide();

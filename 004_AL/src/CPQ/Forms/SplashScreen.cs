@@ -64,6 +64,7 @@ namespace AL.CPQ.Forms
                     CommonBL.LoadAllInterpolationRules();
                     CommonBL.GetFullCostingData();
                     CommonBL.GetFullCvData();
+                    CommonBL.GetProductMaster();
                     CommonAL.MainForm = new MainForm();
                     this.Hide();
                     CommonAL.MainForm.Show();

@@ -162,16 +162,6 @@ namespace Enterprise.Tests.AL.LineItems
             return Convert.ToString(ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions").Rows[row].Cells[column].Value);
         }
 
-        private static string Diag(Lineitems lineItem)
-        {
-            RadDropDownList type = ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveType");
-            RadDropDownList series = ProgramSession.Field<RadDropDownList>(lineItem, "ddlCValveSeries");
-            string s = "visible " + lineItem.Visible + " created " + lineItem.IsHandleCreated + " isload " + ProgramSession.Field<bool>(lineItem, "ISLoad")
-                + " type " + type.SelectedValue + "/" + type.Items.Count + (type.Items.Count > 0 ? ":" + type.Items[0].Value + "=" + type.Items[0].Text : "") + " series " + series.SelectedValue + "/" + series.Items.Count + " comps " + lineItem.LineItemBL.Components.Count + (lineItem.LineItemBL.Components.Count > 0 ? " typeid " + System.Linq.Enumerable.First(lineItem.LineItemBL.Components).TypeID + " pid " + System.Linq.Enumerable.First(lineItem.LineItemBL.Components).ProductId : "");
-            for (Control c = lineItem; c != null; c = c.Parent) s += " " + c.GetType().Name + ":" + c.Visible;
-            return s;
-        }
-
         private static double Number(string text)
         {
             double value;
@@ -202,7 +192,7 @@ namespace Enterprise.Tests.AL.LineItems
                 Lineitems lineItem = OpenNewLineItem(project);
                 try
                 {
-                    Assert.True(GlobeValve == lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve), Diag(lineItem));
+                    Assert.Equal(GlobeValve, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve));
                     ChooseFluid(lineItem, Water);
                     Enter(lineItem, FlowLiquid, FirstCondition, "100");
                     Enter(lineItem, P1, FirstCondition, "100");

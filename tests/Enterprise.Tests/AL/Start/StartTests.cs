@@ -16,13 +16,23 @@ using Xunit;
 namespace Enterprise.Tests.AL.Start
 {
     /// <summary>
-    /// The test version's start: Program.Main opens the login, which checks the user against the
-    /// seeded user table and opens the main form with the Project Manager.
+    /// The start on databases of its own: a fresh copy of the seed, so that the Project Manager
+    /// lists exactly the seeded projects.
     /// </summary>
-    [Collection("SqlServer")]
+    [CollectionDefinition("Start")]
+    public class StartCollection : ICollectionFixture<SqlServerFixture>
+    {
+    }
+
+    /// <summary>
+    /// The test version's start: Program.Main opens the login, which checks the user against the
+    /// seeded user table and opens the main form with the Project Manager. The program runs in an
+    /// application domain of its own, because closing its main form ends the whole application
+    /// (Application.Exit), which would also close the windows of the other tests.
+    /// </summary>
+    [Collection("Start")]
     public class StartTests
     {
-        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(90);
         private readonly SqlServerFixture _server;
 
         public StartTests(SqlServerFixture server)
@@ -33,13 +43,77 @@ namespace Enterprise.Tests.AL.Start
         [Fact]
         public void TestVersionStartsAtLoginAndOpensTheProjectManager()
         {
-            CommonShared.ConnectionString = _server.ReferenceConnectionString;
-            CommonShared.UserConnectionString = _server.UserConnectionString;
+            AppDomain domain = AppDomain.CreateDomain("Start", null, AppDomain.CurrentDomain.SetupInformation);
+            StartRun run;
+            try
+            {
+                StartRunner runner = (StartRunner)domain.CreateInstanceAndUnwrap(typeof(StartRunner).Assembly.FullName, typeof(StartRunner).FullName);
+                run = runner.Run(_server.ReferenceConnectionString, _server.UserConnectionString);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+
+            // A wrong password is refused with the login's message, and no one is signed in.
+            Assert.Contains("Invalid user name or password.", run.RefusalText);
+            Assert.False(run.MainFormAfterRefusal);
+            Assert.Equal(0, run.UserIdAfterRefusal);
+
+            // The seeded user signs in and the Project Manager lists the seeded projects.
+            Assert.Equal(1, run.UserId);
+            Assert.True(run.IsAdmin);
+            List<string> seeded = SeededProjectNames();
+            Assert.NotEmpty(seeded);
+            Assert.Equal(seeded.OrderBy(n => n), run.Listed.OrderBy(n => n));
+            Assert.True(run.Ended, "the program did not end after the main form closed");
+            Assert.Null(run.Failure);
+        }
+
+        private List<string> SeededProjectNames()
+        {
+            using (SqlConnection connection = new SqlConnection(_server.UserConnectionString))
+            using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT ProjectName FROM Project", connection))
+            {
+                DataTable projects = new DataTable();
+                adapter.Fill(projects);
+                return projects.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ProjectName"])).Distinct().ToList();
+            }
+        }
+    }
+
+    /// <summary>
+    /// What the start showed, handed back from the program's application domain.
+    /// </summary>
+    [Serializable]
+    public class StartRun
+    {
+        public string RefusalText;
+        public bool MainFormAfterRefusal;
+        public int UserIdAfterRefusal;
+        public int UserId;
+        public bool IsAdmin;
+        public string[] Listed;
+        public bool Ended;
+        public string Failure;
+    }
+
+    /// <summary>
+    /// Runs Program.Main of the test version on a thread of its own and drives the login as a user
+    /// would; every wait is time-limited.
+    /// </summary>
+    public class StartRunner : MarshalByRefObject
+    {
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(90);
+
+        public StartRun Run(string referenceConnectionString, string userConnectionString)
+        {
+            CommonShared.ConnectionString = referenceConnectionString;
+            CommonShared.UserConnectionString = userConnectionString;
             CommonShared.AppConnection = new SqlConnection(CommonShared.ConnectionString);
             CommonShared.UserConnection = new SqlConnection(CommonShared.UserConnectionString);
-            CommonShared.LoginUserId = 0;
-            CommonAL.MainForm = null;
             CommonShared.IsTestVersion = true;
+            StartRun run = new StartRun();
             Exception failure = null;
             Thread ui = new Thread(() =>
             {
@@ -55,39 +129,27 @@ namespace Enterprise.Tests.AL.Start
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            try
-            {
-                Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
 
-                // A wrong password is refused with the login's message, and the login stays.
-                SignIn(login, "admin", "wrong");
-                Form refusal = (Form)WaitFor(() => OpenForms().FirstOrDefault(f => !(f is Login) && f.Visible && f.Text == CommonShared.AppTitle));
-                Assert.Contains("Invalid user name or password.", MessageText(refusal));
-                refusal.BeginInvoke((Action)refusal.Close);
-                WaitFor(() => refusal.IsDisposed || !refusal.Visible ? (object)true : null);
-                Assert.Null(CommonAL.MainForm);
-                Assert.Equal(0, CommonShared.LoginUserId);
+            Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
 
-                // The seeded user signs in and the Project Manager lists the seeded projects.
-                SignIn(login, "admin", "admin");
-                MainForm mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
-                Assert.Equal(1, CommonShared.LoginUserId);
-                Assert.True(CommonShared.IsAdmin);
-                List<string> listed = (List<string>)mainForm.Invoke((Func<List<string>>)(() =>
-                    CommonAL.ProjectManager.radGridProjects.Rows.Select(r => Convert.ToString(r.Cells["ProjectName"].Value)).ToList()));
-                List<string> seeded = SeededProjectNames().ToList();
-                Assert.NotEmpty(seeded);
-                Assert.Equal(seeded.OrderBy(n => n), listed.OrderBy(n => n));
-                mainForm.BeginInvoke((Action)mainForm.Close);
-                Assert.True(ui.Join(Timeout), "the program did not end after the main form closed");
-                Assert.Null(failure);
-            }
-            finally
-            {
-                CommonShared.IsTestVersion = false;
-                CommonAL.MainForm = null;
-                CommonAL.ProjectManager = null;
-            }
+            SignIn(login, "admin", "wrong");
+            Form refusal = (Form)WaitFor(() => OpenForms().FirstOrDefault(f => !(f is Login) && f.Visible && f.Text == CommonShared.AppTitle));
+            run.RefusalText = MessageText(refusal);
+            refusal.BeginInvoke((Action)refusal.Close);
+            WaitFor(() => refusal.IsDisposed || !refusal.Visible ? (object)true : null);
+            run.MainFormAfterRefusal = CommonAL.MainForm != null;
+            run.UserIdAfterRefusal = CommonShared.LoginUserId;
+
+            SignIn(login, "admin", "admin");
+            MainForm mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
+            run.UserId = CommonShared.LoginUserId;
+            run.IsAdmin = CommonShared.IsAdmin;
+            run.Listed = (string[])mainForm.Invoke((Func<string[]>)(() =>
+                CommonAL.ProjectManager.radGridProjects.Rows.Select(r => Convert.ToString(r.Cells["ProjectName"].Value)).ToArray()));
+            mainForm.BeginInvoke((Action)mainForm.Close);
+            run.Ended = ui.Join(Timeout);
+            run.Failure = failure?.ToString();
+            return run;
         }
 
         /// <summary>
@@ -128,17 +190,6 @@ namespace Enterprise.Tests.AL.Start
             IEnumerable<string> texts = messageBox.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Where(f => f.FieldType == typeof(string)).Select(f => Convert.ToString(f.GetValue(messageBox)));
             return string.Join("\n", texts.Concat(messageBox.Controls.Cast<Control>().Select(c => c.Text)));
-        }
-
-        private IEnumerable<string> SeededProjectNames()
-        {
-            using (SqlConnection connection = new SqlConnection(_server.UserConnectionString))
-            using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT ProjectName FROM Project", connection))
-            {
-                DataTable projects = new DataTable();
-                adapter.Fill(projects);
-                return projects.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ProjectName"])).Distinct().ToList();
-            }
         }
 
         private static object WaitFor(Func<object> probe)
