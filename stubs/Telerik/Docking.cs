@@ -514,7 +514,12 @@ namespace Telerik.WinControls.UI.Docking
             {
                 return;
             }
-            DockWindow w = ((TabControl)sender).SelectedTab as DockWindow;
+            TabControl tabs = (TabControl)sender;
+            if (tabs.SelectedIndex < 0 || tabs.SelectedIndex >= tabs.TabPages.Count)
+            {
+                return;
+            }
+            DockWindow w = tabs.SelectedTab as DockWindow;
             if (w != null)
             {
                 SetActive(w);

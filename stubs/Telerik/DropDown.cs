@@ -452,6 +452,11 @@ namespace Telerik.WinControls.UI
                 {
                     SetSelectedIndex(listElement.Items.Count - 1, false);
                 }
+                else if (selectedIndex >= 0)
+                {
+                    // Rebound (display member changed): the shown text follows the selected item's new text.
+                    editText = listElement.Items[selectedIndex].Text;
+                }
                 ItemsChanged?.Invoke(this, EventArgs.Empty);
             };
             listElement.ItemDataBound += (s, e) => ItemDataBound?.Invoke(this, e);
@@ -549,10 +554,18 @@ namespace Telerik.WinControls.UI
             PopupClosed?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>The selected item's index; -1 clears the selection and the text, as in a combo box.</summary>
         public int SelectedIndex
         {
             get { return selectedIndex; }
-            set { SetSelectedIndex(value, false); }
+            set
+            {
+                if (value < 0)
+                {
+                    editText = string.Empty;
+                }
+                SetSelectedIndex(value, false);
+            }
         }
 
         public RadListDataItem SelectedItem
@@ -844,6 +857,9 @@ namespace Telerik.WinControls.UI
         {
             parent.Children.Add(element);
         }
+
+        /// <summary>A list placed without a size gets a combo box's size.</summary>
+        protected override Size DefaultSize { get { return new Size(121, 21); } }
 
         public RadDropDownListElement DropDownListElement { get { return element; } }
         public RadListElement ListElement { get { return element.ListElement; } }

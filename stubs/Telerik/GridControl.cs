@@ -786,6 +786,21 @@ namespace Telerik.WinControls.UI
             SyncRows();
         }
 
+        /// <summary>Image cell that draws nothing when it has no image.</summary>
+        private sealed class ImageOrEmptyCell : DataGridViewImageCell
+        {
+            public override object DefaultNewRowValue { get { return null; } }
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                if (formattedValue == null)
+                {
+                    paintParts &= ~DataGridViewPaintParts.ContentForeground;
+                }
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            }
+        }
+
         private DataGridViewColumn MakeViewColumn(GridViewDataColumn c)
         {
             DataGridViewColumn vc;
@@ -807,7 +822,8 @@ namespace Telerik.WinControls.UI
             }
             else if (c is GridViewImageColumn)
             {
-                vc = new DataGridViewImageColumn();
+                vc = new DataGridViewImageColumn { CellTemplate = new ImageOrEmptyCell() };
+                vc.DefaultCellStyle.NullValue = null;
             }
             else if (c is GridViewCommandColumn command)
             {

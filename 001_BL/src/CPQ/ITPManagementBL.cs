@@ -280,6 +280,8 @@ namespace BL.CPQ
             set
             {
                 BaseDL[Convert.ToString(CommonShared.tblITP_HDR.ITP_For_ID)] = value;
+                // The plan lists (ITPManagementDL, ComponentDL) select headers by ITP_For.
+                BaseDL[Convert.ToString(CommonShared.tblITP_HDR.ITP_For)] = value;
             }
         }
 

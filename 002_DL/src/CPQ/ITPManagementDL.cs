@@ -36,6 +36,15 @@ namespace DL.CPQ
             fields.Add(new Field(CommonShared.tblITP_HDR.IsCurrent.ToString(), FieldType.BOOLEAN, false, false));
             fields.Add(new Field(CommonShared.tblITP_HDR.Created_By.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_HDR.Modified_By.ToString(), FieldType.NUMBER, false, false));
+            // The header columns that ITPManagementBL and CreateITP set.
+            fields.Add(new Field(CommonShared.tblITP_HDR.ITP_Name.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.ITP_Description.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.ITP_For_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.ITP_Applicable_To_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.Is_Locked.ToString(), FieldType.BOOLEAN, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.TypeID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.RegionID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.CustomerID.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field("CreatedAppVersion", FieldType.CHARACTER, false, false));
             fields.Add(new Field("CreatedDBVersion", FieldType.NUMBER, false, false));
             fields.Add(new Field("ModifiedAppVersion", FieldType.CHARACTER, false, false));

@@ -29,6 +29,14 @@ namespace DL.CPQ
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Created_By.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Modified_By.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Created_On.ToString(), FieldType.CHARACTER, false, false));
+            // The columns that ITP_SurveillanceAgency sets on a new plan's agencies.
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Project_GUID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.ITP_GUID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Agency_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Name.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Organization.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_ContactDetails.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Notification.ToString(), FieldType.CHARACTER, false, false));
         }
         /// <summary>
         /// Add loads nothing; Edit and View load the agency links of one ITP revision.

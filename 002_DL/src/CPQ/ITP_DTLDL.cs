@@ -39,6 +39,21 @@ namespace DL.CPQ
             // Created_On and Modified_On are registered as character fields, not dates.
             fields.Add(new Field(CommonShared.tblITP_DTL.Created_On.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.Modified_On.ToString(), FieldType.CHARACTER, false, false));
+            // The columns that ITP_DTL sets on a plan's lines.
+            fields.Add(new Field(CommonShared.tblITP_DTL.Project_GUID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_GUID.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_Link_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.CheckUnCheck.ToString(), FieldType.BOOLEAN, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Acceptance_Criterias.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Verifying_Documents.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Additional_Notes.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Procedure_Reference.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Extent_Of_Inspection.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Agency1.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Agency2.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Agency3.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Agency4.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ScrSeq.ToString(), FieldType.NUMBER, false, false));
         }
         /// <summary>
         /// Add loads nothing and leaves the table empty for new rows; Edit and View both load one

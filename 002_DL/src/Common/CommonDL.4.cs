@@ -120,8 +120,8 @@ namespace DL.Common
 
         public static DataTable GetProjectRevisionData(string projectguId, int userId)
         {
-            // One row per revision of the project, oldest first.
-            return SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID ORDER BY ProjectRevNo", CommonShared.ConnectionType.OfflineGlobalDB,
+            // One row per revision of the project, latest first: the revision dialog works on its top row.
+            return SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID ORDER BY ProjectRevNo DESC", CommonShared.ConnectionType.OfflineGlobalDB,
                                              Param("@ProjectGUID", projectguId), Param("@UserID", userId));
         }
 
@@ -431,7 +431,7 @@ namespace DL.Common
         public static DataTable GetUserId(string UserName)
         {
             // Users are found by their login name or their e-mail address.
-            return SQLFunctions.GetDataTable("SELECT UserID AS UserId, UserName, Email FROM UserInfo WHERE UserName = @UserName OR Email = @UserName ORDER BY UserID", CommonShared.ConnectionType.OfflineGlobalDB,
+            return SQLFunctions.GetDataTable("SELECT UserID AS UserId, UserName, Email, ShortName FROM UserInfo WHERE UserName = @UserName OR Email = @UserName ORDER BY UserID", CommonShared.ConnectionType.OfflineGlobalDB,
                                              Param("@UserName", UserName));
         }
 

@@ -73,6 +73,12 @@ namespace DL.Common
         {
             CommonShared.dtITPLinkDetails = SQLFunctions.GetDataTable("Select ITP_Link_ID,Category_ID,Item_ID,SubItem_ID,Quality_Plan_ID,Standards, Acceptance_Criterias,Verifying_Documents, CAST(0 as int) as Agency1,CAST(0 as int) as Agency2,CAST(0 as int) as Agency3,CAST(0 as int) as Agency4, CAST(0 as bit) as CheckUnCheck, CAST('' as nvarchar(250)) as Additional_Notes, CAST(100 as int) as Extent_Of_Inspection, ScrSeq FROM ITP_Link Order by Category_ID,Item_ID,SubItem_ID,Quality_Plan_ID, ScrSeq",
                                                                      true, "ITPLinkDetails", 1000, ConnectionType.OfflineDefaultDB);
+            // ITPManagementBL reads the link columns under the names of CommonShared.tblITP_Link.
+            DataColumnCollection columns = CommonShared.dtITPLinkDetails.Columns;
+            columns.Add(Convert.ToString(CommonShared.tblITP_Link.Category_Item_ID), typeof(int), "Item_ID");
+            columns.Add(Convert.ToString(CommonShared.tblITP_Link.Category_Sub_Item_ID), typeof(int), "SubItem_ID");
+            columns.Add(Convert.ToString(CommonShared.tblITP_Link.ITP_QualtiyPlan_ID), typeof(int), "Quality_Plan_ID");
+            columns.Add(Convert.ToString(CommonShared.tblITP_Link.IsDefault), typeof(bool), "CheckUnCheck");
         }
         public static System.Data.DataTable GetUserType()
         {

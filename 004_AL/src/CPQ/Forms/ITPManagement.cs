@@ -35,6 +35,11 @@ namespace AL.CPQ.Forms
         private void ITPManagement_Load(object sender, EventArgs e)
         {
             this.Text = CommonShared.Translate("ITP Management");
+            // The lines of a new plan are made from the ITP link table, loaded once.
+            if (CommonShared.dtITPLinkDetails == null)
+            {
+                CommonBL.GetITPLinkDetails();
+            }
             BindITPList();
         }
 
@@ -101,8 +106,8 @@ namespace AL.CPQ.Forms
             dtITP = new DataTable();
             dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_ID), typeof(int));
             dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_RevisionNo), typeof(int));
-            dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITPNo), typeof(string));
-            dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITPDescription), typeof(string));
+            dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_Name), typeof(string));
+            dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_Description), typeof(string));
             dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_GUID), typeof(string));
 
             ITP_Parameter objITPParam = NewParameter(CommonShared.FormMode.View);
@@ -112,8 +117,8 @@ namespace AL.CPQ.Forms
                 objITPManagementBL.CurrentRow = i;
                 dtITP.Rows.Add(Convert.ToInt32(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_ID)]),
                     Convert.ToInt32(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_RevisionNo)]),
-                    Convert.ToString(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITPNo)]),
-                    Convert.ToString(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITPDescription)]),
+                    Convert.ToString(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_Name)]),
+                    Convert.ToString(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_Description)]),
                     Convert.ToString(objITPManagementBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_GUID)]));
             }
             rgvITPList.DataSource = dtITP;

@@ -156,6 +156,7 @@ namespace AL.CPQ.Forms
 
             CommonShared.LoginUserId = iUserId;
             CommonShared.UserName = sUserName;
+            CommonShared.ShortName = Convert.ToString(CommonBL.GetUserId(sUserName).Rows[0]["ShortName"]);
             CommonShared.IsAdmin = CommonBL.GetIsAdmin(iUserId);
             CommonShared.IsNetworkEnabled = CommonShared.IsNetworkVersion;
             CommonShared.ActiveUserProfileId = CommonBL.LoadActivePreferenceOfUser(iUserId);

@@ -180,6 +180,8 @@ namespace AL.CPQ.Forms
                                        , Shared.CommonShared.UserName
                                        , (dtProjectRev.Rows[j]["RevisionComment"] == System.DBNull.Value ? "" : dtProjectRev.Rows[j]["RevisionComment"])
                                        , dtProjectRev.Rows[j]["UserId"]
+                                       , dtProjectRev.Rows[j]["ProjectType"]
+                                       , dtProjectRev.Rows[j]["QuoteStatus"]
                                        , dtProjectRev.Rows[j]["ProjectGUID"]
                                        );
 

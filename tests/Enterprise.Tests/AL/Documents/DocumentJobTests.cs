@@ -39,6 +39,7 @@ namespace Enterprise.Tests.AL.Documents
         public DocumentJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+            ProgramFolder.Prepare();
         }
 
         #region the main window's steps

@@ -48,7 +48,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// </summary>
         private static void LoadReferenceTables()
         {
-            if (CommonShared.dtProductMaster != null)
+            if (CommonShared.dtPipeSize_Ref != null)
             {
                 return;
             }

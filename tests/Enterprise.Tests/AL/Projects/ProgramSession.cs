@@ -195,6 +195,42 @@ namespace Enterprise.Tests.AL.Projects
                     }
                     form.DialogResult = answer;
                 }
+                else if (typeName == "RadMessageBoxForm" && form.Visible)
+                {
+                    // The Telerik message box: its text is in the label "radlabel1", its buttons give its kind.
+                    string text = Convert.ToString(form.Controls.Find("radlabel1", true).FirstOrDefault()?.Text);
+                    List<DialogResult> results = AllControls(form).OfType<Button>().Select(b => b.DialogResult).ToList();
+                    MessageBoxButtons kind = results.Contains(DialogResult.Yes) ? (results.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
+                        : results.Contains(DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+                    lock (_messages)
+                    {
+                        _messages.Add(text);
+                    }
+                    DialogResult answer = Answer != null ? Answer(text, kind) : DialogResult.None;
+                    if (answer == DialogResult.None)
+                    {
+                        answer = (kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel) ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    form.DialogResult = answer;
+                }
+                else if (form is Telerik.WinControls.RadMessageBoxForm && form.Visible)
+                {
+                    string text = form.Controls.Find("radlabel1", true).Select(c => c.Text).FirstOrDefault();
+                    List<Button> buttons = AllControls(form).OfType<Button>().ToList();
+                    MessageBoxButtons kind = buttons.Any(b => b.DialogResult == DialogResult.Yes)
+                        ? (buttons.Any(b => b.DialogResult == DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
+                        : (buttons.Any(b => b.DialogResult == DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK);
+                    lock (_messages)
+                    {
+                        _messages.Add(text);
+                    }
+                    DialogResult answer = Answer != null ? Answer(text, kind) : DialogResult.None;
+                    if (answer == DialogResult.None)
+                    {
+                        answer = (kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel) ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    form.DialogResult = answer;
+                }
                 else if (typeName == "DialogForm" && form.GetType().DeclaringType == typeof(CommonDialog))
                 {
                     if (FileToPick == null)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using AL.CPQ;
@@ -185,10 +186,13 @@ namespace Enterprise.Tests.AL.Projects
                         CommonAL.ProjectManager.radGridProjects.CurrentRow = row;
                     }
                 }
+                try { var dbl = new ProjectBL(CommonShared.FormMode.Insert, 1, Convert.ToInt32(saved["ProjectID"]), 0, Convert.ToString(saved["ProjectGUID"])); System.Console.Error.WriteLine("DBG2 " + dbl.ProjectName + " " + dbl.BaseDL.WhereClause); } catch (Exception ex) { System.Console.Error.WriteLine("DBG3 " + ex); }
                 using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
                 {
                     form.Show();
+                    foreach (GridViewRowInfo r in form.rgvProjectRevision.Rows) System.Console.Error.WriteLine("DBG " + string.Join(",", r.Cells.Cast<GridViewCellInfo>().Select(c => c.ColumnInfo.Name + "=" + c.Value)));
                     ProgramSession.Click(form, "rbtnCreateRev_Click");
+                    System.Console.Error.WriteLine("DBG4 [" + Convert.ToString(form.rgvProjectRevision.Rows[0].Cells["ProjectGUID"].Value) + "] " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["ProjectID"].Value) + " " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["UserID"].Value) + " " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["RevNo"].Value) + " rows=" + CommonAL.ProjectManager.radGridLineitems.RowCount);
                     ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Flow raised to 120 m3/h";
                     ProgramSession.Click(form, "radbtnLogmsgOk_Click");
                 }
