@@ -91,13 +91,15 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Writes the workbook to its file. Throws when it has no file yet.
+        /// Writes the workbook to its file; a workbook that has no file yet is saved under its
+        /// name in the user's documents folder, as Excel does.
         /// </summary>
         public void Save()
         {
             if (FullName == null)
             {
-                throw new InvalidOperationException("The workbook " + Name + " has not been saved to a file yet; use SaveAs.");
+                SaveAs(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Name + ".xlsx"));
+                return;
             }
             Write(FullName);
         }

@@ -68,11 +68,8 @@ namespace Microsoft.Office.Interop.Excel
                 return open;
             }
 
-            XLWorkbook book;
-            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                book = new XLWorkbook(stream);
-            }
+            // ClosedXML reads the package it was opened from again when it saves, so the bytes stay open in memory.
+            XLWorkbook book = new XLWorkbook(new MemoryStream(File.ReadAllBytes(path)));
             return Register(new Workbook(application, book, path));
         }
 
@@ -85,10 +82,7 @@ namespace Microsoft.Office.Interop.Excel
             XLWorkbook book;
             if (Template is string)
             {
-                using (FileStream stream = new FileStream(Application.HostPath(Template), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                {
-                    book = new XLWorkbook(stream);
-                }
+                book = new XLWorkbook(new MemoryStream(File.ReadAllBytes(Application.HostPath(Template))));
             }
             else
             {

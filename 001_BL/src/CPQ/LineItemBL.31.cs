@@ -95,7 +95,7 @@ namespace BL.CPQ
             try
             {
                 Type objClassType;
-                objClassType = Type.GetTypeFromProgID("Excel.Application");
+                objClassType = typeof(Microsoft.Office.Interop.Excel.Application);
 
                 DataTable dtGetLabelCells = LineItemCondition();
                 DataTable dtLineItem = GetLineItem();
@@ -577,9 +577,9 @@ namespace BL.CPQ
                     {
                         // On failure the COM references are released and Excel is quit, so no
                         // hidden Excel process is left behind, and then the error is rethrown.
-                        Marshal.ReleaseComObject(wSheet);
-                        Marshal.ReleaseComObject(xlApp1);
-                        Marshal.ReleaseComObject(oBooks);
+                        if (Marshal.IsComObject(wSheet)) Marshal.ReleaseComObject(wSheet);
+                        if (Marshal.IsComObject(xlApp1)) Marshal.ReleaseComObject(xlApp1);
+                        if (Marshal.IsComObject(oBooks)) Marshal.ReleaseComObject(oBooks);
                         if (oBooks != null)
                             oBooks = null;
                         if (xlApp1 != null)
@@ -598,9 +598,9 @@ namespace BL.CPQ
                         // The finally block releases the sheet, application and workbook
                         // references, so a background Excel process can exit once the garbage
                         // collector runs.
-                        Marshal.ReleaseComObject(wSheet);
-                        Marshal.ReleaseComObject(xlApp1);
-                        Marshal.ReleaseComObject(oBooks);
+                        if (Marshal.IsComObject(wSheet)) Marshal.ReleaseComObject(wSheet);
+                        if (Marshal.IsComObject(xlApp1)) Marshal.ReleaseComObject(xlApp1);
+                        if (Marshal.IsComObject(oBooks)) Marshal.ReleaseComObject(oBooks);
                         if (oBooks != null)
                             oBooks = null;
                         GC.Collect();

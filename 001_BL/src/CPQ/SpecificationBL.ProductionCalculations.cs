@@ -50,7 +50,7 @@ namespace BL.CPQ
             {
                 // The workbook is built only when Excel is registered on this machine. Otherwise
                 // the .xls path is returned without a file behind it.
-                Type TypeApp = Type.GetTypeFromProgID("Excel.Application");
+                Type TypeApp = typeof(Excel.Application);
 
                 if (TypeApp != null)
                 {
@@ -258,9 +258,9 @@ namespace BL.CPQ
                         // COM references are released and the garbage collector is run twice so
                         // Excel's runtime callable wrappers are finalized and the Excel process
                         // can exit.
-                        Marshal.ReleaseComObject(_Sheet);
-                        Marshal.ReleaseComObject(xlApp);
-                        Marshal.ReleaseComObject(wsbworkbook);                      
+                        if (Marshal.IsComObject(_Sheet)) Marshal.ReleaseComObject(_Sheet);
+                        if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
+                        if (Marshal.IsComObject(wsbworkbook)) Marshal.ReleaseComObject(wsbworkbook);                      
 
                         if (wsbworkbook != null)
                         {
@@ -282,9 +282,9 @@ namespace BL.CPQ
                     {
                         // This runs after both the normal path and the error path, so these
                         // objects are released a second time once an error has occurred.
-                        Marshal.ReleaseComObject(_Sheet);
-                        Marshal.ReleaseComObject(xlApp);
-                        Marshal.ReleaseComObject(wsbworkbook);
+                        if (Marshal.IsComObject(_Sheet)) Marshal.ReleaseComObject(_Sheet);
+                        if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
+                        if (Marshal.IsComObject(wsbworkbook)) Marshal.ReleaseComObject(wsbworkbook);
 
                         if (wsbworkbook != null)
                         {

@@ -27,8 +27,9 @@ namespace AL.CPQ.Forms
         /// <summary>
         /// Builds the second export table: InquiryNo and ProjectName, then every visible column of
         /// radGridLineitems except the checkbox column, in grid order. It holds one row per
-        /// component. The grid must have columns named Tag, LineitemDescription, Quantity and
-        /// Discount, or the row assignments below throw.
+        /// component. The fixed fields go to the grid's Tag, LineitemDescription (item number),
+        /// LineItemDisplayRevNo and Quantity_Info columns, as the Project Manager fills them; the
+        /// discount goes to Costing_Discount when that column is shown.
         /// </summary>
         private DataTable BindLineItemDataTableToExport()
         {
@@ -88,9 +89,12 @@ namespace AL.CPQ.Forms
                 drLineItem["ProjectName"] = dataTableLineItemsComponents.Rows[i]["ProjectName"];
                 drLineItem["Tag"] = dataTableLineItemsComponents.Rows[i]["Tag"];
                 drLineItem["LineitemDescription"] = dataTableLineItemsComponents.Rows[i]["ItemNumber"];
-                drLineItem["LineitemDescription"] = dataTableLineItemsComponents.Rows[i]["RevNo"];
-                drLineItem["Quantity"] = dataTableLineItemsComponents.Rows[i]["Quantity"];
-                drLineItem["Discount"] = dataTableLineItemsComponents.Rows[i]["Discount"];
+                drLineItem["LineItemDisplayRevNo"] = dataTableLineItemsComponents.Rows[i]["RevNo"];
+                drLineItem["Quantity_Info"] = dataTableLineItemsComponents.Rows[i]["Quantity"];
+                if (dataTableExport.Columns.Contains("Costing_Discount"))
+                {
+                    drLineItem["Costing_Discount"] = dataTableLineItemsComponents.Rows[i]["Costing_Discount"];
+                }
 
                 // Attribute columns are filled only when the active profile has personalizations;
                 // otherwise only the fixed fields are exported.
@@ -250,14 +254,13 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Type.GetTypeFromProgID returns null when Excel is not registered. One Excel instance is
-        /// created and cached in xlCommonApp for later exports. The method returns the field, so it
-        /// returns null only when Excel is absent and no instance was made before.
+        /// One Excel instance is created and cached in xlCommonApp for later exports, and the
+        /// method returns that field.
         /// </summary>
         private Microsoft.Office.Interop.Excel.Application CheckIfExcelPresent()
         {
             rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
-            if (Type.GetTypeFromProgID("Excel.Application") != null)
+            if (typeof(Microsoft.Office.Interop.Excel.Application) != null)
             {
                 if (xlCommonApp == null)
                 {
@@ -421,19 +424,19 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                Marshal.ReleaseComObject(xlWorkSheetFirst);
-                Marshal.ReleaseComObject(xlWorkSheetSecond);
-                Marshal.ReleaseComObject(xlCommonApp);
-                Marshal.ReleaseComObject(xlWorkBook);
+                if (Marshal.IsComObject(xlWorkSheetFirst)) Marshal.ReleaseComObject(xlWorkSheetFirst);
+                if (Marshal.IsComObject(xlWorkSheetSecond)) Marshal.ReleaseComObject(xlWorkSheetSecond);
+                if (Marshal.IsComObject(xlCommonApp)) Marshal.ReleaseComObject(xlCommonApp);
+                if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook);
                 throw new Exception("ExportToExcel: \n" + ex.Message);
             }
             finally
             {
                 // The sheets and the workbook are released on every path; xlCommonApp is released
                 // only in the failure path above.
-                Marshal.ReleaseComObject(xlWorkSheetFirst);
-                Marshal.ReleaseComObject(xlWorkSheetSecond);
-                Marshal.ReleaseComObject(xlWorkBook);
+                if (Marshal.IsComObject(xlWorkSheetFirst)) Marshal.ReleaseComObject(xlWorkSheetFirst);
+                if (Marshal.IsComObject(xlWorkSheetSecond)) Marshal.ReleaseComObject(xlWorkSheetSecond);
+                if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook);
             }
             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
         }
