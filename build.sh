@@ -50,12 +50,14 @@ case "${1:-}" in
         install_missing
         build
         export MONO_IOMAP=all
+        log=$(mktemp)
         set +e
-        with_display dotnet test tests/Enterprise.Tests --no-build -v q --logger "console;verbosity=normal" 2>&1 | tee /tmp/enterprise-tests.log
+        with_display dotnet test tests/Enterprise.Tests --no-build -v q --logger "console;verbosity=normal" 2>&1 | tee "$log"
         rc=${PIPESTATUS[0]}
         set -e
-        passed=$(grep -oE "Passed: +[0-9]+" /tmp/enterprise-tests.log | tail -1 | grep -oE "[0-9]+" || echo 0)
-        failed=$(grep -oE "Failed: +[0-9]+" /tmp/enterprise-tests.log | tail -1 | grep -oE "[0-9]+" || echo 0)
+        passed=$(grep -aoE "Passed: +[0-9]+" "$log" | tail -1 | grep -oE "[0-9]+" || echo 0)
+        failed=$(grep -aoE "Failed: +[0-9]+" "$log" | tail -1 | grep -oE "[0-9]+" || echo 0)
+        rm -f "$log"
         echo "$passed passed, $failed failed"
         exit $rc
         ;;
