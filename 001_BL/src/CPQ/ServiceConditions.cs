@@ -208,7 +208,14 @@ namespace BL.CPQ
                 try
                 {
                     serviceCondition.ServiceCond_Fail = false;
-                    CalculateConditionSizing(serviceCondition, i);
+                    if (IsOrificeCalculation && GetOrificePlateCount() > 0)
+                    {
+                        CalculateOrificeSizing(serviceCondition, i);
+                    }
+                    else
+                    {
+                        CalculateConditionSizing(serviceCondition, i);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -224,6 +231,17 @@ namespace BL.CPQ
         /// </summary>
         private void CalculateConditionSizing(ServiceCondition sc, int index)
         {
+            CalculateConditionSizing(sc, index, null);
+        }
+
+        /// <summary>
+        /// Sizes one condition, or one element of its orifice train (see OrificeStage): the valve
+        /// between P1 and the pressure ahead of the first plate, or a plate with its own Cv, FL
+        /// and Fd in the outlet pipe. Only the valve and the plain condition write their results
+        /// into the condition; a plate's results stay in the stage.
+        /// </summary>
+        private void CalculateConditionSizing(ServiceCondition sc, int index, OrificeStage stage)
+        {
             sizingDataFromUserInput input = _sizingDataFromUserInput;
             sizingParameters parameters = new sizingParameters();
             sizingParametersLiquidNoise liquidNoise = new sizingParametersLiquidNoise();
@@ -236,7 +254,7 @@ namespace BL.CPQ
             #region Inputs shared by the conditions
             input.FluidState = fluidState;
             input.CurServiceCondition = index;
-            switch (calculationType)
+            switch (stage != null ? 0 : calculationType)
             {
                 case CALCULATION_FLOW: input.calculationType = (int)clsGlobalVariables.CalculationType.Flow; break;
                 case CALCULATION_P1: input.calculationType = (int)clsGlobalVariables.CalculationType.P1; break;
@@ -251,7 +269,9 @@ namespace BL.CPQ
             input.vaporPressureUnit = sc.PV.uomId;
             input.criticalPressureUnit = sc.PC.uomId;
             input.densityUnit = sc.InletDensity.uomId;
-            input.valveSize = valveSize;
+            // Before a valve size is chosen (the preliminary calculation) the valve is taken as
+            // line size, as the sizing takes its inch diameters.
+            input.valveSize = valveSize > 0 ? valveSize : inletPipeSize;
             input.ratedCV = ratedCV;
             input.Cn = ratedCV;
             input.inletPipeSize = inletPipeSize;
@@ -279,7 +299,7 @@ namespace BL.CPQ
             // The flow coefficient curves of the chosen valve line; a preliminary calculation runs
             // on the preliminary FL alone.
             input.dtCvData = input.dtFlData = input.dtXtData = input.dtFdData = input.dtSigmaMRData = null;
-            if (!IsPreliminaryCalculation && ReferenceNum_FlowCoefficient > 0)
+            if (!IsPreliminaryCalculation && ReferenceNum_FlowCoefficient > 0 && (stage == null || stage.Plate == 0))
             {
                 input.dtCvData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_CV, 0));
                 input.dtFlData = CurveOrNull(GetCvData(ProductID, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, COEFF_FL, 0));
@@ -305,6 +325,12 @@ namespace BL.CPQ
             parameters.P1 = sc.P1.value;
             parameters.P2 = sc.P2.value;
             parameters.DeltaP = sc.PD.value;
+            if (stage != null)
+            {
+                parameters.P1 = stage.P1;
+                parameters.P2 = stage.P2;
+                parameters.DeltaP = stage.P1 - stage.P2;
+            }
             parameters.T1 = sc.Temperature.value;
             // The outlet temperature that the form works out before sizing; the inlet one until then.
             parameters.T2 = sc.T2.value != 0 ? UnitConversion.ConvertTemperature(sc.T2.value, sc.T2.uomId, sc.Temperature.uomId) : sc.Temperature.value;
@@ -343,7 +369,17 @@ namespace BL.CPQ
             parameters.DominantFluid = DominantFluid;
             #endregion
 
+            if (stage != null && stage.Plate > 0)
+            {
+                SetPlateInputs(sc, stage, ref input, ref parameters);
+            }
             new Sizing_CommonFunctions().CalculateSizingParameters(ref input, ref parameters, ref liquidNoise, ref gasNoise);
+            if (stage != null && stage.SolveOnly)
+            {
+                stage.Parameters = parameters;
+                return;
+            }
+            string noiseColumnName = stage != null && stage.Plate > 0 ? NoiseColumnName(index) + "Plate" + stage.Plate : NoiseColumnName(index);
 
             #region Velocities, cavitation and noise
             if (isGas)
@@ -363,7 +399,7 @@ namespace BL.CPQ
                     parameters.OutletPipeWallThickness_InStandardUnit = UnitConversion.convertLengthToMM(input.outletPipeWallThickness, input.valveSizeUnit);
                 }
                 CalculateNoise_Gas gasNoiseCalculation = new CalculateNoise_Gas();
-                gasNoiseCalculation.ServiceConditionName = NoiseColumnName(index);
+                gasNoiseCalculation.ServiceConditionName = noiseColumnName;
                 gasNoiseCalculation.Calculate_Noise(ref input, ref parameters, ref gasNoise);
             }
             else
@@ -381,12 +417,22 @@ namespace BL.CPQ
                     new CalculateCavitation_Custom().Calculate_Cavitation(ref input, ref parameters);
                 }
                 CalculateNoise_Liquid liquidNoiseCalculation = new CalculateNoise_Liquid();
-                liquidNoiseCalculation.ServiceConditionName = NoiseColumnName(index);
+                liquidNoiseCalculation.ServiceConditionName = noiseColumnName;
                 liquidNoiseCalculation.Calculate_Noise(ref input, ref parameters, ref liquidNoise);
             }
-            SetNoiseBands(sc, NoiseColumnName(index));
             #endregion
 
+            if (stage != null)
+            {
+                stage.Parameters = parameters;
+                stage.LiquidNoise = liquidNoise;
+                stage.GasNoise = gasNoise;
+                if (stage.Plate > 0)
+                {
+                    return;
+                }
+            }
+            SetNoiseBands(sc, NoiseColumnName(index));
             _sizingParameters = parameters;
             SetResults(sc, ref input, ref parameters, ref liquidNoise, ref gasNoise, isGas);
         }
@@ -397,15 +443,18 @@ namespace BL.CPQ
         private void SetResults(ServiceCondition sc, ref sizingDataFromUserInput input, ref sizingParameters parameters,
             ref sizingParametersLiquidNoise liquidNoise, ref sizingParametersGasNoise gasNoise, bool isGas)
         {
-            if (calculationType == CALCULATION_P1)
+            // An orifice calculation sizes the valve's Cv between P1 and the first plate; the
+            // condition's pressures and flow stay as entered.
+            int solvedFor = IsOrificeCalculation && GetOrificePlateCount() > 0 ? 0 : calculationType;
+            if (solvedFor == CALCULATION_P1)
             {
                 sc.P1 = new CommonShared.tUnitValue(parameters.P1, input.pressureUnit);
             }
-            else if (calculationType == CALCULATION_P2)
+            else if (solvedFor == CALCULATION_P2)
             {
                 sc.P2 = new CommonShared.tUnitValue(parameters.P2, input.pressureUnit);
             }
-            else if (calculationType == CALCULATION_FLOW)
+            else if (solvedFor == CALCULATION_FLOW)
             {
                 if (input.flowType == "MASS")
                 {
@@ -516,6 +565,322 @@ namespace BL.CPQ
                 sc.LpAe = liquidNoise.LpAe;
             }
         }
+
+        #region Orifice plates
+
+        /// <summary>
+        /// Kv per unit of Cv, the factor the orifice page converts the plate Cv with.
+        /// </summary>
+        private const double KV_PER_CV = 0.865;
+
+        /// <summary>
+        /// Cavitation warning ids of the orifice plates, in the order the orifice page ranks them
+        /// (the line item form's Warnings).
+        /// </summary>
+        private const int CAV_WARNING_NONE = 0;
+        private const int CAV_WARNING_INCIPIENT = 2;
+        private const int CAV_WARNING_CAVITATING = 3;
+        private const int CAV_WARNING_FLASHING = 4;
+
+        /// <summary>
+        /// One element of a condition's orifice train: the valve (Plate 0) or a restriction plate
+        /// (1 to 4, in flow order) with its selected Cv, FL and Fd, the pressures across it in the
+        /// unit of the condition's P1, and the sizing results at those pressures.
+        /// </summary>
+        private class OrificeStage
+        {
+            public int Plate;
+            public double Cv;
+            public double FL;
+            public double Fd;
+            public double P1;
+            public double P2;
+            /// <summary>
+            /// True while the inlet pressure is being searched: the sizing stops after the Cv.
+            /// </summary>
+            public bool SolveOnly;
+            public sizingParameters Parameters;
+            public sizingParametersLiquidNoise LiquidNoise;
+            public sizingParametersGasNoise GasNoise;
+        }
+
+        /// <summary>
+        /// Number of plates with a selected Cv, counted from plate 1 on; the condition's plate
+        /// arrays hold at most ORIFICE_COUNT - 1 plates.
+        /// </summary>
+        private int GetOrificePlateCount()
+        {
+            int count = 0;
+            while (CVSelected_Orifice != null && count + 1 < CVSelected_Orifice.Length && count + 1 < ServiceCondition.ORIFICE_COUNT
+                && CVSelected_Orifice[count + 1] > 0)
+            {
+                count++;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Sizes a condition with restriction plates downstream of the valve. The plates pass the
+        /// condition's flow in series: from P2 back to the first plate, each plate's inlet pressure
+        /// is the one at which the sizing equations give the plate's selected Cv. The valve is then
+        /// sized between P1 and the pressure ahead of the first plate, and its results go into the
+        /// condition as in a plain sizing. When the plates alone need more than P1, the valve is
+        /// not sized and OrificeCalcP1GreaterWarning tells which condition.
+        /// </summary>
+        private void CalculateOrificeSizing(ServiceCondition sc, int index)
+        {
+            int plateCount = GetOrificePlateCount();
+            double p1 = sc.P1.value;
+            double outletPressure = UnitConversion.ConvertPressure(sc.P2.value, sc.P2.uomId, sc.P1.uomId);
+            double plateFd = Orifice_HoleCount > 0 ? 1 / Math.Sqrt(Orifice_HoleCount) : 1;
+            OrificeStage[] stages = new OrificeStage[plateCount + 1];
+            for (int n = plateCount; n >= 1; n--)
+            {
+                OrificeStage plate = new OrificeStage();
+                plate.Plate = n;
+                plate.Cv = CVSelected_Orifice[n];
+                plate.FL = FLSelected_Orifice.Length > n && FLSelected_Orifice[n] > 0 ? FLSelected_Orifice[n] : (defaultPreliminaryFL > 0 ? defaultPreliminaryFL : 0.9);
+                // Hydraulic over equivalent diameter of equal round holes: Fd = 1 / sqrt(N0).
+                plate.Fd = plateFd;
+                plate.P2 = outletPressure;
+                plate.P1 = SolvePlateInletPressure(sc, index, plate, p1);
+                plate.SolveOnly = false;
+                CalculateConditionSizing(sc, index, plate);
+                stages[n] = plate;
+                outletPressure = plate.P1;
+            }
+
+            if (outletPressure >= p1)
+            {
+                OrificeCalcP1GreaterWarning += string.Format(CultureInfo.InvariantCulture,
+                    "{0}: P1 ({1:0.###} kPa a) must be greater than the pressure the orifice plates need ahead of plate 1 ({2:0.###} kPa a). Select plates with a larger Cv.{3}",
+                    sc.CondName, ToKpaA(p1, sc.P1.uomId), ToKpaA(outletPressure, sc.P1.uomId), Environment.NewLine);
+            }
+            else
+            {
+                OrificeStage valve = new OrificeStage();
+                valve.P1 = p1;
+                valve.P2 = outletPressure;
+                CalculateConditionSizing(sc, index, valve);
+                stages[0] = valve;
+            }
+            SetOrificeResults(sc, stages, GetFluidState(sc) == (int)CPQFluidState.Gas, ToKpaA(p1, sc.P1.uomId));
+        }
+
+        /// <summary>
+        /// The plate's inlet pressure, in the unit of P1, from its outlet pressure: the Cv that the
+        /// sizing gives falls as the inlet pressure rises, so the pressure is bracketed from the
+        /// outlet pressure up (doubling the drop while the plate still needs more Cv than it has)
+        /// and then halved down to the plate's Cv.
+        /// </summary>
+        private double SolvePlateInletPressure(ServiceCondition sc, int index, OrificeStage plate, double p1)
+        {
+            double low = plate.P2;
+            double high = p1 > plate.P2 ? p1 : plate.P2 + Math.Max(Math.Abs(plate.P2), 1);
+            for (int i = 0; i < 30 && PlateNeedsHigherInletPressure(sc, index, plate, high); i++)
+            {
+                low = high;
+                high = plate.P2 + 2 * (high - plate.P2);
+            }
+            for (int i = 0; i < 100 && high - low > 1e-9 * Math.Max(Math.Abs(high), 1); i++)
+            {
+                double mid = (low + high) / 2;
+                if (PlateNeedsHigherInletPressure(sc, index, plate, mid))
+                {
+                    low = mid;
+                }
+                else
+                {
+                    high = mid;
+                }
+            }
+            return (low + high) / 2;
+        }
+
+        /// <summary>
+        /// True when the Cv needed at this inlet pressure is above the plate's Cv (or not a number).
+        /// </summary>
+        private bool PlateNeedsHigherInletPressure(ServiceCondition sc, int index, OrificeStage plate, double inletPressure)
+        {
+            plate.P1 = inletPressure;
+            plate.SolveOnly = true;
+            CalculateConditionSizing(sc, index, plate);
+            return !(plate.Parameters.Cv <= plate.Cv);
+        }
+
+        /// <summary>
+        /// A plate sits in the outlet pipe: its size and bore are the outlet pipe's, and its FL and
+        /// Fd are flat curves of the plate's values in place of the valve line's. A gas density
+        /// given for P1 is carried to the plate's inlet pressure (ideal gas, same temperature).
+        /// </summary>
+        private void SetPlateInputs(ServiceCondition sc, OrificeStage plate, ref sizingDataFromUserInput input, ref sizingParameters parameters)
+        {
+            input.valveSize = outletPipeSize;
+            input.inletPipeSize = outletPipeSize;
+            input.inletPipeOD = outletPipeOD;
+            input.inletPipeWallThickness = outletPipeWallThickness;
+            input.ratedCV = input.Cn = plate.Cv;
+            input.Stages = 0;
+            input.ISMultistageTrimFixedArea = input.ISMultistageTrimIncreasingArea = false;
+            input.valveLine = string.Empty;
+            input.PreliminaryFL = plate.FL;
+            input.dtCvData = input.dtXtData = input.dtSigmaMRData = null;
+            input.dtFlData = FlatCurve(plate.FL);
+            input.dtFdData = FlatCurve(plate.Fd);
+            parameters.FL_Overridden = plate.FL;
+            parameters.Fd = plate.Fd;
+            parameters.Cv = 0;
+            parameters.pipeInletArea = pipeOutletArea;
+            parameters.valveOutletArea = pipeOutletArea;
+            if (input.FluidState == (int)CPQFluidState.Gas && parameters.rho1 > 0)
+            {
+                parameters.rho1 = parameters.InletDensity = parameters.rho1 * ToKpaA(plate.P1, sc.P1.uomId) / ToKpaA(sc.P1.value, sc.P1.uomId);
+            }
+        }
+
+        /// <summary>
+        /// Writes the valve (slot 0) and plate (slots 1 to N) results into the condition's orifice
+        /// arrays, pressures in kPa a and temperatures in K, as the orifice page shows them. The
+        /// arrays that hold one value per plate without the valve's slot take plate n at n - 1.
+        /// Lpe1m_Overall_Orifice sums the valve's and the plates' noise levels.
+        /// </summary>
+        private static void SetOrificeResults(ServiceCondition sc, OrificeStage[] stages, bool isGas, double p1KpaA)
+        {
+            ClearOrificeResults(sc);
+            double valveDeltaPKpa = stages.Length > 1 && stages[1] != null ? p1KpaA - ToKpaA(stages[1].P1, sc.P1.uomId) : 0;
+            double noiseEnergy = 0;
+            for (int n = 0; n < stages.Length; n++)
+            {
+                OrificeStage stage = stages[n];
+                if (stage == null)
+                {
+                    continue;
+                }
+                sizingParameters r = stage.Parameters;
+                double inletKpa = ToKpaA(stage.P1, sc.P1.uomId);
+                double outletKpa = ToKpaA(stage.P2, sc.P1.uomId);
+                sc.P1_Kpa_Orifice[n] = inletKpa;
+                sc.P2_Kpa_Orifice[n] = outletKpa;
+                sc.DeltaP_Kpa_Orifice[n] = inletKpa - outletKpa;
+                sc.Cv_ISA_Orifice[n] = r.Cv;
+                sc.Kv_ISA_Orifice[n] = r.Cv * KV_PER_CV;
+                sc.PercentOpen_Orifice[n] = r.PercentOpen;
+                // The choked drop is a difference in bar: 1 bar is 100 kPa.
+                sc.ChokeDrop_Kpa_Orifice[n] = r.DeltaPMax * 100;
+                sc.InletDensity_Kgpm3_Orifice[n] = r.rho1;
+                sc.OutletDensity_Kgpm3_Orifice[n] = isGas && r.rho2 > 0 ? r.rho2 : r.rho1;
+                sc.T2_K_Orifice[n] = r.T2_StandardUnit > 0 ? r.T2_StandardUnit : r.Temperature_InStandardUnit;
+                sc.Noise_EachPlate_Orifice[n] = r.Noise;
+                sc.VelocityValveOutlet_Mps_Orifice[n] = r.ValveVelocity;
+                sc.VelocityPipeInlet_Mps_Orifice[n] = r.InletVelocity;
+                sc.VelocityPipeOutlet_Mps_Orifice[n] = r.OutletVelocity;
+                sc.MachValveOutlet_Orifice[n] = r.MachValveOutlet;
+                sc.MachPipeOutlet_Orifice[n] = r.MachPipeOutlet;
+                sc.KE_Kpa_Orifice[n] = r.KE;
+                if (r.Noise > 0)
+                {
+                    noiseEnergy += Math.Pow(10, r.Noise / 10);
+                }
+                if (n == 0)
+                {
+                    continue;
+                }
+
+                sc.FL_Orifice[n] = r.FL;
+                sc.Fd_Orifice[n] = r.Fd;
+                sc.T1_K_Orifice[n] = r.Temperature_InStandardUnit;
+                sc.CV_Orifice[n - 1] = r.Cv;
+                sc.KV_Orifice[n - 1] = r.Cv * KV_PER_CV;
+                sc.P2_downstream_orifice_plate_kPaA_Orifice[n - 1] = outletKpa;
+                sc.DeltaPPermanent_kPa_PlateWith9holes_Orifice[n - 1] = inletKpa - outletKpa;
+                sc.DeltaPforValvesizing_kPa_Orifice[n - 1] = valveDeltaPKpa;
+                if (isGas)
+                {
+                    sc.Xt_Orifice[n] = r.Xt;
+                    sc.IsCritical_Orifice[n] = r.IsChoked;
+                    sc.M2_Orifice[n] = r.M2;
+                    sc.Mo_Orifice[n] = stage.GasNoise.Mo;
+                    sc.LPI_Orifice[n] = stage.GasNoise.Lpi;
+                    sc.Z_Orifice[n] = r.Z;
+                    sc.k_Orifice[n] = r.k;
+                    sc.Regime_Orifice[n] = stage.GasNoise.Regime;
+                }
+                else
+                {
+                    double pvKpa = UnitConversion.ConvertPressure(r.Pv_InStandardUnit, UnitConversion.UOM_BARA, UnitConversion.UOM_KPAA);
+                    sc.Pv_Kpa_Orifice[n] = pvKpa;
+                    sc.Viscosity_Orifice[n] = r.Viscosity;
+                    sc.SigmaMR_Orifice[n] = r.SigmaMR;
+                    sc.PlateSPL_Orifice[n] = r.Noise;
+                    // Incipient cavitation at dP = xFz (P1 - Pv) (IEC 60534-8-4).
+                    double incipientKpa = stage.LiquidNoise.XFZ > 0 ? stage.LiquidNoise.XFZ * (inletKpa - pvKpa) : 0;
+                    sc.IncipientCavDeltaP_Kpa_Orifice[n] = incipientKpa;
+                    int warningId = CAV_WARNING_NONE;
+                    if (outletKpa <= pvKpa)
+                    {
+                        warningId = CAV_WARNING_FLASHING;
+                    }
+                    else if (r.IsChoked)
+                    {
+                        warningId = CAV_WARNING_CAVITATING;
+                    }
+                    else if (incipientKpa > 0 && inletKpa - outletKpa >= incipientKpa)
+                    {
+                        warningId = CAV_WARNING_INCIPIENT;
+                    }
+                    sc.CavWarningID_Orifice[n] = warningId;
+                    sc.CavWarning_Orifice[n] = warningId == CAV_WARNING_FLASHING ? "Flashing" : warningId == CAV_WARNING_CAVITATING ? "Full Cavitation"
+                        : warningId == CAV_WARNING_INCIPIENT ? "Incipient Cavitation" : "Subcritical";
+                }
+            }
+            sc.Lpe1m_Overall_Orifice = noiseEnergy > 0 ? 10 * Math.Log10(noiseEnergy) : 0;
+        }
+
+        /// <summary>
+        /// Empties the orifice arrays that SetOrificeResults fills, so that plates of an earlier,
+        /// longer train leave nothing behind.
+        /// </summary>
+        private static void ClearOrificeResults(ServiceCondition sc)
+        {
+            Array[] arrays = { sc.P1_Kpa_Orifice, sc.P2_Kpa_Orifice, sc.DeltaP_Kpa_Orifice, sc.Cv_ISA_Orifice, sc.Kv_ISA_Orifice, sc.PercentOpen_Orifice,
+                sc.ChokeDrop_Kpa_Orifice, sc.InletDensity_Kgpm3_Orifice, sc.OutletDensity_Kgpm3_Orifice, sc.T2_K_Orifice, sc.Noise_EachPlate_Orifice,
+                sc.VelocityValveOutlet_Mps_Orifice, sc.VelocityPipeInlet_Mps_Orifice, sc.VelocityPipeOutlet_Mps_Orifice, sc.MachValveOutlet_Orifice,
+                sc.MachPipeOutlet_Orifice, sc.KE_Kpa_Orifice, sc.FL_Orifice, sc.Fd_Orifice, sc.T1_K_Orifice, sc.CV_Orifice, sc.KV_Orifice,
+                sc.P2_downstream_orifice_plate_kPaA_Orifice, sc.DeltaPPermanent_kPa_PlateWith9holes_Orifice, sc.DeltaPforValvesizing_kPa_Orifice,
+                sc.Xt_Orifice, sc.IsCritical_Orifice, sc.M2_Orifice, sc.Mo_Orifice, sc.LPI_Orifice, sc.Z_Orifice, sc.k_Orifice, sc.Regime_Orifice,
+                sc.Pv_Kpa_Orifice, sc.Viscosity_Orifice, sc.SigmaMR_Orifice, sc.PlateSPL_Orifice, sc.IncipientCavDeltaP_Kpa_Orifice,
+                sc.CavWarningID_Orifice, sc.CavWarning_Orifice };
+            foreach (Array array in arrays)
+            {
+                Array.Clear(array, 0, array.Length);
+            }
+        }
+
+        private static double ToKpaA(double pressure, long pressureUnit)
+        {
+            return UnitConversion.ConvertPressure(pressure, pressureUnit, UnitConversion.UOM_KPAA);
+        }
+
+        /// <summary>
+        /// A curve (PO10 to PO100) that has one value at every opening.
+        /// </summary>
+        private static DataTable FlatCurve(double factor)
+        {
+            DataTable dtCurve = new DataTable();
+            for (int po = 10; po <= 100; po += 10)
+            {
+                dtCurve.Columns.Add("PO" + po, typeof(double));
+            }
+            DataRow drCurve = dtCurve.NewRow();
+            for (int po = 10; po <= 100; po += 10)
+            {
+                drCurve["PO" + po] = factor;
+            }
+            dtCurve.Rows.Add(drCurve);
+            return dtCurve;
+        }
+
+        #endregion
 
         #region Noise frequency bands
 
