@@ -118,14 +118,34 @@ namespace Enterprise.Tests.Outside
         private ExportRun RunProgram()
         {
             AppDomain domain = AppDomain.CreateDomain("ExcelExport", null, AppDomain.CurrentDomain.SetupInformation);
+            ExportRun run = null;
             try
             {
                 ExportRunner runner = (ExportRunner)domain.CreateInstanceAndUnwrap(typeof(ExportRunner).Assembly.FullName, typeof(ExportRunner).FullName);
-                return runner.Run(_server.ReferenceConnectionString, _server.UserConnectionString, _folder);
+                run = runner.Run(_server.ReferenceConnectionString, _server.UserConnectionString, _folder);
+                return run;
             }
             finally
             {
-                AppDomain.Unload(domain);
+                // The unload waits for the program's thread: a program that did not end stays
+                // loaded (its thread is a background one) rather than the test waiting for it.
+                if (run == null || run.ProgramEnded)
+                {
+                    Thread unload = new Thread(() =>
+                    {
+                        try
+                        {
+                            AppDomain.Unload(domain);
+                        }
+                        catch (CannotUnloadAppDomainException)
+                        {
+                            // Left loaded until the test run ends.
+                        }
+                    });
+                    unload.IsBackground = true;
+                    unload.Start();
+                    unload.Join(ExportRunner.Timeout);
+                }
             }
         }
 
@@ -175,18 +195,25 @@ namespace Enterprise.Tests.Outside
         public string UnwritableError;
         public string EmptyError;
         public string Failure;
+        public bool ProgramEnded;
     }
 
     /// <summary>
     /// Starts the test version, signs in as the seeded user and picks Export All > Project
-    /// Manager, answering the save dialog and the message boxes as a user would; every wait is
-    /// time-limited.
+    /// Manager, answering the save dialog and the message boxes as a user would. Every wait is
+    /// time-limited, and a program that is still busy when one runs out is ended from its own
+    /// thread: its windows closed and its message loops left.
     /// </summary>
     public class ExportRunner : MarshalByRefObject
     {
-        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(120);
+        internal static readonly TimeSpan Timeout = TimeSpan.FromSeconds(120);
+        private const string Exported = "File exported successfully.";
         private readonly List<string> _messages = new List<string>();
+        private readonly List<string> _shown = new List<string>();
         private string _fileToPick;
+        private Form _pickedIn;
+        private volatile bool _ending;
+        private Form _programWindow;
 
         public ExportRun Run(string referenceConnectionString, string userConnectionString, string folder)
         {
@@ -212,21 +239,28 @@ namespace Enterprise.Tests.Outside
             ui.IsBackground = true;
             ui.Start();
 
-            Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
-            login.BeginInvoke((Action)(() =>
-            {
-                Field<RadTextBox>(login, "txtUserName").Text = "admin";
-                Field<RadTextBox>(login, "txtPassword").Text = "admin";
-                typeof(Login).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { login, EventArgs.Empty });
-            }));
-            MainForm mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
+            MainForm mainForm = null;
             try
             {
-                mainForm.Invoke((Action)(() =>
+                // The dialogs are answered from the first window on, sign-in included.
+                Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
+                _programWindow = login;
+                login.Invoke((Action)(() =>
                 {
                     System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
                     answerer.Tick += (s, e) => AnswerDialogs();
                     answerer.Start();
+                }));
+                login.BeginInvoke((Action)(() =>
+                {
+                    Field<RadTextBox>(login, "txtUserName").Text = "admin";
+                    Field<RadTextBox>(login, "txtPassword").Text = "admin";
+                    typeof(Login).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { login, EventArgs.Empty });
+                }));
+                mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
+                _programWindow = mainForm;
+                mainForm.Invoke((Action)(() =>
+                {
                     run.ProjectColumns = VisibleColumns(CommonAL.ProjectManager.radGridProjects).Where(c => !(c is GridViewCheckBoxColumn) && !(c is GridViewImageColumn)).Select(c => c.Name).ToArray();
                     run.LineItemColumns = VisibleColumns(CommonAL.ProjectManager.radGridLineitems).Where(c => c.Name != "chkboxlineitem").Select(c => c.Name).ToArray();
                 }));
@@ -235,7 +269,7 @@ namespace Enterprise.Tests.Outside
                 _fileToPick = Path.Combine(folder, "Project Manager.xlsx");
                 RadDropDownButtonElement exportAll = Field<RadDropDownButtonElement>(mainForm, "rbtnExportAll");
                 typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(exportAll.DropDownMenu, Field<RadMenuItem>(mainForm, "radMenuItemProjectManager"));
-                run.ExportMessages = OnProgramThread(mainForm, () => Method(mainForm, "rbtnExportAll_DropDownClosing")
+                run.ExportMessages = OnProgramThread(() => Method(mainForm, "rbtnExportAll_DropDownClosing")
                     .Invoke(mainForm, new object[] { exportAll, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse) }));
 
                 // The same lists to a folder that does not exist, and an empty list.
@@ -247,10 +281,33 @@ namespace Enterprise.Tests.Outside
             {
                 run.Failure = ex.ToString();
             }
-            mainForm.BeginInvoke((Action)mainForm.Close);
-            if (!ui.Join(Timeout))
+
+            // The main window's close ends the program as the user's would; a program that is
+            // stuck, or does not end so, is ended from its thread.
+            if (run.Failure == null)
             {
-                run.Failure = run.Failure ?? "the program did not end after the main form closed";
+                Post(mainForm.Close);
+                if (!ui.Join(Timeout))
+                {
+                    run.Failure = "the program did not end after the main form closed";
+                }
+            }
+            if (ui.IsAlive)
+            {
+                EndProgram();
+            }
+            run.ProgramEnded = ui.Join(Timeout);
+            if (!run.ProgramEnded)
+            {
+                run.Failure = (run.Failure == null ? "" : run.Failure + " | ") + "the program did not end when its windows were closed";
+            }
+            lock (_messages)
+            {
+                string[] unexpected = _shown.Where(t => t != Exported).ToArray();
+                if (unexpected.Length > 0)
+                {
+                    run.Failure = "the program showed: " + string.Join(" | ", unexpected) + (run.Failure == null ? "" : " | " + run.Failure);
+                }
             }
             run.Failure = run.Failure ?? failure?.ToString();
             return run;
@@ -263,7 +320,7 @@ namespace Enterprise.Tests.Outside
         private string ExportError(MainForm mainForm, string path, bool empty)
         {
             string error = null;
-            OnProgramThread(mainForm, () =>
+            OnProgramThread(() =>
             {
                 DataTable projects = empty ? new DataTable() : (DataTable)Method(mainForm, "BindProjectDataTablesToExport").Invoke(mainForm, null);
                 DataTable lineItems = (DataTable)Method(mainForm, "BindLineItemDataTableToExport").Invoke(mainForm, null);
@@ -283,14 +340,14 @@ namespace Enterprise.Tests.Outside
         /// Runs the action on the program's thread and returns the texts of the message boxes it
         /// showed.
         /// </summary>
-        private string[] OnProgramThread(MainForm mainForm, Action action)
+        private string[] OnProgramThread(Action action)
         {
             lock (_messages)
             {
                 _messages.Clear();
             }
             Exception error = null;
-            IAsyncResult result = mainForm.BeginInvoke((Action)(() =>
+            IAsyncResult result = _programWindow.BeginInvoke((Action)(() =>
             {
                 try
                 {
@@ -303,13 +360,19 @@ namespace Enterprise.Tests.Outside
             }));
             if (!result.AsyncWaitHandle.WaitOne(Timeout))
             {
-                throw new TimeoutException("the export did not finish: " + string.Join(" | ", _messages));
+                throw new TimeoutException("the export did not finish: " + string.Join(" | ", Messages()) + " (open: "
+                    + string.Join(", ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")) + ")");
             }
-            mainForm.EndInvoke(result);
+            _programWindow.EndInvoke(result);
             if (error != null)
             {
-                throw new InvalidOperationException("the export failed: " + string.Join(" | ", _messages), error);
+                throw new InvalidOperationException("the export failed: " + string.Join(" | ", Messages()), error);
             }
+            return Messages();
+        }
+
+        private string[] Messages()
+        {
             lock (_messages)
             {
                 return _messages.ToArray();
@@ -317,35 +380,94 @@ namespace Enterprise.Tests.Outside
         }
 
         /// <summary>
-        /// Answers the open message boxes with their first button and the save dialog with the
-        /// file to pick, on the program's thread.
+        /// Answers the open message boxes with OK and the save dialog with the file to pick, on
+        /// the program's thread; while the program is being ended, closes every window instead.
         /// </summary>
         private void AnswerDialogs()
         {
-            foreach (Form form in OpenForms().Where(f => f.Visible))
+            foreach (Form form in OpenForms().Where(f => f.Visible && f != _pickedIn))
             {
-                if (form is Telerik.WinControls.RadMessageBoxForm || form.GetType().Name == "MessageBoxForm")
+                if (form is Telerik.WinControls.RadMessageBoxForm || form.GetType().Name == "MessageBoxForm" || form is ThreadExceptionDialog)
                 {
+                    // The stand-in's message box holds its text in "radlabel1", the runtime's own
+                    // in msgbox_text; the box is closed, and a text other than the export's
+                    // confirmation fails the test.
                     string text = form.Controls.Find("radlabel1", true).Select(c => c.Text).FirstOrDefault()
-                        ?? Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+                        ?? Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form))
+                        ?? string.Join(" ", AllControls(form).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)));
                     lock (_messages)
                     {
                         _messages.Add(text);
+                        _shown.Add(text);
                     }
-                    form.DialogResult = DialogResult.OK;
+                    form.DialogResult = form is ThreadExceptionDialog ? DialogResult.Cancel : DialogResult.OK;
                 }
                 else if (form.GetType().Name == "DialogForm" && form.GetType().DeclaringType == typeof(CommonDialog))
                 {
-                    if (_fileToPick == null)
+                    if (_fileToPick == null || _ending)
                     {
                         form.DialogResult = DialogResult.Cancel;
                         continue;
                     }
+                    // The dialog opens in the folder it remembers from its last use, else in the
+                    // desktop, and refuses a file while that folder does not exist: the user goes
+                    // to the file's folder first.
                     List<Control> controls = AllControls(form).ToList();
+                    Control folderView = controls.FirstOrDefault(c => c.GetType().Name == "MWFFileView");
+                    folderView?.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) })
+                        ?.Invoke(folderView, new object[] { null, Path.GetDirectoryName(_fileToPick) });
                     controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = _fileToPick;
                     _fileToPick = null;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    Button save = controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save");
+
+                    // Clicked after this tick, so that a message box the click opens is answered
+                    // by the next ones; a dialog still open after the click is then cancelled.
+                    _pickedIn = form;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        save.PerformClick();
+                        _pickedIn = null;
+                    }));
                 }
+                else if (_ending)
+                {
+                    if (form.Modal)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ends a program that is stuck: from its thread, every window is closed (a dialog
+        /// cancelled) and its message loops are left; the answering timer goes on closing the
+        /// windows that open meanwhile.
+        /// </summary>
+        private void EndProgram()
+        {
+            _ending = true;
+            Post(() =>
+            {
+                AnswerDialogs();
+                Application.ExitThread();
+                Application.Exit();
+            });
+        }
+
+        private void Post(Action action)
+        {
+            try
+            {
+                _programWindow?.BeginInvoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+                // The window is gone: the program's thread has already left its loop.
             }
         }
 
@@ -400,7 +522,7 @@ namespace Enterprise.Tests.Outside
                 }
                 Thread.Sleep(200);
             }
-            throw new TimeoutException("the program did not get there in time");
+            throw new TimeoutException("the program did not get there in time: " + string.Join(" | ", OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'")));
         }
     }
 }
