@@ -1243,14 +1243,16 @@ INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempU
 
 INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
     (50001, N'Control Valves', 0, 0, 1, 0, 1, 1, 50001),
-    (40002, N'Valve', 1, 50001, 1, 0, 2, 1, 40002),
-    (40001, N'Actuator', 1, 50001, 1, 0, 2, 2, 40001),
-    (60001, N'Globe Control Valve GV', 1, 40002, 1, 1, 3, 1, 60001),
-    (60002, N'Spring-Diaphragm Actuator SD', 1, 40001, 1, 1, 3, 2, 60002);
+    (40038, N'Valve Types', 0, 50001, 1, 0, 1, 1, 40038),
+    (50002, N'Valve', 1, 40038, 1, 0, 2, 1, 50002),
+    (50003, N'Actuator', 1, 50001, 1, 0, 2, 2, 50003),
+    (40018, N'Linear Actuator', 1, 50003, 1, 0, 3, 1, 40018),
+    (60001, N'Globe Control Valve GV', 1, 50002, 1, 1, 3, 1, 60001),
+    (60002, N'Spring-Diaphragm Actuator SD', 1, 40018, 1, 1, 4, 2, 60002);
 
 INSERT INTO [dbo].[ProjProdType] ([ProdId], [Seq]) VALUES
-    (40002, 1),
-    (40001, 2);
+    (50002, 1),
+    (50003, 2);
 
 INSERT INTO [dbo].[GroupMaster] ([GroupNameID], [GroupUINameID]) VALUES
     (1, 20001),
@@ -1649,9 +1651,9 @@ INSERT INTO [dbo].[Prices] ([PriceID], [Price], [IsActive], [Iscalculated], [Pri
     (23, 2400, 1, 0, 0, 0, 0, 0, 0, '2000-01-01', '2099-12-31');
 
 INSERT INTO [dbo].[PartMaster] ([PartID], [ProductId], [PartName], [Description], [ComponentType], [UISequence], [ParentProductId], [ParentLevel], [IsMaterialCostApplicable], [MaterialAttributeID], [ParentChildInfo], [ChildList], [CostCalculationMethod], [CalculationMethodApplyOn], [MultiplyingFactor], [ParentId], [IsApplicableForSparePart], [IsInterProduct], [IsPrimary], [IsActive], [EffectFrom], [EffectTo]) VALUES
-    (1, 60001, N'Body', N'Valve body casting', 0, 1, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31'),
-    (2, 60001, N'Trim', N'Plug, seat ring and stem', 0, 2, 40002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 1, 1, 1, 1, '2000-01-01', '2099-12-31'),
-    (3, 60002, N'Actuator', N'Spring-diaphragm actuator', 1, 3, 40001, 2, 0, 0, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31');
+    (1, 60001, N'Body', N'Valve body casting', 0, 1, 50002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31'),
+    (2, 60001, N'Trim', N'Plug, seat ring and stem', 0, 2, 50002, 2, 1, 30166, 0, N'', 0, N'', 1, 0, 1, 1, 1, 1, '2000-01-01', '2099-12-31'),
+    (3, 60002, N'Actuator', N'Spring-diaphragm actuator', 1, 3, 50003, 2, 0, 0, 0, N'', 0, N'', 1, 0, 0, 1, 1, 1, '2000-01-01', '2099-12-31');
 
 INSERT INTO [dbo].[PartAttributeDetails] ([PartID], [AttributeID]) VALUES
     (1, 30002),
@@ -2245,9 +2247,9 @@ INSERT INTO [dbo].[ITPLinkDetails] ([ITP_Link_ID], [Category_ID], [Category_Item
     (3, 0, 3, 0, 1, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
 
 INSERT INTO [dbo].[ITP_Link] ([ITP_Link_ID], [Category_ID], [Item_ID], [SubItem_ID], [Quality_Plan_ID], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents]) VALUES
-    (1, 0, 1, 0, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report'),
-    (2, 0, 2, 0, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report'),
-    (3, 0, 3, 0, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report');
+    (1, 0, 1, 0, 1, 1, N'70401', N'Within drawing tolerances', N'Dimensional report'),
+    (2, 0, 2, 0, 1, 2, N'70401', N'No visible leakage', N'Hydrostatic test report'),
+    (3, 0, 3, 0, 1, 3, N'70402', N'Within the leakage class', N'Seat leakage test report');
 
 INSERT INTO [dbo].[ITP_Product] ([ITP_Product_Id], [ProductNo], [ProductTitle], [ScrSeq], [ITP_Applicable_To]) VALUES
     (1, 60001, N'Globe Control Valve', 1, 1);
@@ -2548,38 +2550,38 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (3004, 1, N'Natural Gas (Methane)'),
     (3005, 1, N'Nitrogen'),
     (4000, 1, N'Flow Rate'),
-    (4001, 1, N'Condition Name'),
+    (4001, 1, N'Gas Flow Rate'),
     (4002, 1, N'Inlet Pressure (P1)'),
     (4003, 1, N'Outlet Pressure (P2)'),
     (4004, 1, N'Pressure Drop'),
     (4005, 1, N'Temperature'),
-    (4007, 1, N'Required Cv'),
-    (4008, 1, N'Molecular Weight'),
-    (4010, 1, N'Compressibility Factor (Z)'),
-    (4011, 1, N'Viscosity'),
-    (4012, 1, N'Vapour Pressure'),
-    (4013, 1, N'Critical Pressure'),
+    (4007, 1, N'Critical Pressure'),
+    (4008, 1, N'Density'),
+    (4010, 1, N'Viscosity'),
+    (4011, 1, N'Molecular Weight'),
+    (4012, 1, N'Compressibility Factor (Z)'),
+    (4013, 1, N'Specific Heat Ratio (k)'),
     (4014, 1, N'Required Cv'),
     (4016, 1, N'% Open'),
-    (4017, 1, N'Specific Heat Ratio (k)'),
-    (4018, 1, N'Kinetic Energy'),
-    (4019, 1, N'Outlet Velocity'),
+    (4017, 1, N'Choked Pressure Drop'),
+    (4018, 1, N'Noise'),
+    (4019, 1, N'Valve Outlet Velocity'),
     (4020, 1, N'Inlet Velocity'),
-    (4021, 1, N'Noise'),
-    (4022, 1, N'Service Conditions'),
+    (4021, 1, N'Warning'),
+    (4022, 1, N'Name'),
     (4023, 1, N'Units'),
     (4030, 1, N'Maximum Allowable Noise'),
     (4031, 1, N'Additional Attenuation'),
     (4040, 1, N'Degree'),
     (4041, 1, N'Percent Open'),
-    (4042, 1, N'Noise'),
-    (4043, 1, N'Choked Pressure Drop'),
-    (4044, 1, N'Cavitation Index'),
-    (4045, 1, N'Regime'),
-    (4046, 1, N'Warning'),
+    (4042, 1, N'Kinetic Energy'),
+    (4043, 1, N'Pipe Outlet Velocity'),
+    (4044, 1, N'Mach (Valve Outlet)'),
+    (4045, 1, N'Mach (Pipe Outlet)'),
+    (4046, 1, N'Valve Model'),
     (4055, 1, N'Ring Frequency'),
     (4073, 1, N'Predicted Noise'),
-    (4080, 1, N'Valve Outlet Velocity'),
+    (4080, 1, N'Outlet Density'),
     (4093, 1, N'Regime'),
     (4101, 1, N'Clause 7'),
     (4114, 1, N'Reduction'),
@@ -2639,9 +2641,9 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (15007, 1, N'Noise'),
     (15010, 1, N'Copy'),
     (15011, 1, N'Paste'),
-    (15012, 1, N'Clear'),
-    (15013, 1, N'Insert Column'),
-    (15014, 1, N'Delete Column'),
+    (15012, 1, N'Paste to All'),
+    (15013, 1, N'Clear'),
+    (15014, 1, N'Clear All'),
     (15016, 1, N'Dimension'),
     (15017, 1, N'in'),
     (15019, 1, N'kg'),
@@ -2701,17 +2703,19 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (31022, 1, N'2'),
     (31023, 1, N'3'),
     (31024, 1, N'4'),
-    (40001, 1, N'Actuator'),
-    (40002, 1, N'Valve'),
+    (40018, 1, N'Linear Actuator'),
+    (40038, 1, N'Valve Types'),
     (50001, 1, N'Control Valves'),
+    (50002, 1, N'Valve'),
+    (50003, 1, N'Actuator'),
     (50038, 1, N'Purchase'),
     (60001, 1, N'Globe Control Valve GV'),
     (60002, 1, N'Spring-Diaphragm Actuator SD'),
     (61273, 1, N'Purchase'),
     (61329, 1, N'Mfg'),
     (61881, 1, N'Double Value'),
-    (63041, 1, N'Fluid State'),
-    (63052, 1, N'Pipe Outlet Velocity'),
+    (63041, 1, N'Vapour Pressure'),
+    (63052, 1, N'% Open'),
     (64257, 1, N'Mfg'),
     (70001, 1, N'1'),
     (70002, 1, N'2'),
@@ -2753,4 +2757,6 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (30302, 1, N'DwgPD_Body'),
     (70301, 1, N'GV-B-01'),
     (70302, 1, N'Body casting'),
-    (70256, 1, N'Machining');
+    (70256, 1, N'Machining'),
+    (70401, 1, N'ASME B16.34'),
+    (70402, 1, N'FCI 70-2');

@@ -526,7 +526,8 @@ namespace Shared
         #region Pipe data
 
         /// <summary>
-        /// The pipe sizes of PipeSize_Ref, one row per size, in rank order.
+        /// The pipe sizes of PipeSize_Ref, one row per size, in rank order. The size lists copy
+        /// these rows by position, so the columns keep this order.
         /// </summary>
         public static DataTable GetPipeSize()
         {
@@ -534,7 +535,7 @@ namespace Shared
             {
                 return new DataTable();
             }
-            string[] columns = new string[] { "Rank", "PipeSizeID", "PipeSizeMM_ID", "PipeSize", "PipeSizeIn", "PipeSizeMM", "PipeSizePrintDesc", "BodySizeNum" }
+            string[] columns = new string[] { "PipeSizeMM", "Rank", "PipeSizeID", "PipeSize", "PipeSizeIn", "PipeSizePrintDesc", "PipeSizeMM_ID" }
                 .Where(c => dtPipeSize_Ref.Columns.Contains(c)).ToArray();
             DataView view = new DataView(dtPipeSize_Ref);
             if (dtPipeSize_Ref.Columns.Contains("Rank"))

@@ -232,6 +232,7 @@ namespace Telerik.WinControls.UI
         private int updateLevel;
         private bool syncing;
         private bool columnsDirty = true;
+        private readonly Dictionary<GridViewRowInfo, Dictionary<GridViewColumn, GridCellElement>> cellElements = new Dictionary<GridViewRowInfo, Dictionary<GridViewColumn, GridCellElement>>();
 
         public RadGridView()
         {
@@ -878,6 +879,14 @@ namespace Telerik.WinControls.UI
             syncing = true;
             try
             {
+                if (cellElements.Count > Rows.Count)
+                {
+                    HashSet<GridViewRowInfo> rows = new HashSet<GridViewRowInfo>(Rows);
+                    foreach (GridViewRowInfo gone in cellElements.Keys.Where(r => !rows.Contains(r)).ToList())
+                    {
+                        cellElements.Remove(gone);
+                    }
+                }
                 if (view.Columns.Count == 0)
                 {
                     view.RowCount = 0;
@@ -1157,11 +1166,37 @@ namespace Telerik.WinControls.UI
             CellValueChanged?.Invoke(this, new GridViewCellEventArgs(row, column, activeEditor));
         }
 
+        /// <summary>
+        /// The element of one cell: made once for each row and column and kept, so that what a
+        /// CellFormatting handler sets on it (its children, colours, tool tip) is there when the
+        /// form asks for the cell again. A new element is formatted as it is made.
+        /// </summary>
         internal GridCellElement MakeCellElement(GridViewRowInfo row, GridViewColumn column)
         {
+            bool made;
+            GridCellElement cell = CellElement(row, column, out made);
+            if (made && (CellFormatting != null || ViewCellFormatting != null))
+            {
+                CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
+                CellFormatting?.Invoke(this, args);
+                ViewCellFormatting?.Invoke(this, args);
+            }
+            return cell;
+        }
+
+        private GridCellElement CellElement(GridViewRowInfo row, GridViewColumn column, out bool made)
+        {
+            Dictionary<GridViewColumn, GridCellElement> rowCells;
+            GridCellElement cell;
+            if (cellElements.TryGetValue(row, out rowCells) && rowCells.TryGetValue(column, out cell))
+            {
+                made = false;
+                cell.Text = Convert.ToString(row.GetValue(column));
+                return cell;
+            }
             GridRowElement rowElement = new GridDataRowElement(row);
             Type type = column.GetCellType(row);
-            GridCellElement cell = null;
+            cell = null;
             if (type != null && typeof(GridCellElement).IsAssignableFrom(type) && type != typeof(GridDataCellElement))
             {
                 try
@@ -1179,6 +1214,13 @@ namespace Telerik.WinControls.UI
             }
             cell.Text = Convert.ToString(row.GetValue(column));
             rowElement.Children.Add(cell);
+            if (rowCells == null)
+            {
+                rowCells = new Dictionary<GridViewColumn, GridCellElement>();
+                cellElements[row] = rowCells;
+            }
+            rowCells[column] = cell;
+            made = true;
             return cell;
         }
 
@@ -1205,7 +1247,8 @@ namespace Telerik.WinControls.UI
             {
                 return;
             }
-            GridCellElement cell = MakeCellElement(row, col);
+            bool made;
+            GridCellElement cell = CellElement(row, col, out made);
             cell.Text = e.Value == null ? string.Empty : Convert.ToString(e.Value);
             string before = cell.Text;
             CellFormattingEventArgs args = new CellFormattingEventArgs(cell);

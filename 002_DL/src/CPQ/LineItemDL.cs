@@ -348,7 +348,7 @@ namespace DL.CPQ
                 // ProjectGUID can be used to filter.
                 WhereClause = "ProjectRevNo = " + PRevNo + " AND ProjectGUID=" + "'" + EscapeSql(PGuid) + "'";
             }
-            else if ((formMode == FormMode.Read || formMode == FormMode.Modify))
+            else if ((formMode == FormMode.Read || formMode == FormMode.Modify || formMode == FormMode.Copy))
             {
                 // The GUID takes priority over the numeric LineItemID. Only an exact empty string
                 // falls back to the ID filter. A null LGuid is not equal to "", so it still takes
@@ -371,10 +371,11 @@ namespace DL.CPQ
                 // not load anything.
                 GetData(false);
             }
-            else if (formMode == FormMode.UpdateAll)
+            else if (formMode == FormMode.UpdateAll || formMode == FormMode.Browse)
             {
-                // UpdateAll scopes the load to one project revision first. The AND that follows
-                // then narrows it to the latest revision of each item.
+                // UpdateAll, like the Project Manager's Browse list, scopes the load to one project
+                // revision first. The AND that follows then narrows it to the latest revision of
+                // each item.
                 WhereClause = "ProjectGUID = " + "'" + EscapeSql(PGuid) + "'" + " AND ProjectRevNo = " + PRevNo;
                 // Only the newest revision of each line item is kept. The subquery groups all
                 // LineItem rows by ProjectID, UserID and LineItemID and builds a text key from the

@@ -970,6 +970,13 @@ namespace DL.CPQ
                     row3[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Sequence)] = 4;
                     row3[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Name)] = CommonShared.Translate("Agency 4");
                     surveillanceAgencies.Rows.Add(row3);
+
+                    // ITPManagementBL reads each default agency by its id and name.
+                    foreach (System.Data.DataRow row in surveillanceAgencies.Rows)
+                    {
+                        row[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Agency_ID)] = row[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Sequence)];
+                        row[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Name)] = row[Convert.ToString(CommonShared.tblITP_Surveillance_Agency_Ref.Name)];
+                    }
                 }
             }
             catch (Exception ex)

@@ -476,7 +476,7 @@ namespace DL.Common
         /// </summary>
         public static DataTable getUserRevisionSignatureDetails(string LastModifiedBy)
         {
-            return SQLFunctions.GetDataTable("SELECT UserID, Name, ShortName, CheckedBy, ApprovedBy FROM UserInfo WHERE UserName = @UserName", CommonShared.ConnectionType.OfflineGlobalDB, Param("@UserName", LastModifiedBy));
+            return SQLFunctions.GetDataTable("SELECT UserID, Name, ShortName, CheckedBy, ApprovedBy FROM UserInfo WHERE Name = @Name", CommonShared.ConnectionType.OfflineGlobalDB, Param("@Name", LastModifiedBy));
         }
 
         #endregion

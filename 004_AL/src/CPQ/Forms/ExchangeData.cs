@@ -13,6 +13,10 @@ using BL.CPQ;
 using System.Data;
 using Telerik.WinControls.UI;
 
+// The program's identity: export writes it into each exchange file's header (AppGuid), and
+// import takes only files that carry it.
+[assembly: System.Runtime.InteropServices.Guid("1d0efe80-8301-4158-b8dc-9cc04f42ca66")]
+
 namespace AL.CPQ.Forms
 {
     /// <summary>

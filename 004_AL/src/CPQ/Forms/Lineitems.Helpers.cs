@@ -302,14 +302,6 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void NoiseTabSelected()
         {
-            BindNoiseData();
-        }
-
-        /// <summary>
-        /// Fills the gas and liquid noise grids from the calculated conditions.
-        /// </summary>
-        private void BindNoiseData()
-        {
             for (int i = 2; i < CommonShared.MaxServiceConditions + 2; i++)
             {
                 if (LineItemBL.ServiceConditions[i - 2].ServiceConditionExist && !LineItemBL.ServiceConditions[i - 2].ServiceCond_Fail)
@@ -320,17 +312,37 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Fills the cavitation grid from the calculated conditions.
+        /// Builds the liquid and gas noise grids (labels, units and one column per condition)
+        /// that the calculation fills.
+        /// </summary>
+        private void BindNoiseData()
+        {
+            BindLiquidNoiseData();
+            BindGasNoiseData();
+        }
+
+        /// <summary>
+        /// Builds the cavitation grid: the label column, then one column per service condition
+        /// (condition i in column i + 1), and one row per label of rgvCavitation_SetRowLabels.
         /// </summary>
         private void BindCavitationData()
         {
-            for (int i = 2; i < CommonShared.MaxServiceConditions + 2; i++)
+            rgvCavitation.Columns.Add(CommonShared.GetString(4022));
+            rgvCavitation.Columns[0].ReadOnly = true;
+            rgvCavitation.Columns[0].Width = 230;
+            foreach (ServiceCondition ServCond in LineItemBL.ServiceConditions)
             {
-                if (LineItemBL.ServiceConditions[i - 2].ServiceConditionExist && !LineItemBL.ServiceConditions[i - 2].ServiceCond_Fail)
-                {
-                    rgvCavitation_DisplayOutputs(i, i - 2);
-                }
+                rgvCavitation.Columns.Add(ServCond.CondName + ServCond.CondNumber);
+                rgvCavitation.Columns[ServCond.CondName + ServCond.CondNumber].HeaderText = ServCond.CondName;
+                rgvCavitation.Columns[ServCond.CondName + ServCond.CondNumber].ReadOnly = true;
+                rgvCavitation.Columns[ServCond.CondName + ServCond.CondNumber].Width = 110;
+                rgvCavitation.Columns[ServCond.CondName + ServCond.CondNumber].TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
             }
+            for (int count = 0; count < 7; count++)
+            {
+                rgvCavitation.Rows.AddNew();
+            }
+            rgvCavitation_SetRowLabels();
         }
 
         #endregion

@@ -102,6 +102,9 @@ namespace AL.CPQ.Forms
             CommonBL.GetFullCostingData();
             CommonBL.GetFullCvData();
             CommonBL.GetProductMaster();
+            CommonBL.GetPipeData();
+            CommonBL.GetValveOutletArea();
+            CommonBL.GetActuatorAppRefData();
             CommonAL.MainForm = new MainForm();
             bLoggedIn = true;
             this.Hide();

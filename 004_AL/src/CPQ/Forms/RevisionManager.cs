@@ -331,6 +331,8 @@ namespace AL.CPQ.Forms
                         {
                             Shared.LineItem_Parameter obj = new Shared.LineItem_Parameter();
                             obj.ProjectID = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["ProjectID"].Value);
+                            obj.Project_GUID = Convert.ToString(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["ProjectGUID"].Value);
+                            obj.LineItemGUID = Convert.ToString(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["LineItemGUID"].Value);
                             obj.UserId = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["UserID"].Value);
                             obj.LineItemID = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["LineItemID"].Value);
                             obj.RevNo = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["RevNo"].Value);
@@ -384,8 +386,8 @@ namespace AL.CPQ.Forms
                         {
                             Shared.LineItem_Parameter obj = new Shared.LineItem_Parameter();
                             obj.ProjectID = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["ProjectID"].Value);
-                            // Unlike the OK handler, this collection also carries each line item's
-                            // project and line item GUIDs.
+                            // As in the OK handler, each line item's project and line item GUIDs
+                            // are carried, which the copy loads it by.
                             obj.Project_GUID = Convert.ToString(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["ProjectGUID"].Value);
                             obj.LineItemGUID = Convert.ToString(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["LineItemGUID"].Value);
                             obj.UserId = Convert.ToInt32(CommonAL.ProjectManager.radGridLineitems.Rows[i].Cells["UserID"].Value);

@@ -65,6 +65,9 @@ namespace AL.CPQ.Forms
                     CommonBL.GetFullCostingData();
                     CommonBL.GetFullCvData();
                     CommonBL.GetProductMaster();
+                    CommonBL.GetPipeData();
+                    CommonBL.GetValveOutletArea();
+                    CommonBL.GetActuatorAppRefData();
                     CommonAL.MainForm = new MainForm();
                     this.Hide();
                     CommonAL.MainForm.Show();

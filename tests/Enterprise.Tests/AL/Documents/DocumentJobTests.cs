@@ -58,6 +58,8 @@ namespace Enterprise.Tests.AL.Documents
                 projectBL.ProjectDate = DateTime.Today;
                 projectBL.Industry = 56;
                 projectBL.Process = 66;
+                // The country list's first row, "none", as the screen saves it when no country is picked.
+                projectBL.Country = 0;
                 projectBL.Save();
                 int projectId = projectBL.ProjectID;
                 _project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectID = @ID", CommonShared.ConnectionType.User, new SqlParameter("@ID", projectId)).Rows[0];
@@ -81,9 +83,11 @@ namespace Enterprise.Tests.AL.Documents
             CommonBL.LoadAllInterpolationRules();
             CommonBL.GetFullCostingData();
             CommonBL.GetProductMaster();
+            CommonBL.GetPipeData();
             List<int> saved = new List<int>();
             for (int i = 0; i < 2; i++)
             {
+                string itemNumber = Convert.ToString((i + 1) * 10);
                 // A new tag with the globe valve series added as the line item screen adds it.
                 _program.Run(() =>
                 {
@@ -91,6 +95,9 @@ namespace Enterprise.Tests.AL.Documents
                         Convert.ToInt32(_project["ProjectRevNo"]), Convert.ToString(_project["ProjectGUID"]), "");
                     CommonBL.GetFullCostingDataProjectdt(lineItemBL.ProjectBL.ProjectDate);
                     lineItemBL.Components.AddUsingTemplate(lineItemBL, GlobeValve);
+                    // The item number is mandatory on the line item screen.
+                    lineItemBL.ItemNumber = itemNumber;
+                    lineItemBL.LastModifiedBy = CommonBL.GetUserFullName(CommonShared.LoginUserId);
                     lineItemBL.Save();
                     saved.Add(lineItemBL.LineItemID);
                 });
@@ -201,8 +208,10 @@ namespace Enterprise.Tests.AL.Documents
 
             string excel = Path.Combine(outputFolder, "Excel");
             string docs = Path.Combine(outputFolder, "Docs");
-            Assert.Equal(4, Directory.GetFiles(excel, "*.xlsx").Length);
+            // A spec sheet and a tag description for each line item, and the workbook that combines them.
             Assert.Equal(2, Directory.GetFiles(excel, "DBDU*.xlsx").Length);
+            Assert.Equal(2, Directory.GetFiles(excel, "DBGU*.xlsx").Length);
+            Assert.Single(Directory.GetFiles(excel, "Document Quote_*.xlsx"));
             Assert.True(File.Exists(Path.Combine(docs, merged)), "No merged PDF in " + docs);
             Assert.Equal(4, PdfReader.Open(Path.Combine(docs, merged), PdfDocumentOpenMode.Import).PageCount);
             Assert.Empty(Directory.GetFiles(docs, "*.xlsx"));

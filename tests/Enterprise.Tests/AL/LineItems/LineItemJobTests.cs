@@ -27,12 +27,13 @@ namespace Enterprise.Tests.AL.LineItems
         #region fields
         /// <summary>The seeded globe valve (product 60001) and the seeded fluids.</summary>
         private const int GlobeValve = 60001;
-        private const int ValveType = 40002;
+        private const int ValveType = 50002;
         private const int Water = 3001;
         private const int Air = 3002;
 
         private readonly ProgramSession _program;
         private static DataRow _project;
+        private static int _profileBefore;
         #endregion
 
         public LineItemJobTests(SqlServerFixture server)
@@ -44,7 +45,7 @@ namespace Enterprise.Tests.AL.LineItems
         #region the main window's steps
         /// <summary>
         /// The reference tables that the line item pages read from the cache, loaded once as the
-        /// program loads them at start-up.
+        /// sign-in loads them before the main window opens (Login.OpenMainForm).
         /// </summary>
         private static void LoadReferenceTables()
         {
@@ -52,18 +53,13 @@ namespace Enterprise.Tests.AL.LineItems
             {
                 return;
             }
-            CommonBL.GetProductMaster();
-            CommonBL.GetPipeData();
-            CommonBL.GetValveOutletArea();
-            CommonBL.GetFiFactor();
-            CommonBL.GetSigmaMR();
-            CommonBL.GetITPLinkDetails();
             CommonBL.LoadAllPTRules();
             CommonBL.LoadAllInterpolationRules();
             CommonBL.GetFullCostingData();
+            CommonBL.GetProductMaster();
+            CommonBL.GetPipeData();
+            CommonBL.GetValveOutletArea();
             CommonBL.GetActuatorAppRefData();
-            CommonBL.LoadPricingAttributes();
-            CommonBL.LoadDrawingAttributes();
         }
 
         /// <summary>
@@ -75,12 +71,17 @@ namespace Enterprise.Tests.AL.LineItems
             {
                 _program.Run(() =>
                 {
+                    UseSeededProfile();
                     ProjectBL project = new ProjectBL(CommonShared.FormMode.New, CommonShared.LoginUserId, 0, 0, string.Empty);
                     project.ProjectName = "Line Item Quote";
                     // The project screen requires the industry and process of the quote, and
                     // writes every other field of its pages, blank or zero when left empty.
                     project.Industry = 55;
                     project.Process = 62;
+                    project.ProjectDate = DateTime.Today;
+                    project.InquiryDate = DateTime.Today;
+                    project.MaxDesignTemperature = 100;
+                    project.MaxDesignPressure = 150;
                     project.CompanyName = (int)CommonShared.CompanyName.JALRIVAN;
                     project.Manufacutringsite = (int)CommonShared.ManufacturingSite.Bramelix;
                     DataRow row = project.BaseDL.GetRow(0);
@@ -95,6 +96,7 @@ namespace Enterprise.Tests.AL.LineItems
                         }
                     }
                     project.Save();
+                    RestoreProfile();
                 });
                 DataTable rows = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
                     CommonShared.ConnectionType.User, new SqlParameter("@Name", "Line Item Quote"));
@@ -110,6 +112,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// </summary>
         private static Lineitems OpenNewLineItem(DataRow project)
         {
+            UseSeededProfile();
             Lineitems lineItem = new Lineitems(new LineItemBL(CommonShared.FormMode.New, Convert.ToInt32(project["ProjectID"]), CommonShared.LoginUserId, 0, 0,
                 Convert.ToInt32(project["ProjectRevNo"]), Convert.ToString(project["ProjectGUID"]), ""));
             lineItem.Text = "New Line Item";
@@ -137,6 +140,25 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             }
             lineItem.Dispose();
+            RestoreProfile();
+        }
+
+        /// <summary>
+        /// The quote and its line items are worked in admin's seeded profile (its units and
+        /// limits), whatever profile another job made active; RestoreProfile puts that one back.
+        /// </summary>
+        private static void UseSeededProfile()
+        {
+            _profileBefore = CommonShared.ActiveUserProfileId;
+            CommonShared.ActiveUserProfileId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT MIN(ProfileID) FROM UserPreference WHERE UserID = @User",
+                CommonShared.ConnectionType.User, new SqlParameter("@User", CommonShared.LoginUserId)));
+            CommonBL.loadActiveProfile();
+        }
+
+        private static void RestoreProfile()
+        {
+            CommonShared.ActiveUserProfileId = _profileBefore;
+            CommonBL.loadActiveProfile();
         }
 
         /// <summary>
@@ -179,6 +201,7 @@ namespace Enterprise.Tests.AL.LineItems
         private const int Cv = 18;
         private const int PercentOpen = 19;
         private const int ValveOutletVelocity = 21;
+        private const int MachValveOutlet = 23;
         private const int Noise = 25;
         private const int FirstCondition = 2;
         #endregion
@@ -225,7 +248,7 @@ namespace Enterprise.Tests.AL.LineItems
                 try
                 {
                     ChooseFluid(lineItem, Air);
-                    Enter(lineItem, FlowGas, FirstCondition, "1000");
+                    Enter(lineItem, FlowGas, FirstCondition, "100000");
                     Enter(lineItem, P1, FirstCondition, "100");
                     Enter(lineItem, P2, FirstCondition, "60");
                     Enter(lineItem, Temperature, FirstCondition, "70");
@@ -235,7 +258,8 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
                     Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);
                     Assert.True(Number(Result(lineItem, Noise, FirstCondition)) > 0);
-                    Assert.True(Number(Result(lineItem, ValveOutletVelocity, FirstCondition)) > 0);
+                    // A gas's outlet velocity is given as a Mach number.
+                    Assert.True(Number(Result(lineItem, MachValveOutlet, FirstCondition)) > 0);
                 }
                 finally
                 {
@@ -272,7 +296,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
-        public void FluidWithoutName_IsRefused()
+        public void WaterAboveItsBoilingPoint_IsRefusedALiquidFlow()
         {
             DataRow project = Project();
             List<string> messages = _program.Run(() =>
@@ -281,11 +305,16 @@ namespace Enterprise.Tests.AL.LineItems
                 try
                 {
                     ChooseFluid(lineItem, Water);
-                    string named = lineItem.LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameFirst;
-                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").Text = "";
-                    ProgramSession.Invoke(lineItem, "ddlSinglePhaseFluid_Leave");
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    // Water boils at about 11.5 psia at 200 F, so at 5 psia it is steam and is
+                    // sized on a gas flow.
+                    Enter(lineItem, P1, FirstCondition, "5");
+                    Enter(lineItem, P2, FirstCondition, "2");
+                    Enter(lineItem, Temperature, FirstCondition, "200");
 
-                    Assert.Equal(named, lineItem.LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameFirst);
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
                 }
                 finally
                 {
@@ -293,7 +322,7 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
 
-            Assert.Contains("Other fluid name empty, please enter fluid name.", messages);
+            Assert.Contains("Please ensure Gas Flow is not left empty.", messages);
         }
     }
 }

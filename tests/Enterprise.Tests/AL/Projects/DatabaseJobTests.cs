@@ -15,7 +15,7 @@ namespace Enterprise.Tests.AL.Projects
 {
     /// <summary>
     /// The Manage tab's database jobs: the user database backed up to a file and restored from
-    /// it, a wrong file refused, and the locks of a user released.
+    /// it, a backup of another database refused, and the locks of a user released.
     /// </summary>
     [Collection("SqlServer")]
     public class DatabaseJobTests
@@ -56,19 +56,31 @@ namespace Enterprise.Tests.AL.Projects
             Assert.Contains("Restore database successfully !", messages);
             SqlConnection.ClearAllPools();
             Assert.Equal(0, Markers());
+            File.Delete(file);
         }
 
         [Fact]
-        public void Restore_RefusesAFileWithoutTheDatabase()
+        public void Restore_RefusesABackupOfAnotherDatabase()
         {
-            string file = Path.Combine(_program.Server.DataFolder, "notes.bak");
-            File.WriteAllText(file, "not a backup");
+            // The reference database backed up from the DB Backup dialog.
+            string file = Path.Combine(_program.Server.DataFolder, "Reference.bak");
+            _program.FileToPick = file;
+            List<string> messages = _program.Run(() =>
+            {
+                using (SqlDataBaseBackUp form = new SqlDataBaseBackUp())
+                {
+                    form.Show();
+                    ProgramSession.Field<RadDropDownList>(form, "ddldbname").SelectedValue = SqlServerFixture.ReferenceDatabase;
+                    ProgramSession.Click(form, "btnbackup_Click");
+                }
+            });
+            Assert.Equal(new[] { "Backup done Successfully !" }, messages.ToArray());
+            Assert.True(File.Exists(file), file);
 
             _program.FileToPick = file;
-            List<string> messages = _program.Run(() => new SqlDataBaseRestoreBackUp(false));
+            messages = _program.Run(() => new SqlDataBaseRestoreBackUp(false));
 
-            Assert.DoesNotContain("Restore database successfully !", messages);
-            Assert.NotEmpty(messages);
+            Assert.Equal(new[] { "Please select correct database file !" }, messages.ToArray());
         }
 
         [Fact]

@@ -14,23 +14,29 @@ using Shared;
 namespace Enterprise.Tests.AL.Projects
 {
     /// <summary>
-    /// The program as a signed-in user has it: the connections to the stand-in open, the cached
-    /// tables loaded, admin signed in as the Login form does, and the main window running on a
-    /// thread of its own. Message boxes and file dialogs that the forms open are answered from
-    /// that thread, and their texts kept for the tests to check.
+    /// The program as a signed-in user has it: the connections to a stand-in of its own (the
+    /// seeded databases, changed only by the program's jobs) open, the cached tables loaded, admin
+    /// signed in as the Login form does, and the main window running on a thread of its own.
+    /// Message boxes and file dialogs that the forms open are answered from that thread, and
+    /// their texts kept for the tests to check.
     /// </summary>
     internal sealed class ProgramSession
     {
         #region fields
         private static readonly object OpenLock = new object();
         private static ProgramSession _session;
+        private static Exception _failure;
+        private static SqlServerFixture _failedFor;
         private readonly List<string> _messages = new List<string>();
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
+        private readonly SqlServerFixture _shared;
         private Thread _uiThread;
         private Form _host;
+        private Exception _uiError;
         #endregion
 
         #region properties
-        /// <summary>The stand-in that the program is connected to.</summary>
+        /// <summary>The program's own stand-in, that it is connected to.</summary>
         public SqlServerFixture Server { get; private set; }
 
         /// <summary>The answer given to each message box, from its text and buttons; Yes or OK when unset.</summary>
@@ -48,23 +54,44 @@ namespace Enterprise.Tests.AL.Projects
         {
             lock (OpenLock)
             {
-                if (_session == null || _session.Server != server)
+                if (_failure != null && _failedFor == server)
                 {
-                    _session = new ProgramSession(server);
+                    throw new InvalidOperationException("The program did not start.", _failure);
                 }
+                if (_session == null || _session._shared != server)
+                {
+                    try
+                    {
+                        _session = new ProgramSession(server);
+                    }
+                    catch (Exception ex)
+                    {
+                        _failure = ex;
+                        _failedFor = server;
+                        throw;
+                    }
+                }
+                _session.EnsureConnected();
                 return _session;
             }
         }
 
-        private ProgramSession(SqlServerFixture server)
+        private ProgramSession(SqlServerFixture shared)
         {
-            Server = server;
-            CommonShared.ConnectionString = server.ReferenceConnectionString + ";Pooling=false";
-            CommonShared.UserConnectionString = server.UserConnectionString + ";Pooling=false";
-            CommonShared.AppConnection = new SqlConnection(CommonShared.ConnectionString);
-            CommonShared.UserConnection = new SqlConnection(CommonShared.UserConnectionString);
+            // The other test classes of the collection write their own rows into the shared
+            // stand-in (rows no form writes); the program runs on databases of its own.
+            _shared = shared;
+            Server = new SqlServerFixture();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
+            Connect();
+            // The file dialogs open in the session's folder, as after a last import and export
+            // there (a folder of an earlier run is gone).
+            CommonShared.SetSetting("LastImportedFile", Server.DataFolder);
+            CommonShared.SetSetting("LastExportedFile", Server.DataFolder);
+            // A dialog without a folder of its own opens on the desktop, which a user's account has.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             CommonShared.AssignUOMIDsTODll();
-            CommonBL.OpenConnection();
             CommonBL.LoadAllStrings();
             CommonBL.GetFullCvData();
 
@@ -87,6 +114,10 @@ namespace Enterprise.Tests.AL.Projects
             {
                 try
                 {
+                    // A fault that the program leaves unhandled on its thread fails the running
+                    // test instead of ending the thread.
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                    Application.ThreadException += (s, e) => _uiError = e.Exception;
                     Application.EnableVisualStyles();
                     _host = new Form { ShowInTaskbar = false, Opacity = 0 };
                     _host.Show();
@@ -107,9 +138,43 @@ namespace Enterprise.Tests.AL.Projects
             _uiThread.SetApartmentState(ApartmentState.STA);
             _uiThread.Start();
             started.WaitOne(TimeSpan.FromMinutes(2));
+            if (startError == null)
+            {
+                // The main window's dock loads the Project Manager once the loop runs.
+                IAsyncResult loaded = _host.BeginInvoke(new MethodInvoker(() => { }));
+                loaded.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2));
+                startError = _uiError;
+            }
             if (startError != null)
             {
                 throw new InvalidOperationException("The main window did not open.", startError);
+            }
+        }
+
+        /// <summary>
+        /// Points the program's connections at its own stand-in and opens them, as its start does.
+        /// </summary>
+        private void Connect()
+        {
+            CommonShared.ConnectionString = Server.ReferenceConnectionString + ";Pooling=false";
+            CommonShared.UserConnectionString = Server.UserConnectionString + ";Pooling=false";
+            CommonShared.AppConnection = new SqlConnection(CommonShared.ConnectionString);
+            CommonShared.UserConnection = new SqlConnection(CommonShared.UserConnectionString);
+            CommonBL.OpenConnection();
+        }
+
+        /// <summary>
+        /// Connects again when another test class has pointed the program's connections elsewhere
+        /// or closed them.
+        /// </summary>
+        private void EnsureConnected()
+        {
+            if (CommonShared.UserConnectionString != Server.UserConnectionString + ";Pooling=false"
+                || CommonShared.UserConnection != global::DL.Common.SQLFunctions.Userconnection
+                || CommonShared.AppConnection != global::DL.Common.SQLFunctions.connection
+                || CommonShared.UserConnection.State != System.Data.ConnectionState.Open)
+            {
+                Connect();
             }
         }
 
@@ -133,6 +198,8 @@ namespace Enterprise.Tests.AL.Projects
             {
                 _messages.Clear();
             }
+            EnsureConnected();
+            _uiError = null;
             Exception error = null;
             IAsyncResult result = _host.BeginInvoke(new MethodInvoker(() =>
             {
@@ -151,9 +218,11 @@ namespace Enterprise.Tests.AL.Projects
             }));
             if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3)))
             {
-                throw new TimeoutException("The program did not finish: " + string.Join(" | ", Messages()));
+                string open = string.Join(", ", Application.OpenForms.Cast<Form>().ToArray().Select(f => f.GetType().Name + " '" + f.Text + "'"));
+                throw new TimeoutException("The program did not finish: " + string.Join(" | ", Messages()) + " (open: " + open + ")");
             }
             _host.EndInvoke(result);
+            error = error ?? _uiError;
             if (error != null)
             {
                 throw new InvalidOperationException("The program failed: " + error.Message + " | " + string.Join(" | ", Messages()), error);
@@ -176,9 +245,14 @@ namespace Enterprise.Tests.AL.Projects
         /// </summary>
         private void AnswerDialogs()
         {
+            _answered.RemoveWhere(f => f.IsDisposed || !f.Visible);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 string typeName = form.GetType().Name;
+                if (_answered.Contains(form))
+                {
+                    continue;
+                }
                 if (typeName == "MessageBoxForm")
                 {
                     string text = Convert.ToString(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
@@ -213,24 +287,6 @@ namespace Enterprise.Tests.AL.Projects
                     }
                     form.DialogResult = answer;
                 }
-                else if (form is Telerik.WinControls.RadMessageBoxForm && form.Visible)
-                {
-                    string text = form.Controls.Find("radlabel1", true).Select(c => c.Text).FirstOrDefault();
-                    List<Button> buttons = AllControls(form).OfType<Button>().ToList();
-                    MessageBoxButtons kind = buttons.Any(b => b.DialogResult == DialogResult.Yes)
-                        ? (buttons.Any(b => b.DialogResult == DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
-                        : (buttons.Any(b => b.DialogResult == DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK);
-                    lock (_messages)
-                    {
-                        _messages.Add(text);
-                    }
-                    DialogResult answer = Answer != null ? Answer(text, kind) : DialogResult.None;
-                    if (answer == DialogResult.None)
-                    {
-                        answer = (kind == MessageBoxButtons.YesNo || kind == MessageBoxButtons.YesNoCancel) ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    form.DialogResult = answer;
-                }
                 else if (typeName == "DialogForm" && form.GetType().DeclaringType == typeof(CommonDialog))
                 {
                     if (FileToPick == null)
@@ -242,7 +298,9 @@ namespace Enterprise.Tests.AL.Projects
                     ComboBox fileName = controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox));
                     fileName.Text = FileToPick;
                     Button accept = controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
-                    accept.PerformClick();
+                    // Clicked after this tick, once: the dialog may open a message box of its own.
+                    _answered.Add(form);
+                    form.BeginInvoke(new MethodInvoker(accept.PerformClick));
                 }
             }
         }

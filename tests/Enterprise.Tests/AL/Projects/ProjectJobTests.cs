@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using AL.CPQ;
@@ -19,7 +18,8 @@ namespace Enterprise.Tests.AL.Projects
     /// <summary>
     /// The project screen (quote header) in the main window's dock: a new project created and
     /// saved as the Save command saves it, opened again and edited, revised from the Revision
-    /// Manager, and a project without a customer refused.
+    /// Manager, and a project without a customer refused; and the Record tab's project jobs:
+    /// copied, exported to a file and imported back, and deleted (not while it is open).
     /// </summary>
     [Collection("SqlServer")]
     public class ProjectJobTests
@@ -82,22 +82,19 @@ namespace Enterprise.Tests.AL.Projects
             return rows.Rows.Count > 0 ? rows.Rows[0] : null;
         }
 
-        private static string FirstCustomer()
-        {
-            return Convert.ToString(SQLFunctions.ExecuteScalar("SELECT Customer FROM CustomerInfo WHERE CustomerID = (SELECT MIN(CustomerID) FROM CustomerInfo)", CommonShared.ConnectionType.User));
-        }
-        #endregion
-
-        [Fact]
-        public void Project_CreatedSavedAndEdited()
+        /// <summary>
+        /// A new project of the first customer, saved from the project screen as a user saves it,
+        /// and its saved row.
+        /// </summary>
+        internal static DataRow SaveNewProject(ProgramSession program, string name)
         {
             string customer = FirstCustomer();
-            _program.Run(() =>
+            program.Run(() =>
             {
                 ModifyProject project = OpenNewProject();
                 try
                 {
-                    ProgramSession.Field<Control>(project, "radTxtproject").Text = "Harbour Pump Station";
+                    ProgramSession.Field<Control>(project, "radTxtproject").Text = name;
                     ProgramSession.Field<RadDropDownList>(project, "radddlCustName").Text = customer;
                     project.Save();
                     Assert.True(CommonShared.IsProjectSave);
@@ -107,9 +104,79 @@ namespace Enterprise.Tests.AL.Projects
                     CloseWithoutSaving(project);
                 }
             });
-            DataRow saved = SavedProject("Harbour Pump Station");
+            DataRow saved = SavedProject(name);
             Assert.NotNull(saved);
-            Assert.Equal(customer, Convert.ToString(saved["Customer"]));
+            return saved;
+        }
+
+        /// <summary>
+        /// Makes the project the current row of the Project Manager, with the Project Manager the
+        /// active tab and its project grid the active grid, as a click on the row leaves them.
+        /// </summary>
+        public static void SelectProject(int projectId)
+        {
+            ProjectManager manager = CommonAL.ProjectManager;
+            foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
+            {
+                if (window is HostWindow && ((HostWindow)window).Content == manager)
+                {
+                    CommonAL.MainForm.radDock1.ActiveWindow = window;
+                }
+            }
+            manager.Refreshgrid();
+            foreach (GridViewRowInfo row in manager.radGridProjects.Rows)
+            {
+                if (Convert.ToInt32(row.Cells["ProjectID"].Value) == projectId)
+                {
+                    manager.radGridProjects.CurrentRow = row;
+                }
+            }
+            Assert.Equal(projectId, Convert.ToInt32(manager.radGridProjects.CurrentRow.Cells["ProjectID"].Value));
+            ProgramSession.Invoke(manager, "radGridProjects_Enter", null, EventArgs.Empty);
+            ProgramSession.Invoke(manager, "radGridProjects_CellClick", null, null);
+        }
+
+        /// <summary>
+        /// Record > Copy > Copy Project on the current project, as the menu closes on that item.
+        /// </summary>
+        public static void CopyCurrentProject()
+        {
+            RadDropDownButtonElement copy = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement3");
+            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(copy.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuItemCopyProject"));
+            ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement3_DropDownClosing", copy, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
+        }
+
+        /// <summary>The latest project whose name starts so, or null.</summary>
+        private static DataRow NewestProject(string nameStart)
+        {
+            DataTable rows = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName LIKE @Name ORDER BY ProjectID DESC",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", nameStart + "%"));
+            return rows.Rows.Count > 0 ? rows.Rows[0] : null;
+        }
+
+        private static int ProjectRows(object projectGuid)
+        {
+            return Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM Project WHERE ProjectGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(projectGuid))));
+        }
+
+        private static int LineItemCount(object projectGuid)
+        {
+            return Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE ProjectGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(projectGuid))));
+        }
+
+        private static string FirstCustomer()
+        {
+            return Convert.ToString(SQLFunctions.ExecuteScalar("SELECT Customer FROM CustomerInfo WHERE CustomerID = (SELECT MIN(CustomerID) FROM CustomerInfo)", CommonShared.ConnectionType.User));
+        }
+        #endregion
+
+        [Fact]
+        public void Project_CreatedSavedAndEdited()
+        {
+            DataRow saved = SaveNewProject(_program, "Harbour Pump Station");
+            Assert.Equal(FirstCustomer(), Convert.ToString(saved["Customer"]));
 
             _program.Run(() =>
             {
@@ -156,51 +223,127 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void Project_RevisedFromTheRevisionManager()
         {
-            string customer = FirstCustomer();
+            // A copy of the seeded project, so that its line items are revised with it.
+            DataRow source = SavedProject("Crude Unit Revamp");
+            int items = LineItemCount(source["ProjectGUID"]);
             _program.Run(() =>
             {
-                ModifyProject project = OpenNewProject();
+                SelectProject(Convert.ToInt32(source["ProjectID"]));
+                CopyCurrentProject();
+            });
+            DataRow saved = NewestProject("Crude Unit Revamp - Copy");
+            int revision = Convert.ToInt32(saved["ProjectRevNo"]);
+
+            _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(saved["ProjectID"]));
+                using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "rbtnCreateRev_Click");
+                    ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Flow raised to 120 m3/h";
+                    ProgramSession.Click(form, "radbtnLogmsgOk_Click");
+                    Assert.Equal(2, form.rgvProjectRevision.Rows.Count);
+                }
+            });
+
+            DataRow revised = SavedProject(Convert.ToString(saved["ProjectName"]));
+            Assert.Equal(revision + 1, Convert.ToInt32(revised["ProjectRevNo"]));
+            Assert.Equal(Convert.ToString(saved["ProjectGUID"]), Convert.ToString(revised["ProjectGUID"]));
+            Assert.Equal("Flow raised to 120 m3/h", Convert.ToString(revised["RevisionComment"]));
+            Assert.Equal(items, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE ProjectGUID = @Guid AND ProjectRevNo = @Rev",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(saved["ProjectGUID"])), new SqlParameter("@Rev", revision + 1))));
+            Assert.Equal(2 * items, LineItemCount(saved["ProjectGUID"]));
+        }
+
+        [Fact]
+        public void Project_CopiedWithItsLineItems()
+        {
+            DataRow source = SavedProject("Crude Unit Revamp");
+            int items = LineItemCount(source["ProjectGUID"]);
+            Assert.True(items > 0);
+
+            _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(source["ProjectID"]));
+                CopyCurrentProject();
+                Assert.Equal("Record(s) Copied", CommonAL.MainForm.radLabelStatus.Text);
+            });
+
+            DataRow copy = NewestProject("Crude Unit Revamp - Copy");
+            Assert.NotNull(copy);
+            Assert.NotEqual(Convert.ToString(source["ProjectGUID"]), Convert.ToString(copy["ProjectGUID"]));
+            Assert.NotEqual(Convert.ToInt32(source["ProjectID"]), Convert.ToInt32(copy["ProjectID"]));
+            Assert.Equal(items, LineItemCount(copy["ProjectGUID"]));
+            Assert.Equal(items, LineItemCount(source["ProjectGUID"]));
+        }
+
+        [Fact]
+        public void Project_ExportedToAFileAndImportedBack()
+        {
+            DataRow source = SavedProject("Crude Unit Revamp");
+            int items = LineItemCount(source["ProjectGUID"]);
+            string file = System.IO.Path.Combine(_program.Server.DataFolder, "Crude Unit Revamp.pxp");
+
+            _program.FileToPick = file;
+            List<string> messages = _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(source["ProjectID"]));
+                ProgramSession.Click(CommonAL.MainForm, "rbtnExport_Click_1");
+            });
+            Assert.Equal(new[] { "Project exported successfully. " }, messages.ToArray());
+            Assert.True(System.IO.File.Exists(file), file);
+
+            _program.FileToPick = file;
+            messages = _program.Run(() => ProgramSession.Click(CommonAL.MainForm, "rbtnImport_Click_2"));
+
+            Assert.Equal(new[] { "Project imported successfully. " }, messages.ToArray());
+            DataRow imported = NewestProject("Crude Unit Revamp - Import");
+            Assert.NotNull(imported);
+            Assert.NotEqual(Convert.ToString(source["ProjectGUID"]), Convert.ToString(imported["ProjectGUID"]));
+            Assert.Equal(Convert.ToString(source["Customer"]), Convert.ToString(imported["Customer"]));
+            Assert.Equal(items, LineItemCount(imported["ProjectGUID"]));
+        }
+
+        [Fact]
+        public void Project_DeletedButNotWhileItIsOpen()
+        {
+            DataRow source = SavedProject("Crude Unit Revamp");
+            int items = LineItemCount(source["ProjectGUID"]);
+            _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(source["ProjectID"]));
+                CopyCurrentProject();
+            });
+            DataRow copy = NewestProject("Crude Unit Revamp - Copy");
+            Assert.NotNull(copy);
+            Assert.Equal(items, LineItemCount(copy["ProjectGUID"]));
+
+            // While the project is open in a tab it is not deleted.
+            List<string> messages = _program.Run(() =>
+            {
+                ModifyProject project = OpenProject(copy);
                 try
                 {
-                    ProgramSession.Field<Control>(project, "radTxtproject").Text = "Quarry Slurry Line";
-                    ProgramSession.Field<RadDropDownList>(project, "radddlCustName").Text = customer;
-                    project.Save();
+                    SelectProject(Convert.ToInt32(copy["ProjectID"]));
+                    ProgramSession.Click(CommonAL.MainForm, "rbtnDelete_Click");
                 }
                 finally
                 {
                     CloseWithoutSaving(project);
                 }
             });
-            DataRow saved = SavedProject("Quarry Slurry Line");
-            Assert.NotNull(saved);
-            int revision = Convert.ToInt32(saved["ProjectRevNo"]);
+            Assert.Equal(new[] { "The action can't be completed because project is already open." }, messages.ToArray());
+            Assert.Equal(1, ProjectRows(copy["ProjectGUID"]));
 
             _program.Run(() =>
             {
-                // The project is the current row of the Project Manager, as a click leaves it.
-                CommonAL.ProjectManager.Refreshgrid();
-                foreach (GridViewRowInfo row in CommonAL.ProjectManager.radGridProjects.Rows)
-                {
-                    if (Convert.ToInt32(row.Cells["ProjectID"].Value) == Convert.ToInt32(saved["ProjectID"]))
-                    {
-                        CommonAL.ProjectManager.radGridProjects.CurrentRow = row;
-                    }
-                }
-                try { var dbl = new ProjectBL(CommonShared.FormMode.Insert, 1, Convert.ToInt32(saved["ProjectID"]), 0, Convert.ToString(saved["ProjectGUID"])); System.Console.Error.WriteLine("DBG2 " + dbl.ProjectName + " " + dbl.BaseDL.WhereClause); } catch (Exception ex) { System.Console.Error.WriteLine("DBG3 " + ex); }
-                using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
-                {
-                    form.Show();
-                    foreach (GridViewRowInfo r in form.rgvProjectRevision.Rows) System.Console.Error.WriteLine("DBG " + string.Join(",", r.Cells.Cast<GridViewCellInfo>().Select(c => c.ColumnInfo.Name + "=" + c.Value)));
-                    ProgramSession.Click(form, "rbtnCreateRev_Click");
-                    System.Console.Error.WriteLine("DBG4 [" + Convert.ToString(form.rgvProjectRevision.Rows[0].Cells["ProjectGUID"].Value) + "] " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["ProjectID"].Value) + " " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["UserID"].Value) + " " + Convert.ToInt32(form.rgvProjectRevision.Rows[0].Cells["RevNo"].Value) + " rows=" + CommonAL.ProjectManager.radGridLineitems.RowCount);
-                    ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Flow raised to 120 m3/h";
-                    ProgramSession.Click(form, "radbtnLogmsgOk_Click");
-                }
+                SelectProject(Convert.ToInt32(copy["ProjectID"]));
+                ProgramSession.Click(CommonAL.MainForm, "rbtnDelete_Click");
             });
-
-            DataRow revised = SavedProject("Quarry Slurry Line");
-            Assert.Equal(revision + 1, Convert.ToInt32(revised["ProjectRevNo"]));
-            Assert.Equal(Convert.ToString(saved["ProjectGUID"]), Convert.ToString(revised["ProjectGUID"]));
+            Assert.Equal(0, ProjectRows(copy["ProjectGUID"]));
+            Assert.Equal(0, LineItemCount(copy["ProjectGUID"]));
+            Assert.Equal(items, LineItemCount(source["ProjectGUID"]));
         }
     }
 }
