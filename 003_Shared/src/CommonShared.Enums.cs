@@ -122,7 +122,7 @@ namespace Shared
             ACTUATOR_SIZE = 30011,
             AvailableTorque = 30012,
             Att_StagesMultiStage = 30013,
-            BodySize = 30014,
+            BodySize = ValveSize,
             PctOpenPer = 30015,
             Size = 30016,
             CRANELINEACCESSORIES = 30017,

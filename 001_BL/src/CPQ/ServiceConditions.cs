@@ -1254,29 +1254,29 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Outlet temperature after a throttling from P1 to P2 at constant enthalpy, in the unit of
-        /// the inlet temperature. Liquids keep the inlet temperature.
+        /// Outlet temperature after a throttling from P1 to P2 at constant enthalpy, in K, as the
+        /// line-item form reads it. Liquids keep the inlet temperature.
         /// </summary>
         public double CalculateOutletTemp(string fluidName, double P1, double P2, long pressureUOM, double T1, long temperatureUOM, int fluidStateID)
         {
+            double t1K = UnitConversion.convertTemperatureToDegK(T1, temperatureUOM);
             if (fluidStateID == (int)CPQFluidState.Liquid)
             {
-                return T1;
+                return t1K;
             }
-            double t1K = UnitConversion.convertTemperatureToDegK(T1, temperatureUOM);
             double p1MPa = UnitConversion.convertPressureToBarA(P1, pressureUOM) / 10.0;
             double p2MPa = UnitConversion.convertPressureToBarA(P2, pressureUOM) / 10.0;
             double h1 = GetNISTValue("Enthalpy", fluidName, "TP", "SI", t1K, p1MPa);
             if (double.IsNaN(h1))
             {
-                return T1;
+                return t1K;
             }
             double t2K = GetNISTValue("Temperature", fluidName, "PH", "SI", p2MPa, h1);
             if (double.IsNaN(t2K) || t2K <= 0)
             {
-                return T1;
+                return t1K;
             }
-            return UnitConversion.convertTemperatureFromDegK(t2K, temperatureUOM);
+            return t2K;
         }
 
         /// <summary>

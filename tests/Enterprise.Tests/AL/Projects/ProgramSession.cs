@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using AL.CPQ;
@@ -14,11 +15,11 @@ using Shared;
 namespace Enterprise.Tests.AL.Projects
 {
     /// <summary>
-    /// The program as a signed-in user has it: the connections to a stand-in of its own (the
-    /// seeded databases, changed only by the program's jobs) open, the cached tables loaded, admin
-    /// signed in as the Login form does, and the main window running on a thread of its own.
-    /// Message boxes and file dialogs that the forms open are answered from that thread, and
-    /// their texts kept for the tests to check.
+    /// The program as a signed-in user has it: the connections to a stand-in of its own open, the
+    /// cached tables loaded, admin signed in as the Login form does, and the main window running
+    /// on a thread of its own. Each test class that opens the session finds freshly seeded
+    /// databases, changed only by its own jobs. Message boxes and file dialogs that the forms
+    /// open are answered from that thread, and their texts kept for the tests to check.
     /// </summary>
     internal sealed class ProgramSession
     {
@@ -33,6 +34,7 @@ namespace Enterprise.Tests.AL.Projects
         private Thread _uiThread;
         private Form _host;
         private Exception _uiError;
+        private string _testClass;
         #endregion
 
         #region properties
@@ -48,9 +50,10 @@ namespace Enterprise.Tests.AL.Projects
 
         #region start
         /// <summary>
-        /// The session of this stand-in, started at its first use.
+        /// The session of this stand-in, started at its first use; on freshly seeded databases
+        /// when the test class that opens it (its source file) is another than the last one.
         /// </summary>
-        public static ProgramSession Open(SqlServerFixture server)
+        public static ProgramSession Open(SqlServerFixture server, [CallerFilePath] string testClass = "")
         {
             lock (OpenLock)
             {
@@ -63,6 +66,7 @@ namespace Enterprise.Tests.AL.Projects
                     try
                     {
                         _session = new ProgramSession(server);
+                        _session._testClass = testClass;
                     }
                     catch (Exception ex)
                     {
@@ -70,6 +74,11 @@ namespace Enterprise.Tests.AL.Projects
                         _failedFor = server;
                         throw;
                     }
+                }
+                if (_session._testClass != testClass)
+                {
+                    _session.Reseed();
+                    _session._testClass = testClass;
                 }
                 _session.EnsureConnected();
                 return _session;
@@ -84,29 +93,9 @@ namespace Enterprise.Tests.AL.Projects
             Server = new SqlServerFixture();
             AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
-            Connect();
-            // The file dialogs open in the session's folder, as after a last import and export
-            // there (a folder of an earlier run is gone).
-            CommonShared.SetSetting("LastImportedFile", Server.DataFolder);
-            CommonShared.SetSetting("LastExportedFile", Server.DataFolder);
             // A dialog without a folder of its own opens on the desktop, which a user's account has.
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-            CommonShared.AssignUOMIDsTODll();
-            CommonBL.LoadAllStrings();
-            CommonBL.GetFullCvData();
-
-            // Signing in as the Login form does.
-            int userId = CommonBL.LoadLoginDetails("admin", "admin");
-            Assert(userId != 0, "admin could not sign in");
-            CommonShared.LoginUserId = userId;
-            CommonShared.UserName = "admin";
-            CommonShared.IsAdmin = CommonBL.GetIsAdmin(userId);
-            CommonShared.ActiveUserProfileId = CommonBL.LoadActivePreferenceOfUser(userId);
-            CommonBL.loadActiveProfile();
-            CommonBL.LoadAllunits();
-            CommonBL.LoadAllFluids();
-            CommonBL.LoadProductTable();
-            CommonBL.LoadAttributes();
+            SignIn();
 
             Exception startError = null;
             ManualResetEvent started = new ManualResetEvent(false);
@@ -149,6 +138,47 @@ namespace Enterprise.Tests.AL.Projects
             {
                 throw new InvalidOperationException("The main window did not open.", startError);
             }
+        }
+
+        /// <summary>
+        /// Connects to the session's stand-in, loads the cached tables as the splash screen does
+        /// and signs admin in as the Login form does.
+        /// </summary>
+        private void SignIn()
+        {
+            Connect();
+            // The file dialogs open in the session's folder, as after a last import and export
+            // there (a folder of an earlier stand-in is gone).
+            CommonShared.SetSetting("LastImportedFile", Server.DataFolder);
+            CommonShared.SetSetting("LastExportedFile", Server.DataFolder);
+            CommonShared.AssignUOMIDsTODll();
+            CommonBL.LoadAllStrings();
+            CommonBL.GetFullCvData();
+
+            int userId = CommonBL.LoadLoginDetails("admin", "admin");
+            Assert(userId != 0, "admin could not sign in");
+            CommonShared.LoginUserId = userId;
+            CommonShared.UserName = "admin";
+            CommonShared.IsAdmin = CommonBL.GetIsAdmin(userId);
+            CommonShared.ActiveUserProfileId = CommonBL.LoadActivePreferenceOfUser(userId);
+            CommonBL.loadActiveProfile();
+            CommonBL.LoadAllunits();
+            CommonBL.LoadAllFluids();
+            CommonBL.LoadProductTable();
+            CommonBL.LoadAttributes();
+        }
+
+        /// <summary>
+        /// Moves the program onto a new stand-in with freshly seeded databases, signs in again and
+        /// lists the projects there, so that one test class's rows don't meet the next one's jobs.
+        /// </summary>
+        private void Reseed()
+        {
+            SqlServerFixture used = Server;
+            Server = new SqlServerFixture();
+            SignIn();
+            used.Dispose();
+            Run(() => CommonAL.ProjectManager.Refreshgrid());
         }
 
         /// <summary>
