@@ -11,6 +11,7 @@ using AL.CPQ.Forms;
 using BL.CPQ;
 using Enterprise.Tests.Database;
 using Shared;
+using Telerik.WinControls.UI.Docking;
 
 namespace Enterprise.Tests.AL.Projects
 {
@@ -178,7 +179,27 @@ namespace Enterprise.Tests.AL.Projects
             Server = new SqlServerFixture();
             SignIn();
             used.Dispose();
-            Run(() => CommonAL.ProjectManager.Refreshgrid());
+            // The documents left open belong to the databases before: closed, nothing saved; and
+            // the windows that a dialog of the class before left disabled are usable again.
+            Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No;
+            Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    form.Enabled = true;
+                }
+                foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
+                {
+                    Control content = (window as HostWindow)?.Content;
+                    if (content != null && content != CommonAL.ProjectManager)
+                    {
+                        CommonAL.MainForm.radDock1.ActiveWindow = window;
+                        CommonAL.MainForm.radDock1.CloseWindow(window, true);
+                        content.Dispose();
+                    }
+                }
+                CommonAL.ProjectManager.Refreshgrid();
+            });
         }
 
         /// <summary>

@@ -59,7 +59,8 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         /// <summary>
-        /// Takes the project out of the dock without saving it.
+        /// Takes the project out of the dock without saving it, as its tab's close button does
+        /// once the project needs no saving.
         /// </summary>
         public static void CloseWithoutSaving(ModifyProject project)
         {
@@ -68,11 +69,13 @@ namespace Enterprise.Tests.AL.Projects
             {
                 if (window is HostWindow && ((HostWindow)window).Content == project)
                 {
+                    CommonAL.MainForm.radDock1.ActiveWindow = window;
                     CommonAL.MainForm.radDock1.CloseWindow(window, true);
                     break;
                 }
             }
             project.Dispose();
+            Assert.DoesNotContain(CommonAL.MainForm.radDock1.DockWindows.DocumentWindows, w => w is HostWindow && ((HostWindow)w).Content == project);
         }
 
         private static DataRow SavedProject(string name)
@@ -336,11 +339,12 @@ namespace Enterprise.Tests.AL.Projects
             Assert.Equal(new[] { "The action can't be completed because project is already open." }, messages.ToArray());
             Assert.Equal(1, ProjectRows(copy["ProjectGUID"]));
 
-            _program.Run(() =>
+            messages = _program.Run(() =>
             {
                 SelectProject(Convert.ToInt32(copy["ProjectID"]));
                 ProgramSession.Click(CommonAL.MainForm, "rbtnDelete_Click");
             });
+            Assert.DoesNotContain(messages, m => m.StartsWith("The action can't be completed"));
             Assert.Equal(0, ProjectRows(copy["ProjectGUID"]));
             Assert.Equal(0, LineItemCount(copy["ProjectGUID"]));
             Assert.Equal(items, LineItemCount(source["ProjectGUID"]));
