@@ -740,7 +740,7 @@ namespace Shared
             SEARCH = 19,
             SET = 20,
             SavedQuotes = 7,
-            UpdateAll = 22,
+            UpdateAll = 7,
             Wizard = 23
         }
 

@@ -371,11 +371,10 @@ namespace DL.CPQ
                 // not load anything.
                 GetData(false);
             }
-            else if (formMode == FormMode.UpdateAll || formMode == FormMode.Browse)
+            else if (formMode == FormMode.UpdateAll)
             {
-                // UpdateAll, like the Project Manager's Browse list, scopes the load to one project
-                // revision first. The AND that follows then narrows it to the latest revision of
-                // each item.
+                // UpdateAll scopes the load to one project revision first. The AND that follows
+                // then narrows it to the latest revision of each item.
                 WhereClause = "ProjectGUID = " + "'" + EscapeSql(PGuid) + "'" + " AND ProjectRevNo = " + PRevNo;
                 // Only the newest revision of each line item is kept. The subquery groups all
                 // LineItem rows by ProjectID, UserID and LineItemID and builds a text key from the
