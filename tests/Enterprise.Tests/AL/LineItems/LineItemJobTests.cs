@@ -26,10 +26,10 @@ namespace Enterprise.Tests.AL.LineItems
     {
         #region fields
         /// <summary>The seeded globe valve (product 60001) and the seeded fluids.</summary>
-        private const int GlobeValve = 60001;
-        private const int ValveType = 50002;
-        private const int Water = 3001;
-        private const int Air = 3002;
+        internal const int GlobeValve = 60001;
+        internal const int ValveType = 50002;
+        internal const int Water = 3001;
+        internal const int Air = 3002;
 
         private readonly ProgramSession _program;
         private static DataRow _project;
@@ -47,7 +47,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// The reference tables that the line item pages read from the cache, loaded once as the
         /// sign-in loads them before the main window opens (Login.OpenMainForm).
         /// </summary>
-        private static void LoadReferenceTables()
+        internal static void LoadReferenceTables()
         {
             if (CommonShared.dtPipeSize_Ref != null)
             {
@@ -65,11 +65,11 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// A saved project for the line items, created once as the project screen saves one.
         /// </summary>
-        private DataRow Project()
+        internal static DataRow Project(ProgramSession program)
         {
             if (_project == null)
             {
-                _program.Run(() =>
+                program.Run(() =>
                 {
                     UseSeededProfile();
                     ProjectBL project = new ProjectBL(CommonShared.FormMode.New, CommonShared.LoginUserId, 0, 0, string.Empty);
@@ -110,7 +110,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// Opens a new line item of the project in the main window's dock, as Record > New > Line
         /// Item does, and picks the globe valve on its default page.
         /// </summary>
-        private static Lineitems OpenNewLineItem(DataRow project)
+        internal static Lineitems OpenNewLineItem(DataRow project)
         {
             UseSeededProfile();
             Lineitems lineItem = new Lineitems(new LineItemBL(CommonShared.FormMode.New, Convert.ToInt32(project["ProjectID"]), CommonShared.LoginUserId, 0, 0,
@@ -129,7 +129,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// Takes the line item out of the dock without saving it.
         /// </summary>
-        private static void Close(Lineitems lineItem)
+        internal static void Close(Lineitems lineItem)
         {
             foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
             {
@@ -147,7 +147,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// The quote and its line items are worked in admin's seeded profile (its units and
         /// limits), whatever profile another job made active; RestoreProfile puts that one back.
         /// </summary>
-        private static void UseSeededProfile()
+        internal static void UseSeededProfile()
         {
             _profileBefore = CommonShared.ActiveUserProfileId;
             CommonShared.ActiveUserProfileId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT MIN(ProfileID) FROM UserPreference WHERE UserID = @User",
@@ -155,7 +155,7 @@ namespace Enterprise.Tests.AL.LineItems
             CommonBL.loadActiveProfile();
         }
 
-        private static void RestoreProfile()
+        internal static void RestoreProfile()
         {
             CommonShared.ActiveUserProfileId = _profileBefore;
             CommonBL.loadActiveProfile();
@@ -164,7 +164,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// Types one value into the service conditions grid, as the grid's editor hands it on.
         /// </summary>
-        private static void Enter(Lineitems lineItem, int row, int column, object value)
+        internal static void Enter(Lineitems lineItem, int row, int column, object value)
         {
             RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
             grid.Rows[row].Cells[column].Value = value;
@@ -174,17 +174,17 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// Picks a fluid of the library in the fluid list above the grid.
         /// </summary>
-        private static void ChooseFluid(Lineitems lineItem, int fluid)
+        internal static void ChooseFluid(Lineitems lineItem, int fluid)
         {
             ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue = fluid;
         }
 
-        private static string Result(Lineitems lineItem, int row, int column)
+        internal static string Result(Lineitems lineItem, int row, int column)
         {
             return Convert.ToString(ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions").Rows[row].Cells[column].Value);
         }
 
-        private static double Number(string text)
+        internal static double Number(string text)
         {
             double value;
             Assert.True(double.TryParse(text.Trim('*', ' '), out value), "not a number: '" + text + "'");
@@ -193,23 +193,23 @@ namespace Enterprise.Tests.AL.LineItems
         #endregion
 
         #region rows of the service conditions grid (column 2 is the first condition)
-        private const int FlowLiquid = 0;
-        private const int FlowGas = 1;
-        private const int P1 = 2;
-        private const int P2 = 3;
-        private const int Temperature = 6;
-        private const int Cv = 18;
-        private const int PercentOpen = 19;
-        private const int ValveOutletVelocity = 21;
-        private const int MachValveOutlet = 23;
-        private const int Noise = 25;
-        private const int FirstCondition = 2;
+        internal const int FlowLiquid = 0;
+        internal const int FlowGas = 1;
+        internal const int P1 = 2;
+        internal const int P2 = 3;
+        internal const int Temperature = 6;
+        internal const int Cv = 18;
+        internal const int PercentOpen = 19;
+        internal const int ValveOutletVelocity = 21;
+        internal const int MachValveOutlet = 23;
+        internal const int Noise = 25;
+        internal const int FirstCondition = 2;
         #endregion
 
         [Fact]
         public void LiquidService_CalculateGivesCvOpeningNoiseAndVelocity()
         {
-            DataRow project = Project();
+            DataRow project = Project(_program);
             _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
@@ -241,7 +241,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void GasService_CalculateGivesCvOpeningNoiseAndVelocity()
         {
-            DataRow project = Project();
+            DataRow project = Project(_program);
             _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
@@ -271,7 +271,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void Calculate_WithoutFlowIsRefused()
         {
-            DataRow project = Project();
+            DataRow project = Project(_program);
             List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
@@ -298,7 +298,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void WaterAboveItsBoilingPoint_IsRefusedALiquidFlow()
         {
-            DataRow project = Project();
+            DataRow project = Project(_program);
             List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
