@@ -97,10 +97,11 @@ namespace AL.CPQ.Forms {
             // visible; all fields above are still read first.
             if (txtITPName.Text.Trim().Length > 0) {
                 CreateITPMain objCreateITPMain = new CreateITPMain(ITPManagementBL);
-                // Blocks until the plan editor closes, and only then hides this dialog.
+                // Blocks until the plan editor closes, and only then ends this dialog.
                 objCreateITPMain.ShowDialog();
-                // Hide rather than Close, so the caller decides when the form is disposed.
-                this.Hide();
+                // A result rather than Close, so the caller decides when the form is disposed; a
+                // bare Hide would leave the windows its ShowDialog disabled disabled.
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
 
@@ -109,7 +110,7 @@ namespace AL.CPQ.Forms {
         }
 
         private void btnCancel_Click(object sender, EventArgs e) {
-            this.Hide();
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         protected override void Dispose(bool disposing) {

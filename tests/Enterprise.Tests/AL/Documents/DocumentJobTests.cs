@@ -44,25 +44,19 @@ namespace Enterprise.Tests.AL.Documents
 
         #region the main window's steps
         /// <summary>
-        /// A saved project of admin (the quote header the Project Manager lists), saved once.
+        /// A saved project of admin (the quote header the Project Manager lists), saved once from
+        /// the project screen as the project tests save a new one.
         /// </summary>
-        private static DataRow Project()
+        private DataRow Project()
         {
             if (_project == null)
             {
-                // Saved as the project screen's Save saves a new quote header.
-                ProjectBL projectBL = new ProjectBL(CommonShared.FormMode.New, CommonShared.LoginUserId, 0, 0, "");
-                projectBL.ProjectName = "Document Quote";
-                projectBL.Customer = Convert.ToString(SQLFunctions.ExecuteScalar("SELECT Customer FROM CustomerInfo WHERE CustomerID = (SELECT MIN(CustomerID) FROM CustomerInfo)", CommonShared.ConnectionType.User));
-                projectBL.InquiryDate = DateTime.Today;
-                projectBL.ProjectDate = DateTime.Today;
-                projectBL.Industry = 56;
-                projectBL.Process = 66;
-                // The country list's first row, "none", as the screen saves it when no country is picked.
-                projectBL.Country = 0;
-                projectBL.Save();
-                int projectId = projectBL.ProjectID;
-                _project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectID = @ID", CommonShared.ConnectionType.User, new SqlParameter("@ID", projectId)).Rows[0];
+                _project = ProjectJobTests.SaveNewProject(_program, "Document Quote", project =>
+                {
+                    // The industry and process that the globe valve's template is kept for.
+                    ProgramSession.Field<Control>(project, "CSddlIndustry").Text = "General Industries";
+                    ProgramSession.Field<Control>(project, "CSddlProcess").Text = "Aerospace";
+                });
             }
             return _project;
         }
@@ -228,6 +222,8 @@ namespace Enterprise.Tests.AL.Documents
                 }
             });
             Assert.Contains("Select atleast one document.", messages);
+            // The refusal leaves the main window usable.
+            Assert.Empty(_program.DisabledWindows());
         }
         #endregion
 
@@ -296,7 +292,7 @@ namespace Enterprise.Tests.AL.Documents
                             ITP_DTLSet details = (ITP_DTLSet)ProgramSession.Field<RadGridView>(createITPMain, "rgvITPCategoryDetails").DataSource;
                             details.First().CheckUnCheck = true;
                             ProgramSession.Click(createITPMain, "btnSave_Click_1");
-                            createITPMain.Close();
+                            ProgramSession.Click(createITPMain, "btnExit_Click_1");
                         });
                         ProgramSession.Click(createITP, "btnAdd_Click");
                     });
@@ -309,6 +305,8 @@ namespace Enterprise.Tests.AL.Documents
                 CommonShared.ConnectionType.User, new SqlParameter("@ID", projectInfo.Project_ID)));
             Assert.True(saved > 0, "No ITP was saved for the project.");
             Assert.Equal(saved, listed);
+            // Once the plan is made, the main window takes input again.
+            Assert.Empty(_program.DisabledWindows());
         }
 
         [Fact]

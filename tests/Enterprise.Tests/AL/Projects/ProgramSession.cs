@@ -179,15 +179,10 @@ namespace Enterprise.Tests.AL.Projects
             Server = new SqlServerFixture();
             SignIn();
             used.Dispose();
-            // The documents left open belong to the databases before: closed, nothing saved; and
-            // the windows that a dialog of the class before left disabled are usable again.
+            // The documents left open belong to the databases before: closed, nothing saved.
             Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No;
             Run(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    form.Enabled = true;
-                }
                 foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
                 {
                     Control content = (window as HostWindow)?.Content;
@@ -281,6 +276,21 @@ namespace Enterprise.Tests.AL.Projects
             Answer = null;
             FileToPick = null;
             return Messages();
+        }
+
+        /// <summary>
+        /// The windows that keep a user from the main window once a job has ended: each open
+        /// window that is disabled and each dialog left open; empty when the main window and the
+        /// Project Manager in its dock take input again.
+        /// </summary>
+        public List<string> DisabledWindows()
+        {
+            List<string> windows = null;
+            Run(() => windows = Application.OpenForms.Cast<Form>().ToArray()
+                .Where(f => f != _host && f.Visible && (!f.Enabled || f.Modal))
+                .Select(f => f.GetType().Name + (f.Modal ? " (dialog left open)" : " (disabled)"))
+                .ToList());
+            return windows;
         }
 
         private List<string> Messages()

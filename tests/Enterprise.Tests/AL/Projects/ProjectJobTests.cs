@@ -87,9 +87,9 @@ namespace Enterprise.Tests.AL.Projects
 
         /// <summary>
         /// A new project of the first customer, saved from the project screen as a user saves it,
-        /// and its saved row.
+        /// and its saved row; pick, when given, fills further fields of the screen before the save.
         /// </summary>
-        internal static DataRow SaveNewProject(ProgramSession program, string name)
+        internal static DataRow SaveNewProject(ProgramSession program, string name, Action<ModifyProject> pick = null)
         {
             string customer = FirstCustomer();
             program.Run(() =>
@@ -99,6 +99,7 @@ namespace Enterprise.Tests.AL.Projects
                 {
                     ProgramSession.Field<Control>(project, "radTxtproject").Text = name;
                     ProgramSession.Field<RadDropDownList>(project, "radddlCustName").Text = customer;
+                    pick?.Invoke(project);
                     project.Save();
                     Assert.True(CommonShared.IsProjectSave);
                 }
