@@ -26,7 +26,7 @@ namespace Enterprise.Tests.AL.Documents
     /// profile saved and applied; and the refusals those jobs give.
     /// </summary>
     [Collection("SqlServer")]
-    public class DocumentJobTests
+    public class DocumentJobTests : IDisposable
     {
         #region fields
         private const int GlobeValve = 60001;
@@ -40,6 +40,14 @@ namespace Enterprise.Tests.AL.Documents
         {
             _program = ProgramSession.Open(server);
             ProgramFolder.Prepare();
+        }
+
+        /// <summary>
+        /// Each job leaves the main window taking input again, as its user finds it afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            Assert.Empty(_program.DisabledWindows());
         }
 
         #region the main window's steps

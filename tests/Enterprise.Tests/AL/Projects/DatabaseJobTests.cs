@@ -18,13 +18,21 @@ namespace Enterprise.Tests.AL.Projects
     /// it, a backup of another database refused, and the locks of a user released.
     /// </summary>
     [Collection("SqlServer")]
-    public class DatabaseJobTests
+    public class DatabaseJobTests : IDisposable
     {
         private readonly ProgramSession _program;
 
         public DatabaseJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>
+        /// Each job leaves the main window taking input again, as its user finds it afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            Assert.Empty(_program.DisabledWindows());
         }
 
         private static string BackupFile()

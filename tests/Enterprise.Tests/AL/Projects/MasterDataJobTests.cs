@@ -16,7 +16,7 @@ namespace Enterprise.Tests.AL.Projects
     /// commercial option lists.
     /// </summary>
     [Collection("SqlServer")]
-    public class MasterDataJobTests
+    public class MasterDataJobTests : IDisposable
     {
         private const string Required = "* Required fields are mandatory.";
         private readonly ProgramSession _program;
@@ -24,6 +24,14 @@ namespace Enterprise.Tests.AL.Projects
         public MasterDataJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>
+        /// Each job leaves the main window taking input again, as its user finds it afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            Assert.Empty(_program.DisabledWindows());
         }
 
         private static int Count(string table, string column, string value)

@@ -22,13 +22,21 @@ namespace Enterprise.Tests.AL.Projects
     /// copied, exported to a file and imported back, and deleted (not while it is open).
     /// </summary>
     [Collection("SqlServer")]
-    public class ProjectJobTests
+    public class ProjectJobTests : IDisposable
     {
         private readonly ProgramSession _program;
 
         public ProjectJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>
+        /// Each job leaves the main window taking input again, as its user finds it afterwards.
+        /// </summary>
+        public void Dispose()
+        {
+            Assert.Empty(_program.DisabledWindows());
         }
 
         #region the main window's steps
