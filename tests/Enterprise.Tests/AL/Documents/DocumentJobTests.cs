@@ -224,9 +224,16 @@ namespace Enterprise.Tests.AL.Documents
         {
             List<string> messages = _program.Run(() =>
             {
-                using (PrintForm print = Open(new PrintForm(new List<BaseBL>())))
+                using (PrintForm print = new PrintForm(new List<BaseBL>()))
                 {
-                    ProgramSession.Click(print, "csbtnPrint_Click");
+                    // Modal, as the Print command opens it: Print with nothing checked, then Cancel.
+                    WhenOpen<PrintForm>(dialog =>
+                    {
+                        ProgramSession.Click(dialog, "csbtnPrint_Click");
+                        ProgramSession.Click(dialog, "csbtnCancel_Click");
+                    });
+                    print.ShowDialog();
+                    ThrowDialogError();
                 }
             });
             Assert.Contains("Select atleast one document.", messages);
@@ -289,24 +296,31 @@ namespace Enterprise.Tests.AL.Documents
             int listed = 0;
             _program.Run(() =>
             {
-                using (ITPManagement itpManagement = Open(new ITPManagement(projectInfo)))
+                using (ITPManagement itpManagement = new ITPManagement(projectInfo))
                 {
-                    WhenOpen<CreateITP>(createITP =>
+                    // Modal, as the ITP command opens it: New, the plan named, added, saved and
+                    // left, then Close.
+                    WhenOpen<ITPManagement>(dialog =>
                     {
-                        ProgramSession.Field<RadTextBox>(createITP, "txtITPName").Text = "Inspection Plan";
-                        ProgramSession.Field<RadTextBox>(createITP, "txtITPDescription").Text = "Plan of the document quote";
-                        WhenOpen<CreateITPMain>(createITPMain =>
+                        WhenOpen<CreateITP>(createITP =>
                         {
-                            ITP_DTLSet details = (ITP_DTLSet)ProgramSession.Field<RadGridView>(createITPMain, "rgvITPCategoryDetails").DataSource;
-                            details.First().CheckUnCheck = true;
-                            ProgramSession.Click(createITPMain, "btnSave_Click_1");
-                            ProgramSession.Click(createITPMain, "btnExit_Click_1");
+                            ProgramSession.Field<RadTextBox>(createITP, "txtITPName").Text = "Inspection Plan";
+                            ProgramSession.Field<RadTextBox>(createITP, "txtITPDescription").Text = "Plan of the document quote";
+                            WhenOpen<CreateITPMain>(createITPMain =>
+                            {
+                                ITP_DTLSet details = (ITP_DTLSet)ProgramSession.Field<RadGridView>(createITPMain, "rgvITPCategoryDetails").DataSource;
+                                details.First().CheckUnCheck = true;
+                                ProgramSession.Click(createITPMain, "btnSave_Click_1");
+                                ProgramSession.Click(createITPMain, "btnExit_Click_1");
+                            });
+                            ProgramSession.Click(createITP, "btnAdd_Click");
                         });
-                        ProgramSession.Click(createITP, "btnAdd_Click");
+                        ProgramSession.Click(dialog, "btnNew_Click");
+                        listed = dialog.ITPList.Rows.Count;
+                        ProgramSession.Click(dialog, "btnClose_Click");
                     });
-                    ProgramSession.Click(itpManagement, "btnNew_Click");
+                    itpManagement.ShowDialog();
                     ThrowDialogError();
-                    listed = itpManagement.ITPList.Rows.Count;
                 }
             });
             int saved = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM ITP_HDR WHERE Project_ID = @ID",
