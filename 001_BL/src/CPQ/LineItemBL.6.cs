@@ -631,9 +631,8 @@ namespace BL.CPQ
             }
             set
             {
-                // A null decimal? is stored as null rather than DBNull, so the read-back depends
-                // on how the row handles null.
-                BaseDL["CNMultiplier"] = value;
+                // No multiplier (an empty multiplier box) is stored as DBNull.
+                BaseDL["CNMultiplier"] = value.HasValue ? (object)value.Value : DBNull.Value;
             }
         }
 

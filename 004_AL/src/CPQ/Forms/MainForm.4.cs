@@ -52,6 +52,7 @@ namespace AL.CPQ.Forms
                 lineItemForm.SpecOutRuleEvaluationForDrawingPricing(false);
                 lineItemForm.LineItemBL.DrawingRuleEvaluation = false;
             }
+            lineItemForm.BindPricing(true);
             lineItemForm.BindCosting(true);
             lineItemForm.BindSparePart(true);
             lineItemForm.rpvpCostingImage(false);

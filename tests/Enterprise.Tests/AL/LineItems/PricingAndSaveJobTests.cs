@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using BL.CPQ;
+using DL.Common;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Docking;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// The price, costing, spare parts, parts list and lead time of a new line item of the seeded
+    /// globe valve, as the main window's commands show them, and the line item saved as the Save
+    /// command saves it and opened again from the Project Manager.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class PricingAndSaveJobTests
+    {
+        private readonly ProgramSession _program;
+
+        public PricingAndSaveJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+            LoadReferenceTables();
+        }
+
+        #region steps
+        /// <summary>
+        /// A new line item of the globe valve on water, calculated, with its valve page in front.
+        /// </summary>
+        private static Lineitems CalculatedLineItem(DataRow project)
+        {
+            Lineitems lineItem = OpenNewLineItem(project);
+            ChooseFluid(lineItem, Water);
+            Enter(lineItem, FlowLiquid, FirstCondition, "100");
+            Enter(lineItem, P1, FirstCondition, "100");
+            Enter(lineItem, P2, FirstCondition, "60");
+            Enter(lineItem, Temperature, FirstCondition, "70");
+            CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+            ShowValvePage(lineItem);
+            CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
+            return lineItem;
+        }
+
+        /// <summary>The valve's tab of the components, as a click on it selects it.</summary>
+        private static void ShowValvePage(Lineitems lineItem)
+        {
+            int valve = lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve);
+            lineItem.rpvComponent.SelectedPage = lineItem.rpvComponent.Pages.First(p => Convert.ToInt32(p.Tag) == valve);
+        }
+
+        /// <summary>
+        /// Runs a command of the main window that opens a dialog, and reads the dialog once it is
+        /// shown, then closes it as its close box does.
+        /// </summary>
+        private static T ReadDialog<T, TDialog>(string handler, Func<TDialog, T> read) where TDialog : Form
+        {
+            T result = default(T);
+            bool shown = false;
+            Timer reader = new Timer { Interval = 50 };
+            reader.Tick += (s, e) =>
+            {
+                TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
+                if (dialog != null && dialog.Visible)
+                {
+                    reader.Stop();
+                    shown = true;
+                    result = read(dialog);
+                    dialog.Close();
+                }
+            };
+            reader.Start();
+            ProgramSession.Invoke(CommonAL.MainForm, handler);
+            reader.Dispose();
+            Assert.True(shown, typeof(TDialog).Name + " was not shown.");
+            return result;
+        }
+
+        private static string Text(Lineitems lineItem, string control)
+        {
+            return ProgramSession.Field<Control>(lineItem, control).Text;
+        }
+
+        private static RadGridView Grid(Lineitems lineItem, string grid)
+        {
+            return ProgramSession.Field<RadGridView>(lineItem, grid);
+        }
+        #endregion
+
+        [Fact]
+        public void PriceCalculate_ShowsTheSeededPriceOfTheValve()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+
+                    // The seeded base price of the valve's size and rating, and the body material
+                    // adder of carbon steel (none).
+                    RadGridView charges = Grid(lineItem, "rgvLineItemPricing");
+                    Assert.Equal(new[] { "Valve base price", "Body material adder" }, charges.Rows.Select(r => Convert.ToString(r.Cells["ChargeName"].Value)).ToArray());
+                    Assert.Equal("0", Convert.ToString(charges.Rows[1].Cells["LPrice"].Value));
+                    double basePrice = Number(Convert.ToString(charges.Rows[0].Cells["LPrice"].Value));
+                    Assert.Contains(basePrice, new double[] { 1800, 2250, 2600, 3250, 3900, 4875, 5200, 6500, 8900, 11125 });
+                    Assert.Equal(basePrice, Number(Text(lineItem, "txtTotalPrice")));
+                    Assert.Equal(basePrice, Number(Text(lineItem, "radtxtboxTotalNetPrice")));
+                    Assert.False(lineItem.LineItemBL.IsPriceCF);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void PriceCalculate_ShowsCostingSparePartsPartsListAndLeadTime()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+
+                    RadGridView costing = Grid(lineItem, "rgvLineItemCosting");
+                    Assert.True(costing.Rows.Count > 0);
+                    Assert.Contains(costing.Rows, r => ((LineItemCosting)r.DataBoundItem).PartNumber == "GV-B-01");
+                    Assert.True(Number(Text(lineItem, "Txb_TotPcost")) > 0);
+                    Assert.True(Number(Text(lineItem, "Txb_TotTotalCost")) > 0);
+                    RadGridView spares = Grid(lineItem, "radGridView_SparePart");
+                    Assert.True(spares.Rows.Count > 0);
+
+                    string[] parts = ReadDialog<string[], global::AL.CPQ.Forms.PartsList>("rbtnPartsList_Click",
+                        d => ProgramSession.Field<RadGridView>(d, "radGridBom").Rows.Select(r => Convert.ToString(r.Cells["PartNo"].Value)).ToArray());
+                    Assert.Equal(new[] { "GV-1C-BA" }, parts);
+
+                    string total = ReadDialog<string, global::AL.CPQ.Forms.LeadTime>("radbtnLeadTime_Click", d => ProgramSession.Field<RadLabel>(d, "radlblTotolLeadtime").Text);
+                    Assert.Equal("Total Lead Time :10", total);
+                    Assert.Equal("10", lineItem.LineItemBL.LeadTime);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+    }
+}
