@@ -1250,6 +1250,8 @@ namespace Telerik.WinControls.UI
             bool made;
             GridCellElement cell = CellElement(row, col, out made);
             cell.Text = e.Value == null ? string.Empty : Convert.ToString(e.Value);
+            // A cell's font is the grid's until a handler sets its own.
+            cell.Font = cell.Font ?? e.CellStyle.Font ?? Font;
             string before = cell.Text;
             CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
             CellFormatting?.Invoke(this, args);

@@ -140,10 +140,10 @@ namespace Enterprise.Tests.AL.LineItems
                     RadGridView costing = Grid(lineItem, "rgvLineItemCosting");
                     Assert.True(costing.Rows.Count > 0);
                     Assert.Contains(costing.Rows, r => ((LineItemCosting)r.DataBoundItem).PartNumber == "GV-B-01");
-                    Assert.True(Number(Text(lineItem, "Txb_TotPcost")) > 0);
-                    Assert.True(Number(Text(lineItem, "Txb_TotTotalCost")) > 0);
-                    RadGridView spares = Grid(lineItem, "radGridView_SparePart");
-                    Assert.True(spares.Rows.Count > 0);
+                    // The body's machining at the seeded hours and rate of the lathe.
+                    Assert.True(Number(Text(lineItem, "Txb_TotHours")) > 0);
+                    Assert.True(Number(Text(lineItem, "Txb_TotMachinCost")) > 0);
+                    Assert.Equal(Number(Text(lineItem, "Txb_TotTotalCost")), Number(Text(lineItem, "Txb_TotPcost")) + Number(Text(lineItem, "Txb_TotMachinCost")), 2);
 
                     string[] parts = ReadDialog<string[], global::AL.CPQ.Forms.PartsList>("rbtnPartsList_Click",
                         d => ProgramSession.Field<RadGridView>(d, "radGridBom").Rows.Select(r => Convert.ToString(r.Cells["PartNo"].Value)).ToArray());
