@@ -615,6 +615,9 @@ namespace AL.CPQ.Forms
                         if (FormMode == CommonShared.FormMode.Edit)
                         {
                             SetActuatorParameters();
+                            // The saved price and costing are shown as they were saved.
+                            BindSavedPricing();
+                            BindSavedCosting();
                         }
 
                         ShowHideActuatorTab(ActuatorTypeID);

@@ -86,6 +86,36 @@ namespace Enterprise.Tests.AL.LineItems
             return result;
         }
 
+        /// <summary>
+        /// The line item window in the main window's dock, made the active document as a click on
+        /// its tab makes it.
+        /// </summary>
+        private static void Activate(Lineitems lineItem)
+        {
+            foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
+            {
+                if (window is HostWindow && ((HostWindow)window).Content == lineItem)
+                {
+                    CommonAL.MainForm.radDock1.ActiveWindow = window;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the saved line item from the Project Manager, as a double click on its row does.
+        /// </summary>
+        private static Lineitems Reopen(DataRow project, string lineItemGuid)
+        {
+            ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
+            RadGridView lineItems = CommonAL.ProjectManager.radGridLineitems;
+            lineItems.CurrentRow = lineItems.Rows.First(r => Convert.ToString(r.Cells["LineItemGUID"].Value) == lineItemGuid);
+            CommonAL.ProjectManager.OpenLineItem();
+            Lineitems reopened = CommonAL.MainForm.radDock1.DockWindows.DocumentWindows.OfType<HostWindow>()
+                .Select(w => w.Content).OfType<Lineitems>().Single();
+            Assert.Equal(CommonShared.FormMode.Edit, reopened.FormMode);
+            return reopened;
+        }
+
         private static string Text(Lineitems lineItem, string control)
         {
             return ProgramSession.Field<Control>(lineItem, control).Text;
@@ -158,6 +188,94 @@ namespace Enterprise.Tests.AL.LineItems
                     Close(lineItem);
                 }
             });
+        }
+
+        [Fact]
+        public void Save_KeepsTheConditionsResultsPriceAndPartsWhenReopened()
+        {
+            DataRow project = Project(_program);
+            string guid = null;
+            string cv = null, price = null;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+                    ProgramSession.Field<Control>(lineItem, "txtTag").Text = "FV-101";
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "1";
+                    ReadDialog<string, global::AL.CPQ.Forms.LeadTime>("radbtnLeadTime_Click", d => d.Text);
+                    cv = Result(lineItem, Cv, FirstCondition);
+                    price = Text(lineItem, "txtTotalPrice");
+                    Activate(lineItem);
+
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnSave_Click");
+
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                    guid = lineItem.LineItemBL.LineItemGUID;
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+            Assert.Equal(1, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE LineItemGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid))));
+
+            _program.Run(() =>
+            {
+                UseSeededProfile();
+                Lineitems lineItem = Reopen(project, guid);
+                try
+                {
+                    Assert.Equal("FV-101", Text(lineItem, "txtTag"));
+                    Assert.Equal(Water, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue));
+                    Assert.Equal(100, Number(Result(lineItem, FlowLiquid, FirstCondition)));
+                    Assert.Equal(100, Number(Result(lineItem, P1, FirstCondition)));
+                    Assert.Equal(60, Number(Result(lineItem, P2, FirstCondition)));
+                    Assert.Equal(70, Number(Result(lineItem, Temperature, FirstCondition)));
+                    Assert.Equal(cv, Result(lineItem, Cv, FirstCondition));
+                    Assert.Equal(price, Text(lineItem, "txtTotalPrice"));
+                    Assert.True(Grid(lineItem, "rgvLineItemCosting").Rows.Count > 0);
+                    Assert.Equal(new[] { "GV-1C-BA" }, lineItem.LineItemBL.PartsList.Select(p => p.PartNumber).ToArray());
+                    Assert.Equal("10", lineItem.LineItemBL.LeadTime);
+                    Assert.Equal(new[] { "10" }, lineItem.LineItemBL.LineItemLeadTimes.Select(l => l.LeadTime).ToArray());
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void Save_WithoutItemNumberIsRefused()
+        {
+            DataRow project = Project(_program);
+            string guid = null;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Field<Control>(lineItem, "txtTag").Text = "FV-102";
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "";
+                    Activate(lineItem);
+
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnSave_Click");
+
+                    Assert.False(CommonAL.MainForm.IsLISaved);
+                    guid = lineItem.LineItemBL.LineItemGUID;
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("* Item field is mandatory. ", messages);
+            Assert.Equal(0, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE LineItemGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid))));
         }
     }
 }
