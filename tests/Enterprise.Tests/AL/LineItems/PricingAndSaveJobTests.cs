@@ -24,7 +24,7 @@ namespace Enterprise.Tests.AL.LineItems
     /// command saves it and opened again from the Project Manager.
     /// </summary>
     [Collection("SqlServer")]
-    public class PricingAndSaveJobTests
+    public class PricingAndSaveJobTests : IDisposable
     {
         private readonly ProgramSession _program;
 
@@ -32,6 +32,21 @@ namespace Enterprise.Tests.AL.LineItems
         {
             _program = ProgramSession.Open(server);
             LoadReferenceTables();
+            ForgetProject();
+        }
+
+        /// <summary>
+        /// The project that LineItemJobTests.Project keeps lives in the databases of the session it
+        /// was made in; each test class's session has databases of its own.
+        /// </summary>
+        public void Dispose()
+        {
+            ForgetProject();
+        }
+
+        private static void ForgetProject()
+        {
+            typeof(LineItemJobTests).GetField("_project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         #region steps
