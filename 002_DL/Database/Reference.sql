@@ -1275,7 +1275,7 @@ INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawin
     (30003, 5, 1, 0, 0, 3, 0),
     (30009, 5, 0, 0, 0, 0, 0),
     (30019, 5, 0, 0, 0, 0, 0),
-    (30301, 5, 1, 0, 0, 1, 0),
+    (30301, 5, 1, 0, 0, 1, 2),
     (30302, 5, 1, 0, 0, 0, 0);
 
 INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
@@ -2711,7 +2711,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (50038, 1, N'Purchase'),
     (60001, 1, N'Globe Control Valve GV'),
     (60002, 1, N'Spring-Diaphragm Actuator SD'),
-    (61273, 1, N'Purchase'),
+    (61273, 1, N'PURCHASE'),
     (61329, 1, N'Mfg'),
     (61881, 1, N'Double Value'),
     (63041, 1, N'Vapour Pressure'),
@@ -2760,3 +2760,38 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (70256, 1, N'Machining'),
     (70401, 1, N'ASME B16.34'),
     (70402, 1, N'FCI 70-2');
+
+-- Recommended spares of the globe valve's body (drawing part GV-B-01): the commissioning, 2-year and 5-year quantities,
+-- priced from the trim set (part 2), the body's spare part.
+INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawing], [ConvertDecimalSeperator], [IgnoreFromRule], [CostingPartID], [SparePartID]) VALUES
+    (30303, 5, 1, 0, 0, 0, 0),
+    (30304, 5, 1, 0, 0, 0, 0),
+    (30305, 5, 1, 0, 0, 0, 0);
+
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (30303, 70303, 70303, 70303, 70303, 1),
+    (30304, 70304, 70304, 70304, 70304, 1),
+    (30305, 70305, 70305, 70305, 70305, 1);
+
+INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
+    (60001, 30303, 19, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
+    (60001, 30304, 20, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
+    (60001, 30305, 21, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60001, 30303, 70303, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30304, 70304, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30305, 70305, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (1, 60001, 30303, 70303),
+    (1, 60001, 30304, 70304),
+    (1, 60001, 30305, 70305);
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (30303, 1, N'CommSpares_GV-B-01'),
+    (30304, 1, N'2YrSpares_GV-B-01'),
+    (30305, 1, N'5YrSpares_GV-B-01'),
+    (70303, 1, N'1'),
+    (70304, 1, N'1'),
+    (70305, 1, N'2');

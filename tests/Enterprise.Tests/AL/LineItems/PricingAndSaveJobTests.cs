@@ -189,6 +189,10 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.True(Number(Text(lineItem, "Txb_TotHours")) > 0);
                     Assert.True(Number(Text(lineItem, "Txb_TotMachinCost")) > 0);
                     Assert.Equal(Number(Text(lineItem, "Txb_TotTotalCost")), Number(Text(lineItem, "Txb_TotPcost")) + Number(Text(lineItem, "Txb_TotMachinCost")), 2);
+                    // The body's recommended spares, priced from the trim set.
+                    RadGridView spares = Grid(lineItem, "radGridView_SparePart");
+                    Assert.Equal(new[] { "GV-B-01" }, spares.Rows.Select(r => ((LineItemSparePart)r.DataBoundItem).SparePartItemNo).ToArray());
+                    Assert.True(Number(Text(lineItem, "txb_GrandTotal")) > 0);
 
                     string[] parts = ReadDialog<string[], global::AL.CPQ.Forms.PartsList>("rbtnPartsList_Click",
                         d => ProgramSession.Field<RadGridView>(d, "radGridBom").Rows.Select(r => Convert.ToString(r.Cells["PartNo"].Value)).ToArray());
@@ -252,6 +256,7 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Equal(cv, Result(lineItem, Cv, FirstCondition));
                     Assert.Equal(price, Text(lineItem, "txtTotalPrice"));
                     Assert.True(Grid(lineItem, "rgvLineItemCosting").Rows.Count > 0);
+                    Assert.Equal(new[] { "GV-B-01" }, Grid(lineItem, "radGridView_SparePart").Rows.Select(r => ((LineItemSparePart)r.DataBoundItem).SparePartItemNo).ToArray());
                     Assert.Equal(new[] { "GV-1C-BA" }, lineItem.LineItemBL.PartsList.Select(p => p.PartNumber).ToArray());
                     Assert.Equal("10", lineItem.LineItemBL.LeadTime);
                     Assert.Equal(new[] { "10" }, lineItem.LineItemBL.LineItemLeadTimes.Select(l => l.LeadTime).ToArray());
