@@ -143,7 +143,7 @@ namespace AL.CPQ.Forms
                             // because the checked state relies on a discount type being available.
                             if (this.ddlDiscountType.Items.Count == 0)
                             {
-                                BindCurrency();
+                                BindCurrency(this, EventArgs.Empty);
                                 BindDiscountType();
                                 BindDiscountApplicableOn();
                             }

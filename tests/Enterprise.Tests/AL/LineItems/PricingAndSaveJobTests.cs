@@ -162,6 +162,10 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Contains(basePrice, new double[] { 1800, 2250, 2600, 3250, 3900, 4875, 5200, 6500, 8900, 11125 });
                     Assert.Equal(basePrice, Number(Text(lineItem, "txtTotalPrice")));
                     Assert.Equal(basePrice, Number(Text(lineItem, "radtxtboxTotalNetPrice")));
+                    // In the line item's currency (the seeded US dollar, multiplier 1).
+                    Assert.Equal("1", Text(lineItem, "txtMultiplier"));
+                    Assert.Equal(basePrice, Number(Text(lineItem, "txtTotalCNPrice")));
+                    Assert.Equal(basePrice, Number(Text(lineItem, "txtCurrencyForQuote")));
                     Assert.False(lineItem.LineItemBL.IsPriceCF);
                 }
                 finally
