@@ -131,6 +131,16 @@ namespace Enterprise.Tests.AL.LineItems
             return reopened;
         }
 
+        /// <summary>
+        /// Home > Save > Save, as the menu closes on that item.
+        /// </summary>
+        private static void SaveFromTheRibbon()
+        {
+            RadDropDownButtonElement save = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement2");
+            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(save.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuItemSave"));
+            ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement2_DropDownClosing", save, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
+        }
+
         private static string Text(Lineitems lineItem, string control)
         {
             return ProgramSession.Field<Control>(lineItem, control).Text;
@@ -232,7 +242,7 @@ namespace Enterprise.Tests.AL.LineItems
                     price = Text(lineItem, "txtTotalPrice");
                     Activate(lineItem);
 
-                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnSave_Click");
+                    SaveFromTheRibbon();
 
                     Assert.True(CommonAL.MainForm.IsLISaved);
                     guid = lineItem.LineItemBL.LineItemGUID;
@@ -286,7 +296,7 @@ namespace Enterprise.Tests.AL.LineItems
                     ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "";
                     Activate(lineItem);
 
-                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnSave_Click");
+                    SaveFromTheRibbon();
 
                     Assert.False(CommonAL.MainForm.IsLISaved);
                     guid = lineItem.LineItemBL.LineItemGUID;
