@@ -33,6 +33,7 @@ namespace Enterprise.Tests.AL.LineItems
 
         private readonly ProgramSession _program;
         private static DataRow _project;
+        private static SqlServerFixture _projectServer;
         private static int _profileBefore;
         #endregion
 
@@ -63,11 +64,12 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
-        /// A saved project for the line items, created once as the project screen saves one.
+        /// A saved project for the line items, created once in each session's databases as the
+        /// project screen saves one.
         /// </summary>
         internal static DataRow Project(ProgramSession program)
         {
-            if (_project == null)
+            if (_project == null || _projectServer != program.Server)
             {
                 program.Run(() =>
                 {
@@ -84,6 +86,7 @@ namespace Enterprise.Tests.AL.LineItems
                     project.MaxDesignPressure = 150;
                     project.CompanyName = (int)CommonShared.CompanyName.JALRIVAN;
                     project.Manufacutringsite = (int)CommonShared.ManufacturingSite.Bramelix;
+                    project.PurchasingCorrectionFactor = 1.15m;
                     DataRow row = project.BaseDL.GetRow(0);
                     foreach (DataColumn column in row.Table.Columns)
                     {
@@ -102,6 +105,7 @@ namespace Enterprise.Tests.AL.LineItems
                     CommonShared.ConnectionType.User, new SqlParameter("@Name", "Line Item Quote"));
                 Assert.True(rows.Rows.Count > 0, "The project was not saved.");
                 _project = rows.Rows[0];
+                _projectServer = program.Server;
             }
             return _project;
         }

@@ -24,7 +24,7 @@ namespace Enterprise.Tests.AL.LineItems
     /// command saves it and opened again from the Project Manager.
     /// </summary>
     [Collection("SqlServer")]
-    public class PricingAndSaveJobTests : IDisposable
+    public class PricingAndSaveJobTests
     {
         private readonly ProgramSession _program;
 
@@ -32,21 +32,6 @@ namespace Enterprise.Tests.AL.LineItems
         {
             _program = ProgramSession.Open(server);
             LoadReferenceTables();
-            ForgetProject();
-        }
-
-        /// <summary>
-        /// The project that LineItemJobTests.Project keeps lives in the databases of the session it
-        /// was made in; each test class's session has databases of its own.
-        /// </summary>
-        public void Dispose()
-        {
-            ForgetProject();
-        }
-
-        private static void ForgetProject()
-        {
-            typeof(LineItemJobTests).GetField("_project", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         #region steps
@@ -202,6 +187,7 @@ namespace Enterprise.Tests.AL.LineItems
                     // The body's machining at the seeded hours and rate of the lathe.
                     Assert.True(Number(Text(lineItem, "Txb_TotHours")) > 0);
                     Assert.True(Number(Text(lineItem, "Txb_TotMachinCost")) > 0);
+                    Assert.True(Number(Text(lineItem, "Txb_TotPcost")) > 0);
                     Assert.Equal(Number(Text(lineItem, "Txb_TotTotalCost")), Number(Text(lineItem, "Txb_TotPcost")) + Number(Text(lineItem, "Txb_TotMachinCost")), 2);
                     // The body's recommended spares, priced from the trim set.
                     RadGridView spares = Grid(lineItem, "radGridView_SparePart");
