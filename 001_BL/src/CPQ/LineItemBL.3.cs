@@ -88,9 +88,9 @@ namespace BL.CPQ
                     dtValveSelection.Columns.Add(1046 + strID, typeof(int));
                 }
                 //Add Rated Cv id column
-                if (!dtValveSelection.Columns.Contains(4015.ToString() + strID))
+                if (!dtValveSelection.Columns.Contains((int)Attributes.ValveSizeFlowCoefficient + strID))
                 {
-                    dtValveSelection.Columns.Add(4015 + strID, typeof(int));
+                    dtValveSelection.Columns.Add((int)Attributes.ValveSizeFlowCoefficient + strID, typeof(int));
                 }
 
                 //Add Travel columns
@@ -260,9 +260,9 @@ namespace BL.CPQ
                     }
 
                     //Add Rated Cv id column
-                    if (!dtValveItem.Columns.Contains((4015) + strID))
+                    if (!dtValveItem.Columns.Contains((int)Attributes.ValveSizeFlowCoefficient + strID))
                     {
-                        dtValveItem.Columns.Add(4015 + strID, typeof(int));
+                        dtValveItem.Columns.Add((int)Attributes.ValveSizeFlowCoefficient + strID, typeof(int));
                     }
 
                     dtValveItem.Columns.Add("PO10", typeof(float));
@@ -355,7 +355,7 @@ namespace BL.CPQ
                                     dtValveItem.Rows[iRowIdx]["PO80"] = drCoeffs[rowCoeff]["PO80"];
                                     dtValveItem.Rows[iRowIdx]["PO90"] = drCoeffs[rowCoeff]["PO90"];
                                     dtValveItem.Rows[iRowIdx]["PO100"] = drCoeffs[rowCoeff]["PO100"];
-                                    dtValveItem.Rows[iRowIdx][4015 + strID] = drCoeffs[rowCoeff]["RatedCvID"];
+                                    dtValveItem.Rows[iRowIdx][(int)Attributes.ValveSizeFlowCoefficient + strID] = drCoeffs[rowCoeff]["RatedCvID"];
 
                                     if (IsForTrimCvUI)
                                     {
@@ -374,16 +374,16 @@ namespace BL.CPQ
                                         else
                                         {
                                             dtValveItem.Rows[iRowIdx][GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]))] = GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["ValueID"]));
-                                            // Attribute 506 holds the size text; its number feeds
+                                            // The body size attribute holds the size text; its number feeds
                                             // BodySizeNum so the column can be sorted numerically.
-                                            if (Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) == 506)
+                                            if (Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) == (int)Attributes.BodySize)
                                             {
-                                                dblBodySizeNum = BodySizeNum(dtValveItem.Rows[iRowIdx][GetString(CurrentLanguage, 506)].ToString());
+                                                dblBodySizeNum = BodySizeNum(dtValveItem.Rows[iRowIdx][GetString(CurrentLanguage, (int)Attributes.BodySize)].ToString());
                                             }
                                         }
                                         dtValveItem.Rows[iRowIdx][Convert.ToString(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) + strID] = Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["ValueID"]);
                                         // dblBodySizeNum is set up once per line, so rows with no
-                                        // 506 attribute carry a value left over from an earlier
+                                        // body size attribute carry a value left over from an earlier
                                         // coefficient row of the same line, or 0.
                                         dtValveItem.Rows[iRowIdx]["BodySizeNum"] = dblBodySizeNum;
                                     }
@@ -505,7 +505,7 @@ namespace BL.CPQ
                                     dtValveSelection.Rows[iRowIdx]["PO80"] = drCoeffs[rowCoeff]["PO80"];
                                     dtValveSelection.Rows[iRowIdx]["PO90"] = drCoeffs[rowCoeff]["PO90"];
                                     dtValveSelection.Rows[iRowIdx]["PO100"] = drCoeffs[rowCoeff]["PO100"];
-                                    dtValveSelection.Rows[iRowIdx][4015 + strID] = drCoeffs[rowCoeff]["RatedCvID"];
+                                    dtValveSelection.Rows[iRowIdx][(int)Attributes.ValveSizeFlowCoefficient + strID] = drCoeffs[rowCoeff]["RatedCvID"];
 
                                     if (IsForTrimCvUI)
                                     {
@@ -520,9 +520,9 @@ namespace BL.CPQ
                                         else
                                         {
                                             dtValveSelection.Rows[iRowIdx][GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]))] = GetString(CurrentLanguage, Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["ValueID"]));
-                                            if (Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) == 506)
+                                            if (Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) == (int)Attributes.BodySize)
                                             {
-                                                dblBodySizeNum = BodySizeNum(dtValveSelection.Rows[iRowIdx][GetString(CurrentLanguage, 506)].ToString());
+                                                dblBodySizeNum = BodySizeNum(dtValveSelection.Rows[iRowIdx][GetString(CurrentLanguage, (int)Attributes.BodySize)].ToString());
                                             }
                                         }
                                         dtValveSelection.Rows[iRowIdx][Convert.ToString(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]) + strID] = Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["ValueID"]);
@@ -722,7 +722,7 @@ namespace BL.CPQ
             {
                 if (ServiceConditions[i].ServiceConditionExist)
                 {
-                    ServiceConditions[i].PercentOpen = new CommonShared.tUnitValue(UnitConversion.ConvertEstTravel(ServiceConditions[i].PercentOpen.value, (int)CommonShared.UnitType.EstimatedTravel_POut, percentOpenUnit, (int)CommonShared.EstTravel.Percent), percentOpenUnit);
+                    ServiceConditions[i].PercentOpen = new CommonShared.tUnitValue(UnitConversion.ConvertEstTravel(ServiceConditions[i].PercentOpen.value, UnitConversion.UOM_PERCENT, percentOpenUnit, (int)CommonShared.EstTravel.Percent), percentOpenUnit);
                 }
             }
 

@@ -226,7 +226,8 @@ namespace Enterprise.Tests.AL.LineItems
 
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
                     Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);
-                    Assert.True(Number(Result(lineItem, Noise, FirstCondition)) > 0);
+                    Assert.True(Number(Result(lineItem, PercentOpen, FirstCondition)) < 100, "no valve size was picked from the Cv table");
+                    Assert.True(Number(Result(lineItem, Noise, FirstCondition).TrimStart('<')) > 0);
                     Assert.True(Number(Result(lineItem, ValveOutletVelocity, FirstCondition)) > 0);
                     RadGridView cavitation = ProgramSession.Field<RadGridView>(lineItem, "rgvCavitation");
                     Assert.NotEqual("", Convert.ToString(cavitation.Rows[0].Cells[FirstCondition - 1].Value));
