@@ -2601,7 +2601,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (8009, 1, N'XT'),
     (9012, 1, N'Customer'),
     (9028, 1, N'Flow Rate'),
-    (9042, 1, N'Valve Size'),
+    (9042, 1, N'Type'),
     (9094, 1, N'Model No.'),
     (9095, 1, N'By'),
     (9096, 1, N'Item'),
@@ -2760,3 +2760,61 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (70256, 1, N'Machining'),
     (70401, 1, N'ASME B16.34'),
     (70402, 1, N'FCI 70-2');
+
+-- The model of the valve, that a new trim / Cv selection releases to its defaults.
+INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawing], [ConvertDecimalSeperator], [IgnoreFromRule], [CostingPartID], [SparePartID]) VALUES
+    (61268, 5, 0, 0, 0, 0, 0);
+
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (61268, 60001, 60001, 60001, 60001, 1);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60001, 61268, 60001, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
+    (60001, 61268, 19, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0);
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (61268, 1, N'Model');
+
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (1, 60001, 61268, 60001);
+
+-- The rated Cv of each Cv curve of the globe valve, the value that a trim / Cv selection gives the line item.
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (30010, 70041, 70041, 70041, 70041, 2),
+    (30010, 70042, 70042, 70042, 70042, 3),
+    (30010, 70043, 70043, 70043, 70043, 4),
+    (30010, 70044, 70044, 70044, 70044, 5),
+    (30010, 70045, 70045, 70045, 70045, 6),
+    (30010, 70046, 70046, 70046, 70046, 7),
+    (30010, 70047, 70047, 70047, 70047, 8),
+    (30010, 70048, 70048, 70048, 70048, 9),
+    (30010, 70049, 70049, 70049, 70049, 10),
+    (30010, 70050, 70050, 70050, 70050, 11);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60001, 30010, 70041, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70042, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70043, 4, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70044, 5, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70045, 6, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70046, 7, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70047, 8, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70048, 9, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70049, 10, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30010, 70050, 11, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (70041, 1, N'12'),
+    (70042, 1, N'13.2'),
+    (70043, 1, N'46'),
+    (70044, 1, N'50.6'),
+    (70045, 1, N'110'),
+    (70046, 1, N'121'),
+    (70047, 1, N'195'),
+    (70048, 1, N'214.5'),
+    (70049, 1, N'400'),
+    (70050, 1, N'440');
+
+UPDATE [dbo].[FlowCoefficients_CV] SET [RatedCvID] = 70040 + [ReferenceNum] WHERE [CoeffID] = 8006;

@@ -1251,6 +1251,9 @@ namespace Telerik.WinControls.UI
             GridCellElement cell = CellElement(row, col, out made);
             cell.Text = e.Value == null ? string.Empty : Convert.ToString(e.Value);
             string before = cell.Text;
+            // The cell element has the font the cell is drawn in, as the formatting handlers derive
+            // their bold or regular font from it.
+            if (cell.Font == null) { cell.Font = e.CellStyle.Font; }
             CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
             CellFormatting?.Invoke(this, args);
             ViewCellFormatting?.Invoke(this, args);

@@ -321,7 +321,7 @@ namespace DL.Common
         /// </summary>
         public static DataTable GetAttriPM(int ProductID)
         {
-            return SQLFunctions.GetDataTable("SELECT PM.AttributeID, MIN(PM.PrdAttributeOrder) AS PrdAttributeOrder FROM FlowCoefficient_ProductMaster PM INNER JOIN FlowCoefficient_Master M ON M.masterID = PM.masterID" +
+            return SQLFunctions.GetDataTable("SELECT PM.AttributeID, MIN(PM.PrdAttributeOrder) AS AttributeOrder FROM FlowCoefficient_ProductMaster PM INNER JOIN FlowCoefficient_Master M ON M.masterID = PM.masterID" +
                                              " WHERE M.ProductID = @ProductID GROUP BY PM.AttributeID ORDER BY MIN(PM.PrdAttributeOrder)", CommonShared.ConnectionType.OfflineDefaultDB,
                                              Param("@ProductID", ProductID));
         }
