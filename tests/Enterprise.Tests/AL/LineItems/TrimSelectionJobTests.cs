@@ -139,7 +139,7 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
         }
-    
+
         [Fact]
         public void CurveBelowTheRequiredCv_IsRefused()
         {
