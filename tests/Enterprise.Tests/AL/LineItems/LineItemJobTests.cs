@@ -87,6 +87,9 @@ namespace Enterprise.Tests.AL.LineItems
                     project.CompanyName = (int)CommonShared.CompanyName.JALRIVAN;
                     project.Manufacutringsite = (int)CommonShared.ManufacturingSite.Bramelix;
                     project.PurchasingCorrectionFactor = 1.15m;
+                    // The velocity units the project screen takes from the profile.
+                    project.LiquidVelocityUOM = CommonBL.ActiveProfile.LiquidVelocityUOM;
+                    project.CavitatingVelocityUOM = CommonBL.ActiveProfile.CavitatingVelocityUOM;
                     DataRow row = project.BaseDL.GetRow(0);
                     foreach (DataColumn column in row.Table.Columns)
                     {
@@ -230,7 +233,8 @@ namespace Enterprise.Tests.AL.LineItems
 
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
                     Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);
-                    Assert.True(Number(Result(lineItem, Noise, FirstCondition)) > 0);
+                    Assert.True(Number(Result(lineItem, PercentOpen, FirstCondition)) < 100, "no valve size was picked from the Cv table");
+                    Assert.True(Number(Result(lineItem, Noise, FirstCondition).TrimStart('<')) > 0);
                     Assert.True(Number(Result(lineItem, ValveOutletVelocity, FirstCondition)) > 0);
                     RadGridView cavitation = ProgramSession.Field<RadGridView>(lineItem, "rgvCavitation");
                     Assert.NotEqual("", Convert.ToString(cavitation.Rows[0].Cells[FirstCondition - 1].Value));
