@@ -482,7 +482,27 @@ namespace Telerik.WinControls.UI
         public RadDropDownListEditableAreaElement EditableElement { get; }
         public RadDropDownListArrowButtonElement ArrowButton { get { return (RadDropDownListArrowButtonElement)Children[0]; } }
         public RadDropDownListPopupForm Popup { get; } = new RadDropDownListPopupForm();
-        public object DataSource { get { return listElement.DataSource; } set { listElement.DataSource = value; SetSelectedIndex(listElement.Items.Count > 0 ? 0 : -1, true); } }
+        /// <summary>
+        /// Binding selects the first item; a rebinding that leaves the same value selected at the same
+        /// place changes no selection and raises no selection event.
+        /// </summary>
+        public object DataSource
+        {
+            get { return listElement.DataSource; }
+            set
+            {
+                int before = selectedIndex;
+                object beforeValue = SelectedValue;
+                listElement.DataSource = value;
+                int index = listElement.Items.Count > 0 ? 0 : -1;
+                bool unchanged = index >= 0 && index == before && selectedIndex == before && SameValue(listElement.Items[index].Value, beforeValue);
+                if (unchanged)
+                {
+                    listElement.Items[index].Selected = true;
+                }
+                SetSelectedIndex(index, !unchanged);
+            }
+        }
         public string DisplayMember { get { return listElement.DisplayMember; } set { listElement.DisplayMember = value; } }
         public string ValueMember { get { return listElement.ValueMember; } set { listElement.ValueMember = value; } }
         public string DataMember { get { return listElement.DataMember; } set { listElement.DataMember = value; } }
