@@ -151,7 +151,7 @@ CREATE TABLE [dbo].[CustomFluid_Ref] (
     [K] float NULL,
     [MW] float NULL,
     [Viscosity] float NULL,
-    [Z] float NULL,
+    [Z] float NULL DEFAULT 1,
     [SimilarToFluidID] int NULL,
     CONSTRAINT [PK_CustomFluid_Ref] PRIMARY KEY ([FluidID])
 );
@@ -1546,7 +1546,13 @@ CREATE TABLE [dbo].[DocumentPath] (
 -- Seed rows
 
 INSERT INTO [dbo].[CustomFluid_Ref] ([FluidID], [FluidName], [FluidState], [FluidRank], [Density], [FluidEqA], [FluidEqB], [FluidEqC], [FluidEqD], [FluidEqE], [FluidEqType], [FluidPC], [FluidRefTemp], [FluidTC], [FluidType], [K], [MW], [Viscosity], [Z], [SimilarToFluidID]) VALUES
-    (9999, N'OTHER', 8001, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+    (9999, N'OTHER', 8001, 9999, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+
+-- The user's fluid library (PSIA, DegF, lb/ft3, cP; Antoine log10 mmHg / degC): a liquid and a gas
+-- that a new fluid can be declared similar to.
+INSERT INTO [dbo].[CustomFluid_Ref] ([FluidID], [FluidName], [FluidState], [FluidRank], [Density], [FluidEqA], [FluidEqB], [FluidEqC], [FluidEqD], [FluidEqE], [FluidEqType], [FluidPC], [FluidRefTemp], [FluidTC], [FluidType], [K], [MW], [Viscosity], [Z], [SimilarToFluidID]) VALUES
+    (10001, N'Ethylene Glycol', 8001, 10001, 69.5, 8.09083, 2088.936, 203.454, 0, 0, 1, 1189, 68, 836, 50277, 0, 62.07, 20, 1, 0),
+    (10002, N'Carbon Dioxide', 8002, 10002, 0.1144, 0, 0, 0, 0, 0, 1, 1070, 68, 87.9, 50277, 1.29, 44.01, 0.0148, 0.995, 0);
 
 INSERT INTO [dbo].[DBReleaseInfo] ([ReleaseDate], [DBVersion]) VALUES
     ('2024-12-13', N'1000007');

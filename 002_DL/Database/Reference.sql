@@ -936,7 +936,8 @@ CREATE TABLE [dbo].[UnitOfMeasure] (
     [Inuse] bit NULL,
     [TempUnitDesc] nvarchar(255) NULL,
     [DisplayOrder] int NULL,
-    [UnitDesc] nvarchar(255) NULL
+    [UnitDesc] nvarchar(255) NULL,
+    [UnitsType] int NULL
 );
 
 CREATE TABLE [dbo].[UserTypeInfo] (
@@ -1240,6 +1241,13 @@ INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempU
     (10, N'KPAA', N'Pressuredifferential', 1, N'kPa(a)', 3, N'Absolute'),
     (12, N'MPAA', N'Pressuredifferential', 1, N'MPa(a)', 4, N'Absolute'),
     (109, N'KGCM2A', N'Pressuredifferential', 1, N'kg/cm2(a)', 5, N'Absolute');
+
+-- Temperatures of a fluid's own properties (critical and reference temperature).
+INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempUnitDesc], [DisplayOrder], [UnitDesc]) VALUES
+    (14, N'DEGF', N'Temp1', 1, N'°F', 1, N''),
+    (15, N'DEGC', N'Temp1', 1, N'°C', 2, N''),
+    (16, N'DEGK', N'Temp1', 1, N'K', 3, N''),
+    (17, N'DEGR', N'Temp1', 1, N'°R', 4, N'');
 
 INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
     (50001, N'Control Valves', 0, 0, 1, 0, 1, 1, 50001),

@@ -1171,13 +1171,13 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Saturation temperature at the pressure, in the unit of the fluid library's SI system
-        /// (K) converted to degF.
+        /// Saturation temperature at the pressure, in K as the line item compares and converts it;
+        /// the fluid library gives it in degF for a pressure in psia.
         /// </summary>
         public double CalculateSaturatedTemp(string strFluidName, double press, long pressUOM)
         {
             double pPsia = UnitConversion.ConvertPressure(press, pressUOM, UnitConversion.UOM_PSIA);
-            return ZeroIfNaN(GetNISTValue("Pressure Temperature", strFluidName, "Pliq", "E", pPsia, 0));
+            return ZeroIfNaN(UnitConversion.ConvertTemperature(GetNISTValue("Pressure Temperature", strFluidName, "Pliq", "E", pPsia, 0), UnitConversion.UOM_DEGF, UnitConversion.UOM_DEGK));
         }
 
         /// <summary>

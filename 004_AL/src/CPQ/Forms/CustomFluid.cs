@@ -1121,7 +1121,7 @@ namespace AL.CPQ.Forms
                 DataRow drSelected = dtCustomFluid.Select("FluidID = " + FluidID).FirstOrDefault();
                 if (drSelected != null)
                 {
-                    csddlFluidState.SelectedValue = FluidID;
+                    csddlFluidState.SelectedValue = Convert.ToInt32(drSelected["FluidState"]);
                     if (drSelected["SimilarToFluidID"] != DBNull.Value && Convert.ToInt32(drSelected["SimilarToFluidID"]) > 0)
                     {
                         ddlSimilarToFluid.Visible = true;

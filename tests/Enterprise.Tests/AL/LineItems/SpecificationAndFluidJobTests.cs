@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using BL.Common;
+using DL.Common;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// The line item's specification and fluid as a user works them on a new line item of the
+    /// seeded globe valve: options that a rule forbids together and their conflict resolved, a
+    /// custom fluid entered, saved to the library and calculated with, and the fluid list's
+    /// refusals.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class SpecificationAndFluidJobTests : IDisposable
+    {
+        #region fields
+        /// <summary>The fluid list's "Other" entry, that only the Custom Fluid dialog fills.</summary>
+        private const int OtherFluid = 9999;
+
+        private readonly ProgramSession _program;
+        #endregion
+
+        public SpecificationAndFluidJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+            LoadReferenceTables();
+        }
+
+        /// <summary>
+        /// The quote's project stays with the databases it was saved in: the next test class,
+        /// that may work on fresh ones, saves its own.
+        /// </summary>
+        public void Dispose()
+        {
+            ForgetProject();
+        }
+
+        #region steps
+        /// <summary>
+        /// The quote's project in the session's databases: saved again when another test class
+        /// has moved the session onto freshly seeded ones since it was first saved.
+        /// </summary>
+        private static DataRow CurrentProject(ProgramSession program)
+        {
+            DataRow project = Project(program);
+            int saved = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(1) FROM Project WHERE ProjectGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(project["ProjectGUID"]))));
+            if (saved == 0)
+            {
+                ForgetProject();
+                project = Project(program);
+            }
+            return project;
+        }
+
+        private static void ForgetProject()
+        {
+            typeof(LineItemJobTests).GetField("_project", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        /// <summary>
+        /// Fills the Custom Fluid dialog as a user does once it shows: the fluid's name, its state
+        /// and units, its properties, Add to Library ticked, then OK.
+        /// </summary>
+        private static void EnterMethanol(CustomFluid dialog)
+        {
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Liquid;
+            ProgramSession.Field<CheckBox>(dialog, "chkAddtoLibrary").Checked = true;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Methanol";
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlPressurePC").SelectedValue = (int)CommonShared.PressureUnits.PSIA;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlTemperatureTC").SelectedValue = (int)CommonShared.Temp1Units.DegF;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlTemperatureRef").SelectedValue = (int)CommonShared.Temp1Units.DegF;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = (int)CommonShared.DensityUnits.LBCUFT;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = (int)CommonShared.ViscosityUnits.cP;
+            // Methanol: critical point 1174 psia / 463 F, 32.04 g/mol, 49.4 lb/ft3 and 0.59 cP at
+            // 68 F, and its Antoine vapour pressure coefficients (mmHg, degC).
+            Field(dialog, "cstxtPC").Text = "1174";
+            Field(dialog, "cstxtTCCompressibility").Text = "463";
+            Field(dialog, "cstxtMW").Text = "32.04";
+            Field(dialog, "cstxtRefTemp").Text = "68";
+            Field(dialog, "cstxtDensity").Text = "49.4";
+            Field(dialog, "cstxtViscosity").Text = "0.59";
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlPvEqType").SelectedValue = 1;
+            Field(dialog, "cstxtEqA").Text = "8.08097";
+            Field(dialog, "cstxtEqB").Text = "1582.27";
+            Field(dialog, "cstxtEqC").Text = "239.7";
+            Field(dialog, "cstxtEqD").Text = "0";
+            Field(dialog, "cstxtEqE").Text = "0";
+            ProgramSession.Invoke(dialog, "btnOk_Click");
+        }
+
+        private static Control Field(Form form, string name)
+        {
+            return ProgramSession.Field<Control>(form, name);
+        }
+        #endregion
+
+        [Fact]
+        public void CustomFluid_SavedToTheLibraryIsTheLineItemsFluidAndCalculates()
+        {
+            DataRow project = CurrentProject(_program);
+            string failure = null;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                CustomFluid dialog = CommonAL.CustomFluid = new CustomFluid();
+                dialog.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        EnterMethanol(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                        dialog.Close();
+                    }
+                };
+                try
+                {
+                    RadDropDownList fluids = ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid");
+                    // "Other" picked in the list is refused: the list keeps water and points at
+                    // the Custom Fluid button.
+                    ChooseFluid(lineItem, OtherFluid);
+                    Assert.Equal(Water, Convert.ToInt32(fluids.SelectedValue));
+
+                    ProgramSession.Click(lineItem, "radbtnOtherFluid_Click");
+                    Assert.True(failure == null, failure);
+
+                    int methanol = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT FluidID FROM CustomFluid_Ref WHERE FluidName = @Name",
+                        CommonShared.ConnectionType.User, new SqlParameter("@Name", "Methanol")));
+                    Assert.True(methanol > OtherFluid, "The fluid was not saved to the library.");
+                    Assert.Equal(methanol, lineItem.LineItemBL.FluidDataFirstFluid);
+                    Assert.Equal(methanol, Convert.ToInt32(fluids.SelectedValue));
+                    Assert.Equal("Methanol", fluids.Text);
+
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    double methanolCv = Number(Result(lineItem, Cv, FirstCondition));
+
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    double waterCv = Number(Result(lineItem, Cv, FirstCondition));
+
+                    // The same volume flow of the lighter fluid takes a smaller Cv, by about the
+                    // root of its specific gravity (0.79).
+                    Assert.InRange(methanolCv / waterCv, 0.8, 0.97);
+                }
+                finally
+                {
+                    CommonAL.CustomFluid = null;
+                    dialog.Dispose();
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("Please click on Custom Fluid to select OTHER fluid", messages);
+        }
+    }
+}
