@@ -1470,6 +1470,27 @@ INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [A
     (4, 1, 60001, 30059, 70007, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (4, 1, 60001, 30166, 70009, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
 
+-- Seat leakage by trim: a balanced cage-guided plug leaks past its balance seal, so Class VI
+-- shut-off comes only with the unbalanced contoured plug.
+INSERT INTO [dbo].[RuleSetMaster] ([RuleSetId], [ProductID], [RuleSetName], [HasPTRules], [HasInterpolationRules], [TemperatureThreshold], [PressureThreshold], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (2, 60001, N'Seat leakage by trim', 0, 0, 0, 0, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[RuleSetDtl] ([RuleSetId], [AttributeID], [ProductAlias]) VALUES
+    (2, 30080, 60001),
+    (2, 30157, 60001);
+
+INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [AttributeValueID], [ProductAlias], [IsActive], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (5, 2, 60001, 30080, 70020, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (5, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (6, 2, 60001, 30080, 70021, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (6, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (7, 2, 60001, 30080, 70022, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (7, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (8, 2, 60001, 30080, 70020, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (8, 2, 60001, 30157, 70011, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (9, 2, 60001, 30080, 70021, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (9, 2, 60001, 30157, 70011, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
 INSERT INTO [dbo].[PTRuleSetHdr] ([PTSetID], [RuleSetID], [RuleID]) VALUES
     (1, 1, 1),
     (2, 1, 2),

@@ -1251,6 +1251,11 @@ namespace Telerik.WinControls.UI
             GridCellElement cell = CellElement(row, col, out made);
             cell.Text = e.Value == null ? string.Empty : Convert.ToString(e.Value);
             string before = cell.Text;
+            // A cell is drawn in the grid's font until a handler gives it one of its own.
+            if (cell.Font == null)
+            {
+                cell.Font = e.CellStyle.Font ?? view.Font;
+            }
             CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
             CellFormatting?.Invoke(this, args);
             ViewCellFormatting?.Invoke(this, args);
@@ -1360,7 +1365,8 @@ namespace Telerik.WinControls.UI
                 ComboBox box = e.Control as ComboBox;
                 if (box != null && element.DataSource != combo.DataSource && element.DataSource != null)
                 {
-                    box.DataSource = element.DataSource;
+                    // A query of the options binds as the list it yields.
+                    box.DataSource = element.DataSource is System.Collections.IList || element.DataSource is IListSource ? element.DataSource : element.Items.Select(i => i.DataBoundItem).ToList();
                     box.DisplayMember = element.DisplayMember;
                     box.ValueMember = element.ValueMember;
                 }

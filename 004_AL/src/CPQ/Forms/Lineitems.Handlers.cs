@@ -282,11 +282,18 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// Binds the drop-down list of a spec option grid cell when it is pressed, so its options
-        /// are there when it opens.
+        /// are there when it opens. A right click marks the option under the pointer for the
+        /// list's Find Conflict menu.
         /// </summary>
         private void dropDown_MouseDown(object sender, MouseEventArgs e)
         {
             RadDropDownListElement dropDown = sender as RadDropDownListElement;
+            if (dropDown != null && e.Button == MouseButtons.Right)
+            {
+                RadListDataItem pointed = dropDown.Items.FirstOrDefault(i => i.Active);
+                LastRightClickedSpecOption = pointed == null ? null : pointed.DataBoundItem as SpecOption;
+                return;
+            }
             if (dropDown != null && !dropDown.IsPopupOpen && dropDown.Items.Count > 0)
             {
                 dropDown.ShowPopup();

@@ -31,6 +31,13 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>The fluid list's "Other" entry, that only the Custom Fluid dialog fills.</summary>
         private const int OtherFluid = 9999;
 
+        /// <summary>The globe valve's trim types and leakage classes, that a seeded rule set joins.</summary>
+        private const int TrimType = 30157;
+        private const int ContouredPlug = 70010;
+        private const int CageGuided = 70011;
+        private const int LeakageClass = 30080;
+        private const int ClassVI = 70022;
+
         private readonly ProgramSession _program;
         #endregion
 
@@ -101,6 +108,46 @@ namespace Enterprise.Tests.AL.LineItems
             Field(dialog, "cstxtEqD").Text = "0";
             Field(dialog, "cstxtEqE").Text = "0";
             ProgramSession.Invoke(dialog, "btnOk_Click");
+        }
+
+        /// <summary>
+        /// Opens the valve's page of the line item, where its specification grid lists its
+        /// attributes.
+        /// </summary>
+        private static RadGridView ValveSpecification(Lineitems lineItem)
+        {
+            RadPageView pages = ProgramSession.Field<RadPageView>(lineItem, "rpvComponent");
+            pages.SelectedPage = pages.Pages.First(p => Convert.ToInt32(p.Tag) == GlobeValve);
+            return ProgramSession.Field<RadGridView>(lineItem, "rgvSpecSet");
+        }
+
+        /// <summary>
+        /// Clicks the value cell of an attribute in the specification grid: its list of options
+        /// opens in the cell.
+        /// </summary>
+        private static RadDropDownListEditorElement OpenOptions(RadGridView specification, int attribute)
+        {
+            specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == attribute);
+            specification.CurrentColumn = specification.Columns["colAttValue"];
+            specification.BeginEdit();
+            return ((RadDropDownListEditor)specification.ActiveEditor).EditorElement;
+        }
+
+        /// <summary>Picks an option of an attribute in its cell's list and leaves the cell.</summary>
+        private static void PickOption(RadGridView specification, int attribute, int option)
+        {
+            OpenOptions(specification, attribute).SelectedValue = option;
+            specification.EndEdit();
+        }
+
+        private static Spec Specification(Lineitems lineItem, int attribute)
+        {
+            return lineItem.LineItemBL.SpecSet.Cast<Spec>().First(s => s.ProductId == GlobeValve && s.AttribId == attribute);
+        }
+
+        private static bool IsValid(Lineitems lineItem, int attribute, int option)
+        {
+            return Specification(lineItem, attribute).SpecOptionSet.First(o => o.ValueId == option).isValid;
         }
 
         private static Control Field(Form form, string name)
@@ -176,6 +223,66 @@ namespace Enterprise.Tests.AL.LineItems
             });
 
             Assert.Contains("Please click on Custom Fluid to select OTHER fluid", messages);
+        }
+
+        [Fact]
+        public void ForbiddenOptions_TheConflictIsShownAndResolved()
+        {
+            DataRow project = CurrentProject(_program);
+            List<string> conflict = new List<string>();
+            bool showAllOptions = global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                // The Conflict Management dialog is read and closed as a user does once it shows.
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    ConflictManagement dialog = Application.OpenForms.OfType<ConflictManagement>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        foreach (GridViewRowInfo row in ProgramSession.Field<RadGridView>(dialog, "rgvClearConflictAttributeList").Rows)
+                        {
+                            conflict.Add(row.Cells["colAttribute"].Value + ": " + row.Cells["colExistingValue"].Value + " -> " + row.Cells["colPreferredValue"].Value);
+                        }
+                        ProgramSession.Click(dialog, "btnClose_Click");
+                    }
+                };
+                try
+                {
+                    // The profile lists the options that the rules forbid too (in red).
+                    global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues = false;
+                    RadGridView specification = ValveSpecification(lineItem);
+
+                    PickOption(specification, TrimType, CageGuided);
+                    Assert.Equal(CageGuided, Specification(lineItem, TrimType).ValueId);
+                    // A balanced cage-guided plug does not shut off to Class VI.
+                    Assert.False(IsValid(lineItem, LeakageClass, ClassVI));
+
+                    // Right click on Class VI in the leakage class's list, then Find Conflict.
+                    RadDropDownListEditorElement options = OpenOptions(specification, LeakageClass);
+                    options.Items.First(i => Convert.ToInt32(i.Value) == ClassVI).Active = true;
+                    ProgramSession.Invoke(lineItem, "dropDown_MouseDown", options, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+                    specification.CancelEdit();
+                    user.Start();
+                    ProgramSession.Click(lineItem, "FindConflict_Click");
+                    Assert.Contains(conflict, c => c.Contains("Cage Guided") && c.EndsWith("-> Contoured Plug"));
+
+                    // The user takes the preferred trim: Class VI is then allowed and taken.
+                    PickOption(specification, TrimType, ContouredPlug);
+                    Assert.True(IsValid(lineItem, LeakageClass, ClassVI));
+                    PickOption(specification, LeakageClass, ClassVI);
+                    Assert.Equal(ClassVI, Specification(lineItem, LeakageClass).ValueId);
+                    Assert.Equal(ContouredPlug, Specification(lineItem, TrimType).ValueId);
+                }
+                finally
+                {
+                    user.Dispose();
+                    global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues = showAllOptions;
+                    Close(lineItem);
+                }
+            });
         }
     }
 }
