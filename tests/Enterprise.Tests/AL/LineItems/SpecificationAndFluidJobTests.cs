@@ -180,11 +180,6 @@ namespace Enterprise.Tests.AL.LineItems
                 try
                 {
                     RadDropDownList fluids = ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid");
-                    // "Other" picked in the list is refused: the list keeps water and points at
-                    // the Custom Fluid button.
-                    ChooseFluid(lineItem, OtherFluid);
-                    Assert.Equal(Water, Convert.ToInt32(fluids.SelectedValue));
-
                     ProgramSession.Click(lineItem, "radbtnOtherFluid_Click");
                     Assert.True(failure == null, failure);
 
@@ -222,7 +217,39 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
 
-            Assert.Contains("Please click on Custom Fluid to select OTHER fluid", messages);
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
+        {
+            DataRow project = CurrentProject(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    ChooseFluid(lineItem, OtherFluid);
+
+                    // The list keeps water, and the line item sizes with it.
+                    Assert.Equal(Water, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue));
+                    Assert.Equal(Water, lineItem.LineItemBL.FluidDataFirstFluid);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            // Only the Custom Fluid dialog fills the "Other" entry.
+            Assert.Equal(new[] { "Please click on Custom Fluid to select OTHER fluid" }, messages);
         }
 
         [Fact]
@@ -284,5 +311,6 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
         }
+
     }
 }
