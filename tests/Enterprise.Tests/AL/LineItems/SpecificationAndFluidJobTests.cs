@@ -312,5 +312,50 @@ namespace Enterprise.Tests.AL.LineItems
             });
         }
 
+
+        [Fact]
+        public void SpecificationOption_PickedInItsSelectionDetails()
+        {
+            DataRow project = CurrentProject(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                // The attribute's Selection Details dialog is worked as a user does once it
+                // shows: the option picked in its list, then OK.
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    SelectionDetails dialog = Application.OpenForms.OfType<SelectionDetails>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        RadGridView options = ProgramSession.Field<RadGridView>(dialog, "rgvSpecOptions");
+                        options.CurrentRow = options.Rows.First(r => ((SpecOption)r.DataBoundItem).ValueId == CageGuided);
+                        ProgramSession.Click(dialog, "btnOK_Click");
+                    }
+                };
+                try
+                {
+                    RadGridView specification = ValveSpecification(lineItem);
+                    specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == TrimType);
+                    specification.CurrentColumn = specification.Columns["colAttribute"];
+                    user.Start();
+                    // A click on the attribute's name opens its details.
+                    ProgramSession.Invoke(lineItem, "rgvSpecSet_CellClick", specification.CurrentCell,
+                        new GridViewCellEventArgs(specification.CurrentRow, specification.Columns["colAttribute"], null));
+
+                    Assert.Equal(CageGuided, Specification(lineItem, TrimType).ValueId);
+                    // The leakage class's list, opened next, shows Class VI forbidden.
+                    OpenOptions(specification, LeakageClass);
+                    Assert.False(IsValid(lineItem, LeakageClass, ClassVI));
+                    specification.CancelEdit();
+                }
+                finally
+                {
+                    user.Dispose();
+                    Close(lineItem);
+                }
+            });
+        }
     }
 }
