@@ -936,7 +936,8 @@ CREATE TABLE [dbo].[UnitOfMeasure] (
     [Inuse] bit NULL,
     [TempUnitDesc] nvarchar(255) NULL,
     [DisplayOrder] int NULL,
-    [UnitDesc] nvarchar(255) NULL
+    [UnitDesc] nvarchar(255) NULL,
+    [UnitsType] int NULL
 );
 
 CREATE TABLE [dbo].[UserTypeInfo] (
@@ -1241,6 +1242,13 @@ INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempU
     (12, N'MPAA', N'Pressuredifferential', 1, N'MPa(a)', 4, N'Absolute'),
     (109, N'KGCM2A', N'Pressuredifferential', 1, N'kg/cm2(a)', 5, N'Absolute');
 
+-- Temperatures of a fluid's own properties (critical and reference temperature).
+INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempUnitDesc], [DisplayOrder], [UnitDesc]) VALUES
+    (14, N'DEGF', N'Temp1', 1, N'°F', 1, N''),
+    (15, N'DEGC', N'Temp1', 1, N'°C', 2, N''),
+    (16, N'DEGK', N'Temp1', 1, N'K', 3, N''),
+    (17, N'DEGR', N'Temp1', 1, N'°R', 4, N'');
+
 INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
     (50001, N'Control Valves', 0, 0, 1, 0, 1, 1, 50001),
     (40038, N'Valve Types', 0, 50001, 1, 0, 1, 1, 40038),
@@ -1461,6 +1469,27 @@ INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [A
     (3, 1, 60001, 30166, 70009, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (4, 1, 60001, 30059, 70007, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (4, 1, 60001, 30166, 70009, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+-- Seat leakage by trim: a balanced cage-guided plug leaks past its balance seal, so Class VI
+-- shut-off comes only with the unbalanced contoured plug.
+INSERT INTO [dbo].[RuleSetMaster] ([RuleSetId], [ProductID], [RuleSetName], [HasPTRules], [HasInterpolationRules], [TemperatureThreshold], [PressureThreshold], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (2, 60001, N'Seat leakage by trim', 0, 0, 0, 0, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[RuleSetDtl] ([RuleSetId], [AttributeID], [ProductAlias]) VALUES
+    (2, 30080, 60001),
+    (2, 30157, 60001);
+
+INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [AttributeValueID], [ProductAlias], [IsActive], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (5, 2, 60001, 30080, 70020, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (5, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (6, 2, 60001, 30080, 70021, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (6, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (7, 2, 60001, 30080, 70022, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (7, 2, 60001, 30157, 70010, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (8, 2, 60001, 30080, 70020, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (8, 2, 60001, 30157, 70011, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (9, 2, 60001, 30080, 70021, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (9, 2, 60001, 30157, 70011, 60001, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
 
 INSERT INTO [dbo].[PTRuleSetHdr] ([PTSetID], [RuleSetID], [RuleID]) VALUES
     (1, 1, 1),

@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using BL.Common;
+using DL.Common;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// The line item's specification and fluid as a user works them on a new line item of the
+    /// seeded globe valve: options that a rule forbids together and their conflict resolved, a
+    /// custom fluid entered, saved to the library and calculated with, and the fluid list's
+    /// refusals.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class SpecificationAndFluidJobTests : IDisposable
+    {
+        #region fields
+        /// <summary>The fluid list's "Other" entry, that only the Custom Fluid dialog fills.</summary>
+        private const int OtherFluid = 9999;
+
+        /// <summary>The globe valve's trim types and leakage classes, that a seeded rule set joins.</summary>
+        private const int TrimType = 30157;
+        private const int ContouredPlug = 70010;
+        private const int CageGuided = 70011;
+        private const int LeakageClass = 30080;
+        private const int ClassVI = 70022;
+
+        private readonly ProgramSession _program;
+        #endregion
+
+        public SpecificationAndFluidJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+            LoadReferenceTables();
+        }
+
+        /// <summary>
+        /// The quote's project stays with the databases it was saved in: the next test class,
+        /// that may work on fresh ones, saves its own.
+        /// </summary>
+        public void Dispose()
+        {
+            ForgetProject();
+        }
+
+        #region steps
+        /// <summary>
+        /// The quote's project in the session's databases: saved again when another test class
+        /// has moved the session onto freshly seeded ones since it was first saved.
+        /// </summary>
+        private static DataRow CurrentProject(ProgramSession program)
+        {
+            DataRow project = Project(program);
+            int saved = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(1) FROM Project WHERE ProjectGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(project["ProjectGUID"]))));
+            if (saved == 0)
+            {
+                ForgetProject();
+                project = Project(program);
+            }
+            return project;
+        }
+
+        private static void ForgetProject()
+        {
+            typeof(LineItemJobTests).GetField("_project", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        /// <summary>
+        /// Fills the Custom Fluid dialog as a user does once it shows: the fluid's name, its state
+        /// and units, its properties, Add to Library ticked, then OK.
+        /// </summary>
+        private static void EnterMethanol(CustomFluid dialog)
+        {
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Liquid;
+            ProgramSession.Field<CheckBox>(dialog, "chkAddtoLibrary").Checked = true;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Methanol";
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlPressurePC").SelectedValue = (int)CommonShared.PressureUnits.PSIA;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlTemperatureTC").SelectedValue = (int)CommonShared.Temp1Units.DegF;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlTemperatureRef").SelectedValue = (int)CommonShared.Temp1Units.DegF;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = (int)CommonShared.DensityUnits.LBCUFT;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = (int)CommonShared.ViscosityUnits.cP;
+            // Methanol: critical point 1174 psia / 463 F, 32.04 g/mol, 49.4 lb/ft3 and 0.59 cP at
+            // 68 F, and its Antoine vapour pressure coefficients (mmHg, degC).
+            Field(dialog, "cstxtPC").Text = "1174";
+            Field(dialog, "cstxtTCCompressibility").Text = "463";
+            Field(dialog, "cstxtMW").Text = "32.04";
+            Field(dialog, "cstxtRefTemp").Text = "68";
+            Field(dialog, "cstxtDensity").Text = "49.4";
+            Field(dialog, "cstxtViscosity").Text = "0.59";
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlPvEqType").SelectedValue = 1;
+            Field(dialog, "cstxtEqA").Text = "8.08097";
+            Field(dialog, "cstxtEqB").Text = "1582.27";
+            Field(dialog, "cstxtEqC").Text = "239.7";
+            Field(dialog, "cstxtEqD").Text = "0";
+            Field(dialog, "cstxtEqE").Text = "0";
+            ProgramSession.Invoke(dialog, "btnOk_Click");
+        }
+
+        /// <summary>
+        /// Opens the valve's page of the line item, where its specification grid lists its
+        /// attributes.
+        /// </summary>
+        private static RadGridView ValveSpecification(Lineitems lineItem)
+        {
+            RadPageView pages = ProgramSession.Field<RadPageView>(lineItem, "rpvComponent");
+            pages.SelectedPage = pages.Pages.First(p => Convert.ToInt32(p.Tag) == GlobeValve);
+            return ProgramSession.Field<RadGridView>(lineItem, "rgvSpecSet");
+        }
+
+        /// <summary>
+        /// Clicks the value cell of an attribute in the specification grid: its list of options
+        /// opens in the cell.
+        /// </summary>
+        private static RadDropDownListEditorElement OpenOptions(RadGridView specification, int attribute)
+        {
+            specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == attribute);
+            specification.CurrentColumn = specification.Columns["colAttValue"];
+            specification.BeginEdit();
+            return ((RadDropDownListEditor)specification.ActiveEditor).EditorElement;
+        }
+
+        /// <summary>Picks an option of an attribute in its cell's list and leaves the cell.</summary>
+        private static void PickOption(RadGridView specification, int attribute, int option)
+        {
+            OpenOptions(specification, attribute).SelectedValue = option;
+            specification.EndEdit();
+        }
+
+        private static Spec Specification(Lineitems lineItem, int attribute)
+        {
+            return lineItem.LineItemBL.SpecSet.Cast<Spec>().First(s => s.ProductId == GlobeValve && s.AttribId == attribute);
+        }
+
+        private static bool IsValid(Lineitems lineItem, int attribute, int option)
+        {
+            return Specification(lineItem, attribute).SpecOptionSet.First(o => o.ValueId == option).isValid;
+        }
+
+        private static Control Field(Form form, string name)
+        {
+            return ProgramSession.Field<Control>(form, name);
+        }
+        #endregion
+
+        [Fact]
+        public void CustomFluid_SavedToTheLibraryIsTheLineItemsFluidAndCalculates()
+        {
+            DataRow project = CurrentProject(_program);
+            string failure = null;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                CustomFluid dialog = CommonAL.CustomFluid = new CustomFluid();
+                dialog.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        EnterMethanol(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                        dialog.Close();
+                    }
+                };
+                try
+                {
+                    RadDropDownList fluids = ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid");
+                    ProgramSession.Click(lineItem, "radbtnOtherFluid_Click");
+                    Assert.True(failure == null, failure);
+
+                    int methanol = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT FluidID FROM CustomFluid_Ref WHERE FluidName = @Name",
+                        CommonShared.ConnectionType.User, new SqlParameter("@Name", "Methanol")));
+                    Assert.True(methanol > OtherFluid, "The fluid was not saved to the library.");
+                    Assert.Equal(methanol, lineItem.LineItemBL.FluidDataFirstFluid);
+                    Assert.Equal(methanol, Convert.ToInt32(fluids.SelectedValue));
+                    Assert.Equal("Methanol", fluids.Text);
+
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    double methanolCv = Number(Result(lineItem, Cv, FirstCondition));
+
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    double waterCv = Number(Result(lineItem, Cv, FirstCondition));
+
+                    // The same volume flow of the lighter fluid takes a smaller Cv, by about the
+                    // root of its specific gravity (0.79).
+                    Assert.InRange(methanolCv / waterCv, 0.8, 0.97);
+                }
+                finally
+                {
+                    CommonAL.CustomFluid = null;
+                    dialog.Dispose();
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
+        {
+            DataRow project = CurrentProject(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    ChooseFluid(lineItem, OtherFluid);
+
+                    // The list keeps water, and the line item sizes with it.
+                    Assert.Equal(Water, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue));
+                    Assert.Equal(Water, lineItem.LineItemBL.FluidDataFirstFluid);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            // Only the Custom Fluid dialog fills the "Other" entry.
+            Assert.Equal(new[] { "Please click on Custom Fluid to select OTHER fluid" }, messages);
+        }
+
+        [Fact]
+        public void ForbiddenOptions_TheConflictIsShownAndResolved()
+        {
+            DataRow project = CurrentProject(_program);
+            List<string> conflict = new List<string>();
+            bool showAllOptions = global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                // The Conflict Management dialog is read and closed as a user does once it shows.
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    ConflictManagement dialog = Application.OpenForms.OfType<ConflictManagement>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        foreach (GridViewRowInfo row in ProgramSession.Field<RadGridView>(dialog, "rgvClearConflictAttributeList").Rows)
+                        {
+                            conflict.Add(row.Cells["colAttribute"].Value + ": " + row.Cells["colExistingValue"].Value + " -> " + row.Cells["colPreferredValue"].Value);
+                        }
+                        ProgramSession.Click(dialog, "btnClose_Click");
+                    }
+                };
+                try
+                {
+                    // The profile lists the options that the rules forbid too (in red).
+                    global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues = false;
+                    RadGridView specification = ValveSpecification(lineItem);
+
+                    PickOption(specification, TrimType, CageGuided);
+                    Assert.Equal(CageGuided, Specification(lineItem, TrimType).ValueId);
+                    // A balanced cage-guided plug does not shut off to Class VI.
+                    Assert.False(IsValid(lineItem, LeakageClass, ClassVI));
+
+                    // Right click on Class VI in the leakage class's list, then Find Conflict.
+                    RadDropDownListEditorElement options = OpenOptions(specification, LeakageClass);
+                    options.Items.First(i => Convert.ToInt32(i.Value) == ClassVI).Active = true;
+                    ProgramSession.Invoke(lineItem, "dropDown_MouseDown", options, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+                    specification.CancelEdit();
+                    user.Start();
+                    ProgramSession.Click(lineItem, "FindConflict_Click");
+                    Assert.Contains(conflict, c => c.Contains("Cage Guided") && c.EndsWith("-> Contoured Plug"));
+
+                    // The user takes the preferred trim: Class VI is then allowed and taken.
+                    PickOption(specification, TrimType, ContouredPlug);
+                    Assert.True(IsValid(lineItem, LeakageClass, ClassVI));
+                    PickOption(specification, LeakageClass, ClassVI);
+                    Assert.Equal(ClassVI, Specification(lineItem, LeakageClass).ValueId);
+                    Assert.Equal(ContouredPlug, Specification(lineItem, TrimType).ValueId);
+                }
+                finally
+                {
+                    user.Dispose();
+                    global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues = showAllOptions;
+                    Close(lineItem);
+                }
+            });
+        }
+
+
+        [Fact]
+        public void SpecificationOption_PickedInItsSelectionDetails()
+        {
+            DataRow project = CurrentProject(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                // The attribute's Selection Details dialog is worked as a user does once it
+                // shows: the option picked in its list, then OK.
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    SelectionDetails dialog = Application.OpenForms.OfType<SelectionDetails>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        RadGridView options = ProgramSession.Field<RadGridView>(dialog, "rgvSpecOptions");
+                        options.CurrentRow = options.Rows.First(r => ((SpecOption)r.DataBoundItem).ValueId == CageGuided);
+                        ProgramSession.Click(dialog, "btnOK_Click");
+                    }
+                };
+                try
+                {
+                    RadGridView specification = ValveSpecification(lineItem);
+                    specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == TrimType);
+                    specification.CurrentColumn = specification.Columns["colAttribute"];
+                    user.Start();
+                    // A click on the attribute's name opens its details.
+                    ProgramSession.Invoke(lineItem, "rgvSpecSet_CellClick", specification.CurrentCell,
+                        new GridViewCellEventArgs(specification.CurrentRow, specification.Columns["colAttribute"], null));
+
+                    Assert.Equal(CageGuided, Specification(lineItem, TrimType).ValueId);
+                    // The leakage class's list, opened next, shows Class VI forbidden.
+                    OpenOptions(specification, LeakageClass);
+                    Assert.False(IsValid(lineItem, LeakageClass, ClassVI));
+                    specification.CancelEdit();
+                }
+                finally
+                {
+                    user.Dispose();
+                    Close(lineItem);
+                }
+            });
+        }
+    }
+}
