@@ -1253,11 +1253,6 @@ namespace Telerik.WinControls.UI
             // A cell's font is the grid's until a handler sets its own.
             cell.Font = cell.Font ?? e.CellStyle.Font ?? Font;
             string before = cell.Text;
-            // A cell is drawn in the grid's font until a handler gives it one of its own.
-            if (cell.Font == null)
-            {
-                cell.Font = e.CellStyle.Font ?? view.Font;
-            }
             CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
             CellFormatting?.Invoke(this, args);
             ViewCellFormatting?.Invoke(this, args);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
@@ -25,7 +24,7 @@ namespace Enterprise.Tests.AL.LineItems
     /// refusals.
     /// </summary>
     [Collection("SqlServer")]
-    public class SpecificationAndFluidJobTests : IDisposable
+    public class SpecificationAndFluidJobTests
     {
         #region fields
         /// <summary>The fluid list's "Other" entry, that only the Custom Fluid dialog fills.</summary>
@@ -47,38 +46,7 @@ namespace Enterprise.Tests.AL.LineItems
             LoadReferenceTables();
         }
 
-        /// <summary>
-        /// The quote's project stays with the databases it was saved in: the next test class,
-        /// that may work on fresh ones, saves its own.
-        /// </summary>
-        public void Dispose()
-        {
-            ForgetProject();
-        }
-
         #region steps
-        /// <summary>
-        /// The quote's project in the session's databases: saved again when another test class
-        /// has moved the session onto freshly seeded ones since it was first saved.
-        /// </summary>
-        private static DataRow CurrentProject(ProgramSession program)
-        {
-            DataRow project = Project(program);
-            int saved = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(1) FROM Project WHERE ProjectGUID = @Guid",
-                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(project["ProjectGUID"]))));
-            if (saved == 0)
-            {
-                ForgetProject();
-                project = Project(program);
-            }
-            return project;
-        }
-
-        private static void ForgetProject()
-        {
-            typeof(LineItemJobTests).GetField("_project", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
         /// <summary>
         /// Fills the Custom Fluid dialog as a user does once it shows: the fluid's name, its state
         /// and units, its properties, Add to Library ticked, then OK.
@@ -159,7 +127,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void CustomFluid_SavedToTheLibraryIsTheLineItemsFluidAndCalculates()
         {
-            DataRow project = CurrentProject(_program);
+            DataRow project = Project(_program);
             string failure = null;
             List<string> messages = _program.Run(() =>
             {
@@ -223,7 +191,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
         {
-            DataRow project = CurrentProject(_program);
+            DataRow project = Project(_program);
             List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
@@ -255,7 +223,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void ForbiddenOptions_TheConflictIsShownAndResolved()
         {
-            DataRow project = CurrentProject(_program);
+            DataRow project = Project(_program);
             List<string> conflict = new List<string>();
             bool showAllOptions = global::BL.CPQ.CommonBL.ActiveProfile.ShowValidSpecvalues;
             _program.Run(() =>
@@ -316,7 +284,7 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void SpecificationOption_PickedInItsSelectionDetails()
         {
-            DataRow project = CurrentProject(_program);
+            DataRow project = Project(_program);
             _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
