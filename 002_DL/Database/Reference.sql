@@ -2021,13 +2021,13 @@ INSERT INTO [dbo].[FlowCoefficients_RodTolerancesGrades] ([Dia_From_mm], [Dia_To
     (30, 50, 25, 39, 62);
 
 INSERT INTO [dbo].[FlowCoefficients_PlateCV] ([Sizemm_ID], [NoOfHoles], [HoleDia], [FL], [CV1], [CV2], [CV3], [CV4]) VALUES
-    (11008, 7, 6, 0.7, 2.5, 1.77, 1.44, 1.25),
-    (11009, 9, 6, 0.7, 5.62, 3.97, 3.24, 2.81),
-    (11010, 11, 6, 0.7, 10, 7.07, 5.77, 5),
-    (11011, 15, 6, 0.7, 22.5, 15.91, 12.99, 11.25),
-    (11012, 19, 6, 0.7, 40, 28.28, 23.09, 20),
-    (11013, 27, 6, 0.7, 90, 63.64, 51.96, 45),
-    (11014, 35, 6, 0.7, 160, 113.14, 92.38, 80);
+    (10008, 7, 6, 0.7, 2.5, 1.77, 1.44, 1.25),
+    (10009, 9, 6, 0.7, 5.62, 3.97, 3.24, 2.81),
+    (10010, 11, 6, 0.7, 10, 7.07, 5.77, 5),
+    (10011, 15, 6, 0.7, 22.5, 15.91, 12.99, 11.25),
+    (10012, 19, 6, 0.7, 40, 28.28, 23.09, 20),
+    (10013, 27, 6, 0.7, 90, 63.64, 51.96, 45),
+    (10014, 35, 6, 0.7, 160, 113.14, 92.38, 80);
 
 INSERT INTO [dbo].[PipeSize_Ref] ([Rank], [PipeSizeID], [PipeSize], [PipeSizeMM], [PipeSizeIn], [PipeSizePrintDesc], [PipeoD_In], [PipeSchedule], [WallThickness_In], [PipeSchedID], [SchRank], [PipeoD_MM], [WallThickness_MM], [PipeSizeMM_ID], [BodySizeNum]) VALUES
     (1, 10008, N'1', 25, 1, N'1"', 1.315, N'10', 0.109, 10026, 1, 33.4, 2.77, 11008, 25),
@@ -2269,6 +2269,7 @@ INSERT INTO [dbo].[UnitSystem] ([UnitsType], [UnitSystemName]) VALUES
     (2, N'Metric');
 
 INSERT INTO [dbo].[NoOfPlates] ([StringID], [Seq]) VALUES
+    (0, 0),
     (31021, 1),
     (31022, 2),
     (31023, 3),

@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WinForms, written from this program's calls.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -1213,6 +1214,8 @@ namespace Telerik.WinControls.UI
                 cell = new GridDataCellElement(column, rowElement);
             }
             cell.Text = Convert.ToString(row.GetValue(column));
+            // A new cell shows the grid's font until a handler gives it its own.
+            cell.Font = Font;
             rowElement.Children.Add(cell);
             if (rowCells == null)
             {
@@ -1360,7 +1363,8 @@ namespace Telerik.WinControls.UI
                 ComboBox box = e.Control as ComboBox;
                 if (box != null && element.DataSource != combo.DataSource && element.DataSource != null)
                 {
-                    box.DataSource = element.DataSource;
+                    // A query (an option list filtered by a handler) is shown as the list of its items.
+                    box.DataSource = element.DataSource is IList || element.DataSource is IListSource ? element.DataSource : ((IEnumerable)element.DataSource).Cast<object>().ToList();
                     box.DisplayMember = element.DisplayMember;
                     box.ValueMember = element.ValueMember;
                 }

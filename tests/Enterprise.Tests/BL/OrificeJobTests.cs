@@ -87,7 +87,7 @@ namespace Enterprise.Tests.BL
         public void TwoPlatesTakeTheirDropAndTheValveIsSizedOnTheRest()
         {
             DataRow plate;
-            ServiceConditions conditions = NewOrificeConditions(11013, "CV1", 2, out plate);
+            ServiceConditions conditions = NewOrificeConditions(10013, "CV1", 2, out plate);
 
             conditions.CalculateSizing();
 
@@ -114,7 +114,7 @@ namespace Enterprise.Tests.BL
         public void PlatesThatNeedMoreThanP1AreReported()
         {
             DataRow plate;
-            ServiceConditions conditions = NewOrificeConditions(11008, "CV4", 1, out plate);
+            ServiceConditions conditions = NewOrificeConditions(10008, "CV4", 1, out plate);
 
             conditions.CalculateSizing();
 

@@ -348,8 +348,8 @@ namespace AL.CPQ.Forms
             double Kecr = Convert.ToDouble(LineItemBL.KineticEnergyforsubcriticalflowsLimit);
             double KecrTolerance = Convert.ToDouble(LineItemBL.KineticEnergyforsubcriticalflowsTolerance);
 
-            // Columns 1 to 10 map to service conditions 0 to 9. Column 0 holds the row captions.
-            for (int i = 1; i < 11; i++)
+            // Column i maps to service condition i - 1. Column 0 holds the row captions.
+            for (int i = 1; i <= CommonShared.MaxServiceConditions; i++)
             {
                 // Only existing conditions with a non-liquid fluid state are coloured. Other
                 // columns keep their current colour.

@@ -179,7 +179,7 @@ namespace AL.CPQ.Forms
                 LineItemBL.ServiceConditions.ReferenceNum_FlowCoefficient = LineItemBL.ReferenceNum_FlowCoefficient;
                 // Depends on the valve size spec existing and on a matching row. FirstOrDefault
                 // returns null when nothing matches, and dr is then dereferenced.
-                DataRow[] drs = CommonShared.dtvalvesize_ref.Select("ValveSizeID = " + LineItemBL.SpecSet[Attributes.Style_TYP_ValveSize].ValueId);
+                DataRow[] drs = CommonShared.dtvalvesize_ref.Select("ValveSizeID = " + LineItemBL.SpecSet[Attributes.ValveSize].ValueId);
                 DataRow dr = drs.FirstOrDefault();
                 LineItemBL.ServiceConditions.valveSize = LineItemBL.ServiceConditions._sizingDataFromUserInput.valveSize = Convert.ToDouble(dr["ValveSizeIn"]);
             }

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using BL.Common;
+using BL.CPQ;
+using Shared;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Telerik.WinControls.UI;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// The orifice plate and actuator pages of a new line item on the seeded globe valve, worked
+    /// as a user works them once the valve is calculated.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class OrificeAndActuatorJobTests
+    {
+        #region fields
+        /// <summary>The plate counts of the orifice page (the string ids of "1" and "2").</summary>
+        private const int OnePlate = 31021;
+        private const int FourInchValve = 70004;
+        private const int FourInchPlate = 10012;
+        private const int TwoPlates = 31022;
+
+        /// <summary>Rows of the orifice details grid (column 2 is plate 1 of the first condition).</summary>
+        private const int OrificeP1 = 0;
+        private const int OrificeP2 = 1;
+        private const int OrificeDeltaP = 2;
+        private const int OrificeDensity = 4;
+        private const int OrificeFlowCondition = 19;
+        private const int PlateColumn = 2;
+
+        private readonly ProgramSession _program;
+        #endregion
+
+        public OrificeAndActuatorJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+            LoadReferenceTables();
+            // The valve sizes that the orifice page reads, loaded as the sign-in is asked to load them.
+            if (CommonShared.dtvalvesize_ref == null)
+            {
+                CommonBL.convertValveSizeToMM();
+            }
+        }
+
+        #region steps
+        /// <summary>
+        /// Picks a value of one attribute in the spec grid's value dropdown, as a user picks the
+        /// valve size: the cell's editor opens, its selection changes and the edit ends.
+        /// </summary>
+        private static void ChooseSpec(Lineitems lineItem, int product, int attribute, int value)
+        {
+            RadPageView components = ProgramSession.Field<RadPageView>(lineItem, "rpvComponent");
+            components.SelectedPage = components.Pages.First(p => Convert.ToString(p.Tag) == Convert.ToString(product));
+            RadGridView specs = ProgramSession.Field<RadGridView>(lineItem, "rgvSpecSet");
+            specs.CurrentRow = specs.Rows.First(r => r.DataBoundItem is Spec && ((Spec)r.DataBoundItem).AttribId == attribute);
+            specs.CurrentColumn = specs.Columns["colAttValue"];
+            specs.BeginEdit();
+            Assert.True(specs.ActiveEditor is RadDropDownListEditor, "The value cell did not open.");
+            ((RadDropDownListEditor)specs.ActiveEditor).EditorElement.SelectedValue = value;
+            specs.EndEdit();
+            Assert.Equal(value, ((Spec)specs.CurrentRow.DataBoundItem).ValueId);
+        }
+
+        /// <summary>
+        /// Water, 100 flow from 100 to 60 at 70 in the seeded profile's units, calculated.
+        /// </summary>
+        private static void CalculateWaterService(Lineitems lineItem)
+        {
+            ChooseFluid(lineItem, Water);
+            Enter(lineItem, FlowLiquid, FirstCondition, "100");
+            Enter(lineItem, P1, FirstCondition, "100");
+            Enter(lineItem, P2, FirstCondition, "60");
+            Enter(lineItem, Temperature, FirstCondition, "70");
+            CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+            ChooseSpec(lineItem, GlobeValve, (int)CommonShared.Attributes.ValveSize, FourInchValve);
+        }
+
+        private static void OpenPage(Lineitems lineItem, string page)
+        {
+            RadPageView pages = ProgramSession.Field<RadPageView>(lineItem, "rpvLineItem");
+            pages.SelectedPage = ProgramSession.Field<RadPageViewPage>(lineItem, page);
+        }
+
+        private static string Orifice(Lineitems lineItem, int row, int column)
+        {
+            return Convert.ToString(ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails").Rows[row].Cells[column].Value);
+        }
+        #endregion
+
+        [Fact]
+        public void OrificePlate_CalculateGivesThePlatesPressures()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    CalculateWaterService(lineItem);
+                    double cvWithoutPlate = Number(Result(lineItem, Cv, FirstCondition));
+                    OpenPage(lineItem, "rpvpOrifice");
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlNoOfPlates").SelectedValue = OnePlate;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Size").SelectedValue = FourInchPlate;
+                    RadDropDownList plateCv = ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Cv");
+                    plateCv.SelectedIndex = plateCv.Items.IndexOf("40");
+
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+
+                    // The plate takes its drop ahead of the outlet pressure: not choked,
+                    // dP = Gf (Q / Cv)^2 in psi with Q in gpm, Gf the density over water's.
+                    double p1 = Number(Orifice(lineItem, OrificeP1, PlateColumn));
+                    double deltaP = Number(Orifice(lineItem, OrificeDeltaP, PlateColumn));
+                    double density = Number(Orifice(lineItem, OrificeDensity, PlateColumn));
+                    Assert.Equal(60, Number(Orifice(lineItem, OrificeP2, PlateColumn)), 3);
+                    Assert.Equal(density / 1000 * Math.Pow(100 / 40.0, 2), deltaP, 2);
+                    Assert.Equal(60 + deltaP, p1, 2);
+                    Assert.Equal("Subcritical", Orifice(lineItem, OrificeFlowCondition, PlateColumn));
+                    // The valve is sized again on what the plate leaves of the drop.
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > cvWithoutPlate);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+    }
+}
