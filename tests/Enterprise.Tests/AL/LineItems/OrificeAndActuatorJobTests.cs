@@ -133,5 +133,31 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
         }
+
+        [Fact]
+        public void OrificePlate_WithoutAPlateCountIsRefused()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    CalculateWaterService(lineItem);
+                    OpenPage(lineItem, "rpvpOrifice");
+
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+
+                    Assert.Equal(0, lineItem.LineItemBL.IsOrificePlateAccepted);
+                    Assert.Equal(0, ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails").Rows.Count);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("Please select valid No. of Plates", messages);
+        }
     }
 }
