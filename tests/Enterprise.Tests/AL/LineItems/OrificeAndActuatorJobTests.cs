@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using BL.Common;
 using BL.CPQ;
 using Shared;
@@ -20,7 +21,7 @@ namespace Enterprise.Tests.AL.LineItems
     /// as a user works them once the valve is calculated.
     /// </summary>
     [Collection("SqlServer")]
-    public class OrificeAndActuatorJobTests
+    public class OrificeAndActuatorJobTests : IDisposable
     {
         #region fields
         /// <summary>The plate counts of the orifice page (the string ids of "1" and "2").</summary>
@@ -43,12 +44,27 @@ namespace Enterprise.Tests.AL.LineItems
         public OrificeAndActuatorJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+            ForgetProject();
             LoadReferenceTables();
             // The valve sizes that the orifice page reads, loaded as the sign-in is asked to load them.
             if (CommonShared.dtvalvesize_ref == null)
             {
                 CommonBL.convertValveSizeToMM();
             }
+        }
+
+        /// <summary>
+        /// The session reseeds its databases when another test class opens it, so the quote that
+        /// the line item tests keep is made again in this class's databases and after them.
+        /// </summary>
+        public void Dispose()
+        {
+            ForgetProject();
+        }
+
+        private static void ForgetProject()
+        {
+            typeof(LineItemJobTests).GetField("_project", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         #region steps
