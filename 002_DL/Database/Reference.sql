@@ -1276,7 +1276,8 @@ INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawin
     (30009, 5, 0, 0, 0, 0, 0),
     (30019, 5, 0, 0, 0, 0, 0),
     (30301, 5, 1, 0, 0, 1, 0),
-    (30302, 5, 1, 0, 0, 0, 0);
+    (30302, 5, 1, 0, 0, 0, 0),
+    (30229, 5, 0, 0, 0, 0, 0);
 
 INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
     (30002, 70001, 70001, 70001, 70001, 1),
@@ -1316,7 +1317,8 @@ INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStrin
     (30019, 70035, 70035, 70035, 70035, 1),
     (30019, 70036, 70036, 70036, 70036, 2),
     (30301, 70301, 70301, 70301, 70301, 1),
-    (30302, 70302, 70302, 70302, 70302, 1);
+    (30302, 70302, 70302, 70302, 70302, 1),
+    (30229, 1, 70303, 70303, 70303, 1);
 
 INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
     (60001, 30002, 1, 1, 0, 1, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
@@ -1336,7 +1338,8 @@ INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttri
     (60002, 30009, 15, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
     (60002, 30019, 16, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
     (60001, 30301, 17, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
-    (60001, 30302, 18, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0);
+    (60001, 30302, 18, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
+    (60001, 30229, 19, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 1, 0, 0);
 
 INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
     (60001, 30002, 70001, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
@@ -1376,7 +1379,8 @@ INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [
     (60002, 30019, 70035, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60002, 30019, 70036, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60001, 30301, 70301, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
-    (60001, 30302, 70302, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+    (60001, 30302, 70302, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30229, 1, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
 
 INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60001, 30002, 70002),
@@ -1396,7 +1400,8 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60002, 30009, 70033),
     (1, 60002, 30019, 70035),
     (1, 60001, 30301, 70301),
-    (1, 60001, 30302, 70302);
+    (1, 60001, 30302, 70302),
+    (1, 60001, 30229, 1);
 
 INSERT INTO [dbo].[TemplateIDs] ([TempID], [Standard], [Industry], [Process]) VALUES
     (1, 0, 0, 0),
@@ -2758,6 +2763,8 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (30302, 1, N'DwgPD_Body'),
     (70301, 1, N'GV-B-01'),
     (70302, 1, N'Body casting'),
+    (30229, 1, N'Service'),
+    (70303, 1, N'Open/Close'),
     (70256, 1, N'Machining'),
     (70401, 1, N'ASME B16.34'),
     (70402, 1, N'FCI 70-2');

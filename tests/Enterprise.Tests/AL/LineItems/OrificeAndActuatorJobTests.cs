@@ -28,6 +28,10 @@ namespace Enterprise.Tests.AL.LineItems
         private const int OnePlate = 31021;
         private const int FourInchValve = 70004;
         private const int FourInchPlate = 10012;
+
+        /// <summary>The seeded linear actuator family and its spring-diaphragm actuator.</summary>
+        private const int LinearActuator = 40018;
+        private const int SpringDiaphragmActuator = 60002;
         private const int TwoPlates = 31022;
 
         /// <summary>Rows of the orifice details grid (column 2 is plate 1 of the first condition).</summary>
@@ -98,6 +102,17 @@ namespace Enterprise.Tests.AL.LineItems
             Enter(lineItem, Temperature, FirstCondition, "70");
             CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
             ChooseSpec(lineItem, GlobeValve, (int)CommonShared.Attributes.ValveSize, FourInchValve);
+        }
+
+        /// <summary>
+        /// Adds the seeded spring-diaphragm actuator to the line item from the actuator lists of
+        /// the default page, as the valve is added.
+        /// </summary>
+        private static void AddActuator(Lineitems lineItem)
+        {
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorType").SelectedValue = LinearActuator;
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorSeries").SelectedValue = SpringDiaphragmActuator;
+            Assert.Equal(SpringDiaphragmActuator, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Actuator));
         }
 
         private static void OpenPage(Lineitems lineItem, string page)
@@ -174,6 +189,56 @@ namespace Enterprise.Tests.AL.LineItems
             });
 
             Assert.Contains("Please select valid No. of Plates", messages);
+        }
+
+        [Fact]
+        public void Actuator_CalculatedWithTheValveFindsNoSizeWithoutARequiredTorque()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    AddActuator(lineItem);
+                    CalculateWaterService(lineItem);
+                    OpenPage(lineItem, "rpvpActuator");
+
+                    // Calculate sizes the actuator after the valve; the seeded valve gives no
+                    // required torque, so no actuator size is offered and the page says so.
+                    Assert.Equal("", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
+                    Assert.StartsWith("No Actuator size is available", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
+                    Assert.True(ProgramSession.Field<RadGroupBox>(lineItem, "radGrpActSelection").Visible);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void Actuator_PageWithoutAServiceConditionIsRefused()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    AddActuator(lineItem);
+
+                    OpenPage(lineItem, "rpvpActuator");
+
+                    Assert.False(ProgramSession.Field<RadGroupBox>(lineItem, "radGrpActSelection").Visible);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("Please add service condition to perform Actuator Calculations !", messages);
         }
     }
 }
