@@ -24,15 +24,16 @@ namespace Enterprise.Tests.AL.LineItems
     public class OrificeAndActuatorJobTests : IDisposable
     {
         #region fields
-        /// <summary>The plate counts of the orifice page (the string ids of "1" and "2").</summary>
+        /// <summary>One plate on the orifice page (the string id of "1"), a 4 in plate size.</summary>
         private const int OnePlate = 31021;
-        private const int FourInchValve = 70004;
         private const int FourInchPlate = 10012;
+
+        /// <summary>The 4 in size of the seeded valve.</summary>
+        private const int FourInchValve = 70004;
 
         /// <summary>The seeded linear actuator family and its spring-diaphragm actuator.</summary>
         private const int LinearActuator = 40018;
         private const int SpringDiaphragmActuator = 60002;
-        private const int TwoPlates = 31022;
 
         /// <summary>Rows of the orifice details grid (column 2 is plate 1 of the first condition).</summary>
         private const int OrificeP1 = 0;
@@ -91,7 +92,8 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
-        /// Water, 100 flow from 100 to 60 at 70 in the seeded profile's units, calculated.
+        /// Water, 100 flow from 100 to 60 at 70 in the seeded profile's units, calculated, and the
+        /// 4 in valve size picked for the Cv found.
         /// </summary>
         private static void CalculateWaterService(Lineitems lineItem)
         {
