@@ -1284,7 +1284,8 @@ INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawin
     (30009, 5, 0, 0, 0, 0, 0),
     (30019, 5, 0, 0, 0, 0, 0),
     (30301, 5, 1, 0, 0, 1, 2),
-    (30302, 5, 1, 0, 0, 0, 0);
+    (30302, 5, 1, 0, 0, 0, 0),
+    (30229, 5, 0, 0, 0, 0, 0);
 
 INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
     (30002, 70001, 70001, 70001, 70001, 1),
@@ -1324,7 +1325,8 @@ INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStrin
     (30019, 70035, 70035, 70035, 70035, 1),
     (30019, 70036, 70036, 70036, 70036, 2),
     (30301, 70301, 70301, 70301, 70301, 1),
-    (30302, 70302, 70302, 70302, 70302, 1);
+    (30302, 70302, 70302, 70302, 70302, 1),
+    (30229, 1, 70306, 70306, 70306, 1);
 
 INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
     (60001, 30002, 1, 1, 0, 1, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
@@ -1344,7 +1346,8 @@ INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttri
     (60002, 30009, 15, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
     (60002, 30019, 16, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 2, 0, 0),
     (60001, 30301, 17, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
-    (60001, 30302, 18, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0);
+    (60001, 30302, 18, 0, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0),
+    (60001, 30229, 19, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 1, 0, 0);
 
 INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
     (60001, 30002, 70001, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
@@ -1384,7 +1387,8 @@ INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [
     (60002, 30019, 70035, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60002, 30019, 70036, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60001, 30301, 70301, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
-    (60001, 30302, 70302, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+    (60001, 30302, 70302, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30229, 1, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
 
 INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60001, 30002, 70002),
@@ -1404,7 +1408,8 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60002, 30009, 70033),
     (1, 60002, 30019, 70035),
     (1, 60001, 30301, 70301),
-    (1, 60001, 30302, 70302);
+    (1, 60001, 30302, 70302),
+    (1, 60001, 30229, 1);
 
 INSERT INTO [dbo].[TemplateIDs] ([TempID], [Standard], [Industry], [Process]) VALUES
     (1, 0, 0, 0),
@@ -1736,9 +1741,9 @@ INSERT INTO [dbo].[PartWeightDetails] ([ConfigID], [ProductID], [PartID], [IsWei
     (13, 60001, 1, 1, 95, 0.0121, 7850, 1, 158, 61273, 0, 1, '2000-01-01', '2099-12-31'),
     (14, 60001, 1, 1, 95, 0.0121, 7850, 1, 158, 61273, 0, 1, '2000-01-01', '2099-12-31'),
     (15, 60001, 2, 1, 14.25, 0.0018, 7900, 1, 158, 61273, 0, 1, '2000-01-01', '2099-12-31'),
-    (16, 60002, 3, 0, 25, 0, 0, 1, N'EA', N'Purchase', 650, 1, '2000-01-01', '2099-12-31'),
-    (17, 60002, 3, 0, 40, 0, 0, 1, N'EA', N'Purchase', 900, 1, '2000-01-01', '2099-12-31'),
-    (18, 60002, 3, 0, 70, 0, 0, 1, N'EA', N'Purchase', 1300, 1, '2000-01-01', '2099-12-31');
+    (16, 60002, 3, 0, 25, 0, 0, 1, 158, 61273, 650, 1, '2000-01-01', '2099-12-31'),
+    (17, 60002, 3, 0, 40, 0, 0, 1, 158, 61273, 900, 1, '2000-01-01', '2099-12-31'),
+    (18, 60002, 3, 0, 70, 0, 0, 1, 158, 61273, 1300, 1, '2000-01-01', '2099-12-31');
 
 INSERT INTO [dbo].[PartMachineHours] ([ConfigID], [ProductID], [PartID], [MachineID], [MachineHrs]) VALUES
     (1, 60001, 1, 1, 0.95),
@@ -2050,13 +2055,13 @@ INSERT INTO [dbo].[FlowCoefficients_RodTolerancesGrades] ([Dia_From_mm], [Dia_To
     (30, 50, 25, 39, 62);
 
 INSERT INTO [dbo].[FlowCoefficients_PlateCV] ([Sizemm_ID], [NoOfHoles], [HoleDia], [FL], [CV1], [CV2], [CV3], [CV4]) VALUES
-    (11008, 7, 6, 0.7, 2.5, 1.77, 1.44, 1.25),
-    (11009, 9, 6, 0.7, 5.62, 3.97, 3.24, 2.81),
-    (11010, 11, 6, 0.7, 10, 7.07, 5.77, 5),
-    (11011, 15, 6, 0.7, 22.5, 15.91, 12.99, 11.25),
-    (11012, 19, 6, 0.7, 40, 28.28, 23.09, 20),
-    (11013, 27, 6, 0.7, 90, 63.64, 51.96, 45),
-    (11014, 35, 6, 0.7, 160, 113.14, 92.38, 80);
+    (10008, 7, 6, 0.7, 2.5, 1.77, 1.44, 1.25),
+    (10009, 9, 6, 0.7, 5.62, 3.97, 3.24, 2.81),
+    (10010, 11, 6, 0.7, 10, 7.07, 5.77, 5),
+    (10011, 15, 6, 0.7, 22.5, 15.91, 12.99, 11.25),
+    (10012, 19, 6, 0.7, 40, 28.28, 23.09, 20),
+    (10013, 27, 6, 0.7, 90, 63.64, 51.96, 45),
+    (10014, 35, 6, 0.7, 160, 113.14, 92.38, 80);
 
 INSERT INTO [dbo].[PipeSize_Ref] ([Rank], [PipeSizeID], [PipeSize], [PipeSizeMM], [PipeSizeIn], [PipeSizePrintDesc], [PipeoD_In], [PipeSchedule], [WallThickness_In], [PipeSchedID], [SchRank], [PipeoD_MM], [WallThickness_MM], [PipeSizeMM_ID], [BodySizeNum]) VALUES
     (1, 10008, N'1', 25, 1, N'1"', 1.315, N'10', 0.109, 10026, 1, 33.4, 2.77, 11008, 25),
@@ -2298,6 +2303,7 @@ INSERT INTO [dbo].[UnitSystem] ([UnitsType], [UnitSystemName]) VALUES
     (2, N'Metric');
 
 INSERT INTO [dbo].[NoOfPlates] ([StringID], [Seq]) VALUES
+    (0, 0),
     (31021, 1),
     (31022, 2),
     (31023, 3),
@@ -2786,6 +2792,8 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (30302, 1, N'DwgPD_Body'),
     (70301, 1, N'GV-B-01'),
     (70302, 1, N'Body casting'),
+    (30229, 1, N'Service'),
+    (70306, 1, N'Open/Close'),
     (70256, 1, N'Machining'),
     (70401, 1, N'ASME B16.34'),
     (70402, 1, N'FCI 70-2');

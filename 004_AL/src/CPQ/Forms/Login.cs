@@ -104,6 +104,7 @@ namespace AL.CPQ.Forms
             CommonBL.GetProductMaster();
             CommonBL.GetPipeData();
             CommonBL.GetValveOutletArea();
+            CommonBL.convertValveSizeToMM();
             CommonBL.GetActuatorAppRefData();
             CommonAL.MainForm = new MainForm();
             bLoggedIn = true;

@@ -67,6 +67,7 @@ namespace AL.CPQ.Forms
                     CommonBL.GetProductMaster();
                     CommonBL.GetPipeData();
                     CommonBL.GetValveOutletArea();
+                    CommonBL.convertValveSizeToMM();
                     CommonBL.GetActuatorAppRefData();
                     CommonAL.MainForm = new MainForm();
                     this.Hide();

@@ -60,6 +60,7 @@ namespace Enterprise.Tests.AL.LineItems
             CommonBL.GetProductMaster();
             CommonBL.GetPipeData();
             CommonBL.GetValveOutletArea();
+            CommonBL.convertValveSizeToMM();
             CommonBL.GetActuatorAppRefData();
         }
 
