@@ -59,7 +59,7 @@ namespace Shared
             Diaphragm = 14,
             EASYDRIVE_L = 15,
             ElectricClose = 16,
-            Fail_Safe_Spring_Diaphragm = 17,
+            Fail_Safe_Spring_Diaphragm = 60002,
             Fisher = 18,
             LegFineMatic = 19,
             Pneumatic_Piston_Actuator_Double_Acting_Actuator_Sizing = 20,

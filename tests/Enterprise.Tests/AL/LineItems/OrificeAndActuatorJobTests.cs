@@ -173,7 +173,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
-        public void Actuator_CalculatedWithTheValveFindsNoSizeWithoutARequiredTorque()
+        public void Actuator_CalculatedWithTheValveGetsTheDefaultAirSupplyButNoSize()
         {
             DataRow project = Project(_program);
             _program.Run(() =>
@@ -185,8 +185,14 @@ namespace Enterprise.Tests.AL.LineItems
                     CalculateWaterService(lineItem);
                     OpenPage(lineItem, "rpvpActuator");
 
-                    // Calculate sizes the actuator after the valve; the seeded valve gives no
-                    // required torque, so no actuator size is offered and the page says so.
+                    // The seeded actuator is read as the fail-safe spring-diaphragm type. Calculate
+                    // gives it the default minimum air supply of 30 psig; its sizing searches only
+                    // by torque and the seeded valve gives no required torque, so no size is
+                    // offered and the page says so.
+                    Assert.Equal(SpringDiaphragmActuator, (int)CommonShared.ActuatorType.Fail_Safe_Spring_Diaphragm);
+                    Assert.Equal(4, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "rddlAvailableAirSupply").SelectedValue));
+                    Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "txtAvailableAirSupplyMin").Text);
+                    Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "radTxtEquiAirSupply").Text);
                     Assert.Equal("", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
                     Assert.StartsWith("No Actuator size is available", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
                     Assert.True(ProgramSession.Field<RadGroupBox>(lineItem, "radGrpActSelection").Visible);
