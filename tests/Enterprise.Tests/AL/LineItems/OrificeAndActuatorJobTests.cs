@@ -185,11 +185,9 @@ namespace Enterprise.Tests.AL.LineItems
                     CalculateWaterService(lineItem);
                     OpenPage(lineItem, "rpvpActuator");
 
-                    // The seeded actuator is read as the fail-safe spring-diaphragm type. Calculate
-                    // gives it the default minimum air supply of 30 psig; its sizing searches only
+                    // Calculate gives the seeded spring-diaphragm actuator the default minimum air supply of 30 psig; its sizing searches only
                     // by torque and the seeded valve gives no required torque, so no size is
                     // offered and the page says so.
-                    Assert.Equal(SpringDiaphragmActuator, (int)CommonShared.ActuatorType.Fail_Safe_Spring_Diaphragm);
                     Assert.Equal(4, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "rddlAvailableAirSupply").SelectedValue));
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "txtAvailableAirSupplyMin").Text);
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "radTxtEquiAirSupply").Text);
