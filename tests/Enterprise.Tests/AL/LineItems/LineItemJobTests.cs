@@ -187,6 +187,19 @@ namespace Enterprise.Tests.AL.LineItems
             ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue = fluid;
         }
 
+        /// <summary>
+        /// Enters the first condition of a liquid service (100 gpm from 100 to 60 psia at 70 F) in
+        /// the grid and clicks Calculate.
+        /// </summary>
+        internal static void CalculateLiquidService(Lineitems lineItem)
+        {
+            Enter(lineItem, FlowLiquid, FirstCondition, "100");
+            Enter(lineItem, P1, FirstCondition, "100");
+            Enter(lineItem, P2, FirstCondition, "60");
+            Enter(lineItem, Temperature, FirstCondition, "70");
+            CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+        }
+
         internal static string Result(Lineitems lineItem, int row, int column)
         {
             return Convert.ToString(ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions").Rows[row].Cells[column].Value);
@@ -225,12 +238,7 @@ namespace Enterprise.Tests.AL.LineItems
                 {
                     Assert.Equal(GlobeValve, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve));
                     ChooseFluid(lineItem, Water);
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, P2, FirstCondition, "60");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-
-                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    CalculateLiquidService(lineItem);
 
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
                     Assert.InRange(Number(Result(lineItem, PercentOpen, FirstCondition)), 0.001, 100);

@@ -42,11 +42,7 @@ namespace Enterprise.Tests.AL.LineItems
         {
             Lineitems lineItem = OpenNewLineItem(project);
             ChooseFluid(lineItem, Water);
-            Enter(lineItem, FlowLiquid, FirstCondition, "100");
-            Enter(lineItem, P1, FirstCondition, "100");
-            Enter(lineItem, P2, FirstCondition, "60");
-            Enter(lineItem, Temperature, FirstCondition, "70");
-            CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+            CalculateLiquidService(lineItem);
             ShowValvePage(lineItem);
             CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
             return lineItem;

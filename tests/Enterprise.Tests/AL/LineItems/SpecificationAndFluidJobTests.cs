@@ -158,19 +158,11 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Equal(methanol, Convert.ToInt32(fluids.SelectedValue));
                     Assert.Equal("Methanol", fluids.Text);
 
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, P2, FirstCondition, "60");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    CalculateLiquidService(lineItem);
                     double methanolCv = Number(Result(lineItem, Cv, FirstCondition));
 
                     ChooseFluid(lineItem, Water);
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, P2, FirstCondition, "60");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    CalculateLiquidService(lineItem);
                     double waterCv = Number(Result(lineItem, Cv, FirstCondition));
 
                     // The same volume flow of the lighter fluid takes a smaller Cv, by about the
@@ -203,11 +195,7 @@ namespace Enterprise.Tests.AL.LineItems
                     // The list keeps water, and the line item sizes with it.
                     Assert.Equal(Water, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid").SelectedValue));
                     Assert.Equal(Water, lineItem.LineItemBL.FluidDataFirstFluid);
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, P2, FirstCondition, "60");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    CalculateLiquidService(lineItem);
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
                 }
                 finally
