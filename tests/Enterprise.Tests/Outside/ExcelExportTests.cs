@@ -243,7 +243,7 @@ namespace Enterprise.Tests.Outside
             try
             {
                 // The dialogs are answered from the first window on, sign-in included.
-                Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
+                Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible && f.IsHandleCreated));
                 _programWindow = login;
                 login.Invoke((Action)(() =>
                 {
@@ -257,7 +257,7 @@ namespace Enterprise.Tests.Outside
                     Field<RadTextBox>(login, "txtPassword").Text = "admin";
                     typeof(Login).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { login, EventArgs.Empty });
                 }));
-                mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
+                mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.MainForm.IsHandleCreated && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
                 _programWindow = mainForm;
                 mainForm.Invoke((Action)(() =>
                 {

@@ -130,10 +130,10 @@ namespace Enterprise.Tests.AL.Start
             ui.IsBackground = true;
             ui.Start();
 
-            Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible));
+            Login login = (Login)WaitFor(() => OpenForms().OfType<Login>().FirstOrDefault(f => f.Visible && f.IsHandleCreated));
 
             SignIn(login, "admin", "wrong");
-            Form refusal = (Form)WaitFor(() => OpenForms().FirstOrDefault(f => !(f is Login) && f.Visible && f.Text == CommonShared.AppTitle));
+            Form refusal = (Form)WaitFor(() => OpenForms().FirstOrDefault(f => !(f is Login) && f.Visible && f.IsHandleCreated && f.Text == CommonShared.AppTitle));
             run.RefusalText = MessageText(refusal);
             refusal.BeginInvoke((Action)refusal.Close);
             WaitFor(() => refusal.IsDisposed || !refusal.Visible ? (object)true : null);
