@@ -71,7 +71,7 @@ namespace Shared
             ValTorqueV250_V3000 = 26,
             ValTorqueV5000_V250_E = 27,
             AccordV2K = 28,
-            DOUBLEACTING = 29,
+            DOUBLEACTING = 60003,
             DOUBLE_ACTING = 30,
             HYDRAULICDA = 31,
             HYDRAULICSR = 32,

@@ -34,6 +34,10 @@ namespace Enterprise.Tests.AL.LineItems
         private const int LinearActuator = 40018;
         private const int SpringDiaphragmActuator = 60002;
 
+        /// <summary>The seeded double-acting rack-and-pinion actuator and its 500 lbf.in required torque.</summary>
+        private const int DoubleActingActuator = 60003;
+        private const int RequiredTorque500 = 70602;
+
         /// <summary>Rows of the orifice details grid (column 2 is plate 1 of the first condition).</summary>
         private const int OrificeP1 = 0;
         private const int OrificeP2 = 1;
@@ -86,14 +90,14 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
-        /// Adds the seeded spring-diaphragm actuator to the line item from the actuator lists of
-        /// the default page, as the valve is added.
+        /// Adds a seeded actuator series (the spring-diaphragm one unless told) to the line item
+        /// from the actuator lists of the default page, as the valve is added.
         /// </summary>
-        private static void AddActuator(Lineitems lineItem)
+        private static void AddActuator(Lineitems lineItem, int series = SpringDiaphragmActuator)
         {
             ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorType").SelectedValue = LinearActuator;
-            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorSeries").SelectedValue = SpringDiaphragmActuator;
-            Assert.Equal(SpringDiaphragmActuator, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Actuator));
+            ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorSeries").SelectedValue = series;
+            Assert.Equal(series, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Actuator));
         }
 
         private static void OpenPage(Lineitems lineItem, string page)
@@ -194,6 +198,47 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Equal("", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
                     Assert.StartsWith("No Actuator size is available", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
                     Assert.True(ProgramSession.Field<RadGroupBox>(lineItem, "radGrpActSelection").Visible);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void Actuator_DoubleActing_CalculateChoosesTheSizeForTheRequiredTorque()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    AddActuator(lineItem, DoubleActingActuator);
+                    CalculateWaterService(lineItem);
+                    OpenPage(lineItem, "rpvpActuator");
+                    // On the actuator page the user gives the safety factor, the valve's required
+                    // torque and 60 psig as the least air supply, and calculates again.
+                    ProgramSession.Field<RadTextBox>(lineItem, "radTxtSafetyFactor").Text = "1.25";
+                    ProgramSession.Invoke(lineItem, "radTxtSafetyFactor_Leave", null, EventArgs.Empty);
+                    ChooseSpec(lineItem, DoubleActingActuator, (int)CommonShared.Attributes.RequiredTorque, RequiredTorque500);
+                    ProgramSession.Field<RadTextBox>(lineItem, "txtAvailableAirSupplyMin").Text = "60";
+
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    // 500 lbf.in times the clean-liquid and modulating factors (1 + 1) and the
+                    // safety factor of 1.25 is 1250; 60 psig falls in the 60 psig catalogue band,
+                    // where RP 100 gives 675 and RP 200 gives 1388 lbf.in: RP 200 is the smallest
+                    // size that covers it.
+                    Assert.Equal("500", ProgramSession.Field<RadTextBox>(lineItem, "radTxtReqTorque").Text);
+                    Assert.Equal(1250, Number(ProgramSession.Field<RadTextBox>(lineItem, "radTxtTotTorqueWSF").Text), 6);
+                    Assert.Equal("60", ProgramSession.Field<RadTextBox>(lineItem, "radTxtEquiAirSupply").Text);
+                    Assert.Equal("1388", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActTorque").Text);
+                    Assert.Equal("RP 200", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
+                    Assert.Equal("Yoke and linkage mounting kit", ProgramSession.Field<RadTextBox>(lineItem, "radtxtActModel").Text);
+                    Assert.Equal("", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
+                    Assert.Equal("RP 200", lineItem.LineItemBL.SpecSet[CommonShared.Attributes.ActuatorSize].ValueStr);
                 }
                 finally
                 {
