@@ -81,11 +81,7 @@ namespace Enterprise.Tests.AL.LineItems
         private static void CalculateWaterService(Lineitems lineItem)
         {
             ChooseFluid(lineItem, Water);
-            Enter(lineItem, FlowLiquid, FirstCondition, "100");
-            Enter(lineItem, P1, FirstCondition, "100");
-            Enter(lineItem, P2, FirstCondition, "60");
-            Enter(lineItem, Temperature, FirstCondition, "70");
-            CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+            CalculateLiquidService(lineItem);
             ChooseSpec(lineItem, GlobeValve, (int)CommonShared.Attributes.ValveSize, FourInchValve);
         }
 
