@@ -1250,8 +1250,8 @@ INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempU
     (17, N'DEGR', N'Temp1', 1, N'°R', 4, N'');
 
 INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
-    (50001, N'Control Valves', 0, 0, 1, 0, 1, 1, 50001),
-    (40038, N'Valve Types', 0, 50001, 1, 0, 1, 1, 40038),
+    (50001, N'Control Valves', 1, 0, 1, 0, 1, 1, 50001),
+    (40038, N'Valve Types', 1, 50001, 1, 0, 1, 1, 40038),
     (50002, N'Valve', 1, 40038, 1, 0, 2, 1, 50002),
     (50003, N'Actuator', 1, 50001, 1, 0, 2, 2, 50003),
     (40018, N'Linear Actuator', 1, 50003, 1, 0, 3, 1, 40018),

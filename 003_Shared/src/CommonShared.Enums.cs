@@ -1033,7 +1033,7 @@ namespace Shared
             Vario = 40025,
             ACT = 50003,
             ACTUATORASSEMBLY = 50003,
-            AHEX_LinearScotchYoke = 40028,
+            AHEX_LinearScotchYoke = 50001,
             API_6D = 40029,
             Accessories = 40030,
             ActuatorStudy = 40031,
