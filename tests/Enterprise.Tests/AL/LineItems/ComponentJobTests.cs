@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,7 +82,7 @@ namespace Enterprise.Tests.AL.LineItems
         public void Actuator_AddedInTheDialogBecomesAComponentPage()
         {
             DataRow project = Project(_program);
-            _program.Run(() =>
+            List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
                 try
@@ -111,6 +112,8 @@ namespace Enterprise.Tests.AL.LineItems
                     Close(lineItem);
                 }
             });
+
+            Assert.Empty(messages);
         }
 
         [Fact]
