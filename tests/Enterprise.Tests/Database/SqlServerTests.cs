@@ -84,6 +84,8 @@ namespace Enterprise.Tests.Database
             // A connection that stays open, which the restore ends, and one back in the pool, which the program takes again after it.
             SqlConnection kept = new SqlConnection(CommonShared.UserConnectionString);
             kept.Open();
+            // A connection taken from the pool is reset to its database at its first command.
+            new SqlCommand("Select 1", kept).ExecuteScalar();
             using (SqlConnection pooled = new SqlConnection(CommonShared.UserConnectionString))
             {
                 pooled.Open();
