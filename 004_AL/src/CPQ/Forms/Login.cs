@@ -90,22 +90,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void OpenMainForm()
         {
-            CommonBL.loadActiveProfile();
-            CommonShared.AppVersion = CommonAL.GetApplicationVersion();
-            CommonAL.AppTitle = Shared.CommonShared.AppTitle;
-            CommonBL.LoadAllunits();
-            CommonBL.LoadAllFluids();
-            CommonBL.LoadProductTable();
-            CommonBL.LoadAttributes();
-            CommonBL.LoadAllPTRules();
-            CommonBL.LoadAllInterpolationRules();
-            CommonBL.GetFullCostingData();
-            CommonBL.GetFullCvData();
-            CommonBL.GetProductMaster();
-            CommonBL.GetPipeData();
-            CommonBL.GetValveOutletArea();
-            CommonBL.convertValveSizeToMM();
-            CommonBL.GetActuatorAppRefData();
+            SplashScreen.LoadUserData();
             CommonAL.MainForm = new MainForm();
             bLoggedIn = true;
             this.Hide();

@@ -48,27 +48,35 @@ namespace AL.CPQ.Forms
             }
         }
 
+        /// <summary>
+        /// Loads the signed-in user's profile and the reference tables that the main form reads.
+        /// </summary>
+        internal static void LoadUserData()
+        {
+            CommonBL.loadActiveProfile();
+            CommonShared.AppVersion = CommonAL.GetApplicationVersion();
+            CommonAL.AppTitle = Shared.CommonShared.AppTitle;
+            CommonBL.LoadAllunits();
+            CommonBL.LoadAllFluids();
+            CommonBL.LoadProductTable();
+            CommonBL.LoadAttributes();
+            CommonBL.LoadAllPTRules();
+            CommonBL.LoadAllInterpolationRules();
+            CommonBL.GetFullCostingData();
+            CommonBL.GetFullCvData();
+            CommonBL.GetProductMaster();
+            CommonBL.GetPipeData();
+            CommonBL.GetValveOutletArea();
+            CommonBL.convertValveSizeToMM();
+            CommonBL.GetActuatorAppRefData();
+        }
+
         private void SplashScreen_Shown(object sender, EventArgs e)
         {
             CommonShared.AssignUOMIDsTODll();           
                 if (CommonShared.IsTestVersion)
                 {
-                    CommonBL.loadActiveProfile();
-                    CommonShared.AppVersion = CommonAL.GetApplicationVersion();
-                    CommonAL.AppTitle = Shared.CommonShared.AppTitle;
-                    CommonBL.LoadAllunits();
-                    CommonBL.LoadAllFluids();
-                    CommonBL.LoadProductTable();
-                    CommonBL.LoadAttributes();
-                    CommonBL.LoadAllPTRules();
-                    CommonBL.LoadAllInterpolationRules();
-                    CommonBL.GetFullCostingData();
-                    CommonBL.GetFullCvData();
-                    CommonBL.GetProductMaster();
-                    CommonBL.GetPipeData();
-                    CommonBL.GetValveOutletArea();
-                    CommonBL.convertValveSizeToMM();
-                    CommonBL.GetActuatorAppRefData();
+                    LoadUserData();
                     CommonAL.MainForm = new MainForm();
                     this.Hide();
                     CommonAL.MainForm.Show();
