@@ -51,7 +51,7 @@ namespace AL.CPQ.Forms
         /// <summary>
         /// Loads the signed-in user's profile and the reference tables that the main form reads.
         /// </summary>
-        internal static void LoadUserData()
+        public static void LoadUserData()
         {
             CommonBL.loadActiveProfile();
             CommonShared.AppVersion = CommonAL.GetApplicationVersion();

@@ -32,7 +32,6 @@ namespace Enterprise.Tests.AL.LineItems
         public ComponentJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region steps

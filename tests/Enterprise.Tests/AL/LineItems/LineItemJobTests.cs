@@ -40,30 +40,9 @@ namespace Enterprise.Tests.AL.LineItems
         public LineItemJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region the main window's steps
-        /// <summary>
-        /// The reference tables that the line item pages read from the cache, loaded once as the
-        /// sign-in loads them before the main window opens (Login.OpenMainForm).
-        /// </summary>
-        internal static void LoadReferenceTables()
-        {
-            if (CommonShared.dtPipeSize_Ref != null)
-            {
-                return;
-            }
-            CommonBL.LoadAllPTRules();
-            CommonBL.LoadAllInterpolationRules();
-            CommonBL.GetFullCostingData();
-            CommonBL.GetProductMaster();
-            CommonBL.GetPipeData();
-            CommonBL.GetValveOutletArea();
-            CommonBL.convertValveSizeToMM();
-            CommonBL.GetActuatorAppRefData();
-        }
-
         /// <summary>
         /// A saved project for the line items, created once in each session's databases as the
         /// project screen saves one.

@@ -52,7 +52,6 @@ namespace Enterprise.Tests.AL.LineItems
         public OrificeAndActuatorJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region steps

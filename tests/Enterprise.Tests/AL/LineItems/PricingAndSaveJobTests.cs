@@ -31,7 +31,6 @@ namespace Enterprise.Tests.AL.LineItems
         public PricingAndSaveJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region steps

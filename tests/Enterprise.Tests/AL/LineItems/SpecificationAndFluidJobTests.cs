@@ -43,7 +43,6 @@ namespace Enterprise.Tests.AL.LineItems
         public SpecificationAndFluidJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region steps

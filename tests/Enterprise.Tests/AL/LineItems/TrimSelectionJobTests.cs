@@ -35,7 +35,6 @@ namespace Enterprise.Tests.AL.LineItems
         public TrimSelectionJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
-            LoadReferenceTables();
         }
 
         #region steps

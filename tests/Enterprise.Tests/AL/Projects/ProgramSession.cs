@@ -154,7 +154,6 @@ namespace Enterprise.Tests.AL.Projects
             CommonShared.SetSetting("LastExportedFile", Server.DataFolder);
             CommonShared.AssignUOMIDsTODll();
             CommonBL.LoadAllStrings();
-            CommonBL.GetFullCvData();
 
             int userId = CommonBL.LoadLoginDetails("admin", "admin");
             Assert(userId != 0, "admin could not sign in");
@@ -162,11 +161,8 @@ namespace Enterprise.Tests.AL.Projects
             CommonShared.UserName = "admin";
             CommonShared.IsAdmin = CommonBL.GetIsAdmin(userId);
             CommonShared.ActiveUserProfileId = CommonBL.LoadActivePreferenceOfUser(userId);
-            CommonBL.loadActiveProfile();
-            CommonBL.LoadAllunits();
-            CommonBL.LoadAllFluids();
-            CommonBL.LoadProductTable();
-            CommonBL.LoadAttributes();
+            // What the sign-in loads before the main window opens.
+            SplashScreen.LoadUserData();
         }
 
         /// <summary>
