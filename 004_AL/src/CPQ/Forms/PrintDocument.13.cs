@@ -201,7 +201,7 @@ namespace AL.CPQ.Forms
             switch (report)
             {
                 case 0:
-                    filepath = SaveExcelSpecSheetInformation(lineItemBL.GetSpecData(), strFileName, DocPath_StrBuild, xlApp, lineItemBL, IsExcel, PageNo, SheetCount, PageN, Excelsheet);
+                    filepath = SaveExcelSpecSheetInformation(lineItemBL.Print(CommonShared.ReportTypes.FullSpecSheetExcel), strFileName, DocPath_StrBuild, xlApp, lineItemBL, IsExcel, PageNo, SheetCount, PageN, Excelsheet);
                     break;
                 case 1:
                     filepath = CalculationSheetOperation(strFileName, DocPath_StrBuild, xlApp, lineItemBL, PageNo, SheetCount, IsExcel, PageN, Excelsheet);
