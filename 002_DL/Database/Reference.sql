@@ -167,6 +167,7 @@ CREATE TABLE [dbo].[Dynamic_Torque_Factors_Vflo] (
 );
 
 CREATE TABLE [dbo].[ExcelReport] (
+    [AttributeId] int NULL,
     [CellRange] nvarchar(255) NULL,
     [Location] int NULL,
     [ProductId] int NULL,
@@ -2373,6 +2374,76 @@ INSERT INTO [dbo].[DrawingLayer] ([ID], [ProductID], [LayerID], [LayerName], [At
 
 INSERT INTO [dbo].[FlowCoefficient_AdditionalUIInfo] ([ProductID], [ReferenceNum], [LineNum], [InfoText], [AttributeID], [AttributeDisplayIn]) VALUES
     (60001, 1, 1, N'Standard trim', 30031, 1);
+
+-- The spec sheet (report 14) and calculation sheet (sheet 9, noise details report 20): the cell of the report
+-- template that each attribute of the globe valve and its actuators, and each field of the line item, is written to.
+INSERT INTO [dbo].[ExcelReport] ([ProductId], [AttributeId], [Location], [CellRange], [ReportType]) VALUES
+    (60001, 30002, 6, N'AC6', N'14'),
+    (60001, 30059, 7, N'AC7', N'14'),
+    (60001, 30166, 8, N'AC8', N'14'),
+    (60001, 30075, 9, N'AC9', N'14'),
+    (60001, 30157, 10, N'AC10', N'14'),
+    (60001, 30031, 11, N'AC11', N'14'),
+    (60001, 30032, 12, N'AC12', N'14'),
+    (60001, 30010, 13, N'AC13', N'14'),
+    (60001, 30040, 14, N'AC14', N'14'),
+    (60001, 30080, 15, N'AC15', N'14'),
+    (60001, 30214, 16, N'AC16', N'14'),
+    (60001, 30229, 17, N'AC17', N'14'),
+    (60002, 30069, 20, N'AC20', N'14'),
+    (60002, 30003, 21, N'AC21', N'14'), (60003, 30003, 21, N'AC21', N'14'),
+    (60002, 30009, 22, N'AC22', N'14'),
+    (60002, 30019, 23, N'AC23', N'14'),
+    (60003, 30148, 24, N'AC24', N'14'),
+    (60003, 30004, 25, N'AC25', N'14'),
+    (60003, 30012, 26, N'AC26', N'14'),
+    (60003, 30001, 27, N'AC27', N'14');
+
+INSERT INTO [dbo].[NonSpecAttributes] ([Id], [ProductId], [AttributeId], [Location], [FormLabel], [CellRange], [ReportType]) VALUES
+    (1, 0, 0, 5, N'TAG', N'K5', N'14'),
+    (2, 0, 0, 6, N'Item', N'K6', N'14'),
+    (3, 0, 0, 7, N'Project', N'K7', N'14'),
+    (4, 0, 0, 8, N'Customer', N'K8', N'14'),
+    (5, 0, 0, 9, N'Quantity', N'K9', N'14'),
+    (6, 0, 0, 11, N'ConditionName0', N'K11', N'14'),
+    (7, 0, 0, 12, N'FluidDataFirstFluid', N'K12', N'14'),
+    (8, 0, 0, 13, N'FluidState', N'K13', N'14'),
+    (9, 0, 0, 14, N'FlowRateLiquid0', N'K14', N'14'), (10, 0, 0, 14, N'FlowRateLiquidUnit', N'O14', N'14'),
+    (11, 0, 0, 15, N'FlowRateGas0', N'K15', N'14'), (12, 0, 0, 15, N'FlowRateGasUnit', N'O15', N'14'),
+    (13, 0, 0, 16, N'Inlet Pressure0', N'K16', N'14'), (14, 0, 0, 16, N'Inlet Pressure Unit', N'O16', N'14'),
+    (15, 0, 0, 17, N'Outlet Pressure0', N'K17', N'14'), (16, 0, 0, 17, N'Outlet Pressure Unit', N'O17', N'14'),
+    (17, 0, 0, 18, N'PressureDrop0', N'K18', N'14'), (18, 0, 0, 18, N'PressureDropUnit', N'O18', N'14'),
+    (19, 0, 0, 19, N'Inlet Temperature0', N'K19', N'14'), (20, 0, 0, 19, N'Inlet Temperature Unit', N'O19', N'14'),
+    (21, 0, 0, 20, N'Density0', N'K20', N'14'), (22, 0, 0, 20, N'DensityUnit', N'O20', N'14'),
+    (23, 0, 0, 21, N'VapourPressure0', N'K21', N'14'), (24, 0, 0, 21, N'VapourPressureUnit', N'O21', N'14'),
+    (25, 0, 0, 22, N'Viscosity0', N'K22', N'14'), (26, 0, 0, 22, N'ViscosityUnit', N'O22', N'14'),
+    (27, 0, 0, 25, N'Required Cv0', N'K25', N'14'),
+    (28, 0, 0, 26, N'% Open0', N'K26', N'14'), (29, 0, 0, 26, N'% Open Unit', N'O26', N'14'),
+    (30, 0, 0, 27, N'Noise0', N'K27', N'14'), (31, 0, 0, 27, N'NoiseUnit', N'O27', N'14'),
+    (32, 0, 0, 28, N'ValveVelocity0', N'K28', N'14'), (33, 0, 0, 28, N'ValveVelocityUnit', N'O28', N'14'),
+    (34, 0, 0, 29, N'ChokeDrop0', N'K29', N'14'), (35, 0, 0, 29, N'ChokeDropUnit', N'O29', N'14'),
+    (36, 0, 0, 32, N'DesignDataPressureMax', N'K32', N'14'), (37, 0, 0, 32, N'DesignDataPressureUnit', N'O32', N'14'),
+    (38, 0, 0, 33, N'DesignDataTemperatureMax', N'K33', N'14'), (39, 0, 0, 33, N'DesignDataTemperatureUnit', N'O33', N'14'),
+    (40, 0, 0, 34, N'Pipe Size & Sch. In', N'K34', N'14'),
+    (41, 0, 0, 35, N'Pipe Size & Sch. Out', N'K35', N'14'),
+    (42, 0, 0, 23, N'NoiseAllowableNoise0', N'D23', N'20'), (43, 0, 0, 23, N'NoiseAllowableNoise1', N'E23', N'20'), (44, 0, 0, 23, N'NoiseAllowableNoise2', N'F23', N'20'), (45, 0, 0, 23, N'NoiseAllowableNoise3', N'G23', N'20'), (46, 0, 0, 23, N'NoiseAllowableNoise4', N'H23', N'20');
+
+INSERT INTO [dbo].[ExcelSheetValues] ([CellRangeForValue], [IDForSheet], [FormLabel]) VALUES
+    (N'D5', 9, N'Tag No'), (N'D6', 9, N'Item No.'), (N'D7', 9, N'Project'), (N'D8', 9, N'Valve Size'),
+    (N'D10', 9, N'ConditionName0'), (N'E10', 9, N'ConditionName1'), (N'F10', 9, N'ConditionName2'), (N'G10', 9, N'ConditionName3'), (N'H10', 9, N'ConditionName4'),
+    (N'C11', 9, N'Liquid Flow Unit'), (N'D11', 9, N'Liquid Flow0'), (N'E11', 9, N'Liquid Flow1'), (N'F11', 9, N'Liquid Flow2'), (N'G11', 9, N'Liquid Flow3'), (N'H11', 9, N'Liquid Flow4'),
+    (N'C12', 9, N'Gas Flow Unit'), (N'D12', 9, N'Gas Flow0'), (N'E12', 9, N'Gas Flow1'), (N'F12', 9, N'Gas Flow2'), (N'G12', 9, N'Gas Flow3'), (N'H12', 9, N'Gas Flow4'),
+    (N'C13', 9, N'InletPressureUnit'), (N'D13', 9, N'InletPressure0'), (N'E13', 9, N'InletPressure1'), (N'F13', 9, N'InletPressure2'), (N'G13', 9, N'InletPressure3'), (N'H13', 9, N'InletPressure4'),
+    (N'C14', 9, N'Outlet Pressure Unit'), (N'D14', 9, N'Outlet Pressure0'), (N'E14', 9, N'Outlet Pressure1'), (N'F14', 9, N'Outlet Pressure2'), (N'G14', 9, N'Outlet Pressure3'), (N'H14', 9, N'Outlet Pressure4'),
+    (N'C15', 9, N'PressureDropUnit'), (N'D15', 9, N'PressureDrop0'), (N'E15', 9, N'PressureDrop1'), (N'F15', 9, N'PressureDrop2'), (N'G15', 9, N'PressureDrop3'), (N'H15', 9, N'PressureDrop4'),
+    (N'C16', 9, N'TemperatureUnit'), (N'D16', 9, N'Temperature0'), (N'E16', 9, N'Temperature1'), (N'F16', 9, N'Temperature2'), (N'G16', 9, N'Temperature3'), (N'H16', 9, N'Temperature4'),
+    (N'C17', 9, N'VapourPressureUnit'), (N'D17', 9, N'VapourPressure0'), (N'E17', 9, N'VapourPressure1'), (N'F17', 9, N'VapourPressure2'), (N'G17', 9, N'VapourPressure3'), (N'H17', 9, N'VapourPressure4'),
+    (N'C18', 9, N'Critical DeltaPUnit'), (N'D18', 9, N'Critical DeltaP0'), (N'E18', 9, N'Critical DeltaP1'), (N'F18', 9, N'Critical DeltaP2'), (N'G18', 9, N'Critical DeltaP3'), (N'H18', 9, N'Critical DeltaP4'),
+    (N'D19', 9, N'SizingCoefficient(Cv)0'), (N'E19', 9, N'SizingCoefficient(Cv)1'), (N'F19', 9, N'SizingCoefficient(Cv)2'), (N'G19', 9, N'SizingCoefficient(Cv)3'), (N'H19', 9, N'SizingCoefficient(Cv)4'),
+    (N'C20', 9, N'% Open Unit'), (N'D20', 9, N'%open0'), (N'E20', 9, N'%open1'), (N'F20', 9, N'%open2'), (N'G20', 9, N'%open3'), (N'H20', 9, N'%open4'),
+    (N'C21', 9, N'VelocityValveOutletUnit'), (N'D21', 9, N'VelocityValveOutlet0'), (N'E21', 9, N'VelocityValveOutlet1'), (N'F21', 9, N'VelocityValveOutlet2'), (N'G21', 9, N'VelocityValveOutlet3'), (N'H21', 9, N'VelocityValveOutlet4'),
+    (N'C22', 9, N'ValveSPLUnit'), (N'D22', 9, N'ValveSPL0'), (N'E22', 9, N'ValveSPL1'), (N'F22', 9, N'ValveSPL2'), (N'G22', 9, N'ValveSPL3'), (N'H22', 9, N'ValveSPL4'),
+    (N'C23', 9, N'ValveSPLUnit');
 
 INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (0, 1, N''),
