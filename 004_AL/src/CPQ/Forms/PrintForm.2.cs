@@ -33,7 +33,9 @@ namespace AL.CPQ.Forms
         /// <summary>
         /// Items of this list and the items of the print document list that make the same
         /// document: Spec Sheet PDF/Excel, Calculation Sheet and Flow Curve Excel/PDF, Tag
-        /// Description Excel/PDF.
+        /// Description Excel/PDF. The print document makes no drawing and no detail, design,
+        /// cavitation or noise page, so the Drawing items (5, 13, 14) and the disabled items 1 to 4
+        /// have none.
         /// </summary>
         private static readonly int[,] ReportItemMap = { { 6, 1 }, { 0, 2 }, { 10, 3 }, { 11, 4 }, { 12, 4 }, { 7, 7 }, { 8, 8 } };
 
