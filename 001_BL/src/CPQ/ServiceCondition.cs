@@ -1271,7 +1271,9 @@ namespace BL.CPQ
             {
                 if (DLRow["Viscosity_Calculated"] is System.DBNull)
                 {
-                    return new Shared.CommonShared.tUnitValue(0, (long)UNITS.EUnit.Liq_Pressure);
+                    // Empty, it is in the viscosity unit that an empty Viscosity has (it was given
+                    // the pressure unit, so a fresh condition counted as overridden).
+                    return new Shared.CommonShared.tUnitValue(0, (long)UNITS.EUnit.Liq_Viscosity);
                 }
 
                 return new Shared.CommonShared.tUnitValue(Convert.ToDouble(DLRow["Viscosity_Calculated"]),
