@@ -2608,7 +2608,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (4030, 1, N'Maximum Allowable Noise'),
     (4031, 1, N'Additional Attenuation'),
     (4040, 1, N'Degree'),
-    (4041, 1, N'Percent Open'),
+    (4041, 1, N'Outlet Temperature (T2)'),
     (4042, 1, N'Kinetic Energy'),
     (4043, 1, N'Pipe Outlet Velocity'),
     (4044, 1, N'Mach (Valve Outlet)'),

@@ -163,7 +163,7 @@ namespace BL.CPQ
     /// </summary>
     public enum ResourceStrings
     {
-        TB_ERRMSG_PERCENTOPEN = 4041
+        TB_ERRMSG_PERCENTOPEN = 4016
     }
 
     #endregion

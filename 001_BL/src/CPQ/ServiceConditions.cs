@@ -476,7 +476,11 @@ namespace BL.CPQ
             sc.XTP = parameters.Xtp;
             sc.ExpFactor_Y = parameters.Y;
             sc.Fd = parameters.Fd;
-            sc.ChokeDrop = new CommonShared.tUnitValue(parameters.DeltaPMax, UnitConversion.UOM_BARA);
+            // The form shows the choked drop and the velocities in the units of the first
+            // condition's rows; the sizing gives them in bar and m/s.
+            long chokeDropUnit = this[0].ChokeDrop.uomId > 0 ? this[0].ChokeDrop.uomId : input.pressureUnit;
+            sc.ChokeDrop = new CommonShared.tUnitValue(UnitConversion.ConvertPressure(parameters.DeltaPMax, UnitConversion.UOM_BARA,
+                UnitConversion.GetAbsolutePressureID(chokeDropUnit)), chokeDropUnit);
             sc.FlowState = parameters.FlowStateCondition;
             sc.Status = parameters.Status;
             sc.CavIndex = parameters.P1_InStandardUnit != parameters.P2_InStandardUnit
@@ -487,9 +491,10 @@ namespace BL.CPQ
             sc.SSE = parameters.SSE;
             sc.SigmaV = parameters.SigmaV;
             sc.SigmaP = parameters.SigmaP;
-            sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(parameters.InletVelocity, UnitConversion.UOM_MS);
-            sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(parameters.OutletVelocity, UnitConversion.UOM_MS);
-            sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(parameters.ValveVelocity, UnitConversion.UOM_MS);
+            long velocityUnit = this[0].VelocityValveOutlet.uomId > 0 ? this[0].VelocityValveOutlet.uomId : UnitConversion.UOM_MS;
+            sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.InletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
+            sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.OutletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
+            sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.ValveVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
             sc.KE_Calculated = sc.KE = new CommonShared.tUnitValue(parameters.KE, sc.KE.uomId);
             sc.MachValveOutlet = new CommonShared.tUnitValue(parameters.MachValveOutlet, UnitConversion.UOM_MACH);
             sc.MachPipeOutlet = new CommonShared.tUnitValue(parameters.MachPipeOutlet, UnitConversion.UOM_MACH);
@@ -1219,12 +1224,12 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Vapour pressure at the temperature, in barA.
+        /// Vapour pressure at the temperature, in MPa (absolute), as the line item converts it.
         /// </summary>
         public double CalculateNIST_VaporPressure(string strFluidName, double temp, long tempUOM)
         {
             double tK = UnitConversion.convertTemperatureToDegK(temp, tempUOM);
-            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "SI", tK, 0)) * 10.0;
+            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "SI", tK, 0));
         }
 
         /// <summary>
@@ -1238,7 +1243,7 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Vapour pressure of water (the standard fluid) at the temperature, in barA.
+        /// Vapour pressure of water (the standard fluid) at the temperature, in MPa (absolute).
         /// </summary>
         public double CalculateSTANDARD_VaporPressure(double temp, long tempUOM)
         {

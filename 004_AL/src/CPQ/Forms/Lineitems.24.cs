@@ -171,11 +171,12 @@ namespace AL.CPQ.Forms
 
                 if (!LineItemBL.ServiceConditions[colIndex - 2].isPcOverriden)
                 {
-                    // The fluid's critical pressure is held in kPa absolute and converted to
-                    // column 0's PC unit, while the unit ID attached comes from the row 13 header
-                    // cell.
+                    // The fluid's critical pressure is held in psia (as the fluid library and
+                    // the custom fluid dialog keep it; it was read here as kPa absolute) and
+                    // converted to column 0's PC unit, while the unit ID attached comes from the
+                    // row 13 header cell.
                     LineItemBL.ServiceConditions[colIndex - 2].PC = new Shared.CommonShared.tUnitValue(UnitConversion.ConvertPressure(LineItemBL.ServiceConditions.FluidDetails.CriticalPressure,
-                         (int)Shared.CommonShared.UOM.KILOPASCALABSOLUTE,
+                         (int)Shared.CommonShared.UOM.Pressure_PSIA,
                          LineItemBL.ServiceConditions[0].PC.uomId), CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[13].Cells[1].Value)));
                     LineItemBL.ServiceConditions[colIndex - 2].PC_Calculated = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].PC.value, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[13].Cells[1].Value)));
                     rgvServiceConditions.Rows[13].Cells[colIndex].Value = BL.CPQ.CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].PC.value);
