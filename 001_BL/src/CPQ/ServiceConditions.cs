@@ -46,6 +46,20 @@ namespace BL.CPQ
         /// </summary>
         private const double AIR_MW = 28.97;
 
+        /// <summary>
+        /// Vena contracta area (mm2) per unit of Cv, the area through which 1 US gpm of water
+        /// turns 1 psi into velocity head; the velocity classes take the trim's kinetic energy there.
+        /// </summary>
+        private const int VENA_CONTRACTA_MM2_PER_CV = 17;
+
+        /// <summary>
+        /// Reference size (in), P1 - Pv (psi) and pressure scale exponent of the valve lines'
+        /// SigmaMR, from which the cavitation sigmas are scaled to the valve and the service.
+        /// </summary>
+        private const double SIGMA_REFERENCE_SIZE = 3;
+        private const double SIGMA_REFERENCE_P1_PV = 100;
+        private const double SIGMA_PRESSURE_EXPONENT = 0.28;
+
         public tFluidDetails FluidDetails = new tFluidDetails();
 
         /// <summary>
@@ -285,6 +299,10 @@ namespace BL.CPQ
             input.defaultMaxSoundLevel = defaultMaxSoundLevel;
             input.IsPreliminaryCalculation = IsPreliminaryCalculation;
             input.Stages = Stages;
+            input.k_Factor = VENA_CONTRACTA_MM2_PER_CV;
+            input.dref_sigma = SIGMA_REFERENCE_SIZE;
+            input.p1pvref_sigma = SIGMA_REFERENCE_P1_PV;
+            input.a_sigma = SIGMA_PRESSURE_EXPONENT;
             input.valveLine = ReferenceNum_FlowCoefficient > 0 ? ReferenceNum_FlowCoefficient.ToString() : string.Empty;
             if (fluidState == (int)CPQFluidState.Gas)
             {
@@ -414,6 +432,10 @@ namespace BL.CPQ
                 else
                 {
                     new CalculateVelocity_LiquidCustom().Calculate_Velocities(ref input, ref parameters);
+                    // The sigmas that the cavitation page shows, at the valve line's SigmaMR for
+                    // the opening; the line item's own check then marks a cavitating condition.
+                    parameters.SigmaMR = clsGlobalVariables.CalculateSigmaMR_CvTable(parameters.PercentOpen, input.dtSigmaMRData);
+                    new CalculateCavitation().Calculate_Cavitation(ref input, ref parameters);
                     new CalculateCavitation_Custom().Calculate_Cavitation(ref input, ref parameters);
                 }
                 CalculateNoise_Liquid liquidNoiseCalculation = new CalculateNoise_Liquid();
