@@ -18,16 +18,17 @@ public class NISTFluidLibrary
     /// <summary>
     /// Constants of one fluid: molar mass (g/mol), critical temperature (K), critical pressure
     /// (MPa), acentric factor, critical volume (cm3/mol), dipole moment (debye), ideal-gas cp/R,
-    /// Rackett compressibility (0 = from the acentric factor) and association factor.
+    /// Rackett compressibility (0 = from the acentric factor), association factor and the
+    /// Stryjek-Vera kappa1 of a polar fluid (0 for none).
     /// </summary>
     private class Fluid
     {
-        public double M, Tc, Pc, W, Vc, Dipole, Cp0R, Zra, Kappa;
+        public double M, Tc, Pc, W, Vc, Dipole, Cp0R, Zra, Kappa, Kappa1;
         public double ShiftCache = double.NaN;
 
-        public Fluid(double m, double tc, double pc, double w, double vc, double dipole, double cp0R, double zra = 0, double kappa = 0)
+        public Fluid(double m, double tc, double pc, double w, double vc, double dipole, double cp0R, double zra = 0, double kappa = 0, double kappa1 = 0)
         {
-            M = m; Tc = tc; Pc = pc; W = w; Vc = vc; Dipole = dipole; Cp0R = cp0R; Zra = zra; Kappa = kappa;
+            M = m; Tc = tc; Pc = pc; W = w; Vc = vc; Dipole = dipole; Cp0R = cp0R; Zra = zra; Kappa = kappa; Kappa1 = kappa1;
         }
     }
 
@@ -35,7 +36,7 @@ public class NISTFluidLibrary
 
     static NISTFluidLibrary()
     {
-        Add(new Fluid(18.015, 647.096, 22.064, 0.344, 55.95, 1.8, 4.04, 0.2338, 0.075908), "WATER", "STEAM", "H2O", "SATURATEDSTEAM", "SUPERHEATEDSTEAM", "WATERSTEAM");
+        Add(new Fluid(18.015, 647.096, 22.064, 0.344, 55.95, 1.8, 4.04, 0.2338, 0.075908, -0.06635), "WATER", "STEAM", "H2O", "SATURATEDSTEAM", "SUPERHEATEDSTEAM", "WATERSTEAM");
         Add(new Fluid(28.96, 132.45, 3.774, 0.0335, 91.5, 0, 3.5), "AIR");
         Add(new Fluid(28.014, 126.2, 3.398, 0.037, 90.1, 0, 3.5), "NITROGEN", "N2");
         Add(new Fluid(31.999, 154.58, 5.043, 0.022, 73.37, 0, 3.53), "OXYGEN", "O2");
@@ -268,18 +269,26 @@ public class NISTFluidLibrary
 
     private const double R = 8.314462618; // J/(mol K) = MPa cm3/(mol K)
 
-    private static double Kappa(Fluid f)
+    /// <summary>
+    /// Soave's kappa from the acentric factor, with the Stryjek-Vera term kappa1 (1 + sqrt Tr)
+    /// (0.7 - Tr) that brings a polar fluid's vapour pressure to its measured line (water's is
+    /// 16 % low at 20 C without it), and its temperature derivative.
+    /// </summary>
+    private static double Kappa(Fluid f, double T, out double dkdT)
     {
-        return 0.37464 + 1.54226 * f.W - 0.26992 * f.W * f.W;
+        double sqTr = Math.Sqrt(T / f.Tc);
+        dkdT = f.Kappa1 * ((0.7 - sqTr * sqTr) / (2 * sqTr) - (1 + sqTr)) / f.Tc;
+        return 0.37464 + 1.54226 * f.W - 0.26992 * f.W * f.W + f.Kappa1 * (1 + sqTr) * (0.7 - sqTr * sqTr);
     }
 
     /// <summary>Attraction term a(T) in MPa (cm3/mol)^2 and its temperature derivative.</summary>
     private static double A(Fluid f, double T, out double dadT)
     {
         double ac = 0.45724 * R * R * f.Tc * f.Tc / f.Pc;
-        double k = Kappa(f);
+        double dkdT;
+        double k = Kappa(f, T, out dkdT);
         double sq = 1 + k * (1 - Math.Sqrt(T / f.Tc));
-        dadT = -ac * k * sq / Math.Sqrt(T * f.Tc);
+        dadT = ac * sq * (2 * dkdT * (1 - Math.Sqrt(T / f.Tc)) - k / Math.Sqrt(T * f.Tc));
         return ac * sq * sq;
     }
 
