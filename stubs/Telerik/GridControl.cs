@@ -273,7 +273,7 @@ namespace Telerik.WinControls.UI
                 }
             };
             view.DataError += (s, e) => { e.ThrowException = false; };
-            view.CellMouseMove += (s, e) => CellMouseMove?.Invoke(this, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+            view.CellMouseMove += OnViewCellMouseMove;
             view.ColumnWidthChanged += (s, e) =>
             {
                 if (!syncing && e.Column.Tag is GridViewColumn c)
@@ -1177,6 +1177,8 @@ namespace Telerik.WinControls.UI
             GridCellElement cell = CellElement(row, column, out made);
             if (made && (CellFormatting != null || ViewCellFormatting != null))
             {
+                // A cell's font is its style's or the grid's until a handler sets its own.
+                cell.Font = cell.Font ?? row.Cells.Existing(column)?.StyleOrNull?.Font ?? Font;
                 CellFormattingEventArgs args = new CellFormattingEventArgs(cell);
                 CellFormatting?.Invoke(this, args);
                 ViewCellFormatting?.Invoke(this, args);
@@ -1377,6 +1379,20 @@ namespace Telerik.WinControls.UI
             GridViewCellEventArgs args = CellArgs(e.RowIndex, e.ColumnIndex);
             CellEndEdit?.Invoke(this, args);
             activeEditor = null;
+        }
+
+        /// <summary>
+        /// The mouse moved over a cell: CellMouseMove is raised with the cell's element as sender
+        /// and the mouse position in the grid.
+        /// </summary>
+        private void OnViewCellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (CellMouseMove == null || e.RowIndex < 0 || e.RowIndex >= Rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count)
+            {
+                return;
+            }
+            Rectangle cell = view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            CellMouseMove(MakeCellElement(Rows[e.RowIndex], shownColumns[e.ColumnIndex]), new MouseEventArgs(e.Button, e.Clicks, cell.X + e.X, cell.Y + e.Y, e.Delta));
         }
 
         private void OnViewMouseUp(object sender, MouseEventArgs e)
