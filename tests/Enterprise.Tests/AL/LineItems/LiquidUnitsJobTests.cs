@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Telerik.WinControls.UI;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// A liquid service of several conditions on a new line item, read as the user reads it: each
+    /// result under the unit its row shows.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class LiquidUnitsJobTests
+    {
+        #region fields
+        /// <summary>Rows of the service conditions grid and their unit column.</summary>
+        private const int VapourPressure = 7;
+        private const int Viscosity = 10;
+        private const int CriticalPressure = 13;
+        private const int ChokedDrop = 14;
+        private const int OutletTemperature = 15;
+        private const int KineticEnergy = 20;
+        private const int Units = 1;
+
+        /// <summary>Rows of the cavitation grid (column 1 is the first condition).</summary>
+        private const int ProcessSigma = 0;
+
+        /// <summary>The three water cases: flow (US gpm), P1 and P2 (psia) at 68 F.</summary>
+        private static readonly double[] Flows = { 220, 110, 300 };
+        private static readonly double[] OutletPressures = { 87, 87, 100 };
+        private const double InletPressure = 145;
+
+        private readonly ProgramSession _program;
+        #endregion
+
+        public LiquidUnitsJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>
+        /// Water in three cases, entered in the grid without a viscosity.
+        /// </summary>
+        private static void CalculateThreeWaterCases(Lineitems lineItem)
+        {
+            ChooseFluid(lineItem, Water);
+            for (int c = 0; c < Flows.Length; c++)
+            {
+                Enter(lineItem, FlowLiquid, FirstCondition + c, Flows[c].ToString());
+                Enter(lineItem, P1, FirstCondition + c, InletPressure.ToString());
+                Enter(lineItem, P2, FirstCondition + c, OutletPressures[c].ToString());
+                Enter(lineItem, Temperature, FirstCondition + c, "68");
+            }
+        }
+
+        [Fact]
+        public void ThreeWaterCases_ShowEachResultInTheUnitOfItsRow()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    CalculateThreeWaterCases(lineItem);
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("ft/s", Result(lineItem, ValveOutletVelocity, Units));
+                    Assert.Equal("psi", Result(lineItem, ChokedDrop, Units));
+                    Assert.Equal("psia", Result(lineItem, VapourPressure, Units));
+                    Assert.Equal("psia", Result(lineItem, CriticalPressure, Units));
+                    Assert.Equal("kPa", Result(lineItem, KineticEnergy, Units));
+                    Assert.StartsWith("Outlet Temperature", Result(lineItem, OutletTemperature, 0));
+                    // The valve's outlet bore, in square inches.
+                    double outletArea = lineItem.LineItemBL.ServiceConditions.valveOutletArea;
+                    RadGridView cavitation = ProgramSession.Field<RadGridView>(lineItem, "rgvCavitation");
+                    for (int c = 0; c < Flows.Length; c++)
+                    {
+                        int column = FirstCondition + c;
+                        double pv = Number(Result(lineItem, VapourPressure, column));
+                        double pc = Number(Result(lineItem, CriticalPressure, column));
+                        double fl = lineItem.LineItemBL.ServiceConditions[c].FL;
+                        double drop = InletPressure - OutletPressures[c];
+
+                        Assert.True(Number(Result(lineItem, Viscosity, column)) > 0, "case " + (c + 1) + " has no viscosity");
+                        Assert.Equal(68, Number(Result(lineItem, OutletTemperature, column)));
+                        // Water at 68 F: about 0.34 psia, and 3200 psia at its critical point.
+                        Assert.InRange(pv, 0.32, 0.36);
+                        Assert.InRange(pc, 3190, 3210);
+                        // 1 US gpm is 0.002228 ft3/s.
+                        Assert.InRange(Number(Result(lineItem, ValveOutletVelocity, column)) / (Flows[c] * 0.002228 / (outletArea / 144)), 0.995, 1.005);
+                        // FL^2 (P1 - FF Pv), FF = 0.96 - 0.28 sqrt(Pv / Pc).
+                        Assert.InRange(Number(Result(lineItem, ChokedDrop, column)) / (fl * fl * (InletPressure - (0.96 - 0.28 * Math.Sqrt(pv / pc)) * pv)), 0.995, 1.005);
+                        // At the trim the drop is turned into velocity head: 1 psi is 6.895 kPa.
+                        Assert.InRange(Number(Result(lineItem, KineticEnergy, column)) / (drop * 6.895), 0.97, 1.03);
+                        Assert.InRange(Number(Convert.ToString(cavitation.Rows[ProcessSigma].Cells[column - 1].Value)) / ((InletPressure - pv) / drop), 0.995, 1.005);
+                    }
+                    Assert.Equal("Process Sigma", Convert.ToString(cavitation.Rows[ProcessSigma].Cells[0].Value));
+
+                    // The hint of the noise cell under the mouse.
+                    RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+                    DataGridView view = ProgramSession.Field<DataGridView>(grid, "view");
+                    System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(FirstCondition, Noise, false);
+                    Assert.False(cell.IsEmpty, "the noise cell is not shown");
+                    typeof(DataGridView).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.None, 0, cell.X + 2, cell.Y + 2, 0) });
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void ACaseWithoutItsInletPressure_IsRefused()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    CalculateThreeWaterCases(lineItem);
+                    Enter(lineItem, P1, FirstCondition + 1, "");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition + 1));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("Please ensure Inlet-P1 is not left empty.", messages);
+        }
+    }
+}
