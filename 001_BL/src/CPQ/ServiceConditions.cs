@@ -499,8 +499,9 @@ namespace BL.CPQ
             sc.ExpFactor_Y = parameters.Y;
             sc.Fd = parameters.Fd;
             // The form shows the choked drop and the velocities in the units of the first
-            // condition's rows; the sizing gives them in bar and m/s.
-            long chokeDropUnit = this[0].ChokeDrop.uomId > 0 ? this[0].ChokeDrop.uomId : input.pressureUnit;
+            // condition's rows; the sizing gives them in bar and m/s, which they keep until the
+            // rows have a pressure and a velocity unit.
+            long chokeDropUnit = UnitConversion.GetAbsolutePressureID(this[0].ChokeDrop.uomId) > 0 ? this[0].ChokeDrop.uomId : input.pressureUnit;
             sc.ChokeDrop = new CommonShared.tUnitValue(UnitConversion.ConvertPressure(parameters.DeltaPMax, UnitConversion.UOM_BARA,
                 UnitConversion.GetAbsolutePressureID(chokeDropUnit)), chokeDropUnit);
             sc.FlowState = parameters.FlowStateCondition;
@@ -513,7 +514,7 @@ namespace BL.CPQ
             sc.SSE = parameters.SSE;
             sc.SigmaV = parameters.SigmaV;
             sc.SigmaP = parameters.SigmaP;
-            long velocityUnit = this[0].VelocityValveOutlet.uomId > 0 ? this[0].VelocityValveOutlet.uomId : UnitConversion.UOM_MS;
+            long velocityUnit = UnitConversion.ConvertVelocity(1, UnitConversion.UOM_MS, this[0].VelocityValveOutlet.uomId) > 0 ? this[0].VelocityValveOutlet.uomId : UnitConversion.UOM_MS;
             sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.InletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
             sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.OutletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
             sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.ValveVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
