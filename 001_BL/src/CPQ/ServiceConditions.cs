@@ -46,6 +46,20 @@ namespace BL.CPQ
         /// </summary>
         private const double AIR_MW = 28.97;
 
+        /// <summary>
+        /// Vena contracta area (mm2) per unit of Cv, the area through which 1 US gpm of water
+        /// turns 1 psi into velocity head; the velocity classes take the trim's kinetic energy there.
+        /// </summary>
+        private const int VENA_CONTRACTA_MM2_PER_CV = 17;
+
+        /// <summary>
+        /// Reference size (in), P1 - Pv (psi) and pressure scale exponent of the valve lines'
+        /// SigmaMR, from which the cavitation sigmas are scaled to the valve and the service.
+        /// </summary>
+        private const double SIGMA_REFERENCE_SIZE = 3;
+        private const double SIGMA_REFERENCE_P1_PV = 100;
+        private const double SIGMA_PRESSURE_EXPONENT = 0.28;
+
         public tFluidDetails FluidDetails = new tFluidDetails();
 
         /// <summary>
@@ -285,6 +299,10 @@ namespace BL.CPQ
             input.defaultMaxSoundLevel = defaultMaxSoundLevel;
             input.IsPreliminaryCalculation = IsPreliminaryCalculation;
             input.Stages = Stages;
+            input.k_Factor = VENA_CONTRACTA_MM2_PER_CV;
+            input.dref_sigma = SIGMA_REFERENCE_SIZE;
+            input.p1pvref_sigma = SIGMA_REFERENCE_P1_PV;
+            input.a_sigma = SIGMA_PRESSURE_EXPONENT;
             input.valveLine = ReferenceNum_FlowCoefficient > 0 ? ReferenceNum_FlowCoefficient.ToString() : string.Empty;
             if (fluidState == (int)CPQFluidState.Gas)
             {
@@ -414,6 +432,10 @@ namespace BL.CPQ
                 else
                 {
                     new CalculateVelocity_LiquidCustom().Calculate_Velocities(ref input, ref parameters);
+                    // The sigmas that the cavitation page shows, at the valve line's SigmaMR for
+                    // the opening; the line item's own check then marks a cavitating condition.
+                    parameters.SigmaMR = clsGlobalVariables.CalculateSigmaMR_CvTable(parameters.PercentOpen, input.dtSigmaMRData);
+                    new CalculateCavitation().Calculate_Cavitation(ref input, ref parameters);
                     new CalculateCavitation_Custom().Calculate_Cavitation(ref input, ref parameters);
                 }
                 CalculateNoise_Liquid liquidNoiseCalculation = new CalculateNoise_Liquid();
@@ -476,7 +498,12 @@ namespace BL.CPQ
             sc.XTP = parameters.Xtp;
             sc.ExpFactor_Y = parameters.Y;
             sc.Fd = parameters.Fd;
-            sc.ChokeDrop = new CommonShared.tUnitValue(parameters.DeltaPMax, UnitConversion.UOM_BARA);
+            // The form shows the choked drop and the velocities in the units of the first
+            // condition's rows; the sizing gives them in bar and m/s, which they keep until the
+            // rows have a pressure and a velocity unit.
+            long chokeDropUnit = UnitConversion.GetAbsolutePressureID(this[0].ChokeDrop.uomId) > 0 ? this[0].ChokeDrop.uomId : input.pressureUnit;
+            sc.ChokeDrop = new CommonShared.tUnitValue(UnitConversion.ConvertPressure(parameters.DeltaPMax, UnitConversion.UOM_BARA,
+                UnitConversion.GetAbsolutePressureID(chokeDropUnit)), chokeDropUnit);
             sc.FlowState = parameters.FlowStateCondition;
             sc.Status = parameters.Status;
             sc.CavIndex = parameters.P1_InStandardUnit != parameters.P2_InStandardUnit
@@ -487,9 +514,10 @@ namespace BL.CPQ
             sc.SSE = parameters.SSE;
             sc.SigmaV = parameters.SigmaV;
             sc.SigmaP = parameters.SigmaP;
-            sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(parameters.InletVelocity, UnitConversion.UOM_MS);
-            sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(parameters.OutletVelocity, UnitConversion.UOM_MS);
-            sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(parameters.ValveVelocity, UnitConversion.UOM_MS);
+            long velocityUnit = UnitConversion.ConvertVelocity(1, UnitConversion.UOM_MS, this[0].VelocityValveOutlet.uomId) > 0 ? this[0].VelocityValveOutlet.uomId : UnitConversion.UOM_MS;
+            sc.VelocityPipeInlet_Calculated = sc.VelocityPipeInlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.InletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
+            sc.VelocityPipeOutlet_Calculated = sc.VelocityPipeOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.OutletVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
+            sc.VelocityValveOutlet_Calculated = sc.VelocityValveOutlet = new CommonShared.tUnitValue(UnitConversion.ConvertVelocity(parameters.ValveVelocity, UnitConversion.UOM_MS, velocityUnit), velocityUnit);
             sc.KE_Calculated = sc.KE = new CommonShared.tUnitValue(parameters.KE, sc.KE.uomId);
             sc.MachValveOutlet = new CommonShared.tUnitValue(parameters.MachValveOutlet, UnitConversion.UOM_MACH);
             sc.MachPipeOutlet = new CommonShared.tUnitValue(parameters.MachPipeOutlet, UnitConversion.UOM_MACH);
@@ -1219,12 +1247,12 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Vapour pressure at the temperature, in barA.
+        /// Vapour pressure at the temperature, in MPa (absolute), as the line item converts it.
         /// </summary>
         public double CalculateNIST_VaporPressure(string strFluidName, double temp, long tempUOM)
         {
             double tK = UnitConversion.convertTemperatureToDegK(temp, tempUOM);
-            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "SI", tK, 0)) * 10.0;
+            return ZeroIfNaN(GetNISTValue("Vapour Pressure", strFluidName, "Tliq", "SI", tK, 0));
         }
 
         /// <summary>
@@ -1238,7 +1266,7 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Vapour pressure of water (the standard fluid) at the temperature, in barA.
+        /// Vapour pressure of water (the standard fluid) at the temperature, in MPa (absolute).
         /// </summary>
         public double CalculateSTANDARD_VaporPressure(double temp, long tempUOM)
         {
