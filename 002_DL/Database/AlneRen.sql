@@ -1647,10 +1647,13 @@ INSERT INTO [dbo].[UserPreference] ([ProfileID], [UserID], [ProfileName], [Activ
     (1, 1, N'Default', 1, N'Valve Company', N'Head Office', N'+1 555 0100', N'admin@example.com', N'Sales', 1, 60, 4, 4, N'Case 1', N'Case 2', N'Case 3', N'Case 4', N'Case 5', N'Case 6', N'Case 7', N'Case 8', N'Case 9', N'Case 10', N'3001', 0, 4, 285, 4, -20, 14, 400, 14, 85, 0, 30, 0.3, 1.25, 0.9, 351, 301, 5, 231, 190, 14, 171, 33, 1, 1, 1, 1, 80, 1, 0, 0, 800, 1000, 1.25, 1.1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 90, 0, 0, 0, 0, 1, N'', N'', N'', N'', 3, 2, -20, 120, 14, 14, 171, 171, 171, 231, 10, 10, 500, 10, 30, 10, 480, 1000, 10, 10, N'', N'', N'Administrator', N'Administrator', 1, 2, N'', 70008, 70023, 0, 0, 60001, 60002, 0, 70010, 70016, 0, 70012);
 
 INSERT INTO [dbo].[CustomerInfo] ([CustomerID], [Customer], [ShortName], [CustomerAddress], [CustomerEmail], [VATNo], [CustomerPhone], [City], [Pincode], [Country], [Active], [DeliveryTerms], [PaymentConditions], [DeliveryTime], [Warranty], [BidValidity]) VALUES
-    (1, N'Sample Process Co.', N'SPC', N'1 Plant Road', N'buyer@example.com', N'', N'+1 555 0101', N'Houston', N'77001', 1, 1, N'Ex Works', N'30 days net', N'8-10 weeks', N'12 months from commissioning', N'60 days');
+    (1, N'Sample Process Co.', N'SPC', N'1 Plant Road', N'buyer@example.com', N'', N'+1 555 0101', N'Houston', N'77001', 1, 1, N'Ex Works', N'30 days net', N'8-10 weeks', N'12 months from commissioning', N'60 days'),
+    (2, N'Delta Utilities', N'DU', N'7 Quay Street', N'orders@example.com', N'', N'+1 555 0104', N'Galveston', N'77550', 1, 1, N'FOB', N'60 days net', N'4-6 weeks', N'18 months from delivery', N'90 days');
 
 INSERT INTO [dbo].[CustomerContactDetails] ([CustContactId], [CustomerId], [ContactPersonName], [ContactLastName], [ContactEmail], [ContactPhone], [Active]) VALUES
-    (1, 1, N'Pat', N'Buyer', N'buyer@example.com', N'+1 555 0101', 1);
+    (1, 1, N'Pat', N'Buyer', N'buyer@example.com', N'+1 555 0101', 1),
+    (2, 2, N'Lee', N'Planner', N'planning@example.com', N'+1 555 0105', 1),
+    (3, 2, N'Sam', N'Engineer', N'engineering@example.com', N'+1 555 0106', 1);
 
 INSERT INTO [dbo].[Proposal_Header_Footer] ([UserID], [HeaderId], [DEFAULTOPTION], [HeaderLogo], [FooterData], [PlaceDate], [WaterMark]) VALUES
     (NULL, 1, 1, N'', N'{\rtf1\ansi Quotation}', N'', N'');

@@ -719,7 +719,7 @@ namespace Shared
             Copy = 3,
             Duplicate = 3,
             COPY = 3,
-            View = 4,
+            View = 2,
             READ = 4,
             Read = 4,
             Insert = 2,

@@ -70,8 +70,10 @@ namespace DL.CPQ
                 WhereClause = Convert.ToString(CommonShared.tblITP_HDR.Project_ID) + "=" + ITP_Parameter.Project_ID + " and " + Convert.ToString(CommonShared.tblITP_HDR.Project_RevisionNo) + "=" + ITP_Parameter.Project_RevisionNo + " and " + Convert.ToString(CommonShared.tblITP_HDR.ITP_For) + "=" + ITP_Parameter.ITP_For_ID + " and " + Convert.ToString(CommonShared.tblITP_HDR.ITP_ID) + "=" + ITP_Parameter.ITP_ID + " and " + Convert.ToString(CommonShared.tblITP_HDR.ITP_RevisionNo) + "=" + ITP_Parameter.ITP_RevisionNo + "";
                 GetData(false);
             }
-            else if (ITP_Parameter.FormMode == FormMode.View)
+            else if (ITP_Parameter.FormMode == FormMode.View || ITP_Parameter.FormMode == FormMode.List)
             {
+                // View is one mode with Edit, so the Edit branch above takes it; the plan list is
+                // asked for in List mode, as the line item's ITP page asks for it.
                 WhereClause = string.Empty;
                 // General plans are stored with project 0 and revision 0, so View filters on those
                 // values instead of the caller's project.

@@ -110,7 +110,7 @@ namespace AL.CPQ.Forms
             dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_Description), typeof(string));
             dtITP.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_GUID), typeof(string));
 
-            ITP_Parameter objITPParam = NewParameter(CommonShared.FormMode.View);
+            ITP_Parameter objITPParam = NewParameter(CommonShared.FormMode.List);
             ITPManagementBL objITPManagementBL = new ITPManagementBL(objITPParam);
             for (int i = 0; i < objITPManagementBL.RowCount; i++)
             {
