@@ -171,7 +171,10 @@ namespace AL.CPQ.Forms
                                     for (int i = dt.Rows.Count - 1; i >= 0; i--)
                                     {
 
-                                        LineItemBL objcpy = new LineItemBL(CommonShared.FormMode.New, Convert.ToInt32(dt.Rows[i]["ProjectID"]), Convert.ToInt32(dt.Rows[i]["UserID"]), Convert.ToInt32(dt.Rows[i]["LineItemID"]), Convert.ToInt32(dt.Rows[i]["RevNo"]), Convert.ToInt32(dt.Rows[i]["ProjectRevNo"]), Convert.ToString(dt.Rows[i]["ProjectGUID"]), Convert.ToString(dt.Rows[i]["LineItemGUID"]));
+                                        // Fault: built in New mode the source line item was a blank new row, and
+                                        // Copy, which copies the row it holds, wrote blank line items; the project
+                                        // copy loads its source line items in Copy mode.
+                                        LineItemBL objcpy = new LineItemBL(CommonShared.FormMode.Copy, Convert.ToInt32(dt.Rows[i]["ProjectID"]), Convert.ToInt32(dt.Rows[i]["UserID"]), Convert.ToInt32(dt.Rows[i]["LineItemID"]), Convert.ToInt32(dt.Rows[i]["RevNo"]), Convert.ToInt32(dt.Rows[i]["ProjectRevNo"]), Convert.ToString(dt.Rows[i]["ProjectGUID"]), Convert.ToString(dt.Rows[i]["LineItemGUID"]));
                                       
                                         // The constructor above takes the source row's ids. From
                                         // here on, the target project's ID, revision and GUID
