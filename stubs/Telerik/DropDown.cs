@@ -895,7 +895,7 @@ namespace Telerik.WinControls.UI
         public RadDropDownStyle DropDownStyle { get { return element.DropDownStyle; } set { element.DropDownStyle = value; } }
         public int MaxLength { get { return Inner.MaxLength; } set { Inner.MaxLength = value; } }
         public int DefaultItemsCountInDropDown { get { return Inner.MaxDropDownItems; } set { if (value > 0) { Inner.MaxDropDownItems = value; } } }
-        public string SelectedText { get { return Inner.SelectedText; } set { if (Inner.DropDownStyle != ComboBoxStyle.DropDownList) { Inner.SelectedText = value; } } }
+        public string SelectedText { get { return Inner.SelectedText; } set { if (Inner.DropDownStyle != ComboBoxStyle.DropDownList) { Inner.SelectedText = value; element.SetEditText(Inner.Text); } } }
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }

@@ -627,6 +627,13 @@ namespace AL.CPQ.Forms
                 // and a customer with no row would make Rows[0] throw.
                 Control.SelectedText = (dt1.Rows[0][ControlName] != null) ? dt1.Rows[0][ControlName].ToString() : "";
             }
+            // Fault: SetEditData shows a reopened project's stored terms before these lists are
+            // bound, and the binding above replaced them with the customer's; a stored term is
+            // shown again here.
+            if (Convert.ToString(ProjectBL[ControlName]) != string.Empty)
+            {
+                Control.Text = Convert.ToString(ProjectBL[ControlName]);
+            }
         }
 
         /// <summary>
