@@ -861,16 +861,20 @@ namespace Shared
             POSRevNo = 2
         }
 
+        /// <summary>
+        /// A line item is saved with 0: open and unlocked, a draft. Record > Order locks it with 1:
+        /// won, shaded in the Project Manager, and the status that is synchronised to the server.
+        /// </summary>
         public enum LineitemStatus
         {
-            Active = 1,
-            Draft = 2,
-            Locked = 3,
-            Unlocked = 4,
-            Won = 5,
-            NEW = 6,
-            Open = 7,
-            P = 8
+            Active = 0,
+            Draft = 0,
+            Locked = 1,
+            Unlocked = 0,
+            Won = 1,
+            NEW = 0,
+            Open = 0,
+            P = 1
         }
 
         public enum ManufacturingSite

@@ -270,12 +270,13 @@ namespace DL.Common
         }
 
         /// <summary>
-        /// Sets the status of one line item revision and the quote status of its project revision.
+        /// Order-locks one line item revision (Record > Order sends its status, lStatus, only while
+        /// it is not locked) and sets the quote status of its project revision.
         /// </summary>
         public static void SetLineitemStatus(string projectguID, int userID, string lineitemguID, int revNO, int prevNo, int lStatus, int qStatus)
         {
             SQLFunctions.ExecuteNonQuery("UPDATE LineItem SET LineItemStatus = @LineItemStatus WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID AND LineItemGUID = @LineItemGUID AND RevNo = @RevNo AND ProjectRevNo = @ProjectRevNo", CommonShared.ConnectionType.OfflineGlobalDB,
-                                         Param("@LineItemStatus", lStatus), Param("@ProjectGUID", projectguID), Param("@UserID", userID), Param("@LineItemGUID", lineitemguID), Param("@RevNo", revNO), Param("@ProjectRevNo", prevNo));
+                                         Param("@LineItemStatus", (int)CommonShared.LineitemStatus.Locked), Param("@ProjectGUID", projectguID), Param("@UserID", userID), Param("@LineItemGUID", lineitemguID), Param("@RevNo", revNO), Param("@ProjectRevNo", prevNo));
             SQLFunctions.ExecuteNonQuery("UPDATE Project SET QuoteStatus = @QuoteStatus WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID AND ProjectRevNo = @ProjectRevNo", CommonShared.ConnectionType.OfflineGlobalDB,
                                          Param("@QuoteStatus", qStatus), Param("@ProjectGUID", projectguID), Param("@UserID", userID), Param("@ProjectRevNo", prevNo));
         }
