@@ -80,6 +80,7 @@ namespace AL.CPQ.Forms
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn41 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn42 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn43 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn44 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             radSplitContainer1 = new Telerik.WinControls.UI.RadSplitContainer();
             splitPanel1 = new Telerik.WinControls.UI.SplitPanel();
             radSplitContainer2 = new Telerik.WinControls.UI.RadSplitContainer();
@@ -659,6 +660,9 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn40.HeaderText = "LineItemGUID";
             gridViewTextBoxColumn40.IsVisible = false;
             gridViewTextBoxColumn40.Name = "LineItemGUID";
+            gridViewTextBoxColumn44.HeaderText = "LineItemStatus";
+            gridViewTextBoxColumn44.IsVisible = false;
+            gridViewTextBoxColumn44.Name = "LineItemStatus";
             radGridLineitems.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
             gridViewCheckBoxColumn1,
             gridViewTextBoxColumn26,
@@ -679,7 +683,8 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn37,
             gridViewTextBoxColumn38,
             gridViewTextBoxColumn39,
-            gridViewTextBoxColumn40});
+            gridViewTextBoxColumn40,
+            gridViewTextBoxColumn44});
             radGridLineitems.MasterTemplate.EnableFiltering = true;
             radGridLineitems.MasterTemplate.EnableGrouping = false;
             radGridLineitems.MasterTemplate.ShowFilteringRow = false;

@@ -675,6 +675,7 @@ namespace AL.CPQ.Forms
                         radGridLineitems.Rows[RowIndex].Cells["LineitemDescription"].Value = LineItemBL["ItemNumber"];
                         radGridLineitems.Rows[RowIndex].Cells["LineItemDisplayRevNo"].Value = LineItemBL["RevNo"];
                         radGridLineitems.Rows[RowIndex].Cells["RevNo"].Value = LineItemBL["RevNo"];
+                        radGridLineitems.Rows[RowIndex].Cells["LineItemStatus"].Value = LineItemBL["LineItemStatus"];
                         if (CommonShared.IsNetworkEnabled)
                         {
                             if (LineItemBL["LILocked"] != null && Convert.ToString(LineItemBL["LILocked"]) != "")
