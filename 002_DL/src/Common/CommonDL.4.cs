@@ -247,8 +247,9 @@ namespace DL.Common
 
         public static DataTable GetlineitembyProjectRevNo(string projectguId, int userId, string lineitemguId)
         {
-            // The revisions of the line item, with the number shown to the user.
-            return SQLFunctions.GetDataTable("SELECT ProjectGUID, UserID, LineItemGUID, LineItemID, ProjectRevNo, RevNo, LineItemDisplayRevNo AS DisplayRevNo FROM LineItem WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID AND LineItemGUID = @LineItemGUID ORDER BY ProjectRevNo, RevNo", CommonShared.ConnectionType.OfflineGlobalDB,
+            // The revisions of the line item, each with its number "ProjectRevNo.RevNo", which the
+            // revision list selects by and splits again to open the revision.
+            return SQLFunctions.GetDataTable("SELECT ProjectGUID, UserID, LineItemGUID, LineItemID, ProjectRevNo, RevNo, CAST(ProjectRevNo AS nvarchar(10)) + '.' + CAST(RevNo AS nvarchar(10)) AS DisplayRevNo FROM LineItem WHERE ProjectGUID = @ProjectGUID AND UserID = @UserID AND LineItemGUID = @LineItemGUID ORDER BY ProjectRevNo, RevNo", CommonShared.ConnectionType.OfflineGlobalDB,
                                              Param("@ProjectGUID", projectguId), Param("@UserID", userId), Param("@LineItemGUID", lineitemguId));
         }
 
