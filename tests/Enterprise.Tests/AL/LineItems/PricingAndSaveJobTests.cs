@@ -85,7 +85,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// The line item window in the main window's dock, made the active document as a click on
         /// its tab makes it.
         /// </summary>
-        private static void Activate(Lineitems lineItem)
+        internal static void Activate(Lineitems lineItem)
         {
             foreach (DockWindow window in CommonAL.MainForm.radDock1.DockWindows.DocumentWindows)
             {
@@ -114,7 +114,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// Home > Save > Save, as the menu closes on that item.
         /// </summary>
-        private static void SaveFromTheRibbon()
+        internal static void SaveFromTheRibbon()
         {
             RadDropDownButtonElement save = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement2");
             typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(save.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuItemSave"));
