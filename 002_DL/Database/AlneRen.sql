@@ -1655,6 +1655,83 @@ INSERT INTO [dbo].[CustomerContactDetails] ([CustContactId], [CustomerId], [Cont
 INSERT INTO [dbo].[Proposal_Header_Footer] ([UserID], [HeaderId], [DEFAULTOPTION], [HeaderLogo], [FooterData], [PlaceDate], [WaterMark]) VALUES
     (NULL, 1, 1, N'', N'{\rtf1\ansi Quotation}', N'', N'');
 
+-- The proposal's default order of sections (UserID NULL; a user's own order is kept under UserID 0), as
+-- the proposal form shows them: commercial, supporting documents, technical, the line items' documents
+-- and quality; each section's nodes in the order of its tree, by the node ids the form's switches read.
+INSERT INTO [dbo].[ProposalEntitySequence] ([UserID], [ENTITYSEQUENCEID]) VALUES
+    (NULL, 1),
+    (NULL, 2),
+    (NULL, 3),
+    (NULL, 5),
+    (NULL, 4);
+
+INSERT INTO [dbo].[ProposalEntityNodeSequence] ([EntitySequenceId], [NodeId], [NodeOrder], [ProposalNodeEntity], [UserID]) VALUES
+    (1, 1, 1, N'Payment Terms', NULL),
+    (1, 2, 2, N'Packaging Spec', NULL),
+    (1, 3, 3, N'Progress Payments', NULL),
+    (1, 4, 4, N'Diagnostic Software Statement', NULL),
+    (1, 5, 5, N'Cancellation Schedule', NULL),
+    (1, 7, 6, N'Delivery Terms', NULL),
+    (1, 8, 7, N'Validity', NULL),
+    (1, 10, 8, N'Delivery', NULL),
+    (1, 11, 9, N'Warranty', NULL),
+    (1, 12, 10, N'Freight Terms', NULL),
+    (1, 27, 11, N'Other(For EditableText)', NULL),
+    (1, 24, 12, N'Export Compliance Statement', NULL),
+    (1, 6, 13, N'Inside Sales Contacts', NULL),
+    (1, 23, 14, N'Currency', NULL),
+    (1, 9, 15, N'Approved Vendors', NULL),
+    (1, 13, 16, N'Commercial Exceptions', NULL),
+    (1, 14, 17, N'Pricing Summary', NULL),
+    (1, 15, 18, N'Field Service Rates/Training', NULL),
+    (1, 16, 19, N'Escalations/Surcharge', NULL),
+    (1, 17, 20, N'Performance Bonds/Warranty', NULL),
+    (1, 18, 21, N'Freight Cost', NULL),
+    (1, 19, 22, N'Liquidated Damages', NULL),
+    (1, 20, 23, N'Lot/Partial', NULL),
+    (1, 25, 24, N'Recommended Spares', NULL),
+    (1, 49, 25, N'Governing Document', NULL),
+    (1, 50, 26, N'List of Exceptions', NULL),
+    (1, 51, 27, N'Customer Redlined T&C', NULL),
+    (1, 52, 28, N'Outside Sales Contacts', NULL),
+    (1, 43, 29, N'Tagwise Comments', NULL),
+    (1, 54, 30, N'Order Handling Comments', NULL),
+    (2, 28, 1, N'Org Chart', NULL),
+    (2, 29, 2, N'Factory and Product Certifications', NULL),
+    (2, 30, 3, N'Shop Loading', NULL),
+    (2, 31, 4, N'Experience List', NULL),
+    (2, 32, 5, N'Factory Shutdown Schedule', NULL),
+    (2, 33, 6, N'Reference List', NULL),
+    (2, 34, 7, N'Customer Forms', NULL),
+    (2, 53, 8, N'Other(For Attachment)', NULL),
+    (2, 35, 9, N'Technical Bulletins', NULL),
+    (3, 36, 1, N'Procedures', NULL),
+    (3, 37, 2, N'Exceptions & Clarifications', NULL),
+    (3, 38, 3, N'Reference to Customer Specs', NULL),
+    (3, 39, 4, N'Final Docs', NULL),
+    (3, 48, 5, N'Other(For Attachment)', NULL),
+    (5, 40, 1, N'Valve Spec Sheet', NULL),
+    (5, 55, 2, N'CalculationSheet', NULL),
+    (5, 42, 3, N'Drawings', NULL),
+    (5, 41, 4, N'Valve Detailed Sizing Calcs', NULL),
+    (4, 44, 1, N'Paint', NULL),
+    (4, 47, 2, N'Procedures', NULL),
+    (4, 46, 3, N'Certifications', NULL);
+
+-- The texts the proposal form offers for its payment terms (entity 6) and validity (entity 5), shared
+-- by all users (UserID 0), in English (language 1); the description is the RTF put in the cover page.
+INSERT INTO [dbo].[Proposal_Entity_Master] ([ProposalEntityId], [ProposalEntity], [ENTITYOPTIONID]) VALUES
+    (5, N'Validity', 0),
+    (6, N'Payment Terms', 0);
+
+INSERT INTO [dbo].[Proposal_Entity_Details] ([Entity_Option], [ProposalEntityId], [ProposalEntitySerialNo], [SystemgenFlag], [LANG_ID], [UserID], [Entity_Description]) VALUES
+    (N'30 days net', 6, 1, 1, 1, 0, N'{\rtf1\ansi Payment 30 days net from the date of invoice.}'),
+    (N'60 days net', 6, 2, 1, 1, 0, N'{\rtf1\ansi Payment 60 days net from the date of invoice.}'),
+    (N'100% advance', 6, 3, 1, 1, 0, N'{\rtf1\ansi Payment 100% in advance with the order.}'),
+    (N'30 days', 5, 4, 1, 1, 0, N'{\rtf1\ansi This offer is valid for 30 days from its date.}'),
+    (N'60 days', 5, 5, 1, 1, 0, N'{\rtf1\ansi This offer is valid for 60 days from its date.}'),
+    (N'90 days', 5, 6, 1, 1, 0, N'{\rtf1\ansi This offer is valid for 90 days from its date.}');
+
 INSERT INTO [dbo].[RepresentativeInfo] ([RepresentativeID], [RepresentativeName], [RepresentativePhone], [RepresentativeEmail], [RepresentativeAddress], [IsActive]) VALUES
     (1, N'Regional Sales', N'+1 555 0102', N'sales@example.com', N'2 Office Park', 1);
 
