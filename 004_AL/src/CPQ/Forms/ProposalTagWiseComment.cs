@@ -35,7 +35,7 @@ namespace AL.CPQ.Forms
         #region " Events "
 
         /// <summary>
-        /// Lists the saved comments, then each tag of the line item that has none yet.
+        /// Lists the saved comments, then the line item's tag when it has none yet.
         /// </summary>
         private void ProposalTagWiseComment_Load(object sender, EventArgs e)
         {
@@ -49,13 +49,12 @@ namespace AL.CPQ.Forms
             }
             if (LineItemBL != null)
             {
-                foreach (TagDescription tag in LineItemBL.TagDescriptions)
+                // The tag as the Project Manager and the proposal's line item section show it; the
+                // line item's tag descriptions are numbered texts of its units, not tags.
+                string tagNo = Convert.ToString(LineItemBL.Tag);
+                if (dtTagComment.Select("[Tag No.] = '" + tagNo.Replace("'", "''") + "'").Length == 0)
                 {
-                    string tagNo = string.IsNullOrEmpty(tag.TagDesc) ? Convert.ToString(tag.TagNumber) : tag.TagDesc;
-                    if (dtTagComment.Select("[Tag No.] = '" + tagNo.Replace("'", "''") + "'").Length == 0)
-                    {
-                        dtTagComment.Rows.Add(tagNo, string.Empty);
-                    }
+                    dtTagComment.Rows.Add(tagNo, string.Empty);
                 }
             }
             rgvTagWiseComment.DataSource = dtTagComment;
