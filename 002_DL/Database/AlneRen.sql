@@ -298,7 +298,7 @@ CREATE TABLE [dbo].[ITP_HDR] (
     [Is_Used_in_Purcahse] bit NULL,
     [Is_Used_in_Purcahse_Text] bit NULL,
     [ModifiedBy_UserName] nvarchar(255) NULL,
-    [Modified_Date_Time] datetime NULL,
+    [Modified_Date_Time] int NULL,
     [RegionID] int NULL,
     [TypeID] int NULL
 );

@@ -45,6 +45,12 @@ namespace DL.CPQ
             fields.Add(new Field(CommonShared.tblITP_HDR.TypeID.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_HDR.RegionID.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_HDR.CustomerID.ToString(), FieldType.NUMBER, false, false));
+            // The header columns that the line item's ITP page lists (LineItems.BindITPList).
+            fields.Add(new Field(CommonShared.tblITP_HDR.ITP_Title.ToString(), FieldType.CHARACTER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.Created_Date_Time.ToString(), FieldType.DateTime, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.Modified_Date_Time.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.Is_Used_in_Purcahse.ToString(), FieldType.BOOLEAN, false, false));
+            fields.Add(new Field(CommonShared.tblITP_HDR.Is_Used_in_Proposal.ToString(), FieldType.BOOLEAN, false, false));
             fields.Add(new Field("CreatedAppVersion", FieldType.CHARACTER, false, false));
             fields.Add(new Field("CreatedDBVersion", FieldType.NUMBER, false, false));
             fields.Add(new Field("ModifiedAppVersion", FieldType.CHARACTER, false, false));
@@ -61,6 +67,11 @@ namespace DL.CPQ
             if (ITP_Parameter.FormMode == FormMode.Add)
             {
                 AddNew();
+                // A new plan is in no purchase or proposal yet; the line item's ITP page reads these
+                // (and Modified_Date_Time) as numbers.
+                this[CommonShared.tblITP_HDR.Is_Used_in_Purcahse.ToString()] = false;
+                this[CommonShared.tblITP_HDR.Is_Used_in_Proposal.ToString()] = false;
+                this[CommonShared.tblITP_HDR.Modified_Date_Time.ToString()] = 0;
                 WhereClause = "1=1";
             }
             else if (ITP_Parameter.FormMode == FormMode.Edit)

@@ -122,6 +122,9 @@ namespace AL.CPQ.Forms
             objITPParam.Project_GUID = LineItemBL.ProjectGUID;
             objITPParam.Project_ID = LineItemBL.ProjectID;
             objITPParam.Project_RevisionNo = LineItemBL.ProjectRevNo;
+            // The list of the data layer filters the project's plans by ITP_For_ID; left unset (0) it
+            // matched no plan, so the project's plans are asked for, as ITP Management lists them.
+            objITPParam.ITP_For_ID = Convert.ToInt32(CommonShared.ITPFor.Project);
             objITPParam.Created_By = CommonShared.LoginUserId;
             objITPParam.UserID = CommonShared.LoginUserId;
             DataTable ITPIDAssigned = CommonBL.GetITPIDAssigned(new LineItem_Parameter() { Project_GUID = LineItemBL.ProjectGUID, LineItemGUID = LineItemBL.LineItemGUID, ProjectID = LineItemBL.ProjectID, Project_RevisionNo = LineItemBL.ProjectRevNo, LineItemID = LineItemBL.LineItemID, RevNo = LineItemBL.RevNo, UserId = CommonShared.LoginUserId });
