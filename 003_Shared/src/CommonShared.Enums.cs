@@ -831,7 +831,8 @@ namespace Shared
         public enum Language
         {
             ENGLISH = 1,
-            Eng = 2
+            // The two-phase gas's name is read under this one: the seed's English strings are language 1.
+            Eng = 1
         }
 
         public enum LanguageValue
