@@ -367,6 +367,25 @@ namespace BL.CPQ
             parameters.valveOutletArea = valveOutletArea > 0 ? valveOutletArea : pipeOutletArea;
             parameters.valveOutletArea_MM = valveOutletArea_MM;
             parameters.DominantFluid = DominantFluid;
+            // Two-phase sizing takes the liquid's flow as W and the gas's as Q, the liquid's
+            // relative density and the gas's density in kg/m3.
+            if (fluidState == (int)CPQFluidState.TwoPhase)
+            {
+                parameters.W = sc.FlowRate.value;
+                parameters.WUnit = sc.FlowRate.uomId;
+                parameters.Q = sc.FlowRateGas.value;
+                parameters.QUnit = sc.FlowRateGas.uomId;
+                parameters.Gf = parameters.GfLiq_TwoPhase = UnitConversion.convertDensity(sc.InletDensityLiq_TwoPhase.value, sc.InletDensityLiq_TwoPhase.uomId, UnitConversion.UOM_KGM3) / 1000.0;
+                parameters.GfGas_TwoPhase = UnitConversion.convertDensity(sc.InletDensityGas_TwoPhase.value, sc.InletDensityGas_TwoPhase.uomId, UnitConversion.UOM_KGM3);
+                // It starts from the condition's last Cv with that Cv's piping factor.
+                parameters.Fp = sc.Fp;
+                // Its piping correction takes the valve and pipe diameters in mm, from the inch
+                // sizes as the liquid sizing converts them.
+                input.valveSizeUnit = "in";
+                parameters.ValveInletDia_InStandardUnit = parameters.ValveOutletDia_InStandardUnit = UnitConversion.convertLengthToMM(input.valveSize, input.valveSizeUnit);
+                parameters.InletPipeDia_InStandardUnit = UnitConversion.convertLengthToMM(input.inletPipeSize, input.valveSizeUnit);
+                parameters.OutletPipeDia_InStandardUnit = UnitConversion.convertLengthToMM(input.outletPipeSize, input.valveSizeUnit);
+            }
             #endregion
 
             if (stage != null && stage.Plate > 0)
