@@ -366,7 +366,8 @@ namespace AL.CPQ.Forms
             {
                 int inletCVCompid = LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Inlet_CV);
                 int plugTypeID = LineItemBL.SpecSet[ProductAdvisor.PlugType] != null ? LineItemBL.SpecSet[ProductAdvisor.PlugType].ValueId : 0;
-                DataTable dtCv = LineItemBL.ServiceConditions.GetCvData(inletCVCompid, LineItemBL.LineNum_FlowCoefficient, LineItemBL.ReferenceNum_FlowCoefficient, (int)CommonShared.Attributes.Trim_Size, plugTypeID);
+                // The valve line's Cv coefficients (8006), as the trim and Cv selection read them.
+                DataTable dtCv = LineItemBL.ServiceConditions.GetCvData(inletCVCompid, LineItemBL.LineNum_FlowCoefficient, LineItemBL.ReferenceNum_FlowCoefficient, 8006, plugTypeID);
 
                 dtPctOpen = new DataTable();
                 dtPctOpen.Columns.Add(pctOpenText, typeof(string));
