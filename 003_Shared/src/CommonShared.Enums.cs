@@ -681,7 +681,8 @@ namespace Shared
         public enum FluidType
         {
             LIQUID = 1,
-            Other = 2,
+            // A fluid the Custom Fluid dialog defines: the type it saves such a fluid with.
+            Other = 50277,
             GAS = 3,
             PseudoMixture = 4,
             TWOPHASE = 5,

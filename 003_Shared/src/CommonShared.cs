@@ -147,7 +147,8 @@ namespace Shared
         public static long ShutOffPressureUnit;
         public static int FluidSpecific = 1;
         public static double NoEffectiveCapacity = -777777.7777777;
-        public static int FluidStandardSpecific = 2;
+        // The type the Custom Fluid dialog saves a fluid with (shown in yellow, its state kept).
+        public static int FluidStandardSpecific = 50277;
         public static long UomDensityKgM3Id = 191;
         public static int OtherValue = 9999;
         public static long UomDensityLbFt3Id = 190;

@@ -4450,7 +4450,8 @@ namespace BL.CPQ
         public enum FluidType
         {
             STANDARD_LIQUID_GAS_MIXED = 1,
-            ISA_ATTACHMENT_C_LIQUID = 2
+            // The type the Custom Fluid dialog saves a fluid with, whose state the user gives.
+            ISA_ATTACHMENT_C_LIQUID = 50277
         }
 
         /// <summary>
