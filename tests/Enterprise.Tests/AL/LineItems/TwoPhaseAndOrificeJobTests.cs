@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Xunit;
+using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+
+namespace Enterprise.Tests.AL.LineItems
+{
+    /// <summary>
+    /// A two-phase service and a service of several conditions with an orifice plate, on a new
+    /// line item of the seeded globe valve.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class TwoPhaseAndOrificeJobTests
+    {
+        #region fields
+        /// <summary>Rows of the service conditions grid: the gas's molecular weight, the viscosity.</summary>
+        private const int MolecularWeight = 9;
+        private const int Viscosity = 10;
+
+        /// <summary>One plate on the orifice page (the string id of "1"), a 4 in plate size.</summary>
+        private const int OnePlate = 31021;
+        private const int FourInchPlate = 10012;
+
+        /// <summary>Rows of the orifice details grid; its column 2 is plate 1 of the first condition.</summary>
+        private const int OrificeDeltaP = 2;
+        private const int OrificeDensity = 4;
+        private const int PlateColumn = 2;
+
+        private readonly ProgramSession _program;
+        #endregion
+
+        public TwoPhaseAndOrificeJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+        }
+
+        [Fact]
+        public void TwoPhase_WaterAndAirAreSizedTogether()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ProgramSession.Field<RadCheckBox>(lineItem, "chkTwoPhase").Checked = true;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlLiquidFluid").SelectedValue = Water;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlGasFluid").SelectedValue = Air;
+                    Assert.True(lineItem.LineItemBL.FluidDataTwoPhase);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "220");
+                    Enter(lineItem, P1, FirstCondition, "145");
+                    Enter(lineItem, P2, FirstCondition, "87");
+                    Enter(lineItem, Temperature, FirstCondition, "68");
+                    // The air's properties are worked out for the condition.
+                    Assert.InRange(Number(Result(lineItem, MolecularWeight, FirstCondition)), 28.9, 29);
+
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
+                    Enter(lineItem, FlowGas, FirstCondition, "100000");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    // 117,700 lb/h of liquid and 7,650 lb/h of air at 145 psia (1.35 ft3/lb)
+                    // across 58 psi: Cv = (W + Q) / 63.3 * root((xq v / Y^2 + xw vL) / dP) = 96.
+                    Assert.Equal(96, Number(Result(lineItem, Cv, FirstCondition)), 0);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            // Calculate refuses a two-phase condition without its gas flow.
+            Assert.Equal(new[] { "Please ensure Gas Flow is not left empty." }, messages);
+        }
+
+        [Fact]
+        public void OrificePlate_ThreeNamedConditionsAreCalculated()
+        {
+            DataRow project = Project(_program);
+            string[] headings = { "First", "Second", "Third" };
+            string[] names = { "Max", "Norm", "Min" };
+            string[] flows = { "220", "110", "300" };
+            string[] outlets = { "87", "87", "100" };
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    for (int i = 0; i < flows.Length; i++)
+                    {
+                        // Each condition is named by its heading box above the grid.
+                        ProgramSession.Field<RadTextBoxControl>(lineItem, "txt" + headings[i] + "Heading").Text = names[i];
+                        ProgramSession.Invoke(lineItem, "txt" + headings[i] + "Heading_Leave", null, EventArgs.Empty);
+                        Enter(lineItem, FlowLiquid, FirstCondition + i, flows[i]);
+                        Enter(lineItem, P1, FirstCondition + i, "145");
+                        Enter(lineItem, P2, FirstCondition + i, outlets[i]);
+                        Enter(lineItem, Temperature, FirstCondition + i, "68");
+                        // The user gives each case's viscosity.
+                        Enter(lineItem, Viscosity, FirstCondition + i, "1");
+                    }
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    RadPageView pages = ProgramSession.Field<RadPageView>(lineItem, "rpvLineItem");
+                    pages.SelectedPage = ProgramSession.Field<RadPageViewPage>(lineItem, "rpvpOrifice");
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlNoOfPlates").SelectedValue = OnePlate;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Size").SelectedValue = FourInchPlate;
+                    RadDropDownList plateCv = ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Cv");
+                    plateCv.SelectedIndex = plateCv.Items.IndexOf("40");
+
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+
+                    // Each condition has its column under its name; the plate takes dP = Gf (Q / 40)^2
+                    // psi of each flow (32.33, 8.08 and 60.12 psi with the fluid library's 1069 kg/m3).
+                    RadGridView plates = ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails");
+                    for (int i = 0; i < flows.Length; i++)
+                    {
+                        Assert.Equal("Plate-1-" + names[i], plates.Columns[PlateColumn + i].Name);
+                        double gf = Number(Convert.ToString(plates.Rows[OrificeDensity].Cells[PlateColumn + i].Value)) / 1000;
+                        Assert.Equal(gf * Math.Pow(Number(flows[i]) / 40, 2), Number(Convert.ToString(plates.Rows[OrificeDeltaP].Cells[PlateColumn + i].Value)), 0.01);
+                    }
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+    }
+}
