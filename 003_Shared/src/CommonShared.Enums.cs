@@ -681,7 +681,8 @@ namespace Shared
         public enum FluidType
         {
             LIQUID = 1,
-            Other = 2,
+            // A fluid the Custom Fluid dialog defines: the type it saves such a fluid with.
+            Other = 50277,
             GAS = 3,
             PseudoMixture = 4,
             TWOPHASE = 5,
@@ -831,7 +832,8 @@ namespace Shared
         public enum Language
         {
             ENGLISH = 1,
-            Eng = 2
+            // The two-phase gas's name is read under this one: the seed's English strings are language 1.
+            Eng = 1
         }
 
         public enum LanguageValue
