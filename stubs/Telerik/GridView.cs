@@ -264,6 +264,9 @@ namespace Telerik.WinControls.UI
         /// <summary>One row per item of the bound list, reusing the rows of items still there.</summary>
         internal void Rebind()
         {
+            // An editor left open is closed while its row is still in the grid, as the grid does
+            // before it binds again, so that the cell's end-edit handler gets the row it edited.
+            Grid?.EndEdit();
             List<GridViewRowInfo> rows = Rows.Inner;
             if (boundList == null)
             {
