@@ -539,22 +539,22 @@ namespace Shared
         public enum DiscountApplicableOn
         {
             OnConfigOpticsOnly = 1,
-            EquipmentPriceWithAdders = 2,
+            EquipmentPriceWithAdders = 60541,
             ListPriceAdders = 3,
-            OnAdderNConfigOptics = 4,
+            OnAdderNConfigOptics = 60541,
             OnAddersOnly = 5
         }
 
         public enum DiscountTypes
         {
             ADDERBOTHCOMPONENTPRICE = 1,
-            MarkUpOnly = 2,
+            MarkUpOnly = 1,
             PERCENTAGE = 3,
-            Percentage = 4,
+            Percentage = 3,
             Custom = 5,
-            Standard = 6,
+            Standard = 3,
             Discount = 7,
-            PercentMarkUpOverPrice = 8
+            PercentMarkUpOverPrice = 3
         }
 
         public enum drawingLayerAttributes

@@ -240,13 +240,13 @@ namespace Shared
         /// <summary>
         /// One entry per discount type, for the discount type drop-downs.
         /// </summary>
-        public static List<DiscountTypeItem> DiscountTypesList = Enum.GetValues(typeof(DiscountTypes)).Cast<DiscountTypes>()
+        public static List<DiscountTypeItem> DiscountTypesList = Enum.GetValues(typeof(DiscountTypes)).Cast<DiscountTypes>().Distinct()
             .Select(d => new DiscountTypeItem(d)).ToList();
 
         /// <summary>
         /// One entry per discount basis, for the discount applicable-on drop-downs.
         /// </summary>
-        public static List<DiscountApplicableItem> DiscountApplicableList = Enum.GetValues(typeof(DiscountApplicableOn)).Cast<DiscountApplicableOn>()
+        public static List<DiscountApplicableItem> DiscountApplicableList = Enum.GetValues(typeof(DiscountApplicableOn)).Cast<DiscountApplicableOn>().Distinct()
             .Select(d => new DiscountApplicableItem(d)).ToList();
 
         #endregion
