@@ -1329,7 +1329,7 @@ INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStrin
     (30229, 1, 70306, 70306, 70306, 1);
 
 INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
-    (60001, 30002, 1, 1, 0, 1, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
+    (60001, 30002, 1, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
     (60001, 30059, 2, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),
     (60001, 30166, 3, 1, 0, 1, 1, 0, 0, 0, 0, 1, 0, 1, 0, 0),
     (60001, 30157, 4, 1, 0, 0, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0),

@@ -191,7 +191,7 @@ namespace Enterprise.Tests.AL.LineItems
 
                     string[] parts = ReadDialog<string[], global::AL.CPQ.Forms.PartsList>("rbtnPartsList_Click",
                         d => ProgramSession.Field<RadGridView>(d, "radGridBom").Rows.Select(r => Convert.ToString(r.Cells["PartNo"].Value)).ToArray());
-                    Assert.Equal(new[] { "GV-1C-BA" }, parts);
+                    Assert.Equal(new[] { "GV-3C-BA" }, parts);
 
                     string total = ReadDialog<string, global::AL.CPQ.Forms.LeadTime>("radbtnLeadTime_Click", d => ProgramSession.Field<RadLabel>(d, "radlblTotolLeadtime").Text);
                     Assert.Equal("Total Lead Time :10", total);
@@ -252,7 +252,7 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Equal(price, Text(lineItem, "txtTotalPrice"));
                     Assert.True(Grid(lineItem, "rgvLineItemCosting").Rows.Count > 0);
                     Assert.Equal(new[] { "GV-B-01" }, Grid(lineItem, "radGridView_SparePart").Rows.Select(r => ((LineItemSparePart)r.DataBoundItem).SparePartItemNo).ToArray());
-                    Assert.Equal(new[] { "GV-1C-BA" }, lineItem.LineItemBL.PartsList.Select(p => p.PartNumber).ToArray());
+                    Assert.Equal(new[] { "GV-3C-BA" }, lineItem.LineItemBL.PartsList.Select(p => p.PartNumber).ToArray());
                     Assert.Equal("10", lineItem.LineItemBL.LeadTime);
                     Assert.Equal(new[] { "10" }, lineItem.LineItemBL.LineItemLeadTimes.Select(l => l.LeadTime).ToArray());
                 }
