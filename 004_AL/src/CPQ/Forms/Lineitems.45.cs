@@ -62,8 +62,10 @@ namespace AL.CPQ.Forms
             if (LineItemBL.FigureNum != string.Empty)
             {
                 // Drawings are looked up by figure number under the CPQ\Drawings folder next to
-                // the executable.
-                string filename = Application.StartupPath + "\\CPQ\\Drawings\\" + LineItemBL.FigureNum;
+                // the executable. The path was joined with backslashes, which the image loader
+                // takes as part of the file name off Windows; forward slashes, as the icons' paths
+                // have, load on every system.
+                string filename = Application.StartupPath + "/CPQ/Drawings/" + LineItemBL.FigureNum;
                 if (File.Exists(filename))
                 {
                     this.pictureBoxDrawing.Image = Image.FromFile(System.Convert.ToString(filename));

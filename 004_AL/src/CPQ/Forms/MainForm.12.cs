@@ -209,6 +209,7 @@ namespace AL.CPQ.Forms
             {
                 Lineitems lineItemForm = (Lineitems)((HostWindow)radDock1.ActiveWindow).Content;
                 rbtnPriceCalculate_Click(sender, e);
+                lineItemForm.BindDrawingData();
                 lineItemForm.rpvpDrawingImage(false);
                 CommonAL.SetStatusText("Ready");
             }
