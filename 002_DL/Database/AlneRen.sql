@@ -1368,9 +1368,10 @@ CREATE TABLE [dbo].[UserInfo] (
     CONSTRAINT [PK_UserInfo] PRIMARY KEY ([UserID])
 );
 
+-- Each user numbers its own profiles (UserPreferencesDL keys ProfileID with UserID).
 CREATE TABLE [dbo].[UserPreference] (
     [ProfileID] int NOT NULL,
-    [UserID] int NULL,
+    [UserID] int NOT NULL,
     [ProfileName] nvarchar(255) NULL,
     [CompanyName] nvarchar(255) NULL,
     [UserLocation] nvarchar(255) NULL,
@@ -1486,7 +1487,7 @@ CREATE TABLE [dbo].[UserPreference] (
     [DefaultProjectFilter] int NULL,
     [ReportDownloadPath] nvarchar(max) NULL,
     [ActiveProfile] bit NULL,
-    CONSTRAINT [PK_UserPreference] PRIMARY KEY ([ProfileID])
+    CONSTRAINT [PK_UserPreference] PRIMARY KEY ([ProfileID], [UserID])
 );
 
 CREATE TABLE [dbo].[UserPreference_Pesonalization_Custom] (
@@ -1641,7 +1642,7 @@ INSERT INTO [dbo].[UserPrivileges] ([Privileges_Id], [Privileges], [IsAllowed]) 
     (2, N'Restrict User', 0);
 
 INSERT INTO [dbo].[UserInfo] ([UserID], [UserName], [IsActive], [Email], [Password], [ApprovedBy], [CheckedBy], [Department], [IsAdmin], [ShortName], [LastLoginTime], [Name]) VALUES
-    (1, N'admin', 1, N'admin@example.com', N'admin', N'Administrator', N'Administrator', 1, 1, N'ADM', '1900-01-01', N'Administrator');
+    (1, N'admin', 0, N'admin@example.com', N'admin', N'Administrator', N'Administrator', 1, 1, N'ADM', '1900-01-01', N'Administrator');
 
 INSERT INTO [dbo].[UserPreference] ([ProfileID], [UserID], [ProfileName], [ActiveProfile], [CompanyName], [UserLocation], [UserPhone], [UserEmail], [UserType], [FailPosition], [AvailableAirSupply], [AvailableAirSupplyUnit], [SupplyPressureUnit], [FirstHeading], [SecondHeading], [ThirdHeading], [FourthHeading], [FifthHeading], [SixthHeading], [SeventhHeading], [EighthHeading], [NinthHeading], [TenthHeading], [Fluid], [MinDesignPressure], [MinDesignPressureUnit], [MaxDesignPressure], [MaxDesignPressureUnit], [MinDesignTemperature], [MinDesignTemperatureUnit], [MaxDesignTemperature], [MaxDesignTemperatureUnit], [MaximumAllowableNoise], [AdditionalAttenuation], [LiquidVelocityLimit], [GasVelocityLimit], [CvOversizeFactor], [PreliminaryFL], [GasFlowRateUnit], [LiquidFlowRateUnit], [PressureUnit], [KineticEnergyUnit], [DensityUnit], [TemperatureUnit], [VelocityUnit], [ViscosityUnit], [Language], [Currency], [ConfirmOnDeletion], [ShowValidSpecvalues], [PercentOpen], [ProjectType], [ReducedTrimSize], [EnterCnValue], [ThresholdTemperature], [ThresholdPressure], [ActuatorSafetyFactor], [SpringSafetyFactor], [IsDrivingConditionsFirst], [IsDrivingConditionsSecond], [IsDrivingConditionsThird], [IsDrivingConditionsFourth], [IsDrivingConditionsFifth], [IsDrivingConditionsSixth], [IsDrivingConditionsSeventh], [IsDrivingConditionsEighth], [IsDrivingConditionsNinth], [IsDrivingConditionsTenth], [PercentOpenEqualPercent], [Certification_IBR], [Certification_CE], [Certification_ATEX], [Certification_NACE], [UnitSystem], [RepresentativeName], [RepresentativePhone], [RepresentativeEmail], [RepresentativeAddress], [ManufacturingCompanyName], [Manufacutringsite], [MinimumAmbientTemp], [MaximumAmbientTemp], [MinAmbientTempUnit], [MaxAmbientTempUnit], [LiquidVelocityUOM], [FlashingVelocityUOM], [CavitatingVelocityUOM], [KineticEnergyUOM], [LiquidVelocityTolerance], [GasVelocityTolerance], [FlashingVelocityLimit], [FlashingVelocityTolerance], [CavitatingVelocityLimit], [CavitatingVelocityTolerance], [KineticEnergyforsubcriticalflowsLimit], [KineticEnergyforcriticalflowsLimit], [KineticEnergyforsubcriticalflowsTolerance], [KineticEnergyforcriticalflowsTolerance], [LastName], [Signature], [CheckedBy], [ApprovedBy], [ProjType], [DefaultProjectFilter], [ReportDownloadPath], [BodyMaterial], [PackingMaterial], [GasketMaterial], [ActuatorMaterial], [Valves], [Actuator], [BodyStyle], [TrimType], [FlowDirection], [RetainerType], [Trimcharacteristic]) VALUES
     (1, 1, N'Default', 1, N'Valve Company', N'Head Office', N'+1 555 0100', N'admin@example.com', N'Sales', 1, 60, 4, 4, N'Case 1', N'Case 2', N'Case 3', N'Case 4', N'Case 5', N'Case 6', N'Case 7', N'Case 8', N'Case 9', N'Case 10', N'3001', 0, 4, 285, 4, -20, 14, 400, 14, 85, 0, 30, 0.3, 1.25, 0.9, 351, 301, 5, 231, 190, 14, 171, 33, 1, 1, 1, 1, 80, 1, 0, 0, 800, 1000, 1.25, 1.1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 90, 0, 0, 0, 0, 1, N'', N'', N'', N'', 3, 2, -20, 120, 14, 14, 171, 171, 171, 231, 10, 10, 500, 10, 30, 10, 480, 1000, 10, 10, N'', N'', N'Administrator', N'Administrator', 1, 2, N'', 70008, 70023, 0, 0, 60001, 60002, 0, 70010, 70016, 0, 70012);
