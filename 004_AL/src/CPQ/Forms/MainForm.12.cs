@@ -115,12 +115,17 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// The administrator's access to the users' details (name, password, signatures) that
-        /// the user preferences hold.
+        /// The administrator adds, changes and deletes the users (name, user name, password,
+        /// signatures) on the user fields of the preferences form.
         /// </summary>
         private void radbuttonNewUser_Click(object sender, EventArgs e)
         {
-            rbtnCustomerPreferenece_Click(sender, e);
+            CommonAL.SetStatusText("Managing App Users...");
+            using (UserPreferences frm = new UserPreferences(true))
+            {
+                frm.ShowDialog();
+            }
+            CommonAL.SetStatusText("Ready");
         }
 
         /// <summary>

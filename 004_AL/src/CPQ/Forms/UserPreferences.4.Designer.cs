@@ -42,6 +42,15 @@ namespace AL.CPQ.Forms
             this.txtUserName.Size = new System.Drawing.Size(290, 20);
             this.txtUserName.TabIndex = 1;
             // 
+            // lblUserLastName
+            // 
+            this.lblUserLastName = new Telerik.WinControls.UI.RadLabel();
+            this.lblUserLastName.Location = new System.Drawing.Point(10, 52);
+            this.lblUserLastName.Name = "lblUserLastName";
+            this.lblUserLastName.Size = new System.Drawing.Size(110, 18);
+            this.lblUserLastName.TabIndex = 2;
+            this.lblUserLastName.Text = "Name";
+            // 
             // txtuserLastName
             // 
             this.txtuserLastName.Location = new System.Drawing.Point(130, 52);
@@ -110,6 +119,7 @@ namespace AL.CPQ.Forms
             this.txtPassword.TabIndex = 11;
             this.radGroupBox2.Controls.Add(this.lblUserName);
             this.radGroupBox2.Controls.Add(this.txtUserName);
+            this.radGroupBox2.Controls.Add(this.lblUserLastName);
             this.radGroupBox2.Controls.Add(this.txtuserLastName);
             this.radGroupBox2.Controls.Add(this.lblUserEmail);
             this.radGroupBox2.Controls.Add(this.txtUserEmail);

@@ -24,6 +24,15 @@ namespace AL.CPQ.Forms
         /// Set when the user changes a value, cleared when the profile is saved.
         /// </summary>
         private bool isDataChanged;
+        /// <summary>
+        /// Set when the form manages the users (Manage > App Users) instead of the profiles.
+        /// </summary>
+        private bool bManageUsers;
+        /// <summary>
+        /// The user chosen in the list (a new, empty row for "---New User---").
+        /// </summary>
+        private DataRow drUser;
+        private RadLabel lblUserLastName;
 
         #endregion
 
@@ -31,7 +40,7 @@ namespace AL.CPQ.Forms
 
         private void UserPreferences_Load(object sender, EventArgs e)
         {
-            this.Text = CommonShared.Translate("User Preferences");
+            this.Text = CommonShared.Translate(bManageUsers ? "App Users" : "User Preferences");
             isDataChanged = false;
         }
 
@@ -40,6 +49,11 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (bManageUsers)
+            {
+                SaveUser();
+                return;
+            }
             int profileId = SelectedProfileId();
             if (profileId == 0)
             {
@@ -100,6 +114,11 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            if (bManageUsers)
+            {
+                DeleteUser();
+                return;
+            }
             int profileId = SelectedProfileId();
             if (profileId == 0)
             {
@@ -170,6 +189,108 @@ namespace AL.CPQ.Forms
                 return;
             }
             e.Handled = true;
+        }
+
+        #endregion
+
+        #region App users
+
+        /// <summary>
+        /// The administrator's App Users: the list at the top holds the users, the General
+        /// Defaults page shows the chosen one's name, user name, e-mail and password and the
+        /// Prepared By page its signatures; Save adds or changes the user, Delete deletes it.
+        /// </summary>
+        public UserPreferences(bool ManageUsers) : this()
+        {
+            bManageUsers = ManageUsers;
+            foreach (RadPageViewPage page in radPageView1.Pages)
+            {
+                ((RadElement)page.Item).Visibility = page == radPageViewPageGeneralDefaults || page == PreparedByDefault ? ElementVisibility.Visible : ElementVisibility.Collapsed;
+            }
+            radPageView1.SelectedPage = radPageViewPageGeneralDefaults;
+            radGroupBox4.Visible = radGroupBox10.Visible = false;
+            lblUserPhone.Visible = txtUserPhone.Visible = lblUserType.Visible = txtUserType.Visible = radLabel3.Visible = txtSignature.Visible = false;
+            btnSaveAs.Visible = btnApply.Visible = false;
+            lblProfileName.Text = "User";
+            ddlProfileName.SelectedIndexChanged -= ddlProfileName_SelectedIndexChanged;
+            ddlProfileName.SelectedIndexChanged += ddlUsers_SelectedIndexChanged;
+            BindUsers(0);
+        }
+
+        /// <summary>
+        /// Lists the users, "---New User---" first, and shows the user userId.
+        /// </summary>
+        private void BindUsers(int userId)
+        {
+            DataTable dtUsers = CommonBL.GetAllUsers();
+            DataRow dr = dtUsers.NewRow();
+            dr["UserID"] = 0;
+            dr["UserName"] = "---New User---";
+            dtUsers.Rows.InsertAt(dr, 0);
+            ddlProfileName.ValueMember = "UserID";
+            ddlProfileName.DisplayMember = "UserName";
+            ddlProfileName.DataSource = dtUsers;
+            ddlProfileName.SelectedValue = userId;
+            ddlUsers_SelectedIndexChanged(ddlProfileName, null);
+        }
+
+        /// <summary>
+        /// Shows the details of the user chosen in the list; a new user starts empty.
+        /// </summary>
+        private void ddlUsers_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
+        {
+            DataTable dtUser = CommonBL.getUserInfo(SelectedProfileId());
+            drUser = dtUser.Rows.Count > 0 ? dtUser.Rows[0] : dtUser.NewRow();
+            txtUserName.Text = Convert.ToString(drUser["UserName"]);
+            txtuserLastName.Text = Convert.ToString(drUser["Name"]);
+            txtUserEmail.Text = Convert.ToString(drUser["Email"]);
+            txtPassword.Text = Convert.ToString(drUser["Password"]);
+            txtCheckedBy.Text = Convert.ToString(drUser["CheckedBy"]);
+            txtApprovedBy.Text = Convert.ToString(drUser["ApprovedBy"]);
+        }
+
+        /// <summary>
+        /// Adds the new user or changes the chosen one; its short name, department and admin
+        /// right are kept (a new user's short name is its user name, and it is no admin).
+        /// </summary>
+        private void SaveUser()
+        {
+            string sShortName = drUser["ShortName"] == DBNull.Value ? txtUserName.Text.Trim() : Convert.ToString(drUser["ShortName"]);
+            string sResult = CommonBL.UpdateUserInfo(txtuserLastName.Text.Trim(), sShortName, txtUserEmail.Text.Trim(), txtUserName.Text.Trim(), txtPassword.Text, ToInt(drUser["Department"]),
+                txtCheckedBy.Text, txtApprovedBy.Text, ToInt(drUser["IsAdmin"]), SelectedProfileId());
+            // The result is "true_" or "false_" (changed or added) and the user's id.
+            int userId = ToInt(sResult.Substring(sResult.IndexOf('_') + 1));
+            if (SelectedProfileId() == 0)
+            {
+                // Every user works in a preference profile of its own: a new user starts with a
+                // copy of the administrator's active profile.
+                UserPreferencesBL profileBL = LoadProfile(CommonShared.ActiveUserProfileId);
+                profileBL.UserID = userId;
+                foreach (UserPreferencesPersonalization upp in profileBL.UserPreferencesPersonalizations)
+                {
+                    upp.UserId = userId;
+                }
+                profileBL.Copy();
+            }
+            BindUsers(userId);
+            RadMessageBox.Show(this, CommonShared.Translate("User saved successfully."), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
+        }
+
+        /// <summary>
+        /// Deletes the chosen user with its preference profiles.
+        /// </summary>
+        private void DeleteUser()
+        {
+            if (SelectedProfileId() == 0)
+            {
+                RadMessageBox.Show(this, CommonShared.Translate("Please select a user."), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                return;
+            }
+            if (RadMessageBox.Show(this, CommonShared.Translate("Do you want to delete the selected user?"), CommonShared.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question) == DialogResult.Yes)
+            {
+                CommonBL.DeleteUser(SelectedProfileId());
+                BindUsers(0);
+            }
         }
 
         #endregion
