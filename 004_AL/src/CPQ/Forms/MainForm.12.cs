@@ -195,13 +195,15 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Backs the databases up to a file, as the restore button restores them.
+        /// Backs a database (the user database AlneRen or the reference database) up to a file
+        /// that the user names.
         /// </summary>
         private void radBtnDBbackup_Click(object sender, EventArgs e)
         {
-            Cursor.Current = Cursors.WaitCursor;
-            SqlDataBaseRestoreBackUp backupForm = new SqlDataBaseRestoreBackUp(true);
-            Cursor.Current = Cursors.Default;
+            using (SqlDataBaseBackUp backupForm = new SqlDataBaseBackUp())
+            {
+                backupForm.ShowDialog();
+            }
         }
 
         /// <summary>
