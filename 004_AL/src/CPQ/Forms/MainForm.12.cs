@@ -115,12 +115,17 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// The administrator's access to the users' details (name, password, signatures) that
-        /// the user preferences hold.
+        /// The administrator adds, changes and deletes the users (name, user name, password,
+        /// signatures) on the user fields of the preferences form.
         /// </summary>
         private void radbuttonNewUser_Click(object sender, EventArgs e)
         {
-            rbtnCustomerPreferenece_Click(sender, e);
+            CommonAL.SetStatusText("Managing App Users...");
+            using (UserPreferences frm = new UserPreferences(true))
+            {
+                frm.ShowDialog();
+            }
+            CommonAL.SetStatusText("Ready");
         }
 
         /// <summary>
@@ -190,13 +195,15 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Backs the databases up to a file, as the restore button restores them.
+        /// Backs a database (the user database AlneRen or the reference database) up to a file
+        /// that the user names.
         /// </summary>
         private void radBtnDBbackup_Click(object sender, EventArgs e)
         {
-            Cursor.Current = Cursors.WaitCursor;
-            SqlDataBaseRestoreBackUp backupForm = new SqlDataBaseRestoreBackUp(true);
-            Cursor.Current = Cursors.Default;
+            using (SqlDataBaseBackUp backupForm = new SqlDataBaseBackUp())
+            {
+                backupForm.ShowDialog();
+            }
         }
 
         /// <summary>
