@@ -155,7 +155,8 @@ namespace Enterprise.Tests.AL.LineItems
                     // In the line item's currency (the seeded US dollar, multiplier 1).
                     Assert.Equal("1", Text(lineItem, "txtMultiplier"));
                     Assert.Equal(basePrice, Number(Text(lineItem, "txtTotalCNPrice")));
-                    Assert.Equal(basePrice, Number(Text(lineItem, "txtCurrencyForQuote")));
+                    // The quote takes off the discount box's amount: a new line item's default mark-up of 20.
+                    Assert.Equal(basePrice - 20, Number(Text(lineItem, "txtCurrencyForQuote")));
                     Assert.False(lineItem.LineItemBL.IsPriceCF);
                 }
                 finally
