@@ -229,6 +229,7 @@ namespace Telerik.WinControls.UI
         private GridViewRowInfo currentRow;
         private GridViewColumn currentColumn;
         private BaseInputEditor activeEditor;
+        private GridViewRowInfo editingRow;
         private int updateLevel;
         private bool syncing;
         private bool columnsDirty = true;
@@ -1334,6 +1335,7 @@ namespace Telerik.WinControls.UI
                 : col is GridViewCheckBoxColumn ? (BaseInputEditor)new RadCheckBoxEditor()
                 : new RadTextBoxEditor();
             activeEditor.Grid = this;
+            editingRow = row;
             GridViewCellCancelEventArgs args = new GridViewCellCancelEventArgs(row, col, activeEditor);
             CellBeginEdit?.Invoke(this, args);
             e.Cancel = args.Cancel;
@@ -1376,7 +1378,8 @@ namespace Telerik.WinControls.UI
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            GridViewCellEventArgs args = CellArgs(e.RowIndex, e.ColumnIndex);
+            // The edit ends on the row it began on, also when the grid is rebound meanwhile.
+            GridViewCellEventArgs args = new GridViewCellEventArgs(editingRow, CellArgs(e.RowIndex, e.ColumnIndex).Column, activeEditor);
             CellEndEdit?.Invoke(this, args);
             activeEditor = null;
         }
