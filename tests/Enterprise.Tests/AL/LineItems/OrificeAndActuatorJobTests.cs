@@ -183,11 +183,19 @@ namespace Enterprise.Tests.AL.LineItems
                     AddActuator(lineItem);
                     CalculateWaterService(lineItem);
                     OpenPage(lineItem, "rpvpActuator");
+                    // The user changes the safety factor twice, calculating after each change.
+                    foreach (string safetyFactor in new[] { "1.25", "1.5" })
+                    {
+                        ProgramSession.Field<RadTextBox>(lineItem, "radTxtSafetyFactor").Text = safetyFactor;
+                        ProgramSession.Invoke(lineItem, "radTxtSafetyFactor_Leave", null, EventArgs.Empty);
+                        CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    }
 
                     // Calculate gives the seeded spring-diaphragm actuator the default minimum air supply of 30 psig; its sizing searches only
                     // by torque and the seeded valve gives no required torque, so no size is
                     // offered and the page says so.
                     Assert.Equal(4, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "rddlAvailableAirSupply").SelectedValue));
+                    Assert.Equal("1.5", ProgramSession.Field<RadTextBox>(lineItem, "radTxtSafetyFactor").Text);
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "txtAvailableAirSupplyMin").Text);
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "radTxtEquiAirSupply").Text);
                     Assert.Equal("", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
