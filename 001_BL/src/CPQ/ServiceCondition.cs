@@ -1271,8 +1271,8 @@ namespace BL.CPQ
             {
                 if (DLRow["Viscosity_Calculated"] is System.DBNull)
                 {
-                    // Empty, it is in the viscosity unit that an empty Viscosity has (it was given
-                    // the pressure unit, so a fresh condition counted as overridden).
+                    // Empty, it is in the viscosity unit that an empty Viscosity has, so a fresh
+                    // condition is not counted as overridden.
                     return new Shared.CommonShared.tUnitValue(0, (long)UNITS.EUnit.Liq_Viscosity);
                 }
 

@@ -171,9 +171,8 @@ namespace AL.CPQ.Forms
                                     for (int i = dt.Rows.Count - 1; i >= 0; i--)
                                     {
 
-                                        // Fault: built in New mode the source line item was a blank new row, and
-                                        // Copy, which copies the row it holds, wrote blank line items; the project
-                                        // copy loads its source line items in Copy mode.
+                                        // The source line item is loaded in Copy mode, as the project copy loads
+                                        // its line items, so that Copy copies its row.
                                         LineItemBL objcpy = new LineItemBL(CommonShared.FormMode.Copy, Convert.ToInt32(dt.Rows[i]["ProjectID"]), Convert.ToInt32(dt.Rows[i]["UserID"]), Convert.ToInt32(dt.Rows[i]["LineItemID"]), Convert.ToInt32(dt.Rows[i]["RevNo"]), Convert.ToInt32(dt.Rows[i]["ProjectRevNo"]), Convert.ToString(dt.Rows[i]["ProjectGUID"]), Convert.ToString(dt.Rows[i]["LineItemGUID"]));
                                       
                                         // The constructor above takes the source row's ids. From

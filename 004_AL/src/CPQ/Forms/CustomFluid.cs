@@ -859,8 +859,8 @@ namespace AL.CPQ.Forms
             double psat, Res;
             // With Similar To and no library save, the vapour pressure shown is taken from
             // CalculateNIST_VaporPressure for the similar fluid's name at 100 DegC, converted from
-            // MPa as the line item converts it (it was read here as BARA). Otherwise the 0.01 PSIA
-            // default is converted into the PV unit.
+            // MPa as the line item converts it. Otherwise the 0.01 PSIA default is converted into
+            // the PV unit.
             if (chkSimilarTo.Checked && ddlPressurePV.SelectedValue != null && ddlSimilarToFluid.Text != string.Empty && !chkAddtoLibrary.Checked)
             {
                 psat = LineItemBL.ServiceConditions.CalculateNIST_VaporPressure(ddlSimilarToFluid.Text, 100, (int)CommonShared.Temp1Units.DegC);

@@ -172,8 +172,7 @@ namespace AL.CPQ.Forms
                 if (!LineItemBL.ServiceConditions[colIndex - 2].isPcOverriden)
                 {
                     // The fluid's critical pressure is held in psia (as the fluid library and
-                    // the custom fluid dialog keep it; it was read here as kPa absolute) and
-                    // converted to column 0's PC unit, while the unit ID attached comes from the
+                    // the custom fluid dialog keep it) and converted to column 0's PC unit, while the unit ID attached comes from the
                     // row 13 header cell.
                     LineItemBL.ServiceConditions[colIndex - 2].PC = new Shared.CommonShared.tUnitValue(UnitConversion.ConvertPressure(LineItemBL.ServiceConditions.FluidDetails.CriticalPressure,
                          (int)Shared.CommonShared.UOM.Pressure_PSIA,

@@ -62,9 +62,8 @@ namespace AL.CPQ.Forms
             if (LineItemBL.FigureNum != string.Empty)
             {
                 // Drawings are looked up by figure number under the CPQ\Drawings folder next to
-                // the executable. The path was joined with backslashes, which the image loader
-                // takes as part of the file name off Windows; forward slashes, as the icons' paths
-                // have, load on every system.
+                // the executable, joined with forward slashes, as the icons' paths are, so that the
+                // image loader finds it on every system.
                 string filename = Application.StartupPath + "/CPQ/Drawings/" + LineItemBL.FigureNum;
                 if (File.Exists(filename))
                 {

@@ -325,8 +325,7 @@ namespace AL.CPQ.Forms
                                                 CommonAL.ProjectManager.checkandfocus = 1;
 												// Every row sent here uses the Status of the current
 												// project row, not a value from its own line item
-												// row. The project grid has no column "Status" (it was read here):
-												// the status number is its hidden ProjStatus column.
+												// row: the status number in its hidden ProjStatus column.
 												CommonBL.SetLineitemStatus(Convert.ToString(gvSelectedGrid.Rows[rwCnt].Cells["ProjectGUID"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["UserID"].Value), Convert.ToString(gvSelectedGrid.Rows[rwCnt].Cells["LineItemGUID"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["RevNo"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["ProjectRevNo"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["LineItemStatus"].Value), Convert.ToInt32(CommonAL.ProjectManager.radGridProjects.CurrentRow.Cells["ProjStatus"].Value));
 											}
 										}
@@ -341,7 +340,7 @@ namespace AL.CPQ.Forms
 											if (Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["LineItemStatus"].Value) != Convert.ToInt32(CommonShared.LineitemStatus.Locked))
 											{
                                                 CommonAL.ProjectManager.checkandfocus = 1;
-												// ProjStatus, as above: the project grid has no column "Status".
+												// The project row's status, as above.
 												CommonBL.SetLineitemStatus(Convert.ToString(gvSelectedGrid.Rows[rwCnt].Cells["ProjectGUID"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["UserID"].Value), Convert.ToString(gvSelectedGrid.Rows[rwCnt].Cells["LineItemGUID"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["RevNo"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["ProjectRevNo"].Value), Convert.ToInt32(gvSelectedGrid.Rows[rwCnt].Cells["LineItemStatus"].Value), Convert.ToInt32(CommonAL.ProjectManager.radGridProjects.CurrentRow.Cells["ProjStatus"].Value));
 											}
 										}

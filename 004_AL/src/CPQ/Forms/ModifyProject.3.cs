@@ -627,9 +627,8 @@ namespace AL.CPQ.Forms
                 // and a customer with no row would make Rows[0] throw.
                 Control.SelectedText = (dt1.Rows[0][ControlName] != null) ? dt1.Rows[0][ControlName].ToString() : "";
             }
-            // Fault: SetEditData shows a reopened project's stored terms before these lists are
-            // bound, and the binding above replaced them with the customer's; a stored term is
-            // shown again here.
+            // A reopened project's stored term is shown in place of the customer's, since
+            // SetEditData shows it before these lists are bound.
             if (Convert.ToString(ProjectBL[ControlName]) != string.Empty)
             {
                 Control.Text = Convert.ToString(ProjectBL[ControlName]);
