@@ -1250,6 +1250,17 @@ INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempU
     (16, N'DEGK', N'Temp1', 1, N'K', 3, N''),
     (17, N'DEGR', N'Temp1', 1, N'°R', 4, N'');
 
+-- Flow units as the project and preference screens list them: gas flows under FlowRate, liquid flows under MassFlowRate.
+INSERT INTO [dbo].[UnitOfMeasure] ([UnitId], [Unit], [Category], [Inuse], [TempUnitDesc], [DisplayOrder], [UnitDesc]) VALUES
+    (351, N'SCFH_GAS', N'FlowRate', 1, N'scfh', 3, N''),
+    (352, N'SCFM_GAS', N'FlowRate', 1, N'scfm', 4, N''),
+    (355, N'NM3PHR_GAS', N'FlowRate', 1, N'Nm3/h', 7, N''),
+    (357, N'MMSCFD_GAS', N'FlowRate', 1, N'MMscfd', 9, N''),
+    (372, N'SM3PHR_GAS', N'FlowRate', 1, N'Sm3/h', 23, N''),
+    (301, N'GPM_LIQUID', N'MassFlowRate', 1, N'US gpm', 12, N''),
+    (303, N'M3PHR_LIQUID', N'MassFlowRate', 1, N'm3/h', 13, N''),
+    (304, N'LPM_LIQUID', N'MassFlowRate', 1, N'l/min', 14, N'');
+
 INSERT INTO [dbo].[Product] ([ProductID], [Description], [IsUIProduct], [ParentProductID], [MaxQuantity], [IsSelectable], [ProductLevel], [ScrSeq], [ProductAlias]) VALUES
     (50001, N'Control Valves', 1, 0, 1, 0, 1, 1, 50001),
     (40038, N'Valve Types', 1, 50001, 1, 0, 1, 1, 40038),
