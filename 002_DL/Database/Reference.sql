@@ -1425,6 +1425,7 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
 
 INSERT INTO [dbo].[TemplateIDs] ([TempID], [Standard], [Industry], [Process]) VALUES
     (1, 0, 0, 0),
+    (1, 0, -1, -1),
     (1, 0, 60, 60),
     (1, 0, 55, 62),
     (1, 0, 57, 62),
