@@ -17,9 +17,10 @@ using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
 namespace Enterprise.Tests.AL.Projects
 {
     /// <summary>
-    /// The seeded projects as a user finds them in the Project Manager: opened with a double click,
-    /// and given a new line item of the globe valve from Record > New > Line Item, calculated and
-    /// saved; a tag that a seeded line item of the project holds is refused.
+    /// The seeded projects as a user finds them in the Project Manager, and a project made on the
+    /// project screen with the profile's defaults: opened with a double click and saved, and given
+    /// a new line item of the globe valve from Record > New > Line Item, calculated and saved; a
+    /// tag that a seeded line item of the project holds is refused.
     /// </summary>
     [Collection("SqlServer")]
     public class SeededProjectJobTests
@@ -33,8 +34,8 @@ namespace Enterprise.Tests.AL.Projects
 
         #region the main window's steps
         /// <summary>
-        /// Opens the seeded project with a double click on its row, checks the inquiry number the
-        /// project screen shows and closes it; then adds a line item of the globe valve to it from
+        /// Opens the project with a double click on its row, checks the inquiry number the project
+        /// screen shows, saves and closes it; then adds a line item of the globe valve to it from
         /// Record > New > Line Item, calculates a liquid service and saves it under the tag. Returns
         /// the line item's GUID and whether it was saved.
         /// </summary>
@@ -46,6 +47,8 @@ namespace Enterprise.Tests.AL.Projects
                 new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
             ModifyProject opened = Documents<ModifyProject>().Single();
             Assert.Equal(Convert.ToString(project["InquiryNo"]), ProgramSession.Field<Control>(opened, "csTxtboxInquiryNo").Text);
+            opened.Save();
+            Assert.True(CommonShared.IsProjectSave);
             ProjectJobTests.CloseWithoutSaving(opened);
 
             UseSeededProfile();
@@ -91,6 +94,12 @@ namespace Enterprise.Tests.AL.Projects
                 new SqlParameter("@Name", name)).Rows[0];
         }
 
+        /// <summary>The first value that the query gives for the line item.</summary>
+        private static string OfLineItem(string query, string guid)
+        {
+            return Convert.ToString(SQLFunctions.ExecuteScalar(query, CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid)));
+        }
+
         private static DataTable SavedLineItem(string guid)
         {
             return SQLFunctions.GetDataTable("SELECT * FROM LineItem WHERE LineItemGUID = @Guid", CommonShared.ConnectionType.User,
@@ -101,17 +110,28 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void SeededProject_OpensAndTakesANewLineItemOfTheGlobeValve()
         {
-            foreach (string name in new[] { "Crude Unit Revamp", "Boiler Feed Water" })
+            DataRow made = ProjectJobTests.SaveNewProject(_program, "Profile Defaults Quote");
+            foreach (DataRow project in new[] { SeededProject("Crude Unit Revamp"), SeededProject("Boiler Feed Water"), made })
             {
-                DataRow project = SeededProject(name);
+                string name = Convert.ToString(project["ProjectName"]);
                 Tuple<string, bool> saved = null;
-                _program.Run(() => saved = NewLineItemOfSeededProject(project, "FV-301"));
+                // No warning: the valve's default rating holds the project's design data.
+                Assert.Empty(_program.Run(() => saved = NewLineItemOfSeededProject(project, "FV-301")));
 
+                // The project screen kept the flow units of the project.
+                Assert.Equal(new[] { project["GasFlowRateUnit"], project["LiquidFlowRateUnit"] },
+                    new[] { SeededProject(name)["GasFlowRateUnit"], SeededProject(name)["LiquidFlowRateUnit"] });
                 Assert.True(saved.Item2, name);
                 DataRow row = SavedLineItem(saved.Item1).Rows[0];
                 // The manufacturing site of the project, without a company picked on the line item.
                 Assert.Equal(1, Convert.ToInt32(row["LocationID"]));
-                Assert.Equal(Convert.ToInt32(project["Industry"]), Convert.ToInt32(row["Industry"]));
+                // A project without an industry (-1) gives its line item none (0).
+                Assert.Equal(Math.Max(0, Convert.ToInt32(project["Industry"])), Convert.ToInt32(row["Industry"]));
+                // Each of the line items saved one after another holds its body material, the valve's
+                // part number and its lead time.
+                Assert.Equal("70008", OfLineItem("SELECT VALUE_ID FROM SPEC WHERE LineItemGUID = @Guid AND ATT_ID = 30166", saved.Item1));
+                Assert.Equal("GV-2C-BA", OfLineItem("SELECT PartNumber FROM PartNumbers WHERE LineItemGUID = @Guid", saved.Item1));
+                Assert.Equal("10", OfLineItem("SELECT LeadTime FROM SavedLeadTime WHERE LineItemGUID = @Guid", saved.Item1));
             }
 
             // The seeded line item FV-101 of the Crude Unit Revamp keeps its tag.
