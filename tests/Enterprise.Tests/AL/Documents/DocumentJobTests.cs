@@ -145,7 +145,7 @@ namespace Enterprise.Tests.AL.Documents
         /// to the action, on the program's thread, while the step waits for it. A failure closes
         /// the dialog and is thrown by ThrowDialogError.
         /// </summary>
-        private static void WhenOpen<T>(Action<T> action) where T : Form
+        internal static void WhenOpen<T>(Action<T> action) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -173,7 +173,7 @@ namespace Enterprise.Tests.AL.Documents
         /// <summary>
         /// Throws the failure of a dialog worked by WhenOpen, if there was one.
         /// </summary>
-        private static void ThrowDialogError()
+        internal static void ThrowDialogError()
         {
             Exception error = _dialogError;
             _dialogError = null;

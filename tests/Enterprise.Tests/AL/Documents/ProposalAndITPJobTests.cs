@@ -33,7 +33,6 @@ namespace Enterprise.Tests.AL.Documents
         private readonly ProgramSession _program;
         private static DataRow _project;
         private static SqlServerFixture _projectServer;
-        private static Exception _dialogError;
         #endregion
 
         public ProposalAndITPJobTests(SqlServerFixture server)
@@ -101,43 +100,6 @@ namespace Enterprise.Tests.AL.Documents
             return CommonAL.MainForm.radDock1.DockWindows.DocumentWindows.OfType<HostWindow>().Select(w => w.Content).OfType<Lineitems>().Single();
         }
 
-        /// <summary>
-        /// Works a modal dialog that the next step opens, on the program's thread; a failure
-        /// closes it and is thrown by ThrowDialogError.
-        /// </summary>
-        private static void WhenOpen<T>(Action<T> action) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    try
-                    {
-                        action(dialog);
-                    }
-                    catch (Exception ex)
-                    {
-                        _dialogError = _dialogError ?? ex;
-                        dialog.Close();
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        private static void ThrowDialogError()
-        {
-            Exception error = _dialogError;
-            _dialogError = null;
-            if (error != null)
-            {
-                throw new InvalidOperationException("A dialog failed: " + error.Message, error);
-            }
-        }
         #endregion
 
         [Fact]
@@ -155,9 +117,9 @@ namespace Enterprise.Tests.AL.Documents
                     CommonBL.ActiveProfile.ReportDownloadPath = folder;
                     // Record > Proposal: a tag-wise comment, the payment terms, validity and
                     // currency, and the line items' technical documents.
-                    WhenOpen<ProposalGeneration>(proposal =>
+                    DocumentJobTests.WhenOpen<ProposalGeneration>(proposal =>
                     {
-                        WhenOpen<ProposalTagWiseComment>(comments =>
+                        DocumentJobTests.WhenOpen<ProposalTagWiseComment>(comments =>
                         {
                             DataTable grid = (DataTable)ProgramSession.Field<RadGridView>(comments, "rgvTagWiseComment").DataSource;
                             tags = grid.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Tag No."])).ToList();
@@ -181,7 +143,7 @@ namespace Enterprise.Tests.AL.Documents
                         ProgramSession.Click(proposal, "btncancel_Click");
                     });
                     ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement9_Click");
-                    ThrowDialogError();
+                    DocumentJobTests.ThrowDialogError();
                 }
                 finally
                 {
@@ -214,12 +176,12 @@ namespace Enterprise.Tests.AL.Documents
                 ProjectJobTests.SelectProject(Convert.ToInt32(Project()["ProjectID"]));
                 // Record > ITP: New (a plan named, one line ticked, saved), then Modify on it: a
                 // second line ticked and saved as a revision.
-                WhenOpen<ITPManagement>(management =>
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
                 {
-                    WhenOpen<CreateITP>(create =>
+                    DocumentJobTests.WhenOpen<CreateITP>(create =>
                     {
                         ProgramSession.Field<RadTextBox>(create, "txtITPName").Text = "Inspection Plan";
-                        WhenOpen<CreateITPMain>(main =>
+                        DocumentJobTests.WhenOpen<CreateITPMain>(main =>
                         {
                             ((ITP_DTLSet)ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails").DataSource).First().CheckUnCheck = true;
                             ProgramSession.Click(main, "btnSave_Click_1");
@@ -228,7 +190,7 @@ namespace Enterprise.Tests.AL.Documents
                         ProgramSession.Click(create, "btnAdd_Click");
                     });
                     ProgramSession.Click(management, "btnNew_Click");
-                    WhenOpen<CreateITPMain>(main =>
+                    DocumentJobTests.WhenOpen<CreateITPMain>(main =>
                     {
                         modifyTitle = main.Text;
                         ((ITP_DTLSet)ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails").DataSource).Last().CheckUnCheck = true;
@@ -240,7 +202,7 @@ namespace Enterprise.Tests.AL.Documents
                     ProgramSession.Click(management, "btnClose_Click");
                 });
                 ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
-                ThrowDialogError();
+                DocumentJobTests.ThrowDialogError();
 
                 // The line item's ITP page lists the project's plan.
                 Lineitems lineItem = OpenLineItem("FV-301");
