@@ -879,12 +879,16 @@ namespace Shared
             P = 1
         }
 
+        /// <summary>
+        /// The preferences list the site ManufacturingSite for every company but Mimelix, and the
+        /// line item lists Bramelix for company 1 and reads the rules of its column Location1: one site.
+        /// </summary>
         public enum ManufacturingSite
         {
             Bramelix = 1,
             DefaultManSite = 2,
             Italy = 3,
-            ManufacturingSite = 4,
+            ManufacturingSite = 1,
             Usercanada = 5,
             Userindia = 6
         }

@@ -478,12 +478,13 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// The manufacturing companies, one row each (the names are the strings of their ids).
+        /// The manufacturing companies, one row each (the names are the strings of their ids). The ids
+        /// are ints, as the profile's ManufacturingCompanyName that selects one of them.
         /// </summary>
         private void BindCompanyName()
         {
             DataTable dt = new DataTable();
-            dt.Columns.Add("ID");
+            dt.Columns.Add("ID", typeof(int));
             foreach (CommonShared.CompanyName company in Enum.GetValues(typeof(CommonShared.CompanyName)))
             {
                 dt.Rows.Add(Convert.ToInt32(company));

@@ -342,7 +342,9 @@ namespace AL.CPQ.Forms
                 radtxtEmail.Text = BL.RepresentativeEmail;
                 radtxtAddress.Text = BL.RepresentativeAddress;
                 csddlCompanyname.SelectedValue = BL.ManufacturingCompanyName;
-                csddlManSite.SelectedValue = BL.RepresentativeAddress;
+                // The site shown is the profile's own site (not its representative address), given as
+                // text like the ids of the site list.
+                csddlManSite.SelectedValue = Convert.ToString(BL.Manufacutringsite);
                 ddlLiquidVelocityUOM.SelectedIndexChanged -= ddlLiquidVelocityUOM_SelectedIndexChanged;
                 ddlLiquidVelocityUOM.SelectedValue = BL.LiquidVelocityUOM;
                 ddlLiquidVelocityUOM.SelectedIndexChanged += ddlLiquidVelocityUOM_SelectedIndexChanged;
