@@ -367,11 +367,13 @@ namespace Enterprise.Tests.AL.Documents
                     ProgramSession.Click(preferences, "btnApply_Click");
                 }
             });
-            DataTable profile = SQLFunctions.GetDataTable("SELECT ProfileID, ActiveProfile, CheckedBy FROM UserPreference WHERE ProfileName = @Name",
+            DataTable profile = SQLFunctions.GetDataTable("SELECT ProfileID, ActiveProfile, CheckedBy, ManufacturingCompanyName, Manufacutringsite FROM UserPreference WHERE ProfileName = @Name",
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", name));
             Assert.Equal(1, profile.Rows.Count);
             Assert.True(Convert.ToBoolean(profile.Rows[0]["ActiveProfile"]));
             Assert.Equal("Checker", Convert.ToString(profile.Rows[0]["CheckedBy"]));
+            // Company 1 with the site that the line item lists for it.
+            Assert.Equal(new[] { 1, 1 }, new[] { Convert.ToInt32(profile.Rows[0]["ManufacturingCompanyName"]), Convert.ToInt32(profile.Rows[0]["Manufacutringsite"]) });
             Assert.Equal(Convert.ToInt32(profile.Rows[0]["ProfileID"]), CommonShared.ActiveUserProfileId);
         }
 
