@@ -19,8 +19,9 @@ using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
 namespace Enterprise.Tests.AL.Documents
 {
     /// <summary>
-    /// Record > Print of two sized and saved line items: the spec sheet and the calculation sheet
-    /// of each carry that line item's tag, conditions and Cv in the template's cells.
+    /// Record > Print of two sized and saved line items, the second with two conditions: the spec
+    /// sheet and the calculation sheet of each carry that line item's tag, conditions and Cv in the
+    /// template's cells.
     /// </summary>
     [Collection("SqlServer")]
     public class SpecSheetJobTests
@@ -34,19 +35,23 @@ namespace Enterprise.Tests.AL.Documents
         }
 
         /// <summary>
-        /// A new line item of the globe valve on water, sized for the flow (gpm, from 100 to 60
-        /// psia at 70 F), given its tag and item and saved as Home > Save saves it; its Cv.
+        /// A new line item of the globe valve on water, sized for one condition per flow (gpm, from
+        /// 100 to 60 psia at 70 F), given its tag and item and saved as Home > Save saves it; the
+        /// Cv of each condition.
         /// </summary>
-        private static string SaveSizedLineItem(DataRow project, string tag, string item, string flow)
+        private static string[] SaveSizedLineItem(DataRow project, string tag, string item, params string[] flows)
         {
             Lineitems lineItem = OpenNewLineItem(project);
             try
             {
                 ChooseFluid(lineItem, Water);
-                Enter(lineItem, FlowLiquid, FirstCondition, flow);
-                Enter(lineItem, P1, FirstCondition, "100");
-                Enter(lineItem, P2, FirstCondition, "60");
-                Enter(lineItem, Temperature, FirstCondition, "70");
+                for (int c = 0; c < flows.Length; c++)
+                {
+                    Enter(lineItem, FlowLiquid, FirstCondition + c, flows[c]);
+                    Enter(lineItem, P1, FirstCondition + c, "100");
+                    Enter(lineItem, P2, FirstCondition + c, "60");
+                    Enter(lineItem, Temperature, FirstCondition + c, "70");
+                }
                 CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
                 ProgramSession.Field<Control>(lineItem, "txtTag").Text = tag;
                 ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = item;
@@ -55,7 +60,7 @@ namespace Enterprise.Tests.AL.Documents
                 typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(save.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuItemSave"));
                 ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement2_DropDownClosing", save, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
                 Assert.True(CommonAL.MainForm.IsLISaved);
-                return Result(lineItem, Cv, FirstCondition);
+                return flows.Select((f, c) => Result(lineItem, Cv, FirstCondition + c)).ToArray();
             }
             finally
             {
@@ -70,12 +75,12 @@ namespace Enterprise.Tests.AL.Documents
             string folder = Path.Combine(Path.GetTempPath(), "specsheet_" + Guid.NewGuid().ToString("N"));
             string[] tags = { "FV-301", "FV-302" };
             string[] flows = { "100", "300" };
-            string[] cvs = new string[2];
+            string[][] cvs = new string[2][];
             string output = null;
             List<string> messages = _program.Run(() =>
             {
                 cvs[0] = SaveSizedLineItem(project, tags[0], "1", flows[0]);
-                cvs[1] = SaveSizedLineItem(project, tags[1], "2", flows[1]);
+                cvs[1] = SaveSizedLineItem(project, tags[1], "2", flows[1], "200");
                 ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
                 // Print with no line item ticked is refused.
                 ProgramSession.Invoke(CommonAL.MainForm, "radbtnPrint_Click");
@@ -110,7 +115,7 @@ namespace Enterprise.Tests.AL.Documents
 
             for (int i = 0; i < 2; i++)
             {
-                Assert.Equal(i == 0 ? "16.32" : "48.96", cvs[i]);
+                Assert.Equal(i == 0 ? "16.32" : "48.96", cvs[i][0]);
                 string name = "_" + (i + 1) + "_R0_";
                 // Each document that the dialog's items make, in Excel and in PDF.
                 foreach (string document in new[] { "DBDU", "DBCU", "DBFU", "DBGU" })
@@ -121,14 +126,17 @@ namespace Enterprise.Tests.AL.Documents
                 using (XLWorkbook spec = new XLWorkbook(Directory.GetFiles(Path.Combine(output, "Excel"), "DBDU*" + name + "*")[0]))
                 {
                     IXLWorksheet sheet = spec.Worksheet(1);
-                    Assert.Equal(new[] { tags[i], "Water", flows[i], "US gpm", "100", "60", "70", cvs[i] },
-                        new[] { "K5", "K12", "K14", "O14", "K16", "K17", "K19", "K25" }.Select(c => sheet.Cell(c).GetString()));
+                    Assert.Equal(new[] { tags[i], "Water", flows[i], "US gpm", "100", "60", "70", cvs[i][0] },
+                        new[] { "K5", "K12", "K14", "P14", "K16", "K17", "K19", "K25" }.Select(c => sheet.Cell(c).GetString()));
+                    // FV-302's second condition in the next column.
+                    Assert.Equal(i == 0 ? new[] { "", "", "", "", "" } : new[] { "Case 2", "200", "100", "60", cvs[i][1] },
+                        new[] { "L11", "L14", "L16", "L17", "L25" }.Select(c => sheet.Cell(c).GetString()));
                     Assert.Equal("Carbon Steel WCB", sheet.Cell("AC8").GetString());
                 }
                 using (XLWorkbook calc = new XLWorkbook(Directory.GetFiles(Path.Combine(output, "Excel"), "DBCU*" + name + "*")[0]))
                 {
                     IXLWorksheet sheet = calc.Worksheet(1);
-                    Assert.Equal(new[] { tags[i], flows[i], "100", "60", "70", cvs[i] },
+                    Assert.Equal(new[] { tags[i], flows[i], "100", "60", "70", cvs[i][0] },
                         new[] { "D5", "D11", "D13", "D14", "D16", "D19" }.Select(c => sheet.Cell(c).GetString()));
                 }
             }
