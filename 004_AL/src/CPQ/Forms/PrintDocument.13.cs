@@ -53,6 +53,13 @@ namespace AL.CPQ.Forms
         private Excel.Application xlCommonApp;
 
         /// <summary>
+        /// Items that the print form asks for, printed whether or not this list lets them be ticked
+        /// (here the tag descriptions follow the spec sheet); 13 and 14, past the list, are the
+        /// drawing as PDF and the drawing file.
+        /// </summary>
+        public readonly HashSet<int> RequestedItems = new HashSet<int>();
+
+        /// <summary>
         /// The customer folder that the documents were written to (Excel and Docs below it).
         /// </summary>
         public string OutputFolder
@@ -156,6 +163,10 @@ namespace AL.CPQ.Forms
                         }
                     }
                 }
+                if ((IsChecked(13) || IsChecked(14)) && !Cancel)
+                {
+                    PrintDrawing(lineItemBL);
+                }
             }
             label1.Visible = false;
 
@@ -238,6 +249,29 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
+        /// The line item's drawing (document marker S): its drawing file copied into the output
+        /// folder, and the drawing report saved as a PDF in the Docs folder.
+        /// </summary>
+        private void PrintDrawing(LineItemBL lineItemBL)
+        {
+            string strFileName = SavePDFASPerNamingConventions("S", lineItemBL.ProjectBL.InquiryDate, lineItemBL.ItemNumber, Convert.ToString(lineItemBL.RevNo), lineItemBL.ProjectBL.UserHandling);
+            string docPath = SelectedFilePath + "\\" + DocFolderName;
+            using (ReportViewer viewer = new ReportViewer(new List<BaseBL> { lineItemBL }, CommonShared.ReportTypes.DrawingReport, new List<string>()))
+            {
+                if (IsChecked(14))
+                {
+                    viewer.DownloadDrawingFile(lineItemBL, strFileName, SelectedFilePath);
+                }
+                if (IsChecked(13))
+                {
+                    viewer.ShowDrawing(lineItemBL, strFileName, docPath);
+                    viewer.CreatePDFFile(strFileName, docPath);
+                    AllDocFiles[indx++] = docPath + "\\" + strFileName + ".pdf";
+                }
+            }
+        }
+
+        /// <summary>
         /// The line items handed in, or else one LineItemBL for each checked Project Manager row.
         /// </summary>
         private List<LineItemBL> GetLineItemsToPrint()
@@ -265,7 +299,7 @@ namespace AL.CPQ.Forms
 
         private bool IsChecked(int index)
         {
-            return radLVPrintReport.Items.Count > index && radLVPrintReport.Items[index].CheckState == Telerik.WinControls.Enumerations.ToggleState.On;
+            return RequestedItems.Contains(index) || (radLVPrintReport.Items.Count > index && radLVPrintReport.Items[index].CheckState == Telerik.WinControls.Enumerations.ToggleState.On);
         }
 
         /// <summary>

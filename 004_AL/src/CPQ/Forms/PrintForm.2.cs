@@ -31,13 +31,12 @@ namespace AL.CPQ.Forms
         private bool IsPrinting;
 
         /// <summary>
-        /// Items of this list and the items of the print document list that make the same
-        /// document: Spec Sheet PDF/Excel, Calculation Sheet and Flow Curve Excel/PDF, Tag
-        /// Description Excel/PDF. The print document makes no drawing and no detail, design,
-        /// cavitation or noise page, so the Drawing items (5, 13, 14) and the disabled items 1 to 4
-        /// have none.
+        /// Items of this list and the items of the print document that make the same document:
+        /// Spec Sheet PDF/Excel, Calculation Sheet and Flow Curve Excel/PDF, Tag Description
+        /// Excel/PDF, Drawing PDF/DWG. The print document makes no detail, design, cavitation or
+        /// noise page, so the disabled items 1 to 4 and the hidden Drawing item 5 have none.
         /// </summary>
-        private static readonly int[,] ReportItemMap = { { 6, 1 }, { 0, 2 }, { 10, 3 }, { 11, 4 }, { 12, 4 }, { 7, 7 }, { 8, 8 } };
+        private static readonly int[,] ReportItemMap = { { 6, 1 }, { 0, 2 }, { 10, 3 }, { 11, 4 }, { 12, 4 }, { 7, 7 }, { 8, 8 }, { 13, 13 }, { 14, 14 } };
 
         #endregion
 
@@ -77,13 +76,11 @@ namespace AL.CPQ.Forms
             {
                 using (PrintDocument printDocument = new PrintDocument(PrintList, IsFromLineItem))
                 {
-                    // The dependent items of the print document list follow its spec sheet items,
-                    // so those are set first.
                     for (int i = 0; i < ReportItemMap.GetLength(0); i++)
                     {
                         if (radLVPrintReport.Items[ReportItemMap[i, 0]].CheckState == ToggleState.On)
                         {
-                            printDocument.radLVPrintReport.Items[ReportItemMap[i, 1]].CheckState = ToggleState.On;
+                            printDocument.RequestedItems.Add(ReportItemMap[i, 1]);
                         }
                     }
                     printDocument.PrintDoc();

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using BL.Common;
+using BL.CPQ;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
@@ -328,14 +329,33 @@ namespace AL.CPQ.Forms
             CPQReportViewer.RefreshReport();
         }
 
+        /// <summary>
+        /// Copies the line item's drawing file (CPQ\Drawings\ + its figure, as the Drawing page
+        /// shows it) into SelectedFilePath as sTempFileName with the drawing's extension. A line
+        /// item without a drawing gives no file.
+        /// </summary>
         public void DownloadDrawingFile(BaseBL BaseBL, string sTempFileName, string SelectedFilePath)
         {
-
+            LineItemBL lineItemBL = (LineItemBL)BaseBL;
+            lineItemBL.GetDrawingData();
+            string drawing = Application.StartupPath + @"\CPQ\Drawings\" + lineItemBL.FigureNum;
+            if (File.Exists(drawing))
+            {
+                File.Copy(drawing, SelectedFilePath + @"\" + sTempFileName + Path.GetExtension(drawing), true);
+            }
         }
 
+        /// <summary>
+        /// Loads the line item's drawing report (its drawing, title block and dimensions); the
+        /// caller saves it with CreatePDFFile.
+        /// </summary>
         public void ShowDrawing(BaseBL BaseBL, string sTempFileName, string SelectedFilePath)
         {
-
+            CPQReportViewer.LocalReport.EnableExternalImages = true;
+            CPQReportViewer.LocalReport.ReportPath = Application.StartupPath + @"\CPQ\Reports\RDLC\Drawing.rdlc";
+            CPQReportViewer.LocalReport.DataSources.Clear();
+            CPQReportViewer.LocalReport.DataSources.Add(new ReportDataSource("DSDrawing", BaseBL.Print(CommonShared.ReportTypes.DrawingReport)));
+            CPQReportViewer.RefreshReport();
         }
 
         /// <summary>
