@@ -3111,3 +3111,139 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (70618, 1, N'2700'),
     (70619, 1, N'3600'),
     (70620, 1, N'Yoke and linkage mounting kit');
+
+-- Third-party compliance of the globe valve, a hidden attribute of the body that the special requirements set; the
+-- actuator page takes the safety factor (1 for a new sizing) and the torque with it once this attribute has a value.
+INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawing], [ConvertDecimalSeperator], [IgnoreFromRule], [CostingPartID], [SparePartID]) VALUES
+    (73415, 5, 0, 0, 0, 0, 0);
+
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (73415, 70621, 70621, 70621, 70621, 1);
+
+INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
+    (60001, 73415, 20, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60001, 73415, 70621, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (1, 60001, 73415, 70621);
+
+-- Spring-diaphragm actuator SD, sized as a spring-return actuator: the user gives the valve's required stem thrust
+-- (lbf) as its required torque; sizing takes the first size and spring range whose four outputs at the catalogue
+-- air supply of 30 psig all cover the thrust with its factors. Effective areas: Size 30 / 40 / 60 = 46 / 69 / 105 in2.
+-- With spring range L-U psig and supply Ps: air stroke start A (Ps - L), air stroke end A (Ps - U), spring stroke
+-- start A U, spring stroke end A L. The 6-30 psig spring has no air stroke left at 30 psig and is not offered.
+INSERT INTO [dbo].[Attributes] ([AttributeID], [AttributeTypeID], [AffectsDrawing], [ConvertDecimalSeperator], [IgnoreFromRule], [CostingPartID], [SparePartID]) VALUES
+    (30061, 5, 0, 0, 0, 0, 0),
+    (30062, 5, 0, 0, 0, 0, 0),
+    (30063, 5, 0, 0, 0, 0, 0),
+    (30064, 5, 0, 0, 0, 0, 0);
+
+INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES
+    (30148, 70623, 70623, 70623, 70623, 6),
+    (30148, 70624, 70624, 70624, 70624, 7),
+    (30063, 70625, 70625, 70625, 70625, 1),
+    (30063, 70626, 70626, 70626, 70626, 2),
+    (30063, 70627, 70627, 70627, 70627, 3),
+    (30064, 70628, 70628, 70628, 70628, 1),
+    (30064, 70629, 70629, 70629, 70629, 2),
+    (30064, 70630, 70630, 70630, 70630, 3),
+    (30061, 70631, 70631, 70631, 70631, 1),
+    (30061, 70632, 70632, 70632, 70632, 2),
+    (30061, 70633, 70633, 70633, 70633, 3),
+    (30062, 70634, 70634, 70634, 70634, 1),
+    (30062, 70635, 70635, 70635, 70635, 2),
+    (30062, 70636, 70636, 70636, 70636, 3);
+
+INSERT INTO [dbo].[ProductDtl] ([ProductID], [AttributeID], [ScrSeq], [IsUIAttribute], [IsNonEditable], [Drawing], [Pricing], [AllowOther], [AllowNA], [AffectsValveSizing], [AffectsActuatorSizing], [IsAttrShowOnlyValidValues], [IsGroupMaster], [GroupNameID], [AttributeColor], [MaterialpopulationonDrawingAttId]) VALUES
+    (60002, 30148, 21, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30004, 22, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30063, 23, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30064, 24, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30061, 25, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30062, 26, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0),
+    (60002, 30001, 27, 1, 0, 0, 0, 0, 0, 0, 1, 1, 0, 2, 0, 0);
+
+INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [ImageSource], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (60002, 30148, 70623, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30148, 70624, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30148, 70600, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30004, 70605, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30063, 70625, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30063, 70626, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30063, 70627, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30064, 70628, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30064, 70629, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30064, 70630, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30061, 70631, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30061, 70632, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30061, 70633, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30062, 70634, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30062, 70635, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30062, 70636, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60002, 30001, 70620, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (1, 60002, 30148, 0),
+    (1, 60002, 30004, 0),
+    (1, 60002, 30063, 0),
+    (1, 60002, 30064, 0),
+    (1, 60002, 30061, 0),
+    (1, 60002, 30062, 0),
+    (1, 60002, 30001, 0);
+
+-- The catalogue: each rule is one size and spring range with its four outputs (lbf) at 30 psig.
+INSERT INTO [dbo].[RuleSetMaster] ([RuleSetId], [ProductID], [RuleSetName], [HasPTRules], [HasInterpolationRules], [TemperatureThreshold], [PressureThreshold], [IsActive], [EffectFrom], [EffectTo]) VALUES
+    (71, 60002, N'Spring-diaphragm output thrust', 0, 0, 0, 0, 1, '2000-01-01', '2099-12-31');
+
+INSERT INTO [dbo].[RuleSetDtl] ([RuleSetId], [AttributeID], [ProductAlias]) VALUES
+    (71, 30003, 60002),
+    (71, 30009, 60002),
+    (71, 30061, 60002),
+    (71, 30062, 60002),
+    (71, 30063, 60002),
+    (71, 30064, 60002);
+
+INSERT INTO [dbo].[Rules] ([RuleID], [RuleSetId], [ProductId], [AttributeID], [AttributeValueID], [ProductAlias], [IsActive], [EffectFrom], [EffectTo], [Location1], [Location2], [Location3], [Location4], [Location5], [Location6]) VALUES
+    (710, 71, 60002, 30003, 70030, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (710, 71, 60002, 30009, 70033, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (710, 71, 60002, 30061, 70631, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (710, 71, 60002, 30062, 70634, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (710, 71, 60002, 30063, 70625, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (710, 71, 60002, 30064, 70628, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30003, 70031, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30009, 70033, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30061, 70632, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30062, 70635, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30063, 70626, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (711, 71, 60002, 30064, 70629, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30003, 70032, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30009, 70033, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30061, 70633, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30062, 70636, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30063, 70627, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (712, 71, 60002, 30064, 70630, 60002, 1, '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1);
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (60003, 1, N'Double-Acting Rack-and-Pinion Actuator RP'),
+    (73415, 1, N'Third-party Compliance'),
+    (30061, 1, N'Spring Stroke Start Output'),
+    (30062, 1, N'Spring Stroke End Output'),
+    (30063, 1, N'Air Stroke Start Output'),
+    (30064, 1, N'Air Stroke End Output'),
+    (70621, 1, N'Not required'),
+    (70623, 1, N'50'),
+    (70624, 1, N'100'),
+    (70625, 1, N'1242'),
+    (70626, 1, N'1863'),
+    (70627, 1, N'2835'),
+    (70628, 1, N'690'),
+    (70629, 1, N'1035'),
+    (70630, 1, N'1575'),
+    (70631, 1, N'690'),
+    (70632, 1, N'1035'),
+    (70633, 1, N'1575'),
+    (70634, 1, N'138'),
+    (70635, 1, N'207'),
+    (70636, 1, N'315');

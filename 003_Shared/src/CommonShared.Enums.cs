@@ -81,7 +81,7 @@ namespace Shared
             RACK_PINION_SEGMENT = 36,
             RSLT = 37,
             SINGLE_ACTING = 38,
-            SPRINGRETURN = 39,
+            SPRINGRETURN = 60002,
             Solenoid_valve_NAMUR_D4401 = 40,
             Solenoid_valve_Small_D_D4400 = 41,
             Special = 42,

@@ -32,11 +32,11 @@ namespace Enterprise.Tests.AL.LineItems
 
         /// <summary>The seeded linear actuator family and its spring-diaphragm actuator.</summary>
         private const int LinearActuator = 40018;
-        private const int SpringDiaphragmActuator = 60002;
+        internal const int SpringDiaphragmActuator = 60002;
 
         /// <summary>The seeded double-acting rack-and-pinion actuator and its 500 lbf.in required torque.</summary>
-        private const int DoubleActingActuator = 60003;
-        private const int RequiredTorque500 = 70602;
+        internal const int DoubleActingActuator = 60003;
+        internal const int RequiredTorque500 = 70602;
 
         /// <summary>Rows of the orifice details grid (column 2 is plate 1 of the first condition).</summary>
         private const int OrificeP1 = 0;
@@ -59,7 +59,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// Picks a value of one attribute in the spec grid's value dropdown, as a user picks the
         /// valve size: the cell's editor opens, its selection changes and the edit ends.
         /// </summary>
-        private static void ChooseSpec(Lineitems lineItem, int product, int attribute, int value)
+        internal static void ChooseSpec(Lineitems lineItem, int product, int attribute, int value)
         {
             RadPageView components = ProgramSession.Field<RadPageView>(lineItem, "rpvComponent");
             components.SelectedPage = components.Pages.First(p => Convert.ToString(p.Tag) == Convert.ToString(product));
@@ -77,7 +77,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// Water, 100 flow from 100 to 60 at 70 in the seeded profile's units, calculated, and the
         /// 4 in valve size picked for the Cv found.
         /// </summary>
-        private static void CalculateWaterService(Lineitems lineItem)
+        internal static void CalculateWaterService(Lineitems lineItem)
         {
             ChooseFluid(lineItem, Water);
             CalculateLiquidService(lineItem);
@@ -88,14 +88,14 @@ namespace Enterprise.Tests.AL.LineItems
         /// Adds a seeded actuator series (the spring-diaphragm one unless told) to the line item
         /// from the actuator lists of the default page, as the valve is added.
         /// </summary>
-        private static void AddActuator(Lineitems lineItem, int series = SpringDiaphragmActuator)
+        internal static void AddActuator(Lineitems lineItem, int series = SpringDiaphragmActuator)
         {
             ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorType").SelectedValue = LinearActuator;
             ProgramSession.Field<RadDropDownList>(lineItem, "ddlCActuatorSeries").SelectedValue = series;
             Assert.Equal(series, lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Actuator));
         }
 
-        private static void OpenPage(Lineitems lineItem, string page)
+        internal static void OpenPage(Lineitems lineItem, string page)
         {
             RadPageView pages = ProgramSession.Field<RadPageView>(lineItem, "rpvLineItem");
             pages.SelectedPage = ProgramSession.Field<RadPageViewPage>(lineItem, page);
@@ -172,7 +172,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
-        public void Actuator_CalculatedWithTheValveGetsTheDefaultAirSupplyButNoSize()
+        public void Actuator_CalculatedWithTheValveGetsTheDefaultAirSupplyAndTheSmallestSize()
         {
             DataRow project = Project(_program);
             _program.Run(() =>
@@ -191,15 +191,15 @@ namespace Enterprise.Tests.AL.LineItems
                         CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
                     }
 
-                    // Calculate gives the seeded spring-diaphragm actuator the default minimum air supply of 30 psig; its sizing searches only
-                    // by torque and the seeded valve gives no required torque, so no size is
-                    // offered and the page says so.
+                    // Calculate gives the seeded spring-diaphragm actuator the default minimum air supply of 30 psig; no
+                    // required torque is picked, so sizing takes 1 with the factors, and the
+                    // smallest size covers it.
                     Assert.Equal(4, Convert.ToInt32(ProgramSession.Field<RadDropDownList>(lineItem, "rddlAvailableAirSupply").SelectedValue));
                     Assert.Equal("1.5", ProgramSession.Field<RadTextBox>(lineItem, "radTxtSafetyFactor").Text);
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "txtAvailableAirSupplyMin").Text);
                     Assert.Equal("30", ProgramSession.Field<RadTextBox>(lineItem, "radTxtEquiAirSupply").Text);
-                    Assert.Equal("", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
-                    Assert.StartsWith("No Actuator size is available", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
+                    Assert.Equal("Size 30", ProgramSession.Field<RadTextBox>(lineItem, "radTxtActSize").Text);
+                    Assert.Equal("", ProgramSession.Field<RadLabel>(lineItem, "radLblNoActSizeAvail").Text);
                     Assert.True(ProgramSession.Field<RadGroupBox>(lineItem, "radGrpActSelection").Visible);
                 }
                 finally
