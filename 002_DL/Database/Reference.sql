@@ -2934,6 +2934,29 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
 
 INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60001, 61268, 60001);
+-- The default template (0): the program falls back on it for an industry and process that no template lists, and a
+-- line item that is opened again reads each specification's properties (rule-set or UI attribute, pricing, drawing)
+-- from its row of the globe valve's attributes.
+INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
+    (0, 60001, 30002, 70002),
+    (0, 60001, 30059, 70006),
+    (0, 60001, 30166, 70008),
+    (0, 60001, 30157, 70010),
+    (0, 60001, 30031, 70012),
+    (0, 60001, 30032, 70014),
+    (0, 60001, 30040, 70016),
+    (0, 60001, 30075, 70018),
+    (0, 60001, 30080, 70020),
+    (0, 60001, 30214, 70023),
+    (0, 60001, 30026, 70025),
+    (0, 60001, 30010, 70028),
+    (0, 60001, 30301, 70301),
+    (0, 60001, 30302, 70302),
+    (0, 60001, 30229, 1),
+    (0, 60001, 30303, 70303),
+    (0, 60001, 30304, 70304),
+    (0, 60001, 30305, 70305),
+    (0, 60001, 61268, 60001);
 
 -- The rated Cv of each Cv curve of the globe valve, the value that a trim / Cv selection gives the line item.
 INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES

@@ -490,7 +490,13 @@ namespace AL.CPQ.Forms
 
             #region LineItem BL
 
-            LineItemBL.MarkUp = discountAmount;
+            // A price that is not calculated (a charge CF or not found) leaves the line item's
+            // mark-up as it was: the pricing page empties the discount box then, and the next
+            // calculated price ticks Discount again from this mark-up.
+            if (!LineItemBL.IsPriceCF)
+            {
+                LineItemBL.MarkUp = discountAmount;
+            }
 
             LineItemBL.DiscountTypeID = rcbSalesPrice.Checked ? Convert.ToInt32(Shared.CommonShared.DiscountTypes.MarkUpOnly) : Convert.ToInt32(ddlDiscountType.SelectedValue);
             LineItemBL.SalePrice = txtSalePrice.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtSalePrice.Text);

@@ -23,12 +23,13 @@ namespace AL.CPQ.Forms
                 Dictionary<int, string> dicChargeClone = new Dictionary<int, string>();
                 rpnlCurrency.Enabled = true;
                 rgvLineItemPricing.Enabled = true;
-                // Save the manual CNPrice of every CF or RNF charge, keyed by ChargeID, before the
-                // price engine can overwrite it. If two such charges share a ChargeID, Add throws
-                // ArgumentException.
+                // Save the CNPrice entered by hand for a CF charge, keyed by ChargeID, before the
+                // price engine can overwrite it. A CF or RNF charge without one shows only its
+                // marker, which would put a CN price of 0 on the charge once it is priced. If two
+                // such charges share a ChargeID, Add throws ArgumentException.
                 foreach (LineItemPricing oPricing in LineItemBL.LineItemPricings)
                 {
-                    if (oPricing.IsPriceCF || oPricing.IsPriceRNF)
+                    if (oPricing.IsCNCFOveride)
                     {
                         dicChargeClone.Add(oPricing.ChargeID, oPricing.CNPrice);
                     }
