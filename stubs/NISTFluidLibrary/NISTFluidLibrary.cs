@@ -6,10 +6,11 @@ using System.Globalization;
 /// <summary>
 /// Fluid properties by name, as the sizing code asks for them: Calculate_Parameters(property,
 /// fluid, input code, unit system, value 1, value 2). The state is worked out with the
-/// Peng-Robinson equation of state (with a Peneloux volume shift for liquid densities), the
-/// saturation line by equal fugacities, the ideal-gas heat capacity as a constant per fluid, and
-/// the viscosity by the Chung method. A result is a double; a request that cannot be answered
-/// (unknown fluid or property, saturation above the critical point) gives a message string.
+/// Peng-Robinson equation of state (with a volume shift that puts its saturated liquid on the
+/// Rackett line), the saturation line by equal fugacities, the ideal-gas heat capacity as a
+/// constant per fluid, and the viscosity by the Chung method. A result is a double; a request
+/// that cannot be answered (unknown fluid or property, saturation above the critical point)
+/// gives a message string.
 /// </summary>
 public class NISTFluidLibrary
 {
@@ -18,17 +19,17 @@ public class NISTFluidLibrary
     /// <summary>
     /// Constants of one fluid: molar mass (g/mol), critical temperature (K), critical pressure
     /// (MPa), acentric factor, critical volume (cm3/mol), dipole moment (debye), ideal-gas cp/R,
-    /// Rackett compressibility (0 = from the acentric factor), association factor and the
-    /// Stryjek-Vera kappa1 of a polar fluid (0 for none).
+    /// Rackett compressibility (0 = from the acentric factor), association factor, the
+    /// Stryjek-Vera kappa1 of a polar fluid (0 for none) and the linear term Zrb (0.7 - Tr) of a
+    /// liquid whose volume leaves the Rackett line (water; 0 for none).
     /// </summary>
     private class Fluid
     {
-        public double M, Tc, Pc, W, Vc, Dipole, Cp0R, Zra, Kappa, Kappa1;
-        public double ShiftCache = double.NaN;
+        public double M, Tc, Pc, W, Vc, Dipole, Cp0R, Zra, Kappa, Kappa1, Zrb;
 
-        public Fluid(double m, double tc, double pc, double w, double vc, double dipole, double cp0R, double zra = 0, double kappa = 0, double kappa1 = 0)
+        public Fluid(double m, double tc, double pc, double w, double vc, double dipole, double cp0R, double zra = 0, double kappa = 0, double kappa1 = 0, double zrb = 0)
         {
-            M = m; Tc = tc; Pc = pc; W = w; Vc = vc; Dipole = dipole; Cp0R = cp0R; Zra = zra; Kappa = kappa; Kappa1 = kappa1;
+            M = m; Tc = tc; Pc = pc; W = w; Vc = vc; Dipole = dipole; Cp0R = cp0R; Zra = zra; Kappa = kappa; Kappa1 = kappa1; Zrb = zrb;
         }
     }
 
@@ -36,16 +37,16 @@ public class NISTFluidLibrary
 
     static NISTFluidLibrary()
     {
-        Add(new Fluid(18.015, 647.096, 22.064, 0.344, 55.95, 1.8, 4.04, 0.2338, 0.075908, -0.06635), "WATER", "STEAM", "H2O", "SATURATEDSTEAM", "SUPERHEATEDSTEAM", "WATERSTEAM");
+        Add(new Fluid(18.015, 647.096, 22.064, 0.344, 55.95, 1.8, 4.04, 0.2339, 0.075908, -0.06635, 0.021), "WATER", "STEAM", "H2O", "SATURATEDSTEAM", "SUPERHEATEDSTEAM", "WATERSTEAM");
         Add(new Fluid(28.96, 132.45, 3.774, 0.0335, 91.5, 0, 3.5), "AIR");
-        Add(new Fluid(28.014, 126.2, 3.398, 0.037, 90.1, 0, 3.5), "NITROGEN", "N2");
+        Add(new Fluid(28.014, 126.2, 3.398, 0.037, 90.1, 0, 3.5, 0.2896), "NITROGEN", "N2");
         Add(new Fluid(31.999, 154.58, 5.043, 0.022, 73.37, 0, 3.53), "OXYGEN", "O2");
-        Add(new Fluid(39.948, 150.86, 4.898, -0.002, 74.57, 0, 2.5), "ARGON", "AR");
-        Add(new Fluid(4.003, 5.19, 0.227, -0.390, 57.3, 0, 2.5), "HELIUM", "HE");
-        Add(new Fluid(20.18, 44.4, 2.76, -0.029, 41.6, 0, 2.5), "NEON", "NE");
-        Add(new Fluid(2.016, 33.19, 1.313, -0.216, 64.14, 0, 3.47), "HYDROGEN", "H2");
-        Add(new Fluid(44.01, 304.12, 7.374, 0.225, 94.07, 0, 4.47), "CARBONDIOXIDE", "CO2");
-        Add(new Fluid(28.01, 132.85, 3.494, 0.045, 93.1, 0.1, 3.5), "CARBONMONOXIDE", "CO");
+        Add(new Fluid(39.948, 150.86, 4.898, -0.002, 74.57, 0, 2.5, 0.2922), "ARGON", "AR");
+        Add(new Fluid(4.003, 5.19, 0.227, -0.390, 57.3, 0, 2.5, 0.333), "HELIUM", "HE");
+        Add(new Fluid(20.18, 44.4, 2.76, -0.029, 41.6, 0, 2.5, 0.3076), "NEON", "NE");
+        Add(new Fluid(2.016, 33.19, 1.313, -0.216, 64.14, 0, 3.47, 0.3215), "HYDROGEN", "H2");
+        Add(new Fluid(44.01, 304.12, 7.374, 0.225, 94.07, 0, 4.47, 0.2722), "CARBONDIOXIDE", "CO2");
+        Add(new Fluid(28.01, 132.85, 3.494, 0.045, 93.1, 0.1, 3.5, 0.289), "CARBONMONOXIDE", "CO");
         Add(new Fluid(16.043, 190.56, 4.599, 0.011, 98.6, 0, 4.3), "METHANE", "CH4", "NATURALGAS");
         Add(new Fluid(30.07, 305.32, 4.872, 0.099, 145.5, 0, 6.36), "ETHANE");
         Add(new Fluid(28.054, 282.34, 5.041, 0.087, 131.1, 0, 5.2), "ETHYLENE", "ETHENE");
@@ -55,27 +56,27 @@ public class NISTFluidLibrary
         Add(new Fluid(58.123, 407.85, 3.640, 0.186, 262.7, 0.1, 11.7), "ISOBUTANE", "IBUTANE");
         Add(new Fluid(56.107, 417.9, 4.00, 0.194, 238.9, 0.5, 10.7), "ISOBUTYLENE", "ISOBUTENE");
         Add(new Fluid(72.15, 469.7, 3.370, 0.252, 313.0, 0, 14.5), "PENTANE", "NPENTANE");
-        Add(new Fluid(100.2, 540.2, 2.740, 0.350, 428.0, 0, 20.2), "HEPTANE", "NHEPTANE");
-        Add(new Fluid(114.23, 568.7, 2.490, 0.399, 492.0, 0, 22.9), "OCTANE", "NOCTANE");
-        Add(new Fluid(78.114, 562.05, 4.895, 0.210, 256.0, 0, 9.8), "BENZENE");
+        Add(new Fluid(100.2, 540.2, 2.740, 0.350, 428.0, 0, 20.2, 0.2614), "HEPTANE", "NHEPTANE");
+        Add(new Fluid(114.23, 568.7, 2.490, 0.399, 492.0, 0, 22.9, 0.2578), "OCTANE", "NOCTANE");
+        Add(new Fluid(78.114, 562.05, 4.895, 0.210, 256.0, 0, 9.8, 0.2698), "BENZENE");
         Add(new Fluid(26.038, 308.3, 6.138, 0.187, 112.7, 0, 5.3), "ACETYLENE");
-        Add(new Fluid(17.031, 405.4, 11.353, 0.257, 72.47, 1.47, 4.29), "AMMONIA", "NH3");
-        Add(new Fluid(70.905, 416.9, 7.98, 0.069, 123.8, 0, 4.1), "CHLORINE", "CL2");
+        Add(new Fluid(17.031, 405.4, 11.353, 0.257, 72.47, 1.47, 4.29, 0.2476), "AMMONIA", "NH3");
+        Add(new Fluid(70.905, 416.9, 7.98, 0.069, 123.8, 0, 4.1, 0.2828), "CHLORINE", "CL2");
         Add(new Fluid(37.997, 144.12, 5.172, 0.053, 66.2, 0, 3.8), "FLUORINE", "F2");
-        Add(new Fluid(137.37, 471.11, 4.408, 0.188, 247.8, 0.5, 9.5), "R11", "FREON11");
-        Add(new Fluid(120.91, 385.12, 4.136, 0.179, 216.7, 0.5, 8.8), "R12", "FREON12");
+        Add(new Fluid(137.37, 471.11, 4.408, 0.188, 247.8, 0.5, 9.5, 0.2757), "R11", "FREON11");
+        Add(new Fluid(120.91, 385.12, 4.136, 0.179, 216.7, 0.5, 8.8, 0.2762), "R12", "FREON12");
         Add(new Fluid(104.46, 302.0, 3.879, 0.172, 180.3, 0.5, 8.0), "R13", "FREON13");
-        Add(new Fluid(86.47, 369.3, 4.990, 0.221, 168.6, 1.4, 6.7), "R22", "FREON22");
-        Add(new Fluid(36.461, 324.7, 8.31, 0.132, 81.0, 1.1, 3.5), "HYDROGENCHLORIDE", "HCL");
+        Add(new Fluid(86.47, 369.3, 4.990, 0.221, 168.6, 1.4, 6.7, 0.2684), "R22", "FREON22");
+        Add(new Fluid(36.461, 324.7, 8.31, 0.132, 81.0, 1.1, 3.5, 0.2652), "HYDROGENCHLORIDE", "HCL");
         Add(new Fluid(20.006, 461.0, 6.48, 0.329, 69.0, 1.9, 3.5), "HYDROGENFLUORIDE", "HF");
         Add(new Fluid(34.08, 373.4, 8.963, 0.090, 98.6, 0.9, 4.1), "HYDROGENSULFIDE", "H2S");
         Add(new Fluid(50.488, 416.25, 6.679, 0.153, 138.9, 1.9, 4.9), "METHYLCHLORIDE", "CHLOROMETHANE");
         Add(new Fluid(30.006, 180.15, 6.48, 0.583, 58.0, 0.2, 3.6), "NITRICOXIDE", "NO");
-        Add(new Fluid(64.065, 430.8, 7.884, 0.245, 122.2, 1.6, 4.8), "SULPHURDIOXIDE", "SULFURDIOXIDE", "SO2");
-        Add(new Fluid(46.069, 513.92, 6.148, 0.649, 167.1, 1.7, 7.9, 0, 0.174823), "ETHANOL");
-        Add(new Fluid(32.042, 512.64, 8.097, 0.565, 118.0, 1.7, 5.3, 0, 0.215175), "METHANOL");
-        Add(new Fluid(60.096, 536.8, 5.17, 0.629, 219.0, 1.7, 10.5, 0, 0.143453), "PROPANOL", "1PROPANOL", "NPROPANOL");
-        Add(new Fluid(62.068, 720.0, 8.20, 1.137, 191.0, 2.2, 9.8), "ETHYLENEGLYCOL");
+        Add(new Fluid(64.065, 430.8, 7.884, 0.245, 122.2, 1.6, 4.8, 0.2657), "SULPHURDIOXIDE", "SULFURDIOXIDE", "SO2");
+        Add(new Fluid(46.069, 513.92, 6.148, 0.649, 167.1, 1.7, 7.9, 0.2497, 0.174823), "ETHANOL");
+        Add(new Fluid(32.042, 512.64, 8.097, 0.565, 118.0, 1.7, 5.3, 0.2376, 0.215175), "METHANOL");
+        Add(new Fluid(60.096, 536.8, 5.17, 0.629, 219.0, 1.7, 10.5, 0.2565, 0.143453), "PROPANOL", "1PROPANOL", "NPROPANOL");
+        Add(new Fluid(62.068, 720.0, 8.20, 1.137, 191.0, 2.2, 9.8, 0.2511), "ETHYLENEGLYCOL");
         Add(new Fluid(44.053, 469.0, 7.19, 0.202, 140.0, 1.9, 5.8), "ETHYLENEOXIDE");
     }
 
@@ -298,25 +299,28 @@ public class NISTFluidLibrary
     }
 
     /// <summary>
-    /// Peneloux shift (cm3/mol) subtracted from the Peng-Robinson volume: the difference between
-    /// the equation's saturated liquid volume and the Rackett volume at Tr = 0.7. The Rackett
-    /// compressibility comes from the table or from the acentric factor.
+    /// Volume shift (cm3/mol) subtracted from the Peng-Robinson volume at T: the difference between
+    /// the equation's saturated liquid volume and the Rackett volume at the same reduced
+    /// temperature, so that the liquid follows the fluid's saturated line. Above the critical
+    /// temperature the shift is the one as far below it, and from Tr = 1.3 on Peneloux's at Tr = 0.7.
+    /// The Rackett compressibility comes from the table or from the acentric factor.
     /// </summary>
-    private static double Shift(Fluid f)
+    private static double Shift(Fluid f, double T)
     {
-        if (double.IsNaN(f.ShiftCache))
+        double zra = f.Zra > 0 ? f.Zra : 0.29056 - 0.08775 * f.W;
+        double Tr = T < f.Tc ? T / f.Tc : Math.Max(2 - T / f.Tc, 0.7);
+        double vPR = 0.30740 * R * f.Tc / f.Pc;
+        if (Tr < 1)
         {
-            double zra = f.Zra > 0 ? f.Zra : 0.29056 - 0.08775 * f.W;
-            double T = 0.7 * f.Tc;
+            T = Tr * f.Tc;
             double P = SaturationPressure(f, T);
             double dadT;
             double a = A(f, T, out dadT);
             List<double> roots = ZRoots(a * P / (R * R * T * T), B(f) * P / (R * T));
-            double vPR = roots[0] * R * T / P;
-            double vRackett = R * f.Tc / f.Pc * Math.Pow(zra, 1 + Math.Pow(0.3, 2.0 / 7));
-            f.ShiftCache = vPR - vRackett;
+            vPR = roots[0] * R * T / P;
         }
-        return f.ShiftCache;
+        double vRackett = R * f.Tc / f.Pc * (Math.Pow(zra, 1 + Math.Pow(1 - Tr, 2.0 / 7)) + f.Zrb * (0.7 - Tr));
+        return vPR - vRackett;
     }
 
     /// <summary>Real roots of the cubic in Z, sorted from small to large.</summary>
@@ -380,7 +384,7 @@ public class NISTFluidLibrary
     /// <summary>Molar density in mol/cm3, with the Peneloux shift.</summary>
     private static double MolarDensity(Fluid f, double T, double P, int phase)
     {
-        double v = Z(f, T, P, phase) * R * T / P - Shift(f);
+        double v = Z(f, T, P, phase) * R * T / P - Shift(f, T);
         return 1.0 / v;
     }
 

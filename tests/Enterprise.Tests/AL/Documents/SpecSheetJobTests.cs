@@ -110,7 +110,7 @@ namespace Enterprise.Tests.AL.Documents
 
             for (int i = 0; i < 2; i++)
             {
-                Assert.Equal(i == 0 ? "16.32" : "48.96", cvs[i]);
+                Assert.Equal(i == 0 ? "15.79" : "47.37", cvs[i]);
                 string name = "_" + (i + 1) + "_R0_";
                 // Each document that the dialog's items make, in Excel and in PDF.
                 foreach (string document in new[] { "DBDU", "DBCU", "DBFU", "DBGU" })

@@ -66,9 +66,9 @@ namespace Enterprise.Tests.AL.LineItems
                     Enter(lineItem, FlowGas, FirstCondition, "100000");
                     CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
 
-                    // 117,700 lb/h of liquid and 7,650 lb/h of air at 145 psia (1.35 ft3/lb)
-                    // across 58 psi: Cv = (W + Q) / 63.3 * root((xq v / Y^2 + xw vL) / dP) = 96.
-                    Assert.Equal(96, Number(Result(lineItem, Cv, FirstCondition)), 0);
+                    // 110,000 lb/h of liquid and 7,650 lb/h of air at 145 psia (1.35 ft3/lb)
+                    // across 58 psi: Cv = (W + Q) / 63.3 * root((xq v / Y^2 + xw vL) / dP) = 93.
+                    Assert.Equal(93, Number(Result(lineItem, Cv, FirstCondition)), 0);
                 }
                 finally
                 {
