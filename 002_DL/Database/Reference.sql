@@ -1324,9 +1324,9 @@ INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStrin
     (30080, 70022, 70022, 70022, 70022, 3),
     (30214, 70023, 70023, 70023, 70023, 1),
     (30214, 70024, 70024, 70024, 70024, 2),
-    (30026, 70025, 70025, 70025, 70025, 1),
-    (30026, 70026, 70026, 70026, 70026, 2),
-    (30026, 70027, 70027, 70027, 70027, 3),
+    (30026, 8001, 8001, 8001, 8001, 1),
+    (30026, 8002, 8002, 8002, 8002, 2),
+    (30026, 8003, 8003, 8003, 8003, 3),
     (30010, 70028, 70028, 70028, 70028, 1),
     (30069, 70029, 70029, 70029, 70029, 1),
     (30003, 70030, 70030, 70030, 70030, 1),
@@ -1386,9 +1386,9 @@ INSERT INTO [dbo].[Validity] ([ProductID], [AttributeID], [ValueID], [ScrSeq], [
     (60001, 30080, 70022, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60001, 30214, 70023, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60001, 30214, 70024, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
-    (60001, 30026, 70025, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
-    (60001, 30026, 70026, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
-    (60001, 30026, 70027, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 8001, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 8002, 2, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
+    (60001, 30026, 8003, 3, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60001, 30010, 70028, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60002, 30069, 70029, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
     (60002, 30003, 70030, 1, N'', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1),
@@ -1413,7 +1413,7 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (1, 60001, 30075, 70018),
     (1, 60001, 30080, 70020),
     (1, 60001, 30214, 70023),
-    (1, 60001, 30026, 70025),
+    (1, 60001, 30026, 8001),
     (1, 60001, 30010, 70028),
     (1, 60002, 30069, 70029),
     (1, 60002, 30003, 70031),
@@ -1601,7 +1601,7 @@ INSERT INTO [dbo].[SpecOutRule_Hdr] ([RuleID], [ProductID], [RuleName], [RuleTyp
     (1, 60001, N'Gas service leakage', 2, N'Gas service takes leakage class V', 1, 1, N'IF Fluid Phase IN (Gas) THEN Leakage Class = Class V', 1, 1, 1, 1, 1);
 
 INSERT INTO [dbo].[SpecOutRule_Condition_Dtl] ([RuleID], [ConditionNo], [ConditionTypeID], [Indent], [ProductAlias], [AttributeID], [OperatorID], [Value], [ValueIDs]) VALUES
-    (1, 1, 2, 1, 60001, 30026, 6, N'', N'70026');
+    (1, 1, 2, 1, 60001, 30026, 6, N'', N'8002');
 
 INSERT INTO [dbo].[SpecOutAction] ([RuleID], [ProductAlias], [AttributeID], [ValueID], [RuleTypeID]) VALUES
     (1, 60001, 30080, 70021, 2);
@@ -2874,9 +2874,6 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (70022, 1, N'Class VI'),
     (70023, 1, N'PTFE V-Ring'),
     (70024, 1, N'Graphite'),
-    (70025, 1, N'Liquid'),
-    (70026, 1, N'Gas'),
-    (70027, 1, N'Two-Phase'),
     (70028, 1, N'Auto'),
     (70029, 1, N'Spring-Diaphragm'),
     (70030, 1, N'Size 30'),
@@ -2963,7 +2960,7 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (0, 60001, 30075, 70018),
     (0, 60001, 30080, 70020),
     (0, 60001, 30214, 70023),
-    (0, 60001, 30026, 70025),
+    (0, 60001, 30026, 8001),
     (0, 60001, 30010, 70028),
     (0, 60001, 30301, 70301),
     (0, 60001, 30302, 70302),
@@ -2971,7 +2968,8 @@ INSERT INTO [dbo].[Template] ([TempID], [ProdID], [AttrID], [ValueID]) VALUES
     (0, 60001, 30303, 70303),
     (0, 60001, 30304, 70304),
     (0, 60001, 30305, 70305),
-    (0, 60001, 61268, 60001);
+    (0, 60001, 61268, 60001),
+    (0, 60001, 73415, 70621);
 
 -- The rated Cv of each Cv curve of the globe valve, the value that a trim / Cv selection gives the line item.
 INSERT INTO [dbo].[AttributeValues] ([AttributeID], [ValueID], [DescriptionStringID], [PrintDescriptionStringID], [DrawingShortDescriptionStringId], [ScrSeq]) VALUES

@@ -137,7 +137,7 @@ namespace Enterprise.Tests.AL.LineItems
                     ShowValvePage(lineItem);
                     Dictionary<int, string> reopened = Shown(lineItem);
                     Assert.Equal(saved.OrderBy(s => s.Key), reopened.OrderBy(s => s.Key));
-                    Assert.Equal(19, reopened.Count);
+                    Assert.Equal(20, reopened.Count);
                     Assert.Equal("Globe Control Valve GV", reopened[Model]);
                 }
                 finally
