@@ -45,7 +45,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// A new line item of the globe valve on water, calculated, with its valve page in front.
         /// </summary>
-        private static Lineitems SizedLineItem(DataRow project)
+        internal static Lineitems SizedLineItem(DataRow project)
         {
             Lineitems lineItem = OpenNewLineItem(project);
             ChooseFluid(lineItem, Water);

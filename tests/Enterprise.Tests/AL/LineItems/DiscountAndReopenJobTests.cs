@@ -36,24 +36,6 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         #region steps
-        /// <summary>
-        /// A new line item of the globe valve on water, calculated, with its valve page in front.
-        /// </summary>
-        private static Lineitems SizedLineItem(DataRow project)
-        {
-            Lineitems lineItem = OpenNewLineItem(project);
-            ChooseFluid(lineItem, Water);
-            CalculateLiquidService(lineItem);
-            ShowValvePage(lineItem);
-            return lineItem;
-        }
-
-        /// <summary>The valve's tab of the components, as a click on it selects it.</summary>
-        private static void ShowValvePage(Lineitems lineItem)
-        {
-            lineItem.rpvComponent.SelectedPage = lineItem.rpvComponent.Pages.First(p => Convert.ToInt32(p.Tag) == GlobeValve);
-        }
-
         private static string Text(Lineitems lineItem, string control)
         {
             return ProgramSession.Field<Control>(lineItem, control).Text;
@@ -73,7 +55,7 @@ namespace Enterprise.Tests.AL.LineItems
             DataRow project = Project(_program);
             List<string> messages = _program.Run(() =>
             {
-                Lineitems lineItem = SizedLineItem(project);
+                Lineitems lineItem = CommercialJobTests.SizedLineItem(project);
                 try
                 {
                     // Priced before Set Defaults: the base price is not found yet.
@@ -108,7 +90,7 @@ namespace Enterprise.Tests.AL.LineItems
             string guid = null;
             _program.Run(() =>
             {
-                Lineitems lineItem = SizedLineItem(project);
+                Lineitems lineItem = CommercialJobTests.SizedLineItem(project);
                 try
                 {
                     CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
@@ -134,7 +116,7 @@ namespace Enterprise.Tests.AL.LineItems
                 Lineitems lineItem = PricingAndSaveJobTests.Reopen(project, guid);
                 try
                 {
-                    ShowValvePage(lineItem);
+                    PricingAndSaveJobTests.ShowValvePage(lineItem);
                     Dictionary<int, string> reopened = Shown(lineItem);
                     Assert.Equal(saved.OrderBy(s => s.Key), reopened.OrderBy(s => s.Key));
                     Assert.Equal(20, reopened.Count);

@@ -48,7 +48,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>The valve's tab of the components, as a click on it selects it.</summary>
-        private static void ShowValvePage(Lineitems lineItem)
+        internal static void ShowValvePage(Lineitems lineItem)
         {
             int valve = lineItem.LineItemBL.GetComponentIdOfCompType((int)CommonShared.ProductType.Valve);
             lineItem.rpvComponent.SelectedPage = lineItem.rpvComponent.Pages.First(p => Convert.ToInt32(p.Tag) == valve);
