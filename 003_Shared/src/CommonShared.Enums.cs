@@ -433,10 +433,14 @@ namespace Shared
         {
         }
 
+        /// <summary>
+        /// The company lists show an id's string as the company's name (31001, the seeded profile's
+        /// company); the line item lists a site for JALRIVAN only.
+        /// </summary>
         public enum CompanyName
         {
-            FisherAndPelvato = 1,
-            JALRIVAN = 1,
+            FisherAndPelvato = 31001,
+            JALRIVAN = 31001,
             Mimelix = 3
         }
 
@@ -526,7 +530,7 @@ namespace Shared
 
         public enum DensityUnits
         {
-            LBCUFT = 190,
+            LBCUFT = 324,
             Gmcc = 143
         }
 
@@ -1597,9 +1601,13 @@ namespace Shared
             Degrees = 4040
         }
 
+        /// <summary>
+        /// US is 301, the unit system that both unit-system handlers (the project screen's and the
+        /// preferences') give the metric set of units; the seed names 301 Metric and 300 US Customary.
+        /// </summary>
         public enum UnitSystem
         {
-            US = 1,
+            US = 301,
             PressureBar = 2
         }
 
@@ -1678,12 +1686,12 @@ namespace Shared
 
         public enum VelocityUnit
         {
-            FtPerSec = 171
+            FtPerSec = 152
         }
 
         public enum VelocityUnits
         {
-            Feet_per_Second = 171
+            Feet_per_Second = 152
         }
 
         public enum ViscosityUnits

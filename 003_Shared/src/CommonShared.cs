@@ -383,7 +383,7 @@ namespace Shared
         {
             UnitConversion.UOM_IN2 = 192;
             UnitConversion.UOM_MM2 = 2;
-            UnitConversion.UOM_CM2 = 183;
+            UnitConversion.UOM_CM2 = 185;
             UnitConversion.UOM_PSIG = 4;
             UnitConversion.UOM_PSIA = 5;
             UnitConversion.UOM_KGCM2A = 109;
@@ -437,7 +437,7 @@ namespace Shared
             UnitConversion.UOM_M = 189;
             UnitConversion.UOM_mm = 196;
             UnitConversion.UOM_in = 195;
-            UnitConversion.UOM_LBFT3 = 190;
+            UnitConversion.UOM_LBFT3 = 324;
             UnitConversion.UOM_KGM3 = 191;
             UnitConversion.UOM_KGPDM3 = 143;
             UnitConversion.UOM_LBPIN3 = 144;
@@ -455,7 +455,7 @@ namespace Shared
             UnitConversion.UOM_LBM = 157;
             UnitConversion.UOM_KG = 158;
             UnitConversion.UOM_DBA = 50;
-            UnitConversion.UOM_FTS = 171;
+            UnitConversion.UOM_FTS = 152;
             UnitConversion.UOM_MS = 153;
             UnitConversion.UOM_MACH = 197;
             UnitConversion.UOM_FTM = 174;
@@ -472,7 +472,7 @@ namespace Shared
             UnitConversion.UOM_TPHR = 339;
             UnitConversion.UOM_LBPSEC = 340;
             UnitConversion.UOM_GPH_LIQUID = 302;
-            UnitConversion.UOM_GPM_LIQUID = 301;
+            UnitConversion.UOM_GPM_LIQUID = 18;
             UnitConversion.UOM_CM3PHR_LIQUID = 310;
             UnitConversion.UOM_BBLPD_UK_LIQUID = 315;
             UnitConversion.UOM_BBLPD_LIQUID = 314;
@@ -480,7 +480,7 @@ namespace Shared
             UnitConversion.UOM_LPS_LIQUID = 305;
             UnitConversion.UOM_LPD_LIQUID = 307;
             UnitConversion.UOM_FT3PHR_LIQUID = 312;
-            UnitConversion.UOM_M3PHR_LIQUID = 303;
+            UnitConversion.UOM_M3PHR_LIQUID = 183;
             UnitConversion.UOM_M3PD_LIQUID = 308;
             UnitConversion.UOM_LPH_LIQUID = 306;
             UnitConversion.UOM_M3PS_LIQUID = 309;
@@ -491,9 +491,9 @@ namespace Shared
             UnitConversion.UOM_SCFM_GAS = 352;
             UnitConversion.UOM_MMSCFD_GAS = 357;
             UnitConversion.UOM_SCFD_GAS = 353;
-            UnitConversion.UOM_SCFH_GAS = 351;
+            UnitConversion.UOM_SCFH_GAS = 21;
             UnitConversion.UOM_SCFS_GAS = 354;
-            UnitConversion.UOM_NM3PHR_GAS = 355;
+            UnitConversion.UOM_NM3PHR_GAS = 23;
             UnitConversion.UOM_AM3PHR_GAS = 356;
             UnitConversion.UOM_LBPDAY_GAS = 341;
             UnitConversion.UOM_MMSCFH_GAS = 358;

@@ -5,14 +5,16 @@ namespace UOMConversion
     public static class UnitConversion
     {
         /// <summary>
-        /// Unit ids that callers pass without a UOM_ field: bar a (8) and degrees Celsius (15), the
-        /// same ids that the business layer writes as literals (ConvertPressure(x, 8, 12),
-        /// ConvertTemperature(t, unit, 15)).
+        /// Unit ids that callers pass without a UOM_ field: bar a (8), degrees Celsius (15) and
+        /// lb/ft3 (190), the same ids that the business layer writes as literals
+        /// (ConvertPressure(x, 8, 12), ConvertTemperature(t, unit, 15), a fluid's own density in 190).
+        /// The unit lists show lb/ft3 as UOM_LBFT3; both ids convert as lb/ft3.
         /// </summary>
         public enum UnitCategoryType
         {
             Bara = 8,
-            DegC = 15
+            DegC = 15,
+            LbFt3 = 190
         }
 
         public static Boolean IgnoreZ_forConversion;
@@ -2872,7 +2874,7 @@ namespace UOMConversion
             {
                 output = densityKgM3 / 1000;
             }
-            else if (UOM == UOM_LBFT3)
+            else if (UOM == UOM_LBFT3 || UOM == (long)UnitCategoryType.LbFt3)
             {
                 output = densityKgM3 / 16.0185;
             }
@@ -2895,7 +2897,7 @@ namespace UOMConversion
             {
                 output = densityIN * 1000;
             }
-            else if (UOM == UOM_LBFT3)
+            else if (UOM == UOM_LBFT3 || UOM == (long)UnitCategoryType.LbFt3)
             {
                 output = densityIN * 16.0185;
             }

@@ -125,7 +125,7 @@ namespace AL.CPQ.Forms
 
             //bind Company name dropdown
             DataTable dt = new DataTable();
-            dt.Columns.Add("StringID");
+            dt.Columns.Add("StringID", typeof(int));
             dt.Columns.Add("String");
 
             string sortOrder = "ASC";
@@ -177,7 +177,8 @@ namespace AL.CPQ.Forms
             this.ddlFlashingVelocityUOM.SelectedIndexChanged += ddlFlashingVelocityUOM_SelectedIndexChanged;
 
             // The company list holds a single row. Its StringID is the numeric value of the
-            // company enum, and its text is looked up from that same id.
+            // company enum, an int as the line item's CompanyName that selects it, and its text is
+            // looked up from that same id.
             dt.Rows.Add(new Object[] { Convert.ToInt32(CommonShared.CompanyName.FisherAndPelvato), CommonShared.GetString(Convert.ToInt32(CommonShared.CompanyName.FisherAndPelvato)) });
             this.csddlCompanyName.ValueMember = "StringID";
             this.csddlCompanyName.DataSource = dt;
@@ -251,7 +252,7 @@ namespace AL.CPQ.Forms
                 this.csddlProcess.Text = BL.CPQ.CommonBL.GetProcessNameforID(LineItemBL.ProjectBL.Process);
                 radtxtboxIndustryOther.Text = LineItemBL.OtherIndustry;
                 radtxtboxProcessOther.Text = LineItemBL.OtherProcess;
-                this.csddlCompanyName.SelectedValue = Convert.ToString(LineItemBL.CompanyName);
+                this.csddlCompanyName.SelectedValue = LineItemBL.CompanyName;
                 radtxtReprsentativeName.Text = LineItemBL.RepresentativeName;
                 // A placeholder text carried over from the project is cleared here so it is not
                 // saved as a real representative name.

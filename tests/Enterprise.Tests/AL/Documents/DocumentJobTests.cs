@@ -372,8 +372,8 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Equal(1, profile.Rows.Count);
             Assert.True(Convert.ToBoolean(profile.Rows[0]["ActiveProfile"]));
             Assert.Equal("Checker", Convert.ToString(profile.Rows[0]["CheckedBy"]));
-            // Company 1 with the site that the line item lists for it.
-            Assert.Equal(new[] { 1, 1 }, new[] { Convert.ToInt32(profile.Rows[0]["ManufacturingCompanyName"]), Convert.ToInt32(profile.Rows[0]["Manufacutringsite"]) });
+            // The profile's company with the site that the line item lists for it.
+            Assert.Equal(new[] { (int)CommonShared.CompanyName.JALRIVAN, 1 }, new[] { Convert.ToInt32(profile.Rows[0]["ManufacturingCompanyName"]), Convert.ToInt32(profile.Rows[0]["Manufacutringsite"]) });
             Assert.Equal(Convert.ToInt32(profile.Rows[0]["ProfileID"]), CommonShared.ActiveUserProfileId);
         }
 

@@ -99,7 +99,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// Opens the saved line item from the Project Manager, as a double click on its row does.
         /// </summary>
-        private static Lineitems Reopen(DataRow project, string lineItemGuid)
+        internal static Lineitems Reopen(DataRow project, string lineItemGuid)
         {
             ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
             RadGridView lineItems = CommonAL.ProjectManager.radGridLineitems;

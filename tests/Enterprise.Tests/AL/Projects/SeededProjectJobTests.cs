@@ -123,14 +123,16 @@ namespace Enterprise.Tests.AL.Projects
                     new[] { SeededProject(name)["GasFlowRateUnit"], SeededProject(name)["LiquidFlowRateUnit"] });
                 Assert.True(saved.Item2, name);
                 DataRow row = SavedLineItem(saved.Item1).Rows[0];
-                // The manufacturing site of the project, without a company picked on the line item.
+                // The manufacturing site and the company of the project, picked on the line item.
                 Assert.Equal(1, Convert.ToInt32(row["LocationID"]));
+                Assert.Equal((int)CommonShared.CompanyName.JALRIVAN, Convert.ToInt32(row["CompanyName"]));
                 // A project without an industry (-1) gives its line item none (0).
                 Assert.Equal(Math.Max(0, Convert.ToInt32(project["Industry"])), Convert.ToInt32(row["Industry"]));
                 // Each of the line items saved one after another holds its body material, the valve's
-                // part number and its lead time.
+                // part number and its lead time: a 2 in valve within the seeded projects' liquid
+                // velocity tolerance of 33 ft/s, a 3 in one within the profile's 10 ft/s.
                 Assert.Equal("70008", OfLineItem("SELECT VALUE_ID FROM SPEC WHERE LineItemGUID = @Guid AND ATT_ID = 30166", saved.Item1));
-                Assert.Equal("GV-2C-BA", OfLineItem("SELECT PartNumber FROM PartNumbers WHERE LineItemGUID = @Guid", saved.Item1));
+                Assert.Equal(project == made ? "GV-3C-BA" : "GV-2C-BA", OfLineItem("SELECT PartNumber FROM PartNumbers WHERE LineItemGUID = @Guid", saved.Item1));
                 Assert.Equal("10", OfLineItem("SELECT LeadTime FROM SavedLeadTime WHERE LineItemGUID = @Guid", saved.Item1));
             }
 
