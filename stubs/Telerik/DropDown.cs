@@ -284,12 +284,13 @@ namespace Telerik.WinControls.UI
             get { return dataSource; }
             set
             {
-                if (dataSource is IBindingList oldList)
+                if (DataBinding.GetList(dataSource, DataMember) is IBindingList oldList)
                 {
                     oldList.ListChanged -= OnSourceListChanged;
                 }
                 dataSource = value;
-                if (dataSource is IBindingList newList)
+                // A table is followed through its list (its default view), as a bound list follows a table's changes.
+                if (DataBinding.GetList(dataSource, DataMember) is IBindingList newList)
                 {
                     newList.ListChanged += OnSourceListChanged;
                 }

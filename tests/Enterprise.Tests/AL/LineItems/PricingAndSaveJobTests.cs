@@ -37,7 +37,7 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>
         /// A new line item of the globe valve on water, calculated, with its valve page in front.
         /// </summary>
-        private static Lineitems CalculatedLineItem(DataRow project)
+        internal static Lineitems CalculatedLineItem(DataRow project)
         {
             Lineitems lineItem = OpenNewLineItem(project);
             ChooseFluid(lineItem, Water);
