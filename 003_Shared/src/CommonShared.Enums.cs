@@ -1604,11 +1604,12 @@ namespace Shared
         /// <summary>
         /// US is 301, the unit system that both unit-system handlers (the project screen's and the
         /// preferences') give the metric set of units; the seed names 301 Metric and 300 US Customary.
+        /// PressureBar is bar(a) (8), the unit that the inlet and outlet pressures are compared in.
         /// </summary>
         public enum UnitSystem
         {
             US = 301,
-            PressureBar = 2
+            PressureBar = 8
         }
 
         public enum UnitType
