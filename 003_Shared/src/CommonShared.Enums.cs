@@ -1000,7 +1000,7 @@ namespace Shared
             HM = 10,
             ISAT150SizeSelectionUS = 11,
             ISAT89SizeSelectionUS = 12,
-            Valve = 13
+            Valve = 60001
         }
 
         public enum ProductGradeType
