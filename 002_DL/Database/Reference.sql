@@ -1864,11 +1864,11 @@ INSERT INTO [dbo].[LeadTimeDtl] ([ProductID], [LeadTimeID], [LeadTimeRecordID], 
     (60002, 2, 3, 30003, 70032);
 
 INSERT INTO [dbo].[Fluid_Ref] ([FluidID], [FluidName], [FluidState], [FluidPC], [FluidTC], [FluidRank], [FluidType], [MW], [K], [Density], [Z], [Viscosity], [FluidEqType], [FluidEqA], [FluidEqB], [FluidEqC], [FluidEqD], [FluidEqE], [FluidRefTemp]) VALUES
-    (3001, N'Water', 8001, 3200.1, 1164.8, 1, 6, 18.015, 1.33, 998.2, 1, 1, 1, 8.07131, 1730.63, 233.426, 0, 0, 20),
-    (3002, N'Air', 8002, 546.9, 238.7, 2, 6, 28.96, 1.4, 1.204, 1, 0.018, 1, 0, 0, 0, 0, 0, 20),
-    (3003, N'Steam', 8002, 3200.1, 1164.8, 3, 6, 18.015, 1.3, 0.6, 1, 0.012, 1, 8.07131, 1730.63, 233.426, 0, 0, 100),
-    (3004, N'Natural Gas (Methane)', 8002, 667, 343, 4, 6, 16.04, 1.31, 0.668, 0.998, 0.011, 1, 6.61184, 389.93, 266, 0, 0, 20),
-    (3005, N'Nitrogen', 8002, 492.3, 227.2, 5, 6, 28.013, 1.4, 1.165, 1, 0.0176, 1, 6.49457, 255.68, 266.55, 0, 0, 20);
+    (3001, N'Water', 8001, 3200.1, 1164.8, 1, 6, 18.015, 1.33, 998.2, 1, 1, 8101, 8.07131, 1730.63, 233.426, 0, 0, 20),
+    (3002, N'Air', 8002, 546.9, 238.7, 2, 6, 28.96, 1.4, 1.204, 1, 0.018, 8101, 0, 0, 0, 0, 0, 20),
+    (3003, N'Steam', 8002, 3200.1, 1164.8, 3, 6, 18.015, 1.3, 0.6, 1, 0.012, 8101, 8.07131, 1730.63, 233.426, 0, 0, 100),
+    (3004, N'Natural Gas (Methane)', 8002, 667, 343, 4, 6, 16.04, 1.31, 0.668, 0.998, 0.011, 8101, 6.61184, 389.93, 266, 0, 0, 20),
+    (3005, N'Nitrogen', 8002, 492.3, 227.2, 5, 6, 28.013, 1.4, 1.165, 1, 0.0176, 8101, 6.49457, 255.68, 266.55, 0, 0, 20);
 
 INSERT INTO [dbo].[FlowCoefficients_CV] ([CoeffID], [ReferenceNum], [LineNum], [PO10], [PO20], [PO30], [PO40], [PO50], [PO60], [PO70], [PO80], [PO90], [PO100], [BodySizeNum], [RatedCvID]) VALUES
     (8006, 1, 1, 0.36, 0.6, 0.96, 1.44, 2.16, 3.24, 4.8, 6.96, 9.6, 12, 25, 0),
@@ -2329,7 +2329,7 @@ INSERT INTO [dbo].[FluidState] ([FluidState], [FluidStateString]) VALUES
     (8003, N'Two-Phase');
 
 INSERT INTO [dbo].[PvEquationType] ([FluidEqType], [FluidEqTypeString]) VALUES
-    (1, N'Antoine: log10(Pv mmHg) = A - B / (C + T degC)');
+    (8101, N'Antoine: log10(Pv mmHg) = A - B / (C + T degC)');
 
 INSERT INTO [dbo].[ApplicationFactor] ([MediaID], [Media], [Factor]) VALUES
     (1, N'Clean liquid', 1),
@@ -2732,6 +2732,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (8001, 1, N'Liquid'),
     (8002, 1, N'Gas'),
     (8003, 1, N'Two-Phase'),
+    (8101, 1, N'Antoine: log10(Pv mmHg) = A - B / (C + T degC)'),
     (8005, 1, N'Kv'),
     (8006, 1, N'Cv'),
     (8007, 1, N'Fd'),
@@ -2740,6 +2741,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (9012, 1, N'Customer'),
     (9028, 1, N'Flow Rate'),
     (9042, 1, N'Type'),
+    (9092, 1, N'Print'),
     (9094, 1, N'Model No.'),
     (9095, 1, N'By'),
     (9096, 1, N'Item'),
@@ -2751,6 +2753,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (9102, 1, N'Trim Cv'),
     (9103, 1, N'Serial No.'),
     (9104, 1, N'3rd Angle Projection'),
+    (9105, 1, N'Preview'),
     (9999, 1, N'Other'),
     (10008, 1, N'1"'),
     (10009, 1, N'1.5"'),
@@ -2787,6 +2790,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (15019, 1, N'kg'),
     (15020, 1, N'No dimensions found for this configuration.'),
     (15021, 1, N'Reset'),
+    (17006, 1, N'Cancel'),
     (17011, 1, N'Actuator'),
     (20001, 1, N'Valve'),
     (20002, 1, N'Actuator'),
@@ -2834,6 +2838,13 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (31112, 1, N'Submitted Budgetary'),
     (31113, 1, N'Won'),
     (31114, 1, N'Won Budgetary'),
+    (31121, 1, N'Direct'),
+    (31122, 1, N'Drawing'),
+    (31123, 1, N'Dispo'),
+    (31124, 1, N'New'),
+    (31125, 1, N'Project'),
+    (31126, 1, N'Project Request'),
+    (31127, 1, N'Repeat'),
     (31011, 1, N'Americas'),
     (31012, 1, N'Europe'),
     (31013, 1, N'Asia Pacific'),

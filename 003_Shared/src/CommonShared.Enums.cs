@@ -1116,13 +1116,13 @@ namespace Shared
 
         public enum ProjType
         {
-            Direct = 1,
-            Drawing = 2,
-            Dispo = 3,
-            New = 4,
-            Project = 5,
-            ProjectRequest = 6,
-            Repeat = 7
+            Direct = 31121,
+            Drawing = 31122,
+            Dispo = 31123,
+            New = 31124,
+            Project = 31125,
+            ProjectRequest = 31126,
+            Repeat = 31127
         }
 
         public enum PTAttributes

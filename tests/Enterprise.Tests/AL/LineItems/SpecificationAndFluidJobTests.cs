@@ -30,6 +30,9 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>The fluid list's "Other" entry, that only the Custom Fluid dialog fills.</summary>
         private const int OtherFluid = 9999;
 
+        /// <summary>The seeded vapour pressure equation, Antoine's.</summary>
+        private const int AntoineEquation = 8101;
+
         /// <summary>The globe valve's trim types and leakage classes, that a seeded rule set joins.</summary>
         private const int TrimType = 30157;
         private const int ContouredPlug = 70010;
@@ -68,7 +71,7 @@ namespace Enterprise.Tests.AL.LineItems
             Field(dialog, "cstxtRefTemp").Text = "68";
             Field(dialog, "cstxtDensity").Text = "49.4";
             Field(dialog, "cstxtViscosity").Text = "0.59";
-            ProgramSession.Field<RadDropDownList>(dialog, "csddlPvEqType").SelectedValue = 1;
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlPvEqType").SelectedValue = AntoineEquation;
             Field(dialog, "cstxtEqA").Text = "8.08097";
             Field(dialog, "cstxtEqB").Text = "1582.27";
             Field(dialog, "cstxtEqC").Text = "239.7";
