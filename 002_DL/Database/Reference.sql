@@ -2306,11 +2306,11 @@ INSERT INTO [dbo].[Language] ([Id], [Language], [CultureCode]) VALUES
     (1, N'English', N'en-US');
 
 INSERT INTO [dbo].[Country] ([CountryID], [CountryName], [RegionID], [Seq]) VALUES
-    (1, N'United States', 31011, 1),
-    (5, N'Canada', 31011, 2),
-    (3, N'Germany', 31012, 3),
-    (4, N'Italy', 31012, 4),
-    (6, N'India', 31013, 5);
+    (50083, N'United States', 31011, 1),
+    (50082, N'Canada', 31011, 2),
+    (50084, N'Germany', 31012, 3),
+    (50085, N'Italy', 31012, 4),
+    (50086, N'India', 31013, 5);
 
 INSERT INTO [dbo].[UnitSystem] ([UnitsType], [UnitSystemName]) VALUES
     (300, N'US Customary'),
@@ -2847,6 +2847,11 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (50002, 1, N'Valve'),
     (50003, 1, N'Actuator'),
     (50038, 1, N'Purchase'),
+    (50082, 1, N'Canada'),
+    (50083, 1, N'United States'),
+    (50084, 1, N'Germany'),
+    (50085, 1, N'Italy'),
+    (50086, 1, N'India'),
     (60001, 1, N'Globe Control Valve GV'),
     (60002, 1, N'Spring-Diaphragm Actuator SD'),
     (61273, 1, N'PURCHASE'),

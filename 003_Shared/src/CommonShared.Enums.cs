@@ -886,6 +886,8 @@ namespace Shared
         /// <summary>
         /// The preferences list the site ManufacturingSite for every company but Mimelix, and the
         /// line item lists Bramelix for company 1 and reads the rules of its column Location1: one site.
+        /// The project screen sets the currency for the countries Usercanada and Userindia (their
+        /// CountryID).
         /// </summary>
         public enum ManufacturingSite
         {
@@ -893,8 +895,8 @@ namespace Shared
             DefaultManSite = 2,
             Italy = 3,
             ManufacturingSite = 1,
-            Usercanada = 5,
-            Userindia = 6
+            Usercanada = 50082,
+            Userindia = 50086
         }
 
         public enum MenuOptions
