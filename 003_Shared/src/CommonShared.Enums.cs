@@ -519,7 +519,7 @@ namespace Shared
         public enum Currency
         {
             Default = 1,
-            Dollar = 2,
+            Dollar = 1,
             Rupee = 3
         }
 
