@@ -1366,10 +1366,11 @@ namespace Telerik.WinControls.UI
                 ComboBox box = e.Control as ComboBox;
                 if (box != null && element.DataSource != combo.DataSource && element.DataSource != null)
                 {
-                    // A query of the options binds as the list it yields.
+                    // A query of the options binds as the list it yields; the box opens on the item selected in it.
                     box.DataSource = element.DataSource is System.Collections.IList || element.DataSource is IListSource ? element.DataSource : element.Items.Select(i => i.DataBoundItem).ToList();
                     box.DisplayMember = element.DisplayMember;
                     box.ValueMember = element.ValueMember;
+                    box.SelectedIndex = element.Items.IndexOf(element.Items.FirstOrDefault(i => i.Selected));
                 }
                 return;
             }

@@ -423,7 +423,7 @@ namespace Telerik.WinControls.UI
 
     public delegate void ListViewItemEventHandler(object sender, ListViewItemEventArgs e);
 
-    /// <summary>List view over the Windows Forms ListView (list mode, optional check boxes and groups).</summary>
+    /// <summary>List view over the Windows Forms ListView (one column, optional check boxes; shown groups list their own items under their headings).</summary>
     public class RadListView : RadHostControl<ListView>
     {
         private readonly ListViewDataItemCollection items;
@@ -434,7 +434,10 @@ namespace Telerik.WinControls.UI
         {
             items = new ListViewDataItemCollection(this);
             groups = new ListViewDataItemGroupCollection(this);
-            Inner.View = System.Windows.Forms.View.List;
+            Inner.View = System.Windows.Forms.View.Details;
+            Inner.HeaderStyle = ColumnHeaderStyle.None;
+            Inner.Columns.Add(string.Empty, -2);
+            Inner.Resize += (s, e) => Inner.Columns[0].Width = -2;
             Inner.ItemChecked += (s, e) =>
             {
                 if (!refreshing && e.Item?.Tag is ListViewDataItem item)
@@ -488,7 +491,7 @@ namespace Telerik.WinControls.UI
                 }
                 foreach (ListViewDataItem item in items)
                 {
-                    if (!item.Visible)
+                    if (!item.Visible || (Inner.ShowGroups && groups.Count > 0 && item.Group == null))
                     {
                         continue;
                     }
