@@ -2290,17 +2290,20 @@ INSERT INTO [dbo].[ITP_Agency] ([Agency_Ref_ID], [Agency_Name], [IsActive], [Ran
     (3, N'Third Party Inspector', 1, 3);
 
 INSERT INTO [dbo].[ITPLinkDetails] ([ITP_Link_ID], [Category_ID], [Category_Item_ID], [Category_Sub_Item_ID], [ITP_QualtiyPlan_ID], [IsDefault], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents], [Additional_Notes], [Extent_Of_Inspection], [Agency1], [Agency2], [Agency3], [Agency4]) VALUES
-    (1, 0, 1, 0, 1, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report', N'', N'100%', 1, 0, 0, 0),
-    (2, 0, 2, 0, 1, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report', N'', N'100%', 1, 1, 0, 0),
-    (3, 0, 3, 0, 1, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
+    (1, 18001, 1, 0, 1, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report', N'', N'100%', 1, 0, 0, 0),
+    (2, 18002, 2, 0, 1, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report', N'', N'100%', 1, 1, 0, 0),
+    (3, 18003, 3, 0, 1, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
 
 INSERT INTO [dbo].[ITP_Link] ([ITP_Link_ID], [Category_ID], [Item_ID], [SubItem_ID], [Quality_Plan_ID], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents]) VALUES
-    (1, 0, 1, 0, 1, 1, N'70401', N'Within drawing tolerances', N'Dimensional report'),
-    (2, 0, 2, 0, 1, 2, N'70401', N'No visible leakage', N'Hydrostatic test report'),
-    (3, 0, 3, 0, 1, 3, N'70402', N'Within the leakage class', N'Seat leakage test report');
+    (1, 18001, 1, 0, 1, 1, N'70401', N'Within drawing tolerances', N'Dimensional report'),
+    (2, 18002, 2, 0, 1, 2, N'70401', N'No visible leakage', N'Hydrostatic test report'),
+    (3, 18003, 3, 0, 1, 3, N'70402', N'Within the leakage class', N'Seat leakage test report');
 
 INSERT INTO [dbo].[ITP_Product] ([ITP_Product_Id], [ProductNo], [ProductTitle], [ScrSeq], [ITP_Applicable_To]) VALUES
     (1, 60001, N'Globe Control Valve', 1, 1);
+
+INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
+    (18101, 1, N'Standard');
 
 INSERT INTO [dbo].[Language] ([Id], [Language], [CultureCode]) VALUES
     (1, N'English', N'en-US');

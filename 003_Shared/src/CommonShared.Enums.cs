@@ -807,7 +807,7 @@ namespace Shared
             ProcedureReference = 11,
             Standards = 12,
             VerifyingDocuments = 13,
-            ExtentOfInspection = 14,
+            Extent_Of_Inspection = 14,
             ITP_ISA_Agency_1 = 15,
             ITP_ISA_Agency_2 = 16,
             ITP_ISA_Agency_3 = 17,
@@ -823,7 +823,7 @@ namespace Shared
 
         public enum ITPType
         {
-            Standard = 1
+            Standard = 18101
         }
 
         public enum LabelCodes

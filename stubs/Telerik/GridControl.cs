@@ -764,6 +764,8 @@ namespace Telerik.WinControls.UI
                 bool same = !columnsDirty && view.Columns.Count == shownColumns.Count;
                 if (!same)
                 {
+                    // The current cell goes first: the view would otherwise leave it on a row already removed.
+                    view.CurrentCell = null;
                     view.RowCount = 0;
                     view.Columns.Clear();
                     foreach (GridViewDataColumn c in shownColumns)

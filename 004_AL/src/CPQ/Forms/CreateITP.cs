@@ -57,8 +57,8 @@ namespace AL.CPQ.Forms {
             DataTable dt;
             dt = BL.CPQ.CommonBL.GetITPProductList();
             if (dt.Rows.Count > 0) {
-                ddlProductType.DisplayMember = Convert.ToString(CommonShared.tblITP_Product.ITP_Applicable_To);
-                ddlProductType.ValueMember = Convert.ToString(CommonShared.tblITP_Product.ITP_Product_Id);
+                ddlProductType.DisplayMember = Convert.ToString(CommonShared.tblITP_Product.ProductTitle);
+                ddlProductType.ValueMember = Convert.ToString(CommonShared.tblITP_Product.ProductNo);
                 ddlProductType.DataSource = dt;
             }
             else {

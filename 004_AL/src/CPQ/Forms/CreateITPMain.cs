@@ -269,7 +269,7 @@ namespace AL.CPQ.Forms
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Standards)].IsVisible = false;
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AcceptanceCriteria)].IsVisible = false;
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.VerifyingDocuments)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.ExtentOfInspection)].IsVisible = false;
+                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Extent_Of_Inspection)].IsVisible = false;
 
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency1)].IsVisible = false;
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency2)].IsVisible = false;
@@ -291,7 +291,7 @@ namespace AL.CPQ.Forms
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AcceptanceCriteria)].IsVisible = Convert.ToBoolean(dataRows[0]["Acceptance_Criteria"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.VerifyingDocuments)].IsVisible = Convert.ToBoolean(dataRows[0]["Verifying_Document"]);
 
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.ExtentOfInspection)].IsVisible = Convert.ToBoolean(dataRows[0]["Extent_Of_Inspection"]);
+                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Extent_Of_Inspection)].IsVisible = Convert.ToBoolean(dataRows[0]["Extent_Of_Inspection"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency1)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency1"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency2)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency2"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency3)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency3"]);

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using AL.CPQ;
+using AL.CPQ.Forms;
+using DL.Common;
+using Enterprise.Tests.AL.Projects;
+using Enterprise.Tests.Database;
+using Shared;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Enterprise.Tests.AL.Documents
+{
+    /// <summary>
+    /// Record > ITP on the seeded project Boiler Feed Water: a new plan of the globe valve with a
+    /// line ticked on its category page, saved, and shown ticked there again on Modify.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ITPCategoryJobTests
+    {
+        #region fields
+        private const string MaterialTesting = "18002";
+        private readonly ProgramSession _program;
+        #endregion
+
+        public ITPCategoryJobTests(SqlServerFixture server)
+        {
+            _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>
+        /// Opens the category page of the tag, as a click on it does, and returns the lines it
+        /// shows (link id and tick).
+        /// </summary>
+        private static List<string> OpenPage(CreateITPMain main, string tag)
+        {
+            RadPageView pages = ProgramSession.Field<RadPageView>(main, "pvITPCategory");
+            pages.SelectedPage = pages.Pages.Cast<RadPageViewPage>().Single(p => Convert.ToString(p.Tag) == tag);
+            return ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails").Rows.Where(r => r.IsVisible)
+                .Select(r => r.Cells["ITP_Link_ID"].Value + "/" + r.Cells["CheckUnCheck"].Value).ToList();
+        }
+
+        [Fact]
+        public void ITPCategoryPage_LineTickedAndSaved_IsTickedOnModify()
+        {
+            int project = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")));
+            string product = null;
+            string title = null;
+            List<string> created = null;
+            List<string> modified = null;
+            List<string> messages = _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(project);
+                // New: the plan named and added; on its category page the line clicked in its
+                // tick column, then Save. Modify on the plan: the same page.
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
+                {
+                    DocumentJobTests.WhenOpen<CreateITP>(create =>
+                    {
+                        product = ProgramSession.Field<RadDropDownList>(create, "ddlProductType").Text;
+                        ProgramSession.Field<RadTextBox>(create, "txtITPName").Text = "Inspection Plan";
+                        DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                        {
+                            title = main.Text;
+                            created = OpenPage(main, MaterialTesting);
+                            RadGridView grid = ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails");
+                            grid.CurrentRow = grid.Rows.First(r => r.IsVisible);
+                            ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.Columns["CheckUnCheck"], null));
+                            ProgramSession.Click(main, "btnSave_Click_1");
+                            ProgramSession.Click(main, "btnExit_Click_1");
+                        });
+                        ProgramSession.Click(create, "btnAdd_Click");
+                    });
+                    ProgramSession.Click(management, "btnNew_Click");
+                    DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                    {
+                        modified = OpenPage(main, MaterialTesting);
+                        ProgramSession.Click(main, "btnExit_Click_1");
+                    });
+                    ProgramSession.Click(management, "btnModify_Click");
+                    ProgramSession.Click(management, "btnClose_Click");
+                });
+                ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+
+            Assert.Equal("Globe Control Valve", product);
+            Assert.Contains("/ Type:Standard  / Applicable To:Globe Control Valve GV /", title);
+            Assert.Equal(new[] { "ITP saved successfully." }, messages);
+            Assert.Equal(new[] { "2/False" }, created);
+            Assert.Equal(new[] { "2/True" }, modified);
+        }
+    }
+}
