@@ -398,9 +398,20 @@ CREATE TABLE [dbo].[ITP_Agency] (
 );
 
 CREATE TABLE [dbo].[ITP_Category_Visibility] (
-    [Category_ID] int NULL,
-    [ColumnName] nvarchar(255) NULL,
-    [IsVisible] bit NULL
+    [ITP_Category_ID] int NULL,
+    [Item] bit NULL,
+    [SubItem] bit NULL,
+    [Quality_Plan] bit NULL,
+    [Standard] bit NULL,
+    [Acceptance_Criteria] bit NULL,
+    [Verifying_Document] bit NULL,
+    [Extent_Of_Inspection] bit NULL,
+    [Agency1] bit NULL,
+    [Agency2] bit NULL,
+    [Agency3] bit NULL,
+    [Agency4] bit NULL,
+    [Additional_Notes] bit NULL,
+    [Procedure_Reference] bit NULL
 );
 
 CREATE TABLE [dbo].[ITP_Link] (
@@ -2290,20 +2301,37 @@ INSERT INTO [dbo].[ITP_Agency] ([Agency_Ref_ID], [Agency_Name], [IsActive], [Ran
     (3, N'Third Party Inspector', 1, 3);
 
 INSERT INTO [dbo].[ITPLinkDetails] ([ITP_Link_ID], [Category_ID], [Category_Item_ID], [Category_Sub_Item_ID], [ITP_QualtiyPlan_ID], [IsDefault], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents], [Additional_Notes], [Extent_Of_Inspection], [Agency1], [Agency2], [Agency3], [Agency4]) VALUES
-    (1, 18001, 1, 0, 1, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report', N'', N'100%', 1, 0, 0, 0),
-    (2, 18002, 2, 0, 1, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report', N'', N'100%', 1, 1, 0, 0),
-    (3, 18003, 3, 0, 1, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
+    (1, 18001, 70403, 0, 70406, 1, 1, N'ASME B16.34', N'Within drawing tolerances', N'Dimensional report', N'', N'100%', 1, 0, 0, 0),
+    (2, 18002, 70404, 0, 70407, 1, 2, N'ASME B16.34', N'No visible leakage', N'Hydrostatic test report', N'', N'100%', 1, 1, 0, 0),
+    (3, 18003, 70405, 0, 70408, 1, 3, N'FCI 70-2', N'Within the leakage class', N'Seat leakage test report', N'', N'100%', 1, 1, 0, 0);
 
 INSERT INTO [dbo].[ITP_Link] ([ITP_Link_ID], [Category_ID], [Item_ID], [SubItem_ID], [Quality_Plan_ID], [ScrSeq], [Standards], [Acceptance_Criterias], [Verifying_Documents]) VALUES
-    (1, 18001, 1, 0, 1, 1, N'70401', N'Within drawing tolerances', N'Dimensional report'),
-    (2, 18002, 2, 0, 1, 2, N'70401', N'No visible leakage', N'Hydrostatic test report'),
-    (3, 18003, 3, 0, 1, 3, N'70402', N'Within the leakage class', N'Seat leakage test report');
+    (1, 18001, 70403, 0, 70406, 1, N'70401', N'Within drawing tolerances', N'Dimensional report'),
+    (2, 18002, 70404, 0, 70407, 2, N'70401', N'No visible leakage', N'Hydrostatic test report'),
+    (3, 18003, 70405, 0, 70408, 3, N'70402', N'Within the leakage class', N'Seat leakage test report');
 
 INSERT INTO [dbo].[ITP_Product] ([ITP_Product_Id], [ProductNo], [ProductTitle], [ScrSeq], [ITP_Applicable_To]) VALUES
     (1, 60001, N'Globe Control Valve', 1, 1);
 
 INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
-    (18101, 1, N'Standard');
+    (18101, 1, N'Standard'),
+    (70403, 1, N'Body and bonnet'),
+    (70404, 1, N'Valve shell'),
+    (70405, 1, N'Seat and plug'),
+    (70406, 1, N'Wall thickness check'),
+    (70407, 1, N'Hydrostatic shell test'),
+    (70408, 1, N'Seat leakage test');
+
+INSERT INTO [dbo].[ITP_Category_Visibility] ([ITP_Category_ID], [Item], [SubItem], [Quality_Plan], [Standard], [Acceptance_Criteria], [Verifying_Document], [Extent_Of_Inspection], [Agency1], [Agency2], [Agency3], [Agency4], [Additional_Notes], [Procedure_Reference]) VALUES
+    (18001, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18002, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18003, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18004, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18005, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18006, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18007, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18008, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1),
+    (18009, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
 
 INSERT INTO [dbo].[Language] ([Id], [Language], [CultureCode]) VALUES
     (1, N'English', N'en-US');

@@ -49,6 +49,7 @@ namespace Enterprise.Tests.AL.Documents
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")));
             string product = null;
             string title = null;
+            object item = null;
             List<string> created = null;
             List<string> modified = null;
             List<string> messages = _program.Run(() =>
@@ -68,6 +69,7 @@ namespace Enterprise.Tests.AL.Documents
                             created = OpenPage(main, MaterialTesting);
                             RadGridView grid = ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails");
                             grid.CurrentRow = grid.Rows.First(r => r.IsVisible);
+                            item = grid.Columns["Item_Desc"].IsVisible ? grid.CurrentRow.Cells["Item_Desc"].Value : null;
                             ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.Columns["CheckUnCheck"], null));
                             ProgramSession.Click(main, "btnSave_Click_1");
                             ProgramSession.Click(main, "btnExit_Click_1");
@@ -91,6 +93,7 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Contains("/ Type:Standard  / Applicable To:Globe Control Valve GV /", title);
             Assert.Equal(new[] { "ITP saved successfully." }, messages);
             Assert.Equal(new[] { "2/False" }, created);
+            Assert.Equal("Valve shell", item);
             Assert.Equal(new[] { "2/True" }, modified);
         }
     }
