@@ -1366,15 +1366,23 @@ namespace Telerik.WinControls.UI
                 ComboBox box = e.Control as ComboBox;
                 if (box != null && element.DataSource != combo.DataSource && element.DataSource != null)
                 {
+                    box.SelectedIndexChanged -= OnViewEditorSelectedIndexChanged;
                     // A query of the options binds as the list it yields; the box opens on the item selected in it.
                     box.DataSource = element.DataSource is System.Collections.IList || element.DataSource is IListSource ? element.DataSource : element.Items.Select(i => i.DataBoundItem).ToList();
                     box.DisplayMember = element.DisplayMember;
                     box.ValueMember = element.ValueMember;
                     box.SelectedIndex = element.Items.IndexOf(element.Items.FirstOrDefault(i => i.Selected));
+                    box.SelectedIndexChanged += OnViewEditorSelectedIndexChanged;
                 }
                 return;
             }
             CellEditorInitialized?.Invoke(this, new GridViewCellEventArgs(args.Row, args.Column, activeEditor));
+        }
+
+        /// <summary>The user picked an item in the drop-down editor's box: the editor selects it and raises its selection events.</summary>
+        private void OnViewEditorSelectedIndexChanged(object sender, EventArgs e)
+        {
+            (activeEditor as RadDropDownListEditor)?.EditorElement.SetSelectedIndex(((ComboBox)sender).SelectedIndex, false);
         }
 
         private void OnViewCellEndEdit(object sender, DataGridViewCellEventArgs e)
