@@ -110,7 +110,11 @@ namespace Telerik.WinControls.UI.Docking
             Form form = value as Form;
             if (form != null)
             {
-                if (form.MdiParent != null)
+                if (form is RadForm)
+                {
+                    ((RadForm)form).MdiParent = null;
+                }
+                else if (form.MdiParent != null)
                 {
                     form.MdiParent = null;
                 }

@@ -66,7 +66,7 @@ namespace Enterprise.Tests.AL.LineItems
                     }
                 }
             });
-            Assert.Equal(new[] { "* Item field is mandatory. " }, messages.Distinct());
+            Assert.Equal(new[] { "* Item field is mandatory. " }, messages);
 
             foreach (string guid in guids)
             {
