@@ -441,7 +441,7 @@ namespace Shared
         {
             FisherAndPelvato = 31001,
             JALRIVAN = 31001,
-            Mimelix = 3
+            Mimelix = 31002
         }
 
         public enum ComponentCategory
@@ -988,20 +988,26 @@ namespace Shared
             VolSizing = 4
         }
 
+        /// <summary>
+        /// The project screen and the preferences list the valves and actuators by these ids and
+        /// show each id's string: CAST and ISAT88SizeSelectionUS, whose validity gives the material
+        /// lists, are the seeded globe valve, PS and Actuator_Desktop its spring-diaphragm actuator,
+        /// HM and ActuatorOnlyWeb its rack-and-pinion actuator.
+        /// </summary>
         public enum Product
         {
-            CAST = 1,
-            ISAT88SizeSelectionUS = 2,
-            Actuator_Desktop = 3,
-            PS = 4,
-            ActuatorOnlyWeb = 5,
-            CAST_2 = 6,
-            CRYO = 7,
-            DSAT = 8,
-            G = 9,
-            HM = 10,
-            ISAT150SizeSelectionUS = 11,
-            ISAT89SizeSelectionUS = 12,
+            CAST = 60001,
+            ISAT88SizeSelectionUS = 60001,
+            Actuator_Desktop = 60002,
+            PS = 60002,
+            ActuatorOnlyWeb = 60003,
+            CAST_2 = 60004,
+            CRYO = 60006,
+            DSAT = 60008,
+            G = 60005,
+            HM = 60003,
+            ISAT150SizeSelectionUS = 60007,
+            ISAT89SizeSelectionUS = 60009,
             Valve = 60001
         }
 

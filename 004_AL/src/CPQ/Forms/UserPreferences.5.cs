@@ -485,7 +485,7 @@ namespace AL.CPQ.Forms
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("ID", typeof(int));
-            foreach (CommonShared.CompanyName company in Enum.GetValues(typeof(CommonShared.CompanyName)))
+            foreach (CommonShared.CompanyName company in Enum.GetValues(typeof(CommonShared.CompanyName)).Cast<CommonShared.CompanyName>().Distinct())
             {
                 dt.Rows.Add(Convert.ToInt32(company));
             }
