@@ -2889,7 +2889,7 @@ INSERT INTO [dbo].[String] ([StringID], [LanguageID], [String]) VALUES
     (50001, 1, N'Control Valves'),
     (50002, 1, N'Valve'),
     (50003, 1, N'Actuator'),
-    (50038, 1, N'Purchase'),
+    (50038, 1, N'CF'),
     (50082, 1, N'Canada'),
     (50083, 1, N'United States'),
     (50084, 1, N'Germany'),

@@ -605,7 +605,7 @@ namespace Shared
 
         public enum Fields
         {
-            OtherEntry = 1
+            OtherEntry = 9999
         }
 
         public enum FieldType
@@ -771,7 +771,7 @@ namespace Shared
 
         public enum GlobalTextRecord
         {
-            CallFactory = 1
+            CallFactory = 50038
         }
 
         public enum ITPCategory
