@@ -485,7 +485,7 @@ namespace Telerik.WinControls.UI
         public RadDropDownListPopupForm Popup { get; } = new RadDropDownListPopupForm();
         /// <summary>
         /// Binding selects the first item; a rebinding that leaves the same value selected at the same
-        /// place changes no selection and raises no selection event.
+        /// place, or leaves no item selected as before, changes no selection and raises no selection event.
         /// </summary>
         public object DataSource
         {
@@ -496,8 +496,8 @@ namespace Telerik.WinControls.UI
                 object beforeValue = SelectedValue;
                 listElement.DataSource = value;
                 int index = listElement.Items.Count > 0 ? 0 : -1;
-                bool unchanged = index >= 0 && index == before && selectedIndex == before && SameValue(listElement.Items[index].Value, beforeValue);
-                if (unchanged)
+                bool unchanged = index == before && selectedIndex == before && (index < 0 || SameValue(listElement.Items[index].Value, beforeValue));
+                if (unchanged && index >= 0)
                 {
                     listElement.Items[index].Selected = true;
                 }

@@ -196,7 +196,7 @@ namespace AL.CPQ.Forms
 
                     // A call-factory price replaces both the list and net price with the
                     // call-factory text. Otherwise the currency code is looked up by the row's
-                    // ListPriceCurrency; FirstOrDefault yields null when the code is not found,
+                    // CurrencyID; FirstOrDefault yields null when the code is not found,
                     // which prints as empty parentheses.
                     if (Convert.ToBoolean(dtRevision.Rows[i]["IsPriceCF"]))
                     {
@@ -208,8 +208,8 @@ namespace AL.CPQ.Forms
                     {
                         sTotalPrice = string.Empty;
                         sCurrency = string.Empty;
-                        sCurrency = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["CurrencyId"].ToString() ==
-                        dtRevision.Rows[i]["ListPriceCurrency"].ToString()).Select(dr =>
+                        sCurrency = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["ID"].ToString() ==
+                        dtRevision.Rows[i]["CurrencyID"].ToString()).Select(dr =>
 
                                ((String)dr["CurrencyCode"])).FirstOrDefault();
 
@@ -236,16 +236,16 @@ namespace AL.CPQ.Forms
                     if (dtRevision.Rows[i]["DiscountTypeID"] is System.DBNull)
                         sDiscount = 0.00.ToString("0.00");
                     else if (Convert.ToInt32(dtRevision.Rows[i]["DiscountTypeID"]) == Convert.ToInt32(CommonShared.DiscountTypes.Percentage))
-                        sDiscount = dtRevision.Rows[i]["Discount"].ToString() + " (%)";
+                        sDiscount = dtRevision.Rows[i]["MarkUp"].ToString() + " (%)";
                     else
                     {
                         sCurrencyName = string.Empty;
-                        sCurrencyName = sCurrencyName = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["CurrencyId"].ToString()
+                        sCurrencyName = sCurrencyName = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["ID"].ToString()
                                         == dtRevision.Rows[i]["DiscountTypeID"].ToString()).Select(dr =>
 
                                               ((String)dr["CurrencyCode"])).FirstOrDefault();
 
-                        sDiscount = dtRevision.Rows[i]["Discount"] + " (" + sCurrencyName + ")";
+                        sDiscount = dtRevision.Rows[i]["MarkUp"] + " (" + sCurrencyName + ")";
                     }
                     #endregion
                     
@@ -347,7 +347,7 @@ namespace AL.CPQ.Forms
                         for (int i = 0; i < dtProjectRev.Rows.Count; i++)
                         {
                             dCurrency = string.Empty;
-                            dCurrency = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["CurrencyId"].ToString() == dtProjectRev.Rows[i]["Currency"].ToString()).Select(dr => ((String)dr["CurrencyCode"])).FirstOrDefault();
+                            dCurrency = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["ID"].ToString() == dtProjectRev.Rows[i]["Currency"].ToString()).Select(dr => ((String)dr["CurrencyCode"])).FirstOrDefault();
                             // The cell values must follow the grid's column order: revision
                             // number, id, name, customer, dates, price, currency, user, comment,
                             // user id, GUID. Null submission or award dates throw in
