@@ -741,7 +741,7 @@ namespace Shared
             Get = 15,
             List = 4,
             NewRev = 17,
-            RevEdit = 18,
+            RevEdit = 3,
             SEARCH = 19,
             SET = 20,
             SavedQuotes = 7,

@@ -68,7 +68,7 @@ namespace Enterprise.Tests.AL.Projects
         /// <summary>
         /// A new line item of the project on water, calculated and saved as the Save command saves it.
         /// </summary>
-        private static void SaveLineItem(DataRow project, string tag, string itemNumber)
+        internal static void SaveLineItem(DataRow project, string tag, string itemNumber)
         {
             Lineitems lineItem = LineItemJobTests.OpenNewLineItem(project);
             try
