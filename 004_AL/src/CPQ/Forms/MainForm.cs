@@ -228,7 +228,7 @@ namespace AL.CPQ.Forms
             dtLi.Columns.Add(new System.Data.DataColumn("RevNo"));
             dtLi.Columns.Add(new System.Data.DataColumn("ProjectRevNo"));
             dtLi.Columns.Add(new System.Data.DataColumn("Tag"));
-            dtLi.Columns.Add(new System.Data.DataColumn("Item"));
+            dtLi.Columns.Add(new System.Data.DataColumn("LineitemDescription"));
             dtLi.Columns.Add(new System.Data.DataColumn("ProjectGUID"));
             dtLi.Columns.Add(new System.Data.DataColumn("LineItemGUID"));
             showProjectManager();

@@ -112,12 +112,12 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
-        /// Home > Save > Save, as the menu closes on that item.
+        /// Home > Save > Save (or the menu's other item given), as the menu closes on that item.
         /// </summary>
-        internal static void SaveFromTheRibbon()
+        internal static void SaveFromTheRibbon(string item = "radMenuItemSave")
         {
             RadDropDownButtonElement save = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement2");
-            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(save.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuItemSave"));
+            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(save.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, item));
             ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement2_DropDownClosing", save, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
         }
 
