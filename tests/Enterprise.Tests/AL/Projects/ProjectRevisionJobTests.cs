@@ -38,16 +38,22 @@ namespace Enterprise.Tests.AL.Projects
             {
                 LineItemStatusJobTests.SaveLineItem(project, "RV-1", "1");
                 LineItemStatusJobTests.SaveLineItem(project, "RV-2", "2");
-                ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
-                using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
-                {
-                    form.Show();
-                    ProgramSession.Click(form, "rbtnCreateRev_Click");
-                    ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Second issue";
-                    ProgramSession.Click(form, "radbtnLogmsgOk_Click");
-                }
+                Revise(project);
             });
             return project;
+        }
+
+        /// <summary>The project revised once from the Revision Manager, as its OK button revises it.</summary>
+        internal static void Revise(DataRow project)
+        {
+            ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
+            using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
+            {
+                form.Show();
+                ProgramSession.Click(form, "rbtnCreateRev_Click");
+                ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Second issue";
+                ProgramSession.Click(form, "radbtnLogmsgOk_Click");
+            }
         }
 
         /// <summary>The line item of this tag in the project's latest revision.</summary>
