@@ -224,7 +224,7 @@ namespace Telerik.WinControls.UI
         public bool SyncSelectionWithText { get; set; }
         public bool DisplayMemberSort { get; set; }
 
-        /// <summary>The text shown for a value: the display member of the matching row of the data source.</summary>
+        /// <summary>The text shown for a value: the display member of the matching row of the data source, none when no row matches.</summary>
         public object GetLookupValue(object cellValue)
         {
             IList list = DataSource == null ? null : DataBinding.GetList(DataSource);
@@ -247,7 +247,7 @@ namespace Telerik.WinControls.UI
                     return displayPd != null ? displayPd.GetValue(row) : v;
                 }
             }
-            return cellValue;
+            return null;
         }
     }
 
