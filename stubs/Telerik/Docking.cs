@@ -469,11 +469,6 @@ namespace Telerik.WinControls.UI.Docking
             {
                 documentManager.ActiveDocument = window;
             }
-            RadForm child = (window as HostWindow)?.Content as RadForm;
-            if (child != null && child.MdiParent != null)
-            {
-                child.MdiParent.ActivateMdiChild(child, live);
-            }
             if (live)
             {
                 ActiveWindowChanged?.Invoke(this, new DockWindowEventArgs(window));

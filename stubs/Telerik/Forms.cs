@@ -61,7 +61,6 @@ namespace Telerik.WinControls.UI
 
         private RadForm mdiParent;
         private readonly List<Form> mdiChildren = new List<Form>();
-        private Form activeMdiChild;
 
         /// <summary>
         /// The form's MDI parent. Kept as a plain reference: the children live as documents of a dock
@@ -88,33 +87,6 @@ namespace Telerik.WinControls.UI
         public new Form[] MdiChildren
         {
             get { return base.MdiChildren.Concat(mdiChildren.Where(f => !f.IsDisposed)).Distinct().ToArray(); }
-        }
-
-        /// <summary>The child whose dock window was activated last, while it is open.</summary>
-        public new Form ActiveMdiChild
-        {
-            get
-            {
-                if (activeMdiChild != null && !activeMdiChild.IsDisposed && mdiChildren.Contains(activeMdiChild))
-                {
-                    return activeMdiChild;
-                }
-                return base.ActiveMdiChild;
-            }
-        }
-
-        /// <summary>Called by a dock when the window holding one of this form's children becomes active.</summary>
-        internal void ActivateMdiChild(Form child, bool raise)
-        {
-            if (child == activeMdiChild)
-            {
-                return;
-            }
-            activeMdiChild = child;
-            if (raise)
-            {
-                OnMdiChildActivate(EventArgs.Empty);
-            }
         }
 
         #endregion

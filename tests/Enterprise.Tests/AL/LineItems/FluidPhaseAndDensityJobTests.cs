@@ -104,7 +104,7 @@ namespace Enterprise.Tests.AL.LineItems
                     Enter(lineItem, Temperature, FirstCondition, "60");
                     CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
 
-                    // Water at 60 F: 62.37 lb/ft3 and 1.12 cP; 220 US gpm across 50 psi takes
+                    // Water at 60 F: 62.4 lb/ft3 and about 1.1 cP; 220 US gpm across 50 psi takes
                     // Cv = 220 sqrt(1 / 50) = 31.1.
                     Assert.Equal("lb/ft3", Result(lineItem, Density, Units));
                     Assert.Equal(62.4, Math.Round(Number(Result(lineItem, Density, FirstCondition)), 1));

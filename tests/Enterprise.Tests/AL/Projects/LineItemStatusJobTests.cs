@@ -50,14 +50,7 @@ namespace Enterprise.Tests.AL.Projects
                     {
                         SaveLineItem(project, tags[i], Convert.ToString(i + 1));
                     }
-                    ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
-                    using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
-                    {
-                        form.Show();
-                        ProgramSession.Click(form, "rbtnCreateRev_Click");
-                        ProgramSession.Field<Control>(form, "radtxtboxLogmsg").Text = "Second issue";
-                        ProgramSession.Click(form, "radbtnLogmsgOk_Click");
-                    }
+                    ProjectRevisionJobTests.Revise(project);
                 });
                 _project = project;
                 _projectServer = program.Server;
