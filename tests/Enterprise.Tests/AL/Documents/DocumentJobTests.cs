@@ -352,10 +352,22 @@ namespace Enterprise.Tests.AL.Documents
         public void UserPreferences_ProfileSavedAsAndApplied_BecomesTheActiveProfile()
         {
             string name = "Profile " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            const int DefaultProfile = 1;
+            string project = Convert.ToString((int)CommonShared.ProjType.Project), projectRequest = Convert.ToString((int)CommonShared.ProjType.ProjectRequest);
+            List<object> shownTypes = new List<object>();
             _program.Run(() =>
             {
                 using (UserPreferences preferences = Open(new UserPreferences()))
                 {
+                    // The seeded Default profile of admin shows its project type, Project; it is saved
+                    // with Project and the new profile with Project Request, and each shows its own when picked.
+                    RadDropDownList profiles = ProgramSession.Field<RadDropDownList>(preferences, "ddlProfileName");
+                    RadDropDownList projType = ProgramSession.Field<RadDropDownList>(preferences, "csddlProjType");
+                    profiles.SelectedValue = DefaultProfile;
+                    shownTypes.Add(projType.SelectedValue);
+                    projType.SelectedValue = project;
+                    ProgramSession.Click(preferences, "btnSave_Click");
+                    projType.SelectedValue = projectRequest;
                     ProgramSession.Field<RadTextBoxControl>(preferences, "txtCheckedBy").Text = "Checker";
                     WhenOpen<SaveAs>(saveAs =>
                     {
@@ -364,9 +376,15 @@ namespace Enterprise.Tests.AL.Documents
                     });
                     ProgramSession.Click(preferences, "btnSaveAs_Click");
                     ThrowDialogError();
+                    int saved = Convert.ToInt32(profiles.SelectedValue);
+                    profiles.SelectedValue = DefaultProfile;
+                    shownTypes.Add(projType.SelectedValue);
+                    profiles.SelectedValue = saved;
+                    shownTypes.Add(projType.SelectedValue);
                     ProgramSession.Click(preferences, "btnApply_Click");
                 }
             });
+            Assert.Equal(new object[] { project, project, projectRequest }, shownTypes.ToArray());
             DataTable profile = SQLFunctions.GetDataTable("SELECT ProfileID, ActiveProfile, CheckedBy, ManufacturingCompanyName, Manufacutringsite FROM UserPreference WHERE ProfileName = @Name",
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", name));
             Assert.Equal(1, profile.Rows.Count);

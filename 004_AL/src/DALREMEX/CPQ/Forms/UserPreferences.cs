@@ -345,6 +345,7 @@ namespace AL.CPQ.Forms
                 // The site shown is the profile's own site (not its representative address), given as
                 // text like the ids of the site list.
                 csddlManSite.SelectedValue = Convert.ToString(BL.Manufacutringsite);
+                csddlProjType.SelectedValue = Convert.ToString(BL.ProjType);
                 ddlLiquidVelocityUOM.SelectedIndexChanged -= ddlLiquidVelocityUOM_SelectedIndexChanged;
                 ddlLiquidVelocityUOM.SelectedValue = BL.LiquidVelocityUOM;
                 ddlLiquidVelocityUOM.SelectedIndexChanged += ddlLiquidVelocityUOM_SelectedIndexChanged;
