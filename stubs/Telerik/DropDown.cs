@@ -641,7 +641,7 @@ namespace Telerik.WinControls.UI
         {
             get
             {
-                if (dropDownStyle == RadDropDownStyle.DropDown && selectedIndex < 0)
+                if (dropDownStyle == RadDropDownStyle.DropDown)
                 {
                     return editText;
                 }
@@ -651,18 +651,10 @@ namespace Telerik.WinControls.UI
             {
                 string v = value ?? string.Empty;
                 int index = Items.IndexOf(v);
+                editText = v;
                 if (index >= 0)
                 {
-                    editText = v;
                     SelectedIndex = index;
-                }
-                else
-                {
-                    editText = v;
-                    if (dropDownStyle == RadDropDownStyle.DropDown)
-                    {
-                        SetSelectedIndex(-1, false);
-                    }
                 }
                 base.Text = v;
                 SelectionShown?.Invoke(this, EventArgs.Empty);
@@ -676,7 +668,7 @@ namespace Telerik.WinControls.UI
             if (dropDownStyle == RadDropDownStyle.DropDown)
             {
                 int index = Items.IndexOf(editText);
-                if (index != selectedIndex && (index >= 0 || selectedIndex >= 0))
+                if (index >= 0 && index != selectedIndex)
                 {
                     SetSelectedIndex(index, false);
                 }
