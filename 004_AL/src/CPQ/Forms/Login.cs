@@ -90,6 +90,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void OpenMainForm()
         {
+            CommonShared.AssignUOMIDsTODll();
             SplashScreen.LoadUserData();
             CommonAL.MainForm = new MainForm();
             bLoggedIn = true;
