@@ -445,7 +445,9 @@ namespace AL.CPQ.Forms
             this.ddlVelocity.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlVelocity_SelectedIndexChanged);
             ddlDensity.SelectedValue = ProjectBL.DensityUnit;
             ddlLiquidVelocityUOM.SelectedValue = ProjectBL.LiquidVelocityUOM;
+            this.ddlCavitatingVelocityUOM.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlCavitatingVelocityUOM_SelectedIndexChanged);
             ddlCavitatingVelocityUOM.SelectedValue = ProjectBL.CavitatingVelocityUOM;
+            this.ddlCavitatingVelocityUOM.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlCavitatingVelocityUOM_SelectedIndexChanged);
             ddlFlashingVelocityUOM.SelectedValue = ProjectBL.LiquidVelocityUOM;
             txtLiquidVelocityTolerance.Text = Convert.ToString(Convert.ToDouble(ProjectBL.LiquidVelocityTolerance));
             txtCavitatingVelocityTolerance.Text = Convert.ToString(Convert.ToDouble(ProjectBL.CavitatingVelocityTolerance));

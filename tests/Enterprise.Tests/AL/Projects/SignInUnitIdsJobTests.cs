@@ -31,7 +31,7 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
-        public void SignIn_ThenMetricOnProjectPreferences_KeepsTheLiquidVelocityLimit()
+        public void SignIn_ThenMetricOnProjectPreferences_KeepsTheVelocityLimits()
         {
             // The main window that the Login form opens ends its program when it closes, so the
             // program runs in an application domain of its own, on the session's databases.
@@ -47,8 +47,9 @@ namespace Enterprise.Tests.AL.Projects
                 AppDomain.Unload(domain);
             }
 
-            // Boiler Feed Water's 30 ft/s is 9.144 m/s on the switched screen and once reopened.
-            Assert.Equal(new[] { "9.14 m/s", "9.14 m/s" }, limits);
+            // Boiler Feed Water's liquid and cavitating 30 ft/s are 9.144 m/s on the switched screen
+            // and once reopened.
+            Assert.Equal(new[] { "9.14 m/s, 9.14 m/s", "9.14 m/s, 9.14 m/s" }, limits);
         }
     }
 
@@ -62,8 +63,8 @@ namespace Enterprise.Tests.AL.Projects
         private const int Metric = 301;
 
         /// <summary>
-        /// The liquid velocity limit and its unit, as the switched screen shows them and as the
-        /// saved project reopens.
+        /// The liquid and cavitating velocity limits and their units, as the switched screen shows
+        /// them and as the saved project reopens.
         /// </summary>
         public string[] SwitchToMetric(string referenceConnectionString, string userConnectionString)
         {
@@ -91,13 +92,13 @@ namespace Enterprise.Tests.AL.Projects
 
                     ModifyProject project = ProjectJobTests.OpenProject(BoilerFeedWater());
                     ProgramSession.Field<RadDropDownList>(project, "ddlUnitSystem").SelectedValue = Metric;
-                    limits[0] = LiquidVelocityLimit(project);
+                    limits[0] = VelocityLimits(project);
                     project.Save();
                     Assert.True(CommonShared.IsProjectSave);
                     ProjectJobTests.CloseWithoutSaving(project);
 
                     project = ProjectJobTests.OpenProject(BoilerFeedWater());
-                    limits[1] = LiquidVelocityLimit(project);
+                    limits[1] = VelocityLimits(project);
                     ProjectJobTests.CloseWithoutSaving(project);
                     CommonAL.MainForm.Close();
                 }
@@ -125,10 +126,12 @@ namespace Enterprise.Tests.AL.Projects
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")).Rows[0];
         }
 
-        private static string LiquidVelocityLimit(ModifyProject project)
+        private static string VelocityLimits(ModifyProject project)
         {
             return Math.Round(Convert.ToDouble(ProgramSession.Field<RadTextBox>(project, "txtLiquidVelocityLimit").Text), 2)
-                + " " + ProgramSession.Field<RadDropDownList>(project, "ddlLiquidVelocityUOM").Text;
+                + " " + ProgramSession.Field<RadDropDownList>(project, "ddlLiquidVelocityUOM").Text
+                + ", " + Math.Round(Convert.ToDouble(ProgramSession.Field<RadTextBox>(project, "txtCavitatingVelocityLimit").Text), 2)
+                + " " + ProgramSession.Field<RadDropDownList>(project, "ddlCavitatingVelocityUOM").Text;
         }
     }
 }
