@@ -679,6 +679,8 @@ namespace Telerik.WinControls.UI.Docking
             {
                 window.Parent.Controls.Remove(window);
             }
+            // Mono's tab control gives a closed tab's index to the next page and leaves that page hidden.
+            strip?.SelectedTab?.Show();
             if (activeWindow == window)
             {
                 activeWindow = null;
