@@ -805,6 +805,41 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>
+        /// Combo cell of a column bound to a data source, as the Windows Forms grid has it where
+        /// Mono's does not: the editor opens on the item that the cell shows (none when it shows
+        /// none), and an edit stores the picked item's value member, not the text shown.
+        /// </summary>
+        private sealed class LookupComboCell : DataGridViewComboBoxCell
+        {
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                ComboBox box = (ComboBox)DataGridView.EditingControl;
+                if (DataSource != null)
+                {
+                    // A binding context of the edit's own: the list's position is not shared with
+                    // the last edit, and binding does not make the form's context, which would rebind
+                    // the view and end this edit.
+                    box.BindingContext = new BindingContext();
+                }
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                if (DataSource != null)
+                {
+                    box.SelectedIndex = box.FindStringExact(Convert.ToString(initialFormattedValue));
+                }
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                ComboBox box = DataGridView?.EditingControl as ComboBox;
+                if (DataSource != null && box != null)
+                {
+                    return box.SelectedIndex >= 0 ? box.SelectedValue : Value;
+                }
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
         private DataGridViewColumn MakeViewColumn(GridViewDataColumn c)
         {
             DataGridViewColumn vc;
@@ -814,7 +849,7 @@ namespace Telerik.WinControls.UI
             }
             else if (c is GridViewComboBoxColumn combo)
             {
-                DataGridViewComboBoxColumn vcombo = new DataGridViewComboBoxColumn();
+                DataGridViewComboBoxColumn vcombo = new DataGridViewComboBoxColumn { CellTemplate = new LookupComboCell() };
                 vcombo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
                 if (combo.DataSource != null)
                 {
