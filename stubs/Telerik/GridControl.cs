@@ -1272,7 +1272,7 @@ namespace Telerik.WinControls.UI
             }
             GridViewRowInfo row = Rows[e.RowIndex];
             GridViewDataColumn col = shownColumns[e.ColumnIndex];
-            if (col is GridViewComboBoxColumn combo && combo.DataSource != null && !(view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+            if (col is GridViewComboBoxColumn combo && combo.DataSource != null)
             {
                 e.Value = combo.GetLookupValue(e.Value);
             }

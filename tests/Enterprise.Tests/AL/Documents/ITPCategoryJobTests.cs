@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
 using DL.Common;
@@ -15,7 +16,8 @@ namespace Enterprise.Tests.AL.Documents
 {
     /// <summary>
     /// Record > ITP on the seeded project Boiler Feed Water: a new plan of the globe valve with a
-    /// line ticked on its category page, saved, and shown ticked there again on Modify.
+    /// line ticked on its category page, the agency Customer picked in its Agency 1 cell, saved,
+    /// and shown ticked there again on Modify.
     /// </summary>
     [Collection("SqlServer")]
     public class ITPCategoryJobTests
@@ -42,6 +44,12 @@ namespace Enterprise.Tests.AL.Documents
                 .Select(r => r.Cells["ITP_Link_ID"].Value + "/" + r.Cells["CheckUnCheck"].Value).ToList();
         }
 
+        /// <summary>The text that the current line's Agency 1 cell shows.</summary>
+        private static string ShownAgency(RadGridView grid)
+        {
+            return Convert.ToString(ProgramSession.Field<DataGridView>(grid, "view").Rows[grid.CurrentRow.Index].Cells["Agency1"].FormattedValue);
+        }
+
         [Fact]
         public void ITPCategoryPage_LineTickedAndSaved_IsTickedOnModify()
         {
@@ -52,6 +60,8 @@ namespace Enterprise.Tests.AL.Documents
             object item = null;
             List<string> created = null;
             List<string> modified = null;
+            string agencyBefore = null;
+            string agencyPicked = null;
             List<string> messages = _program.Run(() =>
             {
                 ProjectJobTests.SelectProject(project);
@@ -71,6 +81,16 @@ namespace Enterprise.Tests.AL.Documents
                             grid.CurrentRow = grid.Rows.First(r => r.IsVisible);
                             item = grid.Columns["Item_Desc"].IsVisible ? grid.CurrentRow.Cells["Item_Desc"].Value : null;
                             ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.Columns["CheckUnCheck"], null));
+                            // The line's Agency 1 cell clicked, its editor opened (the F2 that the
+                            // click sends) and Customer picked in the drop-down.
+                            agencyBefore = ShownAgency(grid);
+                            grid.CurrentColumn = grid.Columns["Agency1"];
+                            ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.CurrentColumn, null));
+                            grid.BeginEdit();
+                            ComboBox box = (ComboBox)ProgramSession.Field<DataGridView>(grid, "view").EditingControl;
+                            box.SelectedIndex = box.FindStringExact("Customer");
+                            grid.EndEdit();
+                            agencyPicked = ShownAgency(grid);
                             ProgramSession.Click(main, "btnSave_Click_1");
                             ProgramSession.Click(main, "btnExit_Click_1");
                         });
@@ -95,6 +115,10 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Equal(new[] { "2/False" }, created);
             Assert.Equal("Valve shell", item);
             Assert.Equal(new[] { "2/True" }, modified);
+            Assert.Equal(string.Empty, agencyBefore);
+            Assert.Equal("Customer", agencyPicked);
+            Assert.Equal(2, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT Agency1 FROM ITP_DTL WHERE ITP_Link_ID = 2 AND CheckUnCheck = 1",
+                CommonShared.ConnectionType.User)));
         }
     }
 }
