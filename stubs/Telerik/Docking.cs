@@ -605,7 +605,9 @@ namespace Telerik.WinControls.UI.Docking
         /// <summary>
         /// Brings a window's tab forward. A tab put in front of the selected one takes over its index,
         /// and Mono's tab control then keeps showing the old page; stepping to another tab first
-        /// makes it show the new one.
+        /// makes it show the new one. A tab put in front of any other shifts the selected page off its
+        /// index, and Mono leaves that page shown; so only the window's page stays visible (set
+        /// through Control, as a tab page's own Visible does nothing under Mono).
         /// </summary>
         private void ShowWindow(TabControl strip, DockWindow window)
         {
@@ -622,6 +624,10 @@ namespace Telerik.WinControls.UI.Docking
                 }
             }
             strip.SelectedTab = window;
+            foreach (Control page in strip.TabPages)
+            {
+                page.Visible = page == window;
+            }
         }
 
         public HostWindow DockControl(Control control, DockPosition position)

@@ -1,10 +1,13 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
+using DL.Common;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
+using Shared;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Xunit;
@@ -16,7 +19,8 @@ namespace Enterprise.Tests.AL.LineItems
     /// <summary>
     /// A new line item opened from Record > New > Line Item and closed again, with Record > Save >
     /// Save and Close or with its tab's close button: the Project Manager, the document left,
-    /// shows its projects again.
+    /// shows its projects again; a new line item opened while the Project Manager is picked over an
+    /// open project is the one document shown.
     /// </summary>
     [Collection("SqlServer")]
     public class ProjectManagerAfterCloseJobTests
@@ -26,6 +30,14 @@ namespace Enterprise.Tests.AL.LineItems
         public ProjectManagerAfterCloseJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+        }
+
+        /// <summary>Record > New > Line Item, as the menu closes on that item.</summary>
+        private static void NewLineItem()
+        {
+            RadDropDownButtonElement record = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement1");
+            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(record.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuLineItem"));
+            ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement1_DropDownClosing", record, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
         }
 
         [Theory]
@@ -38,9 +50,7 @@ namespace Enterprise.Tests.AL.LineItems
             {
                 UseSeededProfile();
                 ProjectJobTests.SelectProject(projectId);
-                RadDropDownButtonElement record = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement1");
-                typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(record.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuLineItem"));
-                ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement1_DropDownClosing", record, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
+                NewLineItem();
                 DockWindow window = CommonAL.MainForm.radDock1.ActiveWindow;
                 Lineitems lineItem = (Lineitems)((HostWindow)window).Content;
                 Assert.False(CommonAL.ProjectManager.Visible);
@@ -69,6 +79,33 @@ namespace Enterprise.Tests.AL.LineItems
                 if (saveAndClose)
                 {
                     Assert.Contains(CommonAL.ProjectManager.radGridLineitems.Rows, r => Convert.ToString(r.Cells["Tag"].Value) == tag);
+                }
+            });
+        }
+
+        [Fact]
+        public void NewLineItemOverAnOpenProject_IsTheOnlyDocumentShown()
+        {
+            int projectId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")));
+            _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(projectId);
+                ProgramSession.Invoke(CommonAL.ProjectManager, "radGridProjects_CellDoubleClick", CommonAL.ProjectManager.radGridProjects,
+                    new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
+                ModifyProject project = (ModifyProject)((HostWindow)CommonAL.MainForm.radDock1.ActiveWindow).Content;
+                UseSeededProfile();
+                ProjectJobTests.SelectProject(projectId);
+                NewLineItem();
+                DockWindow window = CommonAL.MainForm.radDock1.ActiveWindow;
+                try
+                {
+                    Assert.Equal(new[] { window }, CommonAL.MainForm.radDock1.DockWindows.DocumentWindows.Where(w => w.Visible));
+                }
+                finally
+                {
+                    Close((Lineitems)((HostWindow)window).Content);
+                    ProjectJobTests.CloseWithoutSaving(project);
                 }
             });
         }
