@@ -107,21 +107,11 @@ namespace AL.Common.DraviNo
                 switch (UnitType)
                 {
                     case Shared.CommonShared.UnitType.Pressure:
-                        if (radTextBox1.Text != null && radTextBox1.Text != string.Empty && radTextBox1.Text != "-" && radTextBox1.Text != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
-                            if (radDropDownList1.SelectedValue != null)
-                            {
-                                radTextBox1.Text = UnitConversion.ConvertPressureBar(Convert.ToDouble(radTextBox1.Text), Convert.ToInt64(oldunitid), Convert.ToInt64(Convert.ToInt32(radDropDownList1.SelectedValue))).ToString("f3");
-                                if (radTextBox1.Text == "0.000")
-                                {
-                                    radTextBox1.Text = "0";
-                                }
-                            }
-                        break;
                     case Shared.CommonShared.UnitType.Pressuredifferential:
-                        // Pressure is converted only while IstxtAvailableAirSupplyMin is set. A
-                        // lone minus sign or decimal separator is partial input and is left as it
-                        // is.
-                        if (radTextBox1.Text != null && radTextBox1.Text != string.Empty && radTextBox1.Text != "-" && Shared.CommonShared.IstxtAvailableAirSupplyMin && radTextBox1.Text != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                        // A pressure entry is converted; a pressure differential only while
+                        // IstxtAvailableAirSupplyMin is set. A lone minus sign or decimal separator is
+                        // partial input and is left as it is.
+                        if (radTextBox1.Text != null && radTextBox1.Text != string.Empty && radTextBox1.Text != "-" && (UnitType == Shared.CommonShared.UnitType.Pressure || Shared.CommonShared.IstxtAvailableAirSupplyMin) && radTextBox1.Text != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
                             if (radDropDownList1.SelectedValue != null)
                             {
                                 

@@ -105,7 +105,7 @@ namespace Enterprise.Tests.AL.Projects
                     Assert.Equal(new[] { "US Customary", "Metric" }, unitSystem.Items.Select(item => item.Text).ToArray());
                     unitSystem.SelectedValue = Metric;
                     Assert.Equal(new[] { "Nm3/h", "m3/h", "bar(g)", "°C", "kg/m3", "m/s" }, ShownUnits(preferences));
-                    // The design pressure keeps its number in bar g; 10 bar g is within the valve's rating.
+                    // 10 bar g is within the valve's rating.
                     ProgramSession.Field<CsUnitValueInput1>(preferences, "csUnitValueMaxDesignPressure").TextBoxComponent.Text = "10";
                     ProgramSession.Click(preferences, "btnSave_Click");
                 }
