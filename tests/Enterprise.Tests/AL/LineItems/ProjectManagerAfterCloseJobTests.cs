@@ -32,14 +32,6 @@ namespace Enterprise.Tests.AL.LineItems
             _program = ProgramSession.Open(server);
         }
 
-        /// <summary>Record > New > Line Item, as the menu closes on that item.</summary>
-        private static void NewLineItem()
-        {
-            RadDropDownButtonElement record = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, "radDropDownButtonElement1");
-            typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(record.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, "radMenuLineItem"));
-            ProgramSession.Invoke(CommonAL.MainForm, "radDropDownButtonElement1_DropDownClosing", record, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse));
-        }
-
         [Theory]
         [InlineData("FV-401", true)]
         [InlineData("FV-402", false)]
@@ -50,7 +42,7 @@ namespace Enterprise.Tests.AL.LineItems
             {
                 UseSeededProfile();
                 ProjectJobTests.SelectProject(projectId);
-                NewLineItem();
+                SeededProjectJobTests.ClickMenu("radDropDownButtonElement1", "radMenuLineItem");
                 DockWindow window = CommonAL.MainForm.radDock1.ActiveWindow;
                 Lineitems lineItem = (Lineitems)((HostWindow)window).Content;
                 Assert.False(CommonAL.ProjectManager.Visible);
@@ -96,7 +88,7 @@ namespace Enterprise.Tests.AL.LineItems
                 ModifyProject project = (ModifyProject)((HostWindow)CommonAL.MainForm.radDock1.ActiveWindow).Content;
                 UseSeededProfile();
                 ProjectJobTests.SelectProject(projectId);
-                NewLineItem();
+                SeededProjectJobTests.ClickMenu("radDropDownButtonElement1", "radMenuLineItem");
                 DockWindow window = CommonAL.MainForm.radDock1.ActiveWindow;
                 try
                 {

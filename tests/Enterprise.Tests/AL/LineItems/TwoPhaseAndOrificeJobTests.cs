@@ -9,12 +9,13 @@ using Shared;
 using Telerik.WinControls.UI;
 using Xunit;
 using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
+using static Enterprise.Tests.AL.LineItems.OrificeAndActuatorJobTests;
 
 namespace Enterprise.Tests.AL.LineItems
 {
     /// <summary>
-    /// A two-phase service and a service of several conditions with an orifice plate, on a new
-    /// line item of the seeded globe valve.
+    /// A two-phase service, a service of several conditions with an orifice plate, and a Cv typed
+    /// under the Other entry of a plate's Cv list, on a new line item of the seeded globe valve.
     /// </summary>
     [Collection("SqlServer")]
     public class TwoPhaseAndOrificeJobTests
@@ -131,6 +132,44 @@ namespace Enterprise.Tests.AL.LineItems
                     Close(lineItem);
                 }
             });
+        }
+
+        [Fact]
+        public void OrificePlate_CvTypedUnderOtherSizesThePlate()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    CalculateWaterService(lineItem);
+                    OpenPage(lineItem, "rpvpOrifice");
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlNoOfPlates").SelectedValue = OnePlate;
+                    ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Size").SelectedValue = FourInchPlate;
+                    RadDropDownList plateCv = ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Cv");
+                    plateCv.SelectedIndex = plateCv.Items.IndexOf("Other");
+
+                    // Other with no Cv typed is refused.
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+                    Assert.Equal(0, lineItem.LineItemBL.IsOrificePlateAccepted);
+
+                    plateCv.Text = "35";
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+
+                    // 100 gpm through the typed Cv of 35: dP = Gf (100 / 35)^2 psi.
+                    RadGridView plates = ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails");
+                    double gf = Number(Convert.ToString(plates.Rows[OrificeDensity].Cells[PlateColumn].Value)) / 1000;
+                    Assert.Equal(gf * Math.Pow(100 / 35.0, 2), Number(Convert.ToString(plates.Rows[OrificeDeltaP].Cells[PlateColumn].Value)), 2);
+                    Assert.Equal(35, lineItem.LineItemBL.Orifice_Plate1CvValue);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Equal(new[] { "Please enter Valid Cv for Plate 1." }, messages);
         }
     }
 }

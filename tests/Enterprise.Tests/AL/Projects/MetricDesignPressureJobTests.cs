@@ -32,12 +32,6 @@ namespace Enterprise.Tests.AL.Projects
             _program = ProgramSession.Open(server);
         }
 
-        private static DataRow BoilerFeedWater()
-        {
-            return SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
-                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")).Rows[0];
-        }
-
         /// <summary>
         /// A new line item of the project on the globe valve, checked by the form as it checks a
         /// component added; the valid options of each of the valve's attributes.
@@ -62,11 +56,11 @@ namespace Enterprise.Tests.AL.Projects
         public void MetricProject_NewGlobeValveLineItem_OpensAsOnTheUSProject()
         {
             string[] usOptions = null, metricOptions = null;
-            List<string> usMessages = _program.Run(() => usOptions = ValidOptions(BoilerFeedWater()));
+            List<string> usMessages = _program.Run(() => usOptions = ValidOptions(SignInUnitIdsRunner.BoilerFeedWater()));
 
             _program.Run(() =>
             {
-                ModifyProject project = ProjectJobTests.OpenProject(BoilerFeedWater());
+                ModifyProject project = ProjectJobTests.OpenProject(SignInUnitIdsRunner.BoilerFeedWater());
                 try
                 {
                     ProgramSession.Field<RadDropDownList>(project, "ddlUnitSystem").SelectedValue = Metric;
@@ -80,7 +74,7 @@ namespace Enterprise.Tests.AL.Projects
                     ProjectJobTests.CloseWithoutSaving(project);
                 }
             });
-            List<string> metricMessages = _program.Run(() => metricOptions = ValidOptions(BoilerFeedWater()));
+            List<string> metricMessages = _program.Run(() => metricOptions = ValidOptions(SignInUnitIdsRunner.BoilerFeedWater()));
 
             Assert.Empty(usMessages);
             Assert.Empty(metricMessages);

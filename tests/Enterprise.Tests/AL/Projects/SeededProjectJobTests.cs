@@ -81,7 +81,7 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         /// <summary>A drop-down button of the ribbon, as its menu closes on the item.</summary>
-        private static void ClickMenu(string button, string item)
+        internal static void ClickMenu(string button, string item)
         {
             RadDropDownButtonElement menu = ProgramSession.Field<RadDropDownButtonElement>(CommonAL.MainForm, button);
             typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(menu.DropDownMenu, ProgramSession.Field<RadMenuItem>(CommonAL.MainForm, item));

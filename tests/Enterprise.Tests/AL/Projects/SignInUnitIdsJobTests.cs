@@ -120,7 +120,7 @@ namespace Enterprise.Tests.AL.Projects
             return limits;
         }
 
-        private static DataRow BoilerFeedWater()
+        internal static DataRow BoilerFeedWater()
         {
             return SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")).Rows[0];
