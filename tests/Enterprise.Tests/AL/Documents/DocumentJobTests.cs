@@ -410,6 +410,20 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Equal(1, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM UserPreference WHERE ProfileID = @ID",
                 CommonShared.ConnectionType.User, new SqlParameter("@ID", active))));
         }
+
+        [Fact]
+        public void UserPreferences_SelectPicked_SaveAsksForAProfile()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (UserPreferences preferences = Open(new UserPreferences()))
+                {
+                    ProgramSession.Field<RadDropDownList>(preferences, "ddlProfileName").SelectedIndex = 0;
+                    ProgramSession.Click(preferences, "btnSave_Click");
+                }
+            });
+            Assert.Contains("Please select a profile.", messages);
+        }
         #endregion
     }
 }

@@ -22,12 +22,12 @@ namespace AL.CPQ.Forms
     public partial class UserPreferences : ModalForm
     {
         /// <summary>
-        /// Loads the selected profile into every field of the form. A null SelectedValue (nothing
-        /// picked) skips loading but still clears AccessibilityRequested at the end.
+        /// Loads the selected profile into every field of the form. Nothing picked, or "---Select---"
+        /// (0), skips loading but still clears AccessibilityRequested at the end.
         /// </summary>
         private void ddlProfileName_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
-            if (ddlProfileName.SelectedValue != null)
+            if (SelectedProfileId() != 0)
             {
                 // Constructing the business object in Copy mode (one profile of the user) fetches the profile for the
                 // logged-in user. ProfileID and UserID are taken from what it returned, not from
