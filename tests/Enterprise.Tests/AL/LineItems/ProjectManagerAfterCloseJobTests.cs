@@ -1,13 +1,10 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
-using DL.Common;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
-using Shared;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Xunit;
@@ -78,14 +75,10 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void NewLineItemOverAnOpenProject_IsTheOnlyDocumentShown()
         {
-            int projectId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
-                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")));
+            int projectId = Convert.ToInt32(SignInUnitIdsJobTests.BoilerFeedWater()["ProjectID"]);
             _program.Run(() =>
             {
-                ProjectJobTests.SelectProject(projectId);
-                ProgramSession.Invoke(CommonAL.ProjectManager, "radGridProjects_CellDoubleClick", CommonAL.ProjectManager.radGridProjects,
-                    new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
-                ModifyProject project = (ModifyProject)((HostWindow)CommonAL.MainForm.radDock1.ActiveWindow).Content;
+                ModifyProject project = SeededProjectJobTests.OpenFromProjectManager(projectId);
                 UseSeededProfile();
                 ProjectJobTests.SelectProject(projectId);
                 SeededProjectJobTests.ClickMenu("radDropDownButtonElement1", "radMenuLineItem");

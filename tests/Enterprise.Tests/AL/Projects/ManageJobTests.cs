@@ -79,7 +79,7 @@ namespace Enterprise.Tests.AL.Projects
             Assert.Equal(new[] { "User saved successfully.", "User saved successfully." }, messages.ToArray());
             int userId = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT UserID FROM UserInfo WHERE UserName = 'jroe' AND Name = 'Jane Roe'", CommonShared.ConnectionType.User));
 
-            Assert.Equal(new SignInRun { UserId = userId, Messages = new string[0] }, SignIn("jroe", "second"));
+            Assert.Equal(new SignInRun { UserId = userId, Messages = new string[0] }, SignIn(_program, "jroe", "second"));
 
             messages = _program.Run(() => FromRibbon<UserPreferences>("radbuttonNewUser_Click", users =>
             {
@@ -87,7 +87,7 @@ namespace Enterprise.Tests.AL.Projects
                 ProgramSession.Click(users, "btnDelete_Click");
             }));
             Assert.Equal(new[] { "Do you want to delete the selected user?" }, messages.ToArray());
-            Assert.Equal(new SignInRun { UserId = 0, Messages = new[] { "Invalid user name or password." } }, SignIn("jroe", "second"));
+            Assert.Equal(new SignInRun { UserId = 0, Messages = new[] { "Invalid user name or password." } }, SignIn(_program, "jroe", "second"));
         }
 
         [Fact]
@@ -106,15 +106,16 @@ namespace Enterprise.Tests.AL.Projects
 
         /// <summary>
         /// Signs in at the Login form of a program started in an application domain of its own
-        /// (its main window, once open, ends that program when it closes) on the session's databases.
+        /// (its main window, once open, ends that program when it closes) on the session's databases,
+        /// and runs the given step, if any, in the main window that opens.
         /// </summary>
-        private SignInRun SignIn(string userName, string password)
+        internal static SignInRun SignIn(ProgramSession program, string userName, string password, Func<string[]> inMainWindow = null)
         {
             AppDomain domain = AppDomain.CreateDomain("SignIn", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
                 SignInRunner runner = (SignInRunner)domain.CreateInstanceAndUnwrap(typeof(SignInRunner).Assembly.FullName, typeof(SignInRunner).FullName);
-                return runner.SignIn(_program.Server.ReferenceConnectionString, _program.Server.UserConnectionString, userName, password);
+                return runner.SignIn(program.Server.ReferenceConnectionString, program.Server.UserConnectionString, userName, password, inMainWindow);
             }
             finally
             {
@@ -131,6 +132,8 @@ namespace Enterprise.Tests.AL.Projects
     {
         public int UserId;
         public string[] Messages;
+        /// <summary>What the step run in the main window read there.</summary>
+        public string[] Shown;
 
         public override bool Equals(object obj)
         {
@@ -154,7 +157,7 @@ namespace Enterprise.Tests.AL.Projects
     /// </summary>
     public class SignInRunner : MarshalByRefObject
     {
-        public SignInRun SignIn(string referenceConnectionString, string userConnectionString, string userName, string password)
+        public SignInRun SignIn(string referenceConnectionString, string userConnectionString, string userName, string password, Func<string[]> inMainWindow)
         {
             CommonShared.ConnectionString = referenceConnectionString;
             CommonShared.UserConnectionString = userConnectionString;
@@ -186,6 +189,7 @@ namespace Enterprise.Tests.AL.Projects
                     ProgramSession.Field<RadTextBox>(login, "txtPassword").Text = password;
                     ProgramSession.Click(login, "btnLogin_Click");
                     run.UserId = CommonShared.LoginUserId;
+                    run.Shown = inMainWindow?.Invoke();
                     CommonAL.MainForm?.Close();
                     login.Close();
                     answer.Dispose();

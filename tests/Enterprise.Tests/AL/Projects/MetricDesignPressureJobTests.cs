@@ -56,11 +56,11 @@ namespace Enterprise.Tests.AL.Projects
         public void MetricProject_NewGlobeValveLineItem_OpensAsOnTheUSProject()
         {
             string[] usOptions = null, metricOptions = null;
-            List<string> usMessages = _program.Run(() => usOptions = ValidOptions(SignInUnitIdsRunner.BoilerFeedWater()));
+            List<string> usMessages = _program.Run(() => usOptions = ValidOptions(SignInUnitIdsJobTests.BoilerFeedWater()));
 
             _program.Run(() =>
             {
-                ModifyProject project = ProjectJobTests.OpenProject(SignInUnitIdsRunner.BoilerFeedWater());
+                ModifyProject project = ProjectJobTests.OpenProject(SignInUnitIdsJobTests.BoilerFeedWater());
                 try
                 {
                     ProgramSession.Field<RadDropDownList>(project, "ddlUnitSystem").SelectedValue = Metric;
@@ -74,7 +74,7 @@ namespace Enterprise.Tests.AL.Projects
                     ProjectJobTests.CloseWithoutSaving(project);
                 }
             });
-            List<string> metricMessages = _program.Run(() => metricOptions = ValidOptions(SignInUnitIdsRunner.BoilerFeedWater()));
+            List<string> metricMessages = _program.Run(() => metricOptions = ValidOptions(SignInUnitIdsJobTests.BoilerFeedWater()));
 
             Assert.Empty(usMessages);
             Assert.Empty(metricMessages);

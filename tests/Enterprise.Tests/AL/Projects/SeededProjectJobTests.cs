@@ -42,10 +42,7 @@ namespace Enterprise.Tests.AL.Projects
         private static Tuple<string, bool> NewLineItemOfSeededProject(DataRow project, string tag)
         {
             int projectId = Convert.ToInt32(project["ProjectID"]);
-            ProjectJobTests.SelectProject(projectId);
-            ProgramSession.Invoke(CommonAL.ProjectManager, "radGridProjects_CellDoubleClick", CommonAL.ProjectManager.radGridProjects,
-                new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
-            ModifyProject opened = Documents<ModifyProject>().Single();
+            ModifyProject opened = OpenFromProjectManager(projectId);
             Assert.Equal(Convert.ToString(project["InquiryNo"]), ProgramSession.Field<Control>(opened, "csTxtboxInquiryNo").Text);
             opened.Save();
             Assert.True(CommonShared.IsProjectSave);
@@ -78,6 +75,15 @@ namespace Enterprise.Tests.AL.Projects
         private static IEnumerable<T> Documents<T>()
         {
             return CommonAL.MainForm.radDock1.DockWindows.DocumentWindows.OfType<HostWindow>().Select(w => w.Content).OfType<T>();
+        }
+
+        /// <summary>The project opened with a double click on its row in the Project Manager.</summary>
+        internal static ModifyProject OpenFromProjectManager(int projectId)
+        {
+            ProjectJobTests.SelectProject(projectId);
+            ProgramSession.Invoke(CommonAL.ProjectManager, "radGridProjects_CellDoubleClick", CommonAL.ProjectManager.radGridProjects,
+                new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
+            return Documents<ModifyProject>().Single();
         }
 
         /// <summary>A drop-down button of the ribbon, as its menu closes on the item.</summary>

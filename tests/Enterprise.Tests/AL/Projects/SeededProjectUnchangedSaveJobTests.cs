@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using AL.CPQ;
 using AL.CPQ.Forms;
 using DL.Common;
 using Enterprise.Tests.Database;
 using Shared;
-using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
 using Xunit;
 
 namespace Enterprise.Tests.AL.Projects
@@ -36,11 +33,7 @@ namespace Enterprise.Tests.AL.Projects
             {
                 Assert.Empty(_program.Run(() =>
                 {
-                    ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
-                    ProgramSession.Invoke(CommonAL.ProjectManager, "radGridProjects_CellDoubleClick", CommonAL.ProjectManager.radGridProjects,
-                        new GridViewCellEventArgs(CommonAL.ProjectManager.radGridProjects.CurrentRow, null, null));
-                    ModifyProject opened = CommonAL.MainForm.radDock1.DockWindows.DocumentWindows.OfType<HostWindow>()
-                        .Select(w => w.Content).OfType<ModifyProject>().Single();
+                    ModifyProject opened = SeededProjectJobTests.OpenFromProjectManager(Convert.ToInt32(project["ProjectID"]));
                     opened.Save();
                     Assert.True(CommonShared.IsProjectSave);
                     ProjectJobTests.CloseWithoutSaving(opened);

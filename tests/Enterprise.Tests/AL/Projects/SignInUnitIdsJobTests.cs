@@ -1,16 +1,11 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
-using AL.CPQ;
 using AL.CPQ.Forms;
 using DL.Common;
 using Enterprise.Tests.Database;
 using Shared;
 using Telerik.WinControls.UI;
-using UOMConversion;
 using Xunit;
 
 namespace Enterprise.Tests.AL.Projects
@@ -23,6 +18,9 @@ namespace Enterprise.Tests.AL.Projects
     [Collection("SqlServer")]
     public class SignInUnitIdsJobTests
     {
+        /// <summary>The seeded Metric unit system.</summary>
+        private const int Metric = 301;
+
         private readonly ProgramSession _program;
 
         public SignInUnitIdsJobTests(SqlServerFixture server)
@@ -33,97 +31,40 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void SignIn_ThenMetricOnProjectPreferences_KeepsTheVelocityLimits()
         {
-            // The main window that the Login form opens ends its program when it closes, so the
-            // program runs in an application domain of its own, on the session's databases.
-            AppDomain domain = AppDomain.CreateDomain("SignInUnitIds", null, AppDomain.CurrentDomain.SetupInformation);
-            string[] limits;
-            try
-            {
-                SignInUnitIdsRunner runner = (SignInUnitIdsRunner)domain.CreateInstanceAndUnwrap(typeof(SignInUnitIdsRunner).Assembly.FullName, typeof(SignInUnitIdsRunner).FullName);
-                limits = runner.SwitchToMetric(_program.Server.ReferenceConnectionString, _program.Server.UserConnectionString);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            // The program of its own application domain starts with no unit ids assigned, whatever
+            // another test of the run assigned in this one.
+            SignInRun run = ManageJobTests.SignIn(_program, "admin", "admin", SwitchToMetric);
 
             // Boiler Feed Water's liquid and cavitating 30 ft/s are 9.144 m/s on the switched screen
             // and once reopened.
-            Assert.Equal(new[] { "9.14 m/s, 9.14 m/s", "9.14 m/s, 9.14 m/s" }, limits);
-        }
-    }
-
-    /// <summary>
-    /// Signs admin in at the Login form with no unit ids assigned, as the program starts, and
-    /// switches Boiler Feed Water to Metric on Project Preferences and saves it.
-    /// </summary>
-    public class SignInUnitIdsRunner : MarshalByRefObject
-    {
-        /// <summary>The seeded Metric unit system.</summary>
-        private const int Metric = 301;
-
-        /// <summary>
-        /// The liquid and cavitating velocity limits and their units, as the switched screen shows
-        /// them and as the saved project reopens.
-        /// </summary>
-        public string[] SwitchToMetric(string referenceConnectionString, string userConnectionString)
-        {
-            CommonShared.ConnectionString = referenceConnectionString;
-            CommonShared.UserConnectionString = userConnectionString;
-            CommonShared.AppConnection = new SqlConnection(referenceConnectionString);
-            CommonShared.UserConnection = new SqlConnection(userConnectionString);
-            string[] limits = new string[2];
-            Exception failure = null;
-            Thread ui = new Thread(() =>
-            {
-                try
-                {
-                    // The conversion library's unit ids as the sign-in finds them at the start:
-                    // none assigned, whatever another test of the run assigned.
-                    foreach (FieldInfo unitId in typeof(UnitConversion).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.Name.StartsWith("UOM_")))
-                    {
-                        unitId.SetValue(null, 0L);
-                    }
-                    Login login = new Login();
-                    login.Show();
-                    ProgramSession.Field<RadTextBox>(login, "txtUserName").Text = "admin";
-                    ProgramSession.Field<RadTextBox>(login, "txtPassword").Text = "admin";
-                    ProgramSession.Click(login, "btnLogin_Click");
-
-                    ModifyProject project = ProjectJobTests.OpenProject(BoilerFeedWater());
-                    ProgramSession.Field<RadDropDownList>(project, "ddlUnitSystem").SelectedValue = Metric;
-                    limits[0] = VelocityLimits(project);
-                    project.Save();
-                    Assert.True(CommonShared.IsProjectSave);
-                    ProjectJobTests.CloseWithoutSaving(project);
-
-                    project = ProjectJobTests.OpenProject(BoilerFeedWater());
-                    limits[1] = VelocityLimits(project);
-                    ProjectJobTests.CloseWithoutSaving(project);
-                    CommonAL.MainForm.Close();
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            if (!ui.Join(TimeSpan.FromMinutes(3)))
-            {
-                throw new TimeoutException("The program did not finish.");
-            }
-            if (failure != null)
-            {
-                throw new InvalidOperationException(failure.ToString());
-            }
-            return limits;
+            Assert.Equal(new[] { "9.14 m/s, 9.14 m/s", "9.14 m/s, 9.14 m/s" }, run.Shown);
         }
 
         internal static DataRow BoilerFeedWater()
         {
             return SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")).Rows[0];
+        }
+
+        /// <summary>
+        /// Switches Boiler Feed Water to Metric on Project Preferences and saves it; the liquid and
+        /// cavitating velocity limits with their units, as the switched screen shows them and as the
+        /// saved project reopens.
+        /// </summary>
+        private static string[] SwitchToMetric()
+        {
+            string[] limits = new string[2];
+            ModifyProject project = ProjectJobTests.OpenProject(BoilerFeedWater());
+            ProgramSession.Field<RadDropDownList>(project, "ddlUnitSystem").SelectedValue = Metric;
+            limits[0] = VelocityLimits(project);
+            project.Save();
+            Assert.True(CommonShared.IsProjectSave);
+            ProjectJobTests.CloseWithoutSaving(project);
+
+            project = ProjectJobTests.OpenProject(BoilerFeedWater());
+            limits[1] = VelocityLimits(project);
+            ProjectJobTests.CloseWithoutSaving(project);
+            return limits;
         }
 
         private static string VelocityLimits(ModifyProject project)
