@@ -8,8 +8,8 @@ using static Shared.CommonShared;
 namespace DL.CPQ
 {
     /// <summary>
-    /// Data access for ITP detail activities, keyed by project, project revision, ITP, ITP revision
-    /// and activity.
+    /// Data access for ITP detail lines, keyed by project, project revision, ITP, ITP revision
+    /// and ITP link.
     /// </summary>
     public class ITP_DTLDL : BaseDL
     {
@@ -23,7 +23,7 @@ namespace DL.CPQ
             fields.Add(new Field(CommonShared.tblITP_DTL.Project_RevisionNo.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.ITP_ID.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.ITP_RevisionNo.ToString(), FieldType.NUMBER, true, false));
-            fields.Add(new Field(CommonShared.tblITP_DTL.Activity_ID.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.Activity_ID.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.Status.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.StatusBy.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.StatusAt.ToString(), FieldType.NUMBER, false, false));
@@ -42,7 +42,7 @@ namespace DL.CPQ
             // The columns that ITP_DTL sets on a plan's lines.
             fields.Add(new Field(CommonShared.tblITP_DTL.Project_GUID.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.ITP_GUID.ToString(), FieldType.CHARACTER, false, false));
-            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_Link_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_DTL.ITP_Link_ID.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.CheckUnCheck.ToString(), FieldType.BOOLEAN, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.Acceptance_Criterias.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_DTL.Verifying_Documents.ToString(), FieldType.CHARACTER, false, false));

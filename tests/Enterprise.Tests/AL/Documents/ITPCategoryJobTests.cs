@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,15 +16,16 @@ using Xunit;
 namespace Enterprise.Tests.AL.Documents
 {
     /// <summary>
-    /// Record > ITP on the seeded project Boiler Feed Water: a new plan of the globe valve with a
-    /// line ticked on its category page, the agency Customer picked in its Agency 1 cell, saved,
-    /// and shown ticked there again on Modify.
+    /// Record > ITP on the seeded projects: a new plan of the globe valve with a line ticked on
+    /// its category page, the agency Customer picked in its Agency 1 cell, saved, and shown ticked
+    /// there again on Modify; a plan changed on Modify keeps each line's own values.
     /// </summary>
     [Collection("SqlServer")]
     public class ITPCategoryJobTests
     {
         #region fields
         private const string MaterialTesting = "18002";
+        private static readonly string[] Categories = { "18001", MaterialTesting, "18003" };
         private readonly ProgramSession _program;
         #endregion
 
@@ -44,17 +46,53 @@ namespace Enterprise.Tests.AL.Documents
                 .Select(r => r.Cells["ITP_Link_ID"].Value + "/" + r.Cells["CheckUnCheck"].Value).ToList();
         }
 
-        /// <summary>The text that the current line's Agency 1 cell shows.</summary>
-        private static string ShownAgency(RadGridView grid)
+        /// <summary>The text that the current line's agency cell shows.</summary>
+        private static string ShownAgency(RadGridView grid, string column = "Agency1")
         {
-            return Convert.ToString(ProgramSession.Field<DataGridView>(grid, "view").Rows[grid.CurrentRow.Index].Cells["Agency1"].FormattedValue);
+            return Convert.ToString(ProgramSession.Field<DataGridView>(grid, "view").Rows[grid.CurrentRow.Index].Cells[column].FormattedValue);
+        }
+
+        /// <summary>Clicks the current line's cell of the column.</summary>
+        private static void ClickCell(CreateITPMain main, RadGridView grid, string column)
+        {
+            ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.Columns[column], null));
+        }
+
+        /// <summary>
+        /// The current line's agency cell clicked, its editor opened (the F2 that the click sends)
+        /// and the agency picked in the drop-down; returns the text the cell then shows.
+        /// </summary>
+        private static string PickAgency(CreateITPMain main, RadGridView grid, string column, string agency)
+        {
+            grid.CurrentColumn = grid.Columns[column];
+            ClickCell(main, grid, column);
+            grid.BeginEdit();
+            ComboBox box = (ComboBox)ProgramSession.Field<DataGridView>(grid, "view").EditingControl;
+            box.SelectedIndex = box.FindStringExact(agency);
+            grid.EndEdit();
+            return ShownAgency(grid, column);
+        }
+
+        /// <summary>The line of the category page opened, made the current row of its grid.</summary>
+        private static RadGridView OpenLine(CreateITPMain main, string tag)
+        {
+            OpenPage(main, tag);
+            RadGridView grid = ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails");
+            grid.CurrentRow = grid.Rows.First(r => r.IsVisible);
+            return grid;
+        }
+
+        /// <summary>The id of the seeded project of that name.</summary>
+        private static int ProjectId(string name)
+        {
+            return Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", name)));
         }
 
         [Fact]
         public void ITPCategoryPage_LineTickedAndSaved_IsTickedOnModify()
         {
-            int project = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
-                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Boiler Feed Water")));
+            int project = ProjectId("Boiler Feed Water");
             string product = null;
             string title = null;
             object item = null;
@@ -77,20 +115,11 @@ namespace Enterprise.Tests.AL.Documents
                         {
                             title = main.Text;
                             created = OpenPage(main, MaterialTesting);
-                            RadGridView grid = ProgramSession.Field<RadGridView>(main, "rgvITPCategoryDetails");
-                            grid.CurrentRow = grid.Rows.First(r => r.IsVisible);
+                            RadGridView grid = OpenLine(main, MaterialTesting);
                             item = grid.Columns["Item_Desc"].IsVisible ? grid.CurrentRow.Cells["Item_Desc"].Value : null;
-                            ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.Columns["CheckUnCheck"], null));
-                            // The line's Agency 1 cell clicked, its editor opened (the F2 that the
-                            // click sends) and Customer picked in the drop-down.
+                            ClickCell(main, grid, "CheckUnCheck");
                             agencyBefore = ShownAgency(grid);
-                            grid.CurrentColumn = grid.Columns["Agency1"];
-                            ProgramSession.Invoke(main, "rgvITPCategoryDetails_CellClick", grid, new GridViewCellEventArgs(grid.CurrentRow, grid.CurrentColumn, null));
-                            grid.BeginEdit();
-                            ComboBox box = (ComboBox)ProgramSession.Field<DataGridView>(grid, "view").EditingControl;
-                            box.SelectedIndex = box.FindStringExact("Customer");
-                            grid.EndEdit();
-                            agencyPicked = ShownAgency(grid);
+                            agencyPicked = PickAgency(main, grid, "Agency1", "Customer");
                             ProgramSession.Click(main, "btnSave_Click_1");
                             ProgramSession.Click(main, "btnExit_Click_1");
                         });
@@ -119,6 +148,74 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Equal("Customer", agencyPicked);
             Assert.Equal(2, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT Agency1 FROM ITP_DTL WHERE ITP_Link_ID = 2 AND CheckUnCheck = 1",
                 CommonShared.ConnectionType.User)));
+        }
+
+        [Fact]
+        public void ITPModify_AgencyAndTickChangedOnOneLineEach_OtherLinesKeepTheirs()
+        {
+            int project = ProjectId("Crude Unit Revamp");
+            string[][] agencies = { new[] { "Manufacturer" }, new[] { "Customer", "Manufacturer" }, new[] { "Third Party Inspector", "Customer" } };
+            List<string> shown = new List<string>();
+            List<string> messages = _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(project);
+                // New: Save with no line ticked, then the line of each of three category pages
+                // ticked with agencies of its own, and Save. Modify: Agency 3 of the first line
+                // set to Manufacturer and the third line unticked, then Save. Modify again shows
+                // each page's line.
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
+                {
+                    DocumentJobTests.WhenOpen<CreateITP>(create =>
+                    {
+                        ProgramSession.Field<RadTextBox>(create, "txtITPName").Text = "Revamp Plan";
+                        DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                        {
+                            ProgramSession.Click(main, "btnSave_Click_1");
+                            for (int line = 0; line < Categories.Length; line++)
+                            {
+                                RadGridView grid = OpenLine(main, Categories[line]);
+                                ClickCell(main, grid, "CheckUnCheck");
+                                for (int agency = 0; agency < agencies[line].Length; agency++)
+                                {
+                                    PickAgency(main, grid, "Agency" + (agency + 1), agencies[line][agency]);
+                                }
+                            }
+                            ProgramSession.Click(main, "btnSave_Click_1");
+                            ProgramSession.Click(main, "btnExit_Click_1");
+                        });
+                        ProgramSession.Click(create, "btnAdd_Click");
+                    });
+                    ProgramSession.Click(management, "btnNew_Click");
+                    DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                    {
+                        PickAgency(main, OpenLine(main, Categories[0]), "Agency3", "Manufacturer");
+                        ClickCell(main, OpenLine(main, Categories[2]), "CheckUnCheck");
+                        ProgramSession.Click(main, "btnSave_Click_1");
+                        ProgramSession.Click(main, "btnExit_Click_1");
+                    });
+                    ProgramSession.Click(management, "btnModify_Click");
+                    DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                    {
+                        foreach (string tag in Categories)
+                        {
+                            RadGridView grid = OpenLine(main, tag);
+                            shown.Add(grid.CurrentRow.Cells["ITP_Link_ID"].Value + "/" + grid.CurrentRow.Cells["CheckUnCheck"].Value + "/"
+                                + string.Join(",", new[] { "Agency1", "Agency2", "Agency3", "Agency4" }.Select(c => ShownAgency(grid, c))));
+                        }
+                        ProgramSession.Click(main, "btnExit_Click_1");
+                    });
+                    ProgramSession.Click(management, "btnModify_Click");
+                    ProgramSession.Click(management, "btnClose_Click");
+                });
+                ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+
+            Assert.Equal(new[] { "You have not checked any ITP. This ITP will not be saved.", "ITP saved successfully.", "ITP saved successfully." }, messages);
+            Assert.Equal(new[] { "1/True/Manufacturer,,Manufacturer,", "2/True/Customer,Manufacturer,,", "3/False/,,," }, shown);
+            Assert.Equal(new[] { "1/True/1,0,1,0", "2/True/2,1,0,0", "3/False/0,0,0,0" }, SQLFunctions.GetDataTable(
+                "SELECT ITP_Link_ID, CheckUnCheck, Agency1, Agency2, Agency3, Agency4 FROM ITP_DTL WHERE Project_ID = @Project ORDER BY ITP_Link_ID",
+                CommonShared.ConnectionType.User, new SqlParameter("@Project", project)).Rows.Cast<DataRow>().Select(r => string.Join("/", r[0], r[1], string.Join(",", r[2], r[3], r[4], r[5]))));
         }
     }
 }
