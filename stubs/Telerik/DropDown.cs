@@ -538,9 +538,11 @@ namespace Telerik.WinControls.UI
         public bool SuspendSelectionEvents { get; set; }
         public SizingMode DropDownSizingMode { get; set; }
         public Size DropDownMinSize { get; set; }
-        public int SelectionStart { get; set; }
-        public int SelectionLength { get; set; }
-        public string SelectedText { get; set; }
+        /// <summary>The box that shows the list; its text's selection is the element's.</summary>
+        internal ComboBox Box { get; set; }
+        public int SelectionStart { get { return Box != null ? Box.SelectionStart : 0; } set { if (Box != null) { Box.SelectionStart = value; } } }
+        public int SelectionLength { get { return Box != null ? Box.SelectionLength : 0; } set { if (Box != null) { Box.SelectionLength = value; } } }
+        public string SelectedText { get { return Box != null ? Box.SelectedText : string.Empty; } set { if (Box != null) { Box.SelectedText = value; SetEditText(Box.Text); } } }
         public bool IsPopupOpen { get; internal set; }
 
         public RadDropDownStyle DropDownStyle
@@ -613,6 +615,7 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>A value matches an item's value of another type: a number its text, numbers of any type by amount.</summary>
         private static bool SameValue(object a, object b)
         {
             if (Equals(a, b))
@@ -623,7 +626,11 @@ namespace Telerik.WinControls.UI
             {
                 return false;
             }
-            if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string))
+            if (a is string || b is string)
+            {
+                return Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture) == Convert.ToString(b, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            if (a is IConvertible && b is IConvertible)
             {
                 try
                 {
@@ -757,6 +764,7 @@ namespace Telerik.WinControls.UI
         {
             this.element = element;
             this.combo = combo;
+            element.Box = combo;
             combo.DropDownStyle = element.DropDownStyle == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
             element.ItemsChanged += (s, e) => FillItems();
             element.SelectionShown += (s, e) => ShowSelection();
@@ -918,6 +926,15 @@ namespace Telerik.WinControls.UI
         public event EventHandler PopupClosed;
         public event VisualListItemFormattingEventHandler VisualListItemFormatting;
         public event ListItemDataBoundEventHandler ItemDataBound;
+
+        /// <summary>The list's key events, raised with its element as sender, as the real list raises them.</summary>
+        public new event KeyEventHandler KeyDown;
+        public new event KeyPressEventHandler KeyPress;
+        public new event KeyEventHandler KeyUp;
+
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); KeyDown?.Invoke(element, e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); KeyPress?.Invoke(element, e); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); KeyUp?.Invoke(element, e); }
 
         protected virtual void OnSelectedIndexChanged(PositionChangedEventArgs e)
         {

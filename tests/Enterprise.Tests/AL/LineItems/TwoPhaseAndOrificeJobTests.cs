@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
 using Shared;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Xunit;
 using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
@@ -34,6 +38,11 @@ namespace Enterprise.Tests.AL.LineItems
         private const int OrificeDensity = 4;
         private const int PlateColumn = 2;
 
+        /// <summary>The window messages of a key typed: key down, its character, key up.</summary>
+        private const int KeyDown = 0x100;
+        private const int Character = 0x102;
+        private const int KeyUp = 0x101;
+
         private readonly ProgramSession _program;
         #endregion
 
@@ -41,6 +50,27 @@ namespace Enterprise.Tests.AL.LineItems
         {
             _program = ProgramSession.Open(server);
         }
+
+        #region steps
+        /// <summary>
+        /// Marks the text of a list's edit box and types the keys over it, each arriving at the box
+        /// as a user's key does: key down, the character, key up.
+        /// </summary>
+        private static void TypeKeys(RadDropDownList list, string keys)
+        {
+            ComboBox box = list.Controls.OfType<ComboBox>().Single();
+            MethodInfo windowProcedure = typeof(ComboBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            box.SelectAll();
+            foreach (char key in keys)
+            {
+                foreach (int message in new[] { KeyDown, Character, KeyUp })
+                {
+                    int code = message == Character ? key : char.ToUpperInvariant(key);
+                    windowProcedure.Invoke(box, new object[] { Message.Create(box.Handle, message, (IntPtr)code, IntPtr.Zero) });
+                }
+            }
+        }
+        #endregion
 
         [Fact]
         public void TwoPhase_WaterAndAirAreSizedTogether()
@@ -138,6 +168,8 @@ namespace Enterprise.Tests.AL.LineItems
         public void OrificePlate_CvTypedUnderOtherSizesThePlate()
         {
             DataRow project = Project(_program);
+            string guid = null;
+            double deltaP = 0;
             List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
@@ -154,14 +186,25 @@ namespace Enterprise.Tests.AL.LineItems
                     ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
                     Assert.Equal(0, lineItem.LineItemBL.IsOrificePlateAccepted);
 
-                    plateCv.Text = "35";
+                    // Typed over the selected "Other": an eighth digit and a letter are refused.
+                    TypeKeys(plateCv, "12345678a");
+                    Assert.Equal("1234567", plateCv.Text);
+                    TypeKeys(plateCv, "35");
+                    Assert.Equal("35", plateCv.Text);
                     ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
 
                     // 100 gpm through the typed Cv of 35: dP = Gf (100 / 35)^2 psi.
                     RadGridView plates = ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails");
                     double gf = Number(Convert.ToString(plates.Rows[OrificeDensity].Cells[PlateColumn].Value)) / 1000;
-                    Assert.Equal(gf * Math.Pow(100 / 35.0, 2), Number(Convert.ToString(plates.Rows[OrificeDeltaP].Cells[PlateColumn].Value)), 2);
+                    deltaP = Number(Convert.ToString(plates.Rows[OrificeDeltaP].Cells[PlateColumn].Value));
+                    Assert.Equal(gf * Math.Pow(100 / 35.0, 2), deltaP, 2);
                     Assert.Equal(35, lineItem.LineItemBL.Orifice_Plate1CvValue);
+
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "1";
+                    PricingAndSaveJobTests.Activate(lineItem);
+                    PricingAndSaveJobTests.SaveFromTheRibbon();
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                    guid = lineItem.LineItemBL.LineItemGUID;
                 }
                 finally
                 {
@@ -170,6 +213,28 @@ namespace Enterprise.Tests.AL.LineItems
             });
 
             Assert.Equal(new[] { "Please enter Valid Cv for Plate 1." }, messages);
+
+            // Reopened, the typed Cv stands under Other in the editable box and sizes the plate again.
+            _program.Run(() =>
+            {
+                UseSeededProfile();
+                Lineitems lineItem = PricingAndSaveJobTests.Reopen(project, guid);
+                try
+                {
+                    OpenPage(lineItem, "rpvpOrifice");
+                    RadDropDownList plateCv = ProgramSession.Field<RadDropDownList>(lineItem, "ddlPlate1Cv");
+                    Assert.Equal("Other", plateCv.SelectedItem?.Text);
+                    Assert.Equal(RadDropDownStyle.DropDown, plateCv.DropDownStyle);
+                    Assert.Equal("35", plateCv.Text);
+                    ProgramSession.Click(lineItem, "btnCalculatePlate_Click");
+                    RadGridView plates = ProgramSession.Field<RadGridView>(lineItem, "rgvOrificeDetails");
+                    Assert.Equal(deltaP, Number(Convert.ToString(plates.Rows[OrificeDeltaP].Cells[PlateColumn].Value)), 3);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
         }
     }
 }
