@@ -24,7 +24,7 @@ namespace DL.CPQ
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Project_RevisionNo.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.ITP_ID.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.ITP_RevisionNo.ToString(), FieldType.NUMBER, true, false));
-            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Agency_ID.ToString(), FieldType.NUMBER, true, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Agency_ID.ToString(), FieldType.NUMBER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.IsCurrent.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Created_By.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Modified_By.ToString(), FieldType.CHARACTER, false, false));
@@ -32,7 +32,7 @@ namespace DL.CPQ
             // The columns that ITP_SurveillanceAgency sets on a new plan's agencies.
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Project_GUID.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.ITP_GUID.ToString(), FieldType.CHARACTER, false, false));
-            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Agency_ID.ToString(), FieldType.NUMBER, false, false));
+            fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Agency_ID.ToString(), FieldType.NUMBER, true, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Name.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_Organization.ToString(), FieldType.CHARACTER, false, false));
             fields.Add(new Field(CommonShared.tblITP_Surveillance_Agency_Ref.Surveillance_ContactDetails.ToString(), FieldType.CHARACTER, false, false));

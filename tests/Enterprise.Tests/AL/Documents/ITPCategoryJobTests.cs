@@ -18,7 +18,8 @@ namespace Enterprise.Tests.AL.Documents
     /// <summary>
     /// Record > ITP on the seeded projects: a new plan of the globe valve with a line ticked on
     /// its category page, the agency Customer picked in its Agency 1 cell, saved, and shown ticked
-    /// there again on Modify; a plan changed on Modify keeps each line's own values.
+    /// there again on Modify; a plan changed on Modify keeps each line's own values and each
+    /// agency's own details; one of two plans deleted.
     /// </summary>
     [Collection("SqlServer")]
     public class ITPCategoryJobTests
@@ -87,6 +88,47 @@ namespace Enterprise.Tests.AL.Documents
         {
             return Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT ProjectID FROM Project WHERE ProjectName = @Name",
                 CommonShared.ConnectionType.User, new SqlParameter("@Name", name)));
+        }
+
+        /// <summary>
+        /// ITP > New: the plan named and added, the line of the category page ticked, and Save.
+        /// </summary>
+        private static void NewPlan(ITPManagement management, string name, string tag)
+        {
+            DocumentJobTests.WhenOpen<CreateITP>(create =>
+            {
+                ProgramSession.Field<RadTextBox>(create, "txtITPName").Text = name;
+                DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                {
+                    ClickCell(main, OpenLine(main, tag), "CheckUnCheck");
+                    ProgramSession.Click(main, "btnSave_Click_1");
+                    ProgramSession.Click(main, "btnExit_Click_1");
+                });
+                ProgramSession.Click(create, "btnAdd_Click");
+            });
+            ProgramSession.Click(management, "btnNew_Click");
+        }
+
+        /// <summary>The plan of that name made the current row of the list.</summary>
+        private static void SelectPlan(ITPManagement management, string name)
+        {
+            RadGridView list = ProgramSession.Field<RadGridView>(management, "rgvITPList");
+            list.CurrentRow = list.Rows.First(r => Convert.ToString(r.Cells["ITP_Name"].Value) == name);
+        }
+
+        /// <summary>The id of the project's plan of that name; null when there is none.</summary>
+        private static object PlanId(int project, string name)
+        {
+            return SQLFunctions.ExecuteScalar("SELECT ITP_ID FROM ITP_HDR WHERE Project_ID = @Project AND ITP_Name = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Project", project), new SqlParameter("@Name", name));
+        }
+
+        /// <summary>The saved lines and agencies of the project's plan ("lines/agencies"), or "none".</summary>
+        private static string Saved(int project, string name)
+        {
+            object id = PlanId(project, name);
+            return id == null ? "none" : string.Join("/", new[] { "ITP_DTL", "ITP_Surveillance_Agency_Ref" }.Select(table => SQLFunctions.ExecuteScalar(
+                "SELECT COUNT(*) FROM " + table + " WHERE ITP_ID = @ID", CommonShared.ConnectionType.User, new SqlParameter("@ID", id))));
         }
 
         [Fact]
@@ -216,6 +258,93 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Equal(new[] { "1/True/1,0,1,0", "2/True/2,1,0,0", "3/False/0,0,0,0" }, SQLFunctions.GetDataTable(
                 "SELECT ITP_Link_ID, CheckUnCheck, Agency1, Agency2, Agency3, Agency4 FROM ITP_DTL WHERE Project_ID = @Project ORDER BY ITP_Link_ID",
                 CommonShared.ConnectionType.User, new SqlParameter("@Project", project)).Rows.Cast<DataRow>().Select(r => string.Join("/", r[0], r[1], string.Join(",", r[2], r[3], r[4], r[5]))));
+        }
+
+        [Fact]
+        public void ITPModify_GeneralInfoOfOneAgencyChanged_OtherAgenciesKeepTheirs()
+        {
+            int project = ProjectId("Boiler Feed Water");
+            List<string> messages = _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(project);
+                // New: a plan with a line ticked, saved. Modify: the organisation of Agency 2
+                // typed on the General Info page, then Save.
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
+                {
+                    NewPlan(management, "Agency Plan", Categories[0]);
+                    DocumentJobTests.WhenOpen<CreateITPMain>(main =>
+                    {
+                        OpenPage(main, "0");
+                        RadGridView info = ProgramSession.Field<RadGridView>(main, "rgvITPGeneralInfo");
+                        info.CurrentRow = info.Rows[1];
+                        info.CurrentColumn = info.Columns["Surveillance_Organization"];
+                        info.BeginEdit();
+                        ProgramSession.Field<DataGridView>(info, "view").EditingControl.Text = "Acme Inspection";
+                        info.EndEdit();
+                        ProgramSession.Click(main, "btnSave_Click_1");
+                        ProgramSession.Click(main, "btnExit_Click_1");
+                    });
+                    SelectPlan(management, "Agency Plan");
+                    ProgramSession.Click(management, "btnModify_Click");
+                    ProgramSession.Click(management, "btnClose_Click");
+                });
+                ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+
+            Assert.Equal(new[] { "ITP saved successfully.", "ITP saved successfully." }, messages);
+            Assert.Equal(new[] { "1/", "2/Acme Inspection", "3/", "4/" }, SQLFunctions.GetDataTable(
+                "SELECT Surveillance_Agency_ID, Surveillance_Organization FROM ITP_Surveillance_Agency_Ref WHERE ITP_ID = @ID ORDER BY Surveillance_Agency_ID",
+                CommonShared.ConnectionType.User, new SqlParameter("@ID", PlanId(project, "Agency Plan"))).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+            // The plan deleted again, so that the project's other jobs find it without plans.
+            _program.Run(() =>
+            {
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
+                {
+                    SelectPlan(management, "Agency Plan");
+                    ProgramSession.Click(management, "btnDelete_Click");
+                    ProgramSession.Click(management, "btnClose_Click");
+                });
+                ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+        }
+
+        [Fact]
+        public void ITPDelete_OneOfTwoPlans_TheOtherKeepsItsLinesAndAgencies()
+        {
+            int project = ProjectId("Crude Unit Revamp");
+            string before = null;
+            string[] afterFirst = null;
+            List<string> listed = null;
+            List<string> messages = _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(project);
+                // New: two plans, each with a line ticked and saved. Delete on the first, then on
+                // the second.
+                DocumentJobTests.WhenOpen<ITPManagement>(management =>
+                {
+                    NewPlan(management, "Plan A", Categories[0]);
+                    NewPlan(management, "Plan B", Categories[2]);
+                    before = Saved(project, "Plan B");
+                    SelectPlan(management, "Plan A");
+                    ProgramSession.Click(management, "btnDelete_Click");
+                    listed = management.ITPList.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ITP_Name"])).ToList();
+                    afterFirst = new[] { Saved(project, "Plan A"), Saved(project, "Plan B") };
+                    SelectPlan(management, "Plan B");
+                    ProgramSession.Click(management, "btnDelete_Click");
+                    ProgramSession.Click(management, "btnClose_Click");
+                });
+                ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement7_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+
+            Assert.Equal(new[] { "ITP saved successfully.", "ITP saved successfully.", "Do you want to delete the selected ITP?", "Do you want to delete the selected ITP?" }, messages);
+            Assert.EndsWith("/4", before);
+            Assert.Equal(new[] { "none", before }, afterFirst);
+            Assert.DoesNotContain("Plan A", listed);
+            Assert.Contains("Plan B", listed);
+            Assert.Equal("none", Saved(project, "Plan B"));
         }
     }
 }
