@@ -542,7 +542,7 @@ namespace Telerik.WinControls.UI
         internal ComboBox Box { get; set; }
         public int SelectionStart { get { return Box != null ? Box.SelectionStart : 0; } set { if (Box != null) { Box.SelectionStart = value; } } }
         public int SelectionLength { get { return Box != null ? Box.SelectionLength : 0; } set { if (Box != null) { Box.SelectionLength = value; } } }
-        public string SelectedText { get { return Box != null ? Box.SelectedText : string.Empty; } set { if (Box != null) { Box.SelectedText = value; SetEditText(Box.Text); } } }
+        public string SelectedText { get { return Box != null ? Box.SelectedText : string.Empty; } set { if (Box != null && Box.DropDownStyle != ComboBoxStyle.DropDownList) { Box.SelectedText = value; SetEditText(Box.Text); } } }
         public bool IsPopupOpen { get; internal set; }
 
         public RadDropDownStyle DropDownStyle
@@ -896,7 +896,7 @@ namespace Telerik.WinControls.UI
         public RadDropDownStyle DropDownStyle { get { return element.DropDownStyle; } set { element.DropDownStyle = value; } }
         public int MaxLength { get { return Inner.MaxLength; } set { Inner.MaxLength = value; } }
         public int DefaultItemsCountInDropDown { get { return Inner.MaxDropDownItems; } set { if (value > 0) { Inner.MaxDropDownItems = value; } } }
-        public string SelectedText { get { return Inner.SelectedText; } set { if (Inner.DropDownStyle != ComboBoxStyle.DropDownList) { Inner.SelectedText = value; element.SetEditText(Inner.Text); } } }
+        public string SelectedText { get { return element.SelectedText; } set { element.SelectedText = value; } }
         public string AutoCompleteDisplayMember { get; set; }
         public string AutoCompleteValueMember { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }

@@ -141,7 +141,7 @@ namespace Enterprise.Tests.AL.Start
             run.UserIdAfterRefusal = CommonShared.LoginUserId;
 
             SignIn(login, "admin", "admin");
-            MainForm mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
+            MainForm mainForm = (MainForm)WaitFor(() => CommonAL.MainForm != null && CommonAL.MainForm.Visible && CommonAL.MainForm.IsHandleCreated && CommonAL.ProjectManager != null ? CommonAL.MainForm : null);
             run.UserId = CommonShared.LoginUserId;
             run.IsAdmin = CommonShared.IsAdmin;
             run.Listed = (string[])mainForm.Invoke((Func<string[]>)(() =>
