@@ -354,6 +354,7 @@ namespace AL.CPQ.Forms
             this.picbxImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picbxImage.TabIndex = 0;
             this.picbxImage.TabStop = false;
+            this.picbxImage.WaitOnLoad = true;
             // 
             // radGBOtherSimilarTo
             // 

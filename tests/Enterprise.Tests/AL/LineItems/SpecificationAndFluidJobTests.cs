@@ -8,6 +8,7 @@ using AL.CPQ;
 using AL.CPQ.Forms;
 using BL.Common;
 using DL.Common;
+using Enterprise.Tests.AL.Documents;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
 using Shared;
@@ -38,6 +39,7 @@ namespace Enterprise.Tests.AL.LineItems
         private const int ContouredPlug = 70010;
         private const int CageGuided = 70011;
         private const int LeakageClass = 30080;
+        private const int ClassV = 70021;
         private const int ClassVI = 70022;
 
         private readonly ProgramSession _program;
@@ -46,6 +48,7 @@ namespace Enterprise.Tests.AL.LineItems
         public SpecificationAndFluidJobTests(SqlServerFixture server)
         {
             _program = ProgramSession.Open(server);
+            ProgramFolder.Prepare();
         }
 
         #region steps
@@ -123,6 +126,15 @@ namespace Enterprise.Tests.AL.LineItems
         private static Control Field(Form form, string name)
         {
             return ProgramSession.Field<Control>(form, name);
+        }
+
+        /// <summary>Clicks an attribute's name in the specification grid: its Selection Details dialog opens.</summary>
+        private static void OpenSelectionDetails(Lineitems lineItem, RadGridView specification, int attribute)
+        {
+            specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == attribute);
+            specification.CurrentColumn = specification.Columns["colAttribute"];
+            ProgramSession.Invoke(lineItem, "rgvSpecSet_CellClick", specification.CurrentCell,
+                new GridViewCellEventArgs(specification.CurrentRow, specification.Columns["colAttribute"], null));
         }
         #endregion
 
@@ -295,12 +307,8 @@ namespace Enterprise.Tests.AL.LineItems
                 try
                 {
                     RadGridView specification = ValveSpecification(lineItem);
-                    specification.CurrentRow = specification.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == TrimType);
-                    specification.CurrentColumn = specification.Columns["colAttribute"];
                     user.Start();
-                    // A click on the attribute's name opens its details.
-                    ProgramSession.Invoke(lineItem, "rgvSpecSet_CellClick", specification.CurrentCell,
-                        new GridViewCellEventArgs(specification.CurrentRow, specification.Columns["colAttribute"], null));
+                    OpenSelectionDetails(lineItem, specification, TrimType);
 
                     Assert.Equal(CageGuided, Specification(lineItem, TrimType).ValueId);
                     // The leakage class's list, opened next, shows Class VI forbidden.
@@ -314,6 +322,90 @@ namespace Enterprise.Tests.AL.LineItems
                     Close(lineItem);
                 }
             });
+        }
+
+        [Fact]
+        public void SelectionDetails_OpensTenTimesOnAValidAndOnAForbiddenOption()
+        {
+            DataRow project = Project(_program);
+            string failure = null;
+            List<string> shown = new List<string>();
+            int[] picked = null;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                int pick = ClassVI;
+                // Each time an attribute's details show, the user reads the option and its
+                // picture, clicks the options one after another, then the one to pick, and OK.
+                System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    SelectionDetails dialog = Application.OpenForms.OfType<SelectionDetails>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    user.Stop();
+                    try
+                    {
+                        RadGridView options = ProgramSession.Field<RadGridView>(dialog, "rgvSpecOptions");
+                        System.Drawing.Image picture = ProgramSession.Field<PictureBox>(dialog, "picbxImage").Image;
+                        shown.Add(((SpecOption)options.CurrentRow.DataBoundItem).ValueId + " rule sets " + ProgramSession.Field<RadGridView>(dialog, "rgvRuleSetHdr").RowCount
+                            + " picture " + picture.Width + "x" + picture.Height);
+                        foreach (GridViewRowInfo row in options.Rows.Concat(options.Rows.Where(r => ((SpecOption)r.DataBoundItem).ValueId == pick)).ToList())
+                        {
+                            options.CurrentRow = row;
+                            ProgramSession.Invoke(dialog, "rgvSpecOptions_CellClick", null, new GridViewCellEventArgs(row, options.Columns[0], null));
+                        }
+                        ProgramSession.Click(dialog, "btnOK_Click");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex.ToString();
+                        dialog.Close();
+                    }
+                };
+                try
+                {
+                    RadGridView specification = ValveSpecification(lineItem);
+                    PickOption(specification, TrimType, ContouredPlug);
+                    PickOption(specification, LeakageClass, ClassVI);
+                    for (int i = 0; i < 10; i++)
+                    {
+                        user.Start();
+                        OpenSelectionDetails(lineItem, specification, LeakageClass);
+                    }
+                    // Cage Guided, that Class VI forbids, is taken in the trim's details.
+                    pick = CageGuided;
+                    user.Start();
+                    OpenSelectionDetails(lineItem, specification, TrimType);
+                    pick = ClassVI;
+                    for (int i = 0; i < 10; i++)
+                    {
+                        user.Start();
+                        OpenSelectionDetails(lineItem, specification, LeakageClass);
+                    }
+                    pick = ClassV;
+                    user.Start();
+                    OpenSelectionDetails(lineItem, specification, LeakageClass);
+                    picked = new[] { Specification(lineItem, TrimType).ValueId, Specification(lineItem, LeakageClass).ValueId };
+                }
+                finally
+                {
+                    user.Dispose();
+                    Close(lineItem);
+                }
+            });
+
+            Assert.True(failure == null, failure);
+            // Each opening shows the option's blank placeholder; the forbidden Class VI lists the
+            // rule set that forbids it.
+            Assert.Equal(Enumerable.Repeat(ClassVI + " rule sets 0 picture 1x1", 10)
+                .Concat(new[] { ContouredPlug + " rule sets 0 picture 1x1" })
+                .Concat(Enumerable.Repeat(ClassVI + " rule sets 1 picture 1x1", 11)), shown);
+            // OK took each option picked last: the trim's Cage Guided, then Class V.
+            Assert.Equal(new[] { CageGuided, ClassV }, picked);
+            Assert.Empty(messages);
         }
     }
 }
