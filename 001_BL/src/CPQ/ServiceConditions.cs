@@ -1285,11 +1285,17 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// Vapour pressure of water (the standard fluid) at the temperature, in MPa (absolute).
+        /// Vapour pressure of the fluid at the temperature, in psia, from its own equation (8101,
+        /// Antoine: log10(Pv mmHg) = A - B / (C + T degC)); 0 when the fluid has no equation.
         /// </summary>
         public double CalculateSTANDARD_VaporPressure(double temp, long tempUOM)
         {
-            return CalculateNIST_VaporPressure("WATER", temp, tempUOM);
+            if (FluidDetails.FluidEqType != 8101)
+            {
+                return 0;
+            }
+            double tC = UnitConversion.ConvertTemperature(temp, tempUOM, UnitConversion.UOM_DEGC);
+            return UnitConversion.ConvertPressure(Math.Pow(10, FluidDetails.Antoine_A - FluidDetails.Antoine_B / (FluidDetails.Antoine_C + tC)), UnitConversion.UOM_MMHGA, UnitConversion.UOM_PSIA);
         }
 
         /// <summary>

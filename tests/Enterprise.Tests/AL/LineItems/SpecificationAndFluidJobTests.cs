@@ -33,6 +33,9 @@ namespace Enterprise.Tests.AL.LineItems
         /// <summary>The seeded vapour pressure equation, Antoine's.</summary>
         private const int AntoineEquation = 8101;
 
+        /// <summary>The vapour pressure row of the service conditions grid.</summary>
+        private const int VapourPressure = 7;
+
         /// <summary>The globe valve's trim types and leakage classes, that a seeded rule set joins.</summary>
         private const int TrimType = 30157;
         private const int ContouredPlug = 70010;
@@ -162,6 +165,8 @@ namespace Enterprise.Tests.AL.LineItems
 
                     CalculateLiquidService(lineItem);
                     double methanolCv = Number(Result(lineItem, Cv, FirstCondition));
+                    // Methanol's own Antoine equation gives 103.3 mmHg at 70 F, 2.0 psia.
+                    Assert.InRange(Number(Result(lineItem, VapourPressure, FirstCondition)), 1.95, 2.05);
 
                     ChooseFluid(lineItem, Water);
                     CalculateLiquidService(lineItem);
