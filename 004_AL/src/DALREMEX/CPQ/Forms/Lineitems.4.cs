@@ -195,10 +195,9 @@ namespace AL.CPQ.Forms
                                     {
                                         LineItemBL.ServiceConditions.FluidDetails.OtherPV = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.OtherPV, LineItemBL.OtherPVUnit, 5);
                                     }
-                                    // The local tmpPV2 declared here and the tmpPV1 below shadow
-                                    // nothing, because the outer branch's locals sit in the
-                                    // sibling if-block.
-                                    double tmpPV2 = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions.FluidDetails.OtherPV, 5, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value)));
+                                    // The typed PV stays in unit 5, as the equation's value
+                                    // does; the conversion below puts it into the row's unit.
+                                    double tmpPV2 = LineItemBL.ServiceConditions.FluidDetails.OtherPV;
                                     LineItemBL.ServiceConditions[colIndex - 2].PV_Calculated = new CommonShared.tUnitValue(tmpPV2, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value)));
                                     LineItemBL.ServiceConditions[colIndex - 2].PV = new CommonShared.tUnitValue(tmpPV2, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value)));
                                 }
@@ -227,9 +226,9 @@ namespace AL.CPQ.Forms
                         }
                         
  
-                        // PV is treated as unit 5 and converted into condition 0's PV unit before
-                        // it is stored and shown. This applies to both the database value and the
-                        // user-defined fallback above.
+                        // PV is in unit 5 here, from the fluid's equation or the typed PV above,
+                        // and is converted once into condition 0's PV unit before it is stored and
+                        // shown.
                         double tmpPV1 = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].PV.value, 5, LineItemBL.ServiceConditions[0].PV.uomId);
                         LineItemBL.ServiceConditions[colIndex - 2].PV_Calculated = new CommonShared.tUnitValue(tmpPV1, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value)));
                         LineItemBL.ServiceConditions[colIndex - 2].PV = new CommonShared.tUnitValue(tmpPV1, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value)));
