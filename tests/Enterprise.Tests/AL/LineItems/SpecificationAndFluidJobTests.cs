@@ -375,24 +375,15 @@ namespace Enterprise.Tests.AL.LineItems
                     RadGridView specification = ValveSpecification(lineItem);
                     PickOption(specification, TrimType, ContouredPlug);
                     PickOption(specification, LeakageClass, ClassVI);
-                    for (int i = 0; i < 10; i++)
+                    // Leakage Class's details ten times on Class VI; Cage Guided, that Class VI
+                    // forbids, taken in the trim's details; ten times more, then Class V picked.
+                    Tuple<int, int>[] onClassVI = Enumerable.Repeat(Tuple.Create(LeakageClass, ClassVI), 10).ToArray();
+                    foreach (Tuple<int, int> opening in onClassVI.Append(Tuple.Create(TrimType, CageGuided)).Concat(onClassVI).Append(Tuple.Create(LeakageClass, ClassV)))
                     {
+                        pick = opening.Item2;
                         user.Start();
-                        OpenSelectionDetails(lineItem, specification, LeakageClass);
+                        OpenSelectionDetails(lineItem, specification, opening.Item1);
                     }
-                    // Cage Guided, that Class VI forbids, is taken in the trim's details.
-                    pick = CageGuided;
-                    user.Start();
-                    OpenSelectionDetails(lineItem, specification, TrimType);
-                    pick = ClassVI;
-                    for (int i = 0; i < 10; i++)
-                    {
-                        user.Start();
-                        OpenSelectionDetails(lineItem, specification, LeakageClass);
-                    }
-                    pick = ClassV;
-                    user.Start();
-                    OpenSelectionDetails(lineItem, specification, LeakageClass);
                     picked = new[] { Specification(lineItem, TrimType).ValueId, Specification(lineItem, LeakageClass).ValueId };
                 }
                 finally
