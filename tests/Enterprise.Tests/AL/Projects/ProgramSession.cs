@@ -92,6 +92,19 @@ namespace Enterprise.Tests.AL.Projects
             // stand-in (rows no form writes); the program runs on databases of its own.
             _shared = shared;
             Server = new SqlServerFixture();
+            // At the end of the run the program is closed, as its user closes it, before its stand-in
+            // stops: the unload of the tests' domain finalizes every object left in it, and must
+            // not meet the program's thread disposing its forms at the same time.
+            EventHandler close = (s, e) =>
+            {
+                if (_host != null && _host.IsHandleCreated)
+                {
+                    _host.BeginInvoke(new MethodInvoker(Application.ExitThread));
+                    _uiThread.Join(TimeSpan.FromMinutes(1));
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += close;
+            AppDomain.CurrentDomain.ProcessExit += close;
             AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
             // A dialog without a folder of its own opens on the desktop, which a user's account has.
