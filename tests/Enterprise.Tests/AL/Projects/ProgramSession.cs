@@ -92,9 +92,11 @@ namespace Enterprise.Tests.AL.Projects
             // stand-in (rows no form writes); the program runs on databases of its own.
             _shared = shared;
             Server = new SqlServerFixture();
-            // At the end of the run the program is closed, as its user closes it, before its stand-in
-            // stops: the unload of the tests' domain finalizes every object left in it, and must
-            // not meet the program's thread disposing its forms at the same time.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
+            // The tests' domain unloads as the test host ends. Before the unload finalizes every object
+            // left in the domain, the program is closed as its user closes it, and the unload waits for
+            // its thread, so as not to finalize the program's objects while they are still in use.
             EventHandler close = (s, e) =>
             {
                 if (_host != null && _host.IsHandleCreated)
@@ -105,8 +107,6 @@ namespace Enterprise.Tests.AL.Projects
             };
             AppDomain.CurrentDomain.DomainUnload += close;
             AppDomain.CurrentDomain.ProcessExit += close;
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
             // A dialog without a folder of its own opens on the desktop, which a user's account has.
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             SignIn();
