@@ -94,9 +94,9 @@ namespace Enterprise.Tests.AL.Projects
             Server = new SqlServerFixture();
             AppDomain.CurrentDomain.DomainUnload += (s, e) => Server.Dispose();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Server.Dispose();
-            // The tests' domain unloads as the test host ends. Before the unload finalizes every object
-            // left in the domain, the program is closed as its user closes it, and the unload waits for
-            // its thread, so as not to finalize the program's objects while they are still in use.
+            // The tests' domain unloads as the test host ends, and the unload finalizes every object left
+            // in it. Before that, the program's loop is ended and the unload waits for its thread (at most
+            // a minute), so as not to finalize the program's objects while that thread still uses them.
             EventHandler close = (s, e) =>
             {
                 if (_host != null && _host.IsHandleCreated)
