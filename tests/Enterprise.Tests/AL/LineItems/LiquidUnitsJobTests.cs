@@ -146,5 +146,32 @@ namespace Enterprise.Tests.AL.LineItems
 
             Assert.Contains("Please ensure Inlet-P1 is not left empty.", messages);
         }
+
+        [Fact]
+        public void AnOutletPressureAboveTheInletPressure_IsRefused()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, Temperature, FirstCondition, "68");
+                    Enter(lineItem, P1, FirstCondition, "1.5");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Contains("The outlet pressure must be below the inlet pressure.", messages);
+        }
     }
 }
