@@ -129,15 +129,19 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Resets the liquid-only values (liquid flow, vapour pressure, critical pressure and
-        /// viscosity) of the condition in grid column gridColIndex, when it turns into a gas
-        /// condition. The units of the first condition are kept.
+        /// Resets the liquid-only values (vapour pressure, critical pressure and viscosity) of the
+        /// condition in grid column gridColIndex, in the units of the first condition. The liquid
+        /// flow is reset only when its cell holds no value (empty or "..."), so a flow that the
+        /// grid shows stays in the line item.
         /// </summary>
         private void ClearLiquidProperties(int gridColIndex)
         {
             ServiceCondition condition = LineItemBL.ServiceConditions[gridColIndex - 2];
             ServiceCondition first = LineItemBL.ServiceConditions[0];
-            condition.FlowRate = new CommonShared.tUnitValue(0, first.FlowRate.uomId);
+            if (IsCellEmpty(gridRowIndex.FlowRateLiq, gridColIndex))
+            {
+                condition.FlowRate = new CommonShared.tUnitValue(0, first.FlowRate.uomId);
+            }
             // A value counts as overridden while it differs from its calculated value, so both
             // are reset.
             condition.PV = condition.PV_Calculated = new CommonShared.tUnitValue(0, first.PV.uomId);
@@ -146,17 +150,30 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Resets the gas-only values (gas flow, molecular weight, compressibility and specific
-        /// heat ratio) of the condition in grid column gridColIndex, when it turns into a liquid
-        /// condition.
+        /// Resets the gas-only values (molecular weight, compressibility and specific heat ratio)
+        /// of the condition in grid column gridColIndex. The gas flow is reset only when its cell
+        /// holds no value (empty or "..."), so a flow that the grid shows stays in the line item.
         /// </summary>
         private void ClearGasProperties(int gridColIndex)
         {
             ServiceCondition condition = LineItemBL.ServiceConditions[gridColIndex - 2];
-            condition.FlowRateGas = new CommonShared.tUnitValue(0, LineItemBL.ServiceConditions[0].FlowRateGas.uomId);
+            if (IsCellEmpty(gridRowIndex.FlowRateGas, gridColIndex))
+            {
+                condition.FlowRateGas = new CommonShared.tUnitValue(0, LineItemBL.ServiceConditions[0].FlowRateGas.uomId);
+            }
             condition.MW = condition.MW_Calculated = 0;
             condition.Z = condition.Z_Calculated = 0;
             condition.K = condition.K_Calculated = 0;
+        }
+
+        /// <summary>
+        /// True when the cell of row row in grid column gridColIndex holds no value: null, empty or
+        /// the "..." not-applicable marker.
+        /// </summary>
+        private bool IsCellEmpty(gridRowIndex row, int gridColIndex)
+        {
+            string value = Convert.ToString(rgvServiceConditions.Rows[(int)row].Cells[gridColIndex].Value);
+            return value == "" || value == "...";
         }
 
         /// <summary>

@@ -30,6 +30,8 @@ namespace Enterprise.Tests.AL.LineItems
         internal const int ValveType = 50002;
         internal const int Water = 3001;
         internal const int Air = 3002;
+        /// <summary>A liquid of the user's fluid library.</summary>
+        internal const int EthyleneGlycol = 10001;
 
         private readonly ProgramSession _program;
         private static DataRow _project;
@@ -319,6 +321,34 @@ namespace Enterprise.Tests.AL.LineItems
             });
 
             Assert.Contains("Please ensure Gas Flow is not left empty.", messages);
+        }
+
+        [Fact]
+        public void AnotherFluidPicked_CalculateSizesTheFlowsTheGridShows()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    CalculateLiquidService(lineItem);
+                    double water = Number(Result(lineItem, Cv, FirstCondition));
+
+                    // Nothing is typed again: the grid still shows the flow, pressures and temperature.
+                    ChooseFluid(lineItem, EthyleneGlycol);
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("100", Result(lineItem, FlowLiquid, FirstCondition));
+                    // The denser glycol needs a larger Cv for the same flow.
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > water);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
         }
     }
 }
