@@ -373,6 +373,7 @@ namespace Telerik.WinControls
     public class RadItem : VisualElement
     {
         private string text = string.Empty;
+        private string accessibleName;
 
         public virtual string Text
         {
@@ -391,7 +392,8 @@ namespace Telerik.WinControls
 
         public string ToolTipText { get; set; }
         public RadElement ScreenTip { get; set; }
-        public string AccessibleName { get; set; }
+        /// <summary>The name given, or else the item's text.</summary>
+        public string AccessibleName { get { return accessibleName ?? Text; } set { accessibleName = value; } }
         public string AccessibleDescription { get; set; }
         public AccessibleRole AccessibleRole { get; set; }
         public bool ShowKeyboardCue { get; set; }

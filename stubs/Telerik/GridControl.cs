@@ -1451,10 +1451,9 @@ namespace Telerik.WinControls.UI
                 return;
             }
             DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
-            GridCellElement provider = null;
+            GridCellElement provider = ElementAtPoint(e.Location) as GridCellElement;
             if (hit.RowIndex >= 0 && hit.RowIndex < Rows.Count && hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count)
             {
-                provider = MakeCellElement(Rows[hit.RowIndex], shownColumns[hit.ColumnIndex]);
                 CurrentRow = Rows[hit.RowIndex];
             }
             RadDropDownMenu menu = new RadDropDownMenu();

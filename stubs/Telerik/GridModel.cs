@@ -165,8 +165,8 @@ namespace Telerik.WinControls.UI
     public class GridViewDataColumn : GridViewColumn
     {
         public GridViewDataColumn() { }
-        public GridViewDataColumn(string fieldName) { Name = fieldName; FieldName = fieldName; }
-        public GridViewDataColumn(string uniqueName, string fieldName) { Name = uniqueName; FieldName = fieldName; }
+        public GridViewDataColumn(string fieldName) { Name = fieldName; FieldName = fieldName; HeaderText = fieldName; }
+        public GridViewDataColumn(string uniqueName, string fieldName) { Name = uniqueName; FieldName = fieldName; HeaderText = fieldName; }
 
         public Type DataType { get; set; } = typeof(string);
         public string FormatString { get; set; } = string.Empty;

@@ -330,7 +330,7 @@ namespace Telerik.WinControls.UI
         public GridTableElement TableElement { get { return RowInfo?.ViewTemplate?.Grid?.TableElement; } }
         public RadGridViewElement GridViewElement { get { return RowInfo?.ViewTemplate?.Grid?.GridViewElement; } }
         public GridViewTemplate ViewTemplate { get { return RowInfo?.ViewTemplate; } }
-        public object Value { get { return RowInfo != null && ColumnInfo != null && RowInfo.ViewTemplate != null && RowInfo.ViewTemplate.Columns.Contains(ColumnInfo as GridViewDataColumn) ? RowInfo.GetValue(ColumnInfo) : null; } }
+        public virtual object Value { get { return RowInfo != null && ColumnInfo != null && RowInfo.ViewTemplate != null && RowInfo.ViewTemplate.Columns.Contains(ColumnInfo as GridViewDataColumn) ? RowInfo.GetValue(ColumnInfo) : null; } }
         public int ColumnIndex { get { return ColumnInfo?.Index ?? -1; } }
         public int RowIndex { get { return RowInfo?.Index ?? -1; } }
         public bool IsCurrent { get { return RowInfo != null && RowInfo.IsCurrent && ColumnInfo != null && ColumnInfo.IsCurrent; } }
@@ -371,6 +371,9 @@ namespace Telerik.WinControls.UI
     public class GridHeaderCellElement : GridCellElement
     {
         public GridHeaderCellElement(GridViewColumn column, GridRowElement row) : base(column, row) { }
+
+        /// <summary>A header cell's value is its column's header text.</summary>
+        public override object Value { get { return ColumnInfo?.HeaderText; } }
     }
 
     public class GridCheckBoxCellElement : GridDataCellElement

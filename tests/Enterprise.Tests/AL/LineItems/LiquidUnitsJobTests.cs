@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AL.CPQ;
@@ -59,6 +60,64 @@ namespace Enterprise.Tests.AL.LineItems
                 Enter(lineItem, P2, FirstCondition + c, OutletPressures[c].ToString());
                 Enter(lineItem, Temperature, FirstCondition + c, "68");
             }
+        }
+
+        /// <summary>
+        /// Right-clicks the header of a column of the service conditions grid, as the grid's view
+        /// gets the click, and returns the menu that the line item fills for it.
+        /// </summary>
+        private static RadDropDownMenu RightClickHeader(Lineitems lineItem, int column)
+        {
+            RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+            DataGridView view = ProgramSession.Field<DataGridView>(grid, "view");
+            System.Drawing.Rectangle header = view.GetCellDisplayRectangle(column, -1, false);
+            RadDropDownMenu menu = null;
+            ContextMenuOpeningEventHandler opening = (s, e) => menu = e.ContextMenu;
+            grid.ContextMenuOpening += opening;
+            typeof(DataGridView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + 5, header.Y + 5, 0) });
+            grid.ContextMenuOpening -= opening;
+            return menu;
+        }
+
+        [Fact]
+        public void ACaseCopiedToAnEmptyColumnByItsHeaderMenu_IsSizedAndClearedAgain()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ProgramSession.Field<RadPageView>(lineItem, "rpvLineItem").SelectedPage = ProgramSession.Field<RadPageViewPage>(lineItem, "rpvpSizing");
+                    ChooseFluid(lineItem, Water);
+                    CalculateLiquidService(lineItem);
+                    int empty = FirstCondition + 2;
+                    // The row labels' column gets no menu.
+                    Assert.Empty(RightClickHeader(lineItem, 0).Items);
+                    RightClickHeader(lineItem, FirstCondition).Items.First(i => i.Text == "Copy").PerformClick();
+                    RightClickHeader(lineItem, empty).Items.First(i => i.Text == "Paste").PerformClick();
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    foreach (int row in new[] { FlowLiquid, P1, P2, Temperature, Cv })
+                    {
+                        Assert.Equal(Result(lineItem, row, FirstCondition), Result(lineItem, row, empty));
+                    }
+                    Assert.True(Number(Result(lineItem, Cv, empty)) > 0);
+
+                    RightClickHeader(lineItem, empty).Items.First(i => i.Text == "Clear").PerformClick();
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, FlowLiquid, empty) + Result(lineItem, P1, empty) + Result(lineItem, Cv, empty));
+                    Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > 0);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
         }
 
         [Fact]
