@@ -89,7 +89,7 @@ namespace Enterprise.Tests.AL.LineItems
                 Lineitems lineItem = OpenNewLineItem(project);
                 try
                 {
-                    ProgramSession.Field<RadPageView>(lineItem, "rpvLineItem").SelectedPage = ProgramSession.Field<RadPageViewPage>(lineItem, "rpvpSizing");
+                    OrificeAndActuatorJobTests.OpenPage(lineItem, "rpvpSizing");
                     ChooseFluid(lineItem, Water);
                     CalculateLiquidService(lineItem);
                     int empty = FirstCondition + 2;
