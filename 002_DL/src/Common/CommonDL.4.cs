@@ -746,7 +746,7 @@ namespace DL.Common
 
         public static DataTable CustomFluidsWithState(int FluidState)
         {
-            return SQLFunctions.GetDataTable("SELECT * FROM CustomFluid_Ref WHERE FluidState = @FluidState ORDER BY FluidName", CommonShared.ConnectionType.OfflineGlobalDB, Param("@FluidState", FluidState));
+            return SQLFunctions.GetDataTable("SELECT * FROM CustomFluid_Ref WHERE FluidState = @FluidState OR FluidID = 9999 ORDER BY FluidName", CommonShared.ConnectionType.OfflineGlobalDB, Param("@FluidState", FluidState));
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace Enterprise.Tests.AL.LineItems
     /// <summary>
     /// The line item's specification and fluid as a user works them on a new line item of the
     /// seeded globe valve: options that a rule forbids together and their conflict resolved, a
-    /// custom fluid entered, saved to the library and calculated with, and the fluid list's
-    /// refusals.
+    /// custom fluid entered, saved to the library or kept for the line item only, and calculated
+    /// with, and the fluid list's refusals.
     /// </summary>
     [Collection("SqlServer")]
     public class SpecificationAndFluidJobTests
@@ -87,6 +87,37 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
+        /// Clicks Custom Fluid on the line item and fills the dialog as a user does once it shows.
+        /// </summary>
+        private static void EnterCustomFluid(Lineitems lineItem, Action<CustomFluid> enter)
+        {
+            string failure = null;
+            CustomFluid dialog = CommonAL.CustomFluid = new CustomFluid();
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    enter(dialog);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex.ToString();
+                    dialog.Close();
+                }
+            };
+            try
+            {
+                ProgramSession.Click(lineItem, "radbtnOtherFluid_Click");
+            }
+            finally
+            {
+                CommonAL.CustomFluid = null;
+                dialog.Dispose();
+            }
+            Assert.True(failure == null, failure);
+        }
+
+        /// <summary>
         /// Opens the valve's page of the line item, where its specification grid lists its
         /// attributes.
         /// </summary>
@@ -145,28 +176,13 @@ namespace Enterprise.Tests.AL.LineItems
         public void CustomFluid_SavedToTheLibraryIsTheLineItemsFluidAndCalculates()
         {
             DataRow project = Project(_program);
-            string failure = null;
             List<string> messages = _program.Run(() =>
             {
                 Lineitems lineItem = OpenNewLineItem(project);
-                CustomFluid dialog = CommonAL.CustomFluid = new CustomFluid();
-                dialog.Shown += (s, e) =>
-                {
-                    try
-                    {
-                        EnterMethanol(dialog);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex.ToString();
-                        dialog.Close();
-                    }
-                };
                 try
                 {
                     RadDropDownList fluids = ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid");
-                    ProgramSession.Click(lineItem, "radbtnOtherFluid_Click");
-                    Assert.True(failure == null, failure);
+                    EnterCustomFluid(lineItem, EnterMethanol);
 
                     int methanol = Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT FluidID FROM CustomFluid_Ref WHERE FluidName = @Name",
                         CommonShared.ConnectionType.User, new SqlParameter("@Name", "Methanol")));
@@ -190,8 +206,48 @@ namespace Enterprise.Tests.AL.LineItems
                 }
                 finally
                 {
-                    CommonAL.CustomFluid = null;
-                    dialog.Dispose();
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CustomGas_ForThisLineItemOnlyIsSizedWithItsOwnMolecularWeight()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    EnterCustomFluid(lineItem, dialog =>
+                    {
+                        // Biogas, Add to Library left unticked: 20 g/mol, Cp/Cv 1.3, Z 1, Pc 700 psia.
+                        ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Gas;
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Biogas";
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlPressurePC").SelectedValue = (int)CommonShared.PressureUnits.PSIA;
+                        Field(dialog, "cstxtPC").Text = "700";
+                        Field(dialog, "cstxtTCCompressibility").Text = "1";
+                        Field(dialog, "cstxtMW").Text = "20";
+                        Field(dialog, "cstxtCpbyCv").Text = "1.3";
+                        ProgramSession.Invoke(dialog, "btnOk_Click");
+                    });
+                    Assert.Equal(OtherFluid, lineItem.LineItemBL.FluidDataFirstFluid);
+
+                    Enter(lineItem, FlowGas, FirstCondition, "1000");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "60");
+                    Enter(lineItem, Temperature, FirstCondition, "68");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    // Air (28.97 g/mol) takes a Cv of 0.328 here; the lighter gas about the root
+                    // of the ratio less.
+                    Assert.InRange(Number(Result(lineItem, Cv, FirstCondition)), 0.26, 0.30);
+                }
+                finally
+                {
                     Close(lineItem);
                 }
             });
