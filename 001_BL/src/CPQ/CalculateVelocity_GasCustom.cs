@@ -16,11 +16,6 @@ namespace BL.CPQ
     {
         public override void Calculate_Velocities(ref ISAValveSizing_v01.Sizing_DataStructures.sizingDataFromUserInput _sizingDataFromUserInput, ref ISAValveSizing_v01.Sizing_DataStructures.sizingParameters _sizingParameters)
         {
-            // A rho2 equal to the marker value leaves every output untouched.
-            if (_sizingParameters.rho2 == -777777.7777777)
-            {
-                return;
-            }
             double W = 0.0, Avc = 0.0;
             double v4 = 0.0, v5 = 0.0;
 
