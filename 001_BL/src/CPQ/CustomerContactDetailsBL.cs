@@ -72,14 +72,24 @@ namespace BL.CPQ
         {
             // Deletes the current contact within one transaction on the user connection.
             SqlTransaction = UserSqlConnection.BeginTransaction();
-            BaseDL.DeleteRow();
-            BaseDL.SaveData();
-            SqlTransaction.Commit();
+            try
+            {
+                BaseDL.DeleteRow();
+                BaseDL.SaveData();
+                SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         public override void Save()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             if (FormMode == CommonShared.FormMode.Add)
             {
                 // The new contact is assumed to be the last row held, so it becomes current before
@@ -98,6 +108,12 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
     }
 }
