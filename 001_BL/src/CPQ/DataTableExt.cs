@@ -19,9 +19,9 @@ namespace BL.CPQ
 
                 foreach (DataRow row in dt.Rows)
                 {
-                    // DBNull cannot be converted by ChangeType, so a null cell throws
-                    // InvalidCastException here.
-                    row[column.ColumnName] = System.Convert.ChangeType(row[columnName], newType);
+                    // DBNull cannot be converted by ChangeType, so a null cell is copied
+                    // across as DBNull.
+                    row[column.ColumnName] = row[columnName] is System.DBNull ? (object)System.DBNull.Value : System.Convert.ChangeType(row[columnName], newType);
                 }
                 dt.Columns.Remove(columnName);
                 // Renaming only works after the old column is removed, because column names must
