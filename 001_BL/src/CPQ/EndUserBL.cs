@@ -80,9 +80,17 @@ namespace BL.CPQ
         {
             // Deletes the current end user within one transaction on the user connection.
             SqlTransaction = UserSqlConnection.BeginTransaction();
-            BaseDL.DeleteRow();
-            BaseDL.SaveData();
-            SqlTransaction.Commit();
+            try
+            {
+                BaseDL.DeleteRow();
+                BaseDL.SaveData();
+                SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         public bool isActiveEndUser
@@ -97,6 +105,8 @@ namespace BL.CPQ
         public override void Save()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             if (FormMode == CommonShared.FormMode.Add)
             {
                 // The newly added end user is assumed to be the last row held.
@@ -114,6 +124,12 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
     }
 }
