@@ -229,6 +229,7 @@ namespace BL.CPQ
                 {
                     BaseDL.SqlTransaction.Rollback();
                     BaseDL.SqlTransaction.Dispose();
+                    throw;
                 }
                 finally
                 {
