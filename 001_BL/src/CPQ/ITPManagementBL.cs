@@ -16,8 +16,7 @@ namespace BL.CPQ
     public class ITPManagementBL : BaseBL
     {
         /// <summary>
-        /// Reads user names for Created_By_UserName and Modified_By_UserName through a relation
-        /// named "ITPUser" on BaseDL.
+        /// Reads user names for Created_By_UserName and Modified_By_UserName directly.
         /// </summary>
         private UserDL UserDL;
 
@@ -32,10 +31,9 @@ namespace BL.CPQ
         {
             get
             {
-                BaseDL.relations.Add(new Relation("ITPUser", UserDL));
-                BaseDL.relations["ITPUser"].WhereClause = " UserID= " + Created_By;
-                BaseDL.relations["ITPUser"].GetData(false);
-                return BaseDL.relations["ITPUser"]["UserName"].ToString();
+                UserDL.WhereClause = " UserID= " + Created_By;
+                UserDL.GetData(false);
+                return UserDL["UserName"].ToString();
             }
         }
 
@@ -50,10 +48,9 @@ namespace BL.CPQ
                 {
                     // Same lookup as Created_By_UserName, keyed on Modified_By instead of
                     // Created_By.
-                    BaseDL.relations.Add(new Relation("ITPUser", UserDL));
-                    BaseDL.relations["ITPUser"].WhereClause = " UserID= " + Modified_By;
-                    BaseDL.relations["ITPUser"].GetData(false);
-                    return BaseDL.relations["ITPUser"]["UserName"].ToString();
+                    UserDL.WhereClause = " UserID= " + Modified_By;
+                    UserDL.GetData(false);
+                    return UserDL["UserName"].ToString();
                 }
                 else
                     return string.Empty;
@@ -718,6 +715,8 @@ namespace BL.CPQ
             // The header and all child tables are imported in this one transaction and committed
             // together at the end.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
 
             if (!IsForITPRevision)
             {
@@ -886,6 +885,12 @@ namespace BL.CPQ
             // under the same names.
             BaseDL.relations.Clear();
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
 
@@ -951,6 +956,8 @@ namespace BL.CPQ
 
 
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
 
             // Set before ImportData so that the header reads back the highest ITP_ID.
             BaseDL.WhereClause = "ITP_ID = (select max(ITP_ID) from " + BaseDL.PrimaryTable + ")";
@@ -1021,6 +1028,12 @@ namespace BL.CPQ
 
             BaseDL.relations.Clear();
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
 
         }
 
@@ -1102,6 +1115,7 @@ namespace BL.CPQ
             {
                 SqlTransaction.Rollback();
                 BaseDL.SqlTransaction.Dispose();
+                throw;
             }
             finally
             {
@@ -1120,6 +1134,8 @@ namespace BL.CPQ
         public override void Delete()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
 
             BaseDL.DeleteRow();
             BaseDL.SaveData();
@@ -1140,6 +1156,12 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         #endregion 
@@ -1190,6 +1212,7 @@ namespace BL.CPQ
             {
                 SqlTransaction.Rollback();
                 BaseDL.SqlTransaction.Dispose();
+                throw;
             }
             finally
             {
@@ -1234,6 +1257,7 @@ namespace BL.CPQ
             {
                 SqlTransaction.Rollback();
                 BaseDL.SqlTransaction.Dispose();
+                throw;
             }
             finally
             {
