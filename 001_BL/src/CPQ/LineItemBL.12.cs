@@ -412,11 +412,11 @@ namespace BL.CPQ
             else if (this.ServiceConditions.FluidDetails.FluidStateID == (int)CommonShared.FluidType.TWOPHASE)
             {
                 // For two-phase the headers are the quick-opening and parabolic Cv names, and the
-                // rows are filled from the same two arrays as the gas table.
+                // rows are filled from the quick-opening and parabolic Cv arrays.
                 dtbl.Columns.AddRange(new DataColumn[] { new DataColumn(sPercentOpenLabel, typeof(float)), new DataColumn("% Cv", typeof(float)), new DataColumn(CommonShared.GetString(CommonShared.CurrentLanguage, (int)CommonShared.Attributes.QUICKOPENINGCV), typeof(float)), new DataColumn(CommonShared.GetString(CommonShared.CurrentLanguage, (int)CommonShared.Attributes.PARABOLICCV), typeof(float)) });
                 for (int i = 0; i < 10; i++)
                 {
-                    dtbl.Rows.Add(new object[] { (i + 1) * 10, arrEqPercentCv[i], arrEqLinCv[i], arrParaCv[i] });
+                    dtbl.Rows.Add(new object[] { (i + 1) * 10, arrEqPercentCv[i], arrQuickCv[i], arrEqLinCv[i] });
                 }
             }
             // If the fluid state is none of liquid, gas or two-phase, the table is returned with
