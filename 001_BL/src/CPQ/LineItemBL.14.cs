@@ -133,7 +133,8 @@ namespace BL.CPQ
                         dtrow1["ValveVelocity" + i] = CommonBL.SetCvStrokeFormat(ServiceConditions[i].VelocityValveOutlet.value).Trim();
                         dtrow1["PipeVelocity" + i] = CommonBL.SetCvStrokeFormat(ServiceConditions[i].VelocityPipeOutlet.value).Trim();
                         //Diffuser Inlet Pressure
-                        dtrow1["DiffuserInletPressure" + i] = CommonBL.SetCommonFormat(ServiceConditions[i].P1_Diffuser.value).Replace("0.000", "").Replace("0,000", "").Trim();
+                        var diffuserInletPressure = CommonBL.SetCommonFormat(ServiceConditions[i].P1_Diffuser.value).Trim();
+                        dtrow1["DiffuserInletPressure" + i] = (diffuserInletPressure == "0.000" || diffuserInletPressure == "0,000") ? "" : diffuserInletPressure;
                         //Rated CV
                         if (SpecSet != null && SpecSet[Shared.CommonShared.Attributes.ESTIMATED_CV] != null)
                             dtrow1["RatedCV" + i] = SpecSet[Shared.CommonShared.Attributes.ESTIMATED_CV].ValueStr.Replace("***", "").Trim();
@@ -169,7 +170,7 @@ namespace BL.CPQ
                         // for trimming.
                         dtrow1["CriticalDeltaP" + i] = SetCommonFormat(ServiceConditions[i].ChokeDrop.value);
 
-                        if (SpecSet[CommonShared.Attributes.RETURN_BENDS_TYPE] != null)
+                        if (SpecSet != null && SpecSet[CommonShared.Attributes.RETURN_BENDS_TYPE] != null)
                         {
                             var returnBentID = SpecSet[Shared.CommonShared.Attributes.RETURN_BENDS_TYPE].ValueId;
                         }
@@ -198,9 +199,10 @@ namespace BL.CPQ
                         }
 
                         // A zero upstream velocity formats as "0.000" or "0,000" and is blanked by
-                        // the Replace calls. The Replace runs after Trim, so stray spaces are not
+                        // the comparison below. The comparison runs after Trim, so stray spaces are not
                         // an issue.
-                        dtrow1["VelocityinUpstreamPipe" + i] = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityPipeInlet.value).Trim().Replace("0.000", "").Replace("0,000", "");
+                        var upstreamVelocity = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityPipeInlet.value).Trim();
+                        dtrow1["VelocityinUpstreamPipe" + i] = (upstreamVelocity == "0.000" || upstreamVelocity == "0,000") ? "" : upstreamVelocity;
                         dtrow1["VelocityatValveOutlet" + i] = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityValveOutlet.value).Trim();
                         dtrow1["VelocityinDownstreamPipe" + i] = SetCommonFormat(ServiceConditions[i].VelocityPipeOutlet.value).Trim();
                         dtrow1["MachatValveOutlet" + i] = SetCommonFormatMachValve(ServiceConditions[i].MachValveOutlet.value).Trim();
@@ -384,12 +386,11 @@ namespace BL.CPQ
                         }
                         else
                         {
-                            // This path writes to a "CV" column. The table creates no column by
-                            // that name.
+                            // This path also writes to the "Required Cv" column.
                             if (ServiceConditions[i].Cv == -4444)
-                                dtrow1["CV" + i] = "CNC*";
+                                dtrow1["Required Cv" + i] = "CNC*";
                             else
-                                dtrow1["CV" + i] = CommonBL.SetCvStrokeFormat(ServiceConditions[i].Cv).Trim();
+                                dtrow1["Required Cv" + i] = CommonBL.SetCvStrokeFormat(ServiceConditions[i].Cv).Trim();
                             dtrow1["% Open" + i] = System.Math.Round(ServiceConditions[i].PercentOpen.value * 2) / 2;
                             // Unlike the branch above, a zero opening is shown as blank here
                             // instead of "...".
@@ -490,10 +491,10 @@ namespace BL.CPQ
                 {
                     dtrow1["OutletTemperatureUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, (int)ServiceConditions[0].T2.uomId).Trim();
                 }
-                // The decision here depends on the critical pressure unit id, while the value
-                // shown otherwise uses the inlet temperature unit id. This matches the value
+                // The decision here depends on the inlet temperature unit id, as does the value
+                // shown otherwise. This matches the value
                 // conversion done earlier, which uses that same inlet temperature unit.
-                if (ServiceConditions[0].PC.uomId == 0)
+                if (ServiceConditions[0].Temperature.uomId == 0)
                 { dtrow1["CriticalTemperatureUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, TemperatureUnit).Trim(); }
                 else
                 {
