@@ -228,6 +228,13 @@ namespace BL.CPQ
                     tblRev = clone.Copy();
                 }
                 
+                if (tblRev.Rows.Count == 0)
+                {
+                    dr["RevNo" + i] = revMaxLimt;
+                    revMaxLimt++;
+                    continue;
+                }
+
                 //Gettinf signature details for last person who modified the record for each revision
                 revdata = CommonDL.getUserRevisionSignatureDetails(tblRev.Rows[0]["LastModifiedBy"].ToString());
                 // RevNo 0 is labelled as the first issue and any higher number as a revision. A
