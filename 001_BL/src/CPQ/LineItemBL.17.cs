@@ -106,8 +106,14 @@ namespace BL.CPQ
                                                 }
                                             }
                                         }
+                                        //at level 3, the rule is enabled only if every product of its conditions is a component
+                                        else if (ProductLevel == 3)
+                                        {
+                                            DataTable dtRuleConditions = CommonBL.GetProductsFromSpecOutRuleConditions(sphdr.RuleID, true);
+                                            sphdr.IsEnabled = dtRuleConditions == null || dtRuleConditions.AsEnumerable().All(dr => Components.Any(x => x.ProductId == Convert.ToInt32(dr["ProductAlias"])));
+                                        }
                                         //if product is below sub category level, then make it enabled
-                                        else if (ProductLevel != 3)
+                                        else
                                         {
                                             sphdr.IsEnabled = isEnabled;
                                         }
