@@ -110,10 +110,9 @@ namespace BL.CPQ
                             {
                                 if (Convert.ToInt32(DrawingPartListDt.Rows[i]["SparePartId"]) == 0)
                                 {
-                                    // In this path the price comes from the first costing record
-                                    // whose ParentId is the part's CostingPartId, not from the
-                                    // part's own record.
-                                    var LICs2 = LineItemCostings.Where(p => p.ParentId == Convert.ToInt32(DrawingPartListDt.Rows[i]["CostingPartId"])).ToArray();
+                                    // In this path the price comes from the part's own costing
+                                    // record, found by its CostingPartId.
+                                    var LICs2 = LineItemCostings.Where(p => p.PartID == Convert.ToInt32(DrawingPartListDt.Rows[i]["CostingPartId"])).ToArray();
                                     if (LICs2.Count() > 0)
                                     {
                                         // The per-unit cost is the quote value divided by the
@@ -277,13 +276,13 @@ namespace BL.CPQ
                                 string ConstructQtyAtt = "";
                                 double CostingFactor = 1;
                                 // Costing factor and construction quantity default to 1 when their
-                                // attributes are absent. A blank or "NA" construction quantity
-                                // also stays 1.
+                                // attributes are absent. A blank or "NA" costing factor or
+                                // construction quantity also stays 1.
                                 int ConstructQty = 1;
                                 costingFactorAtt = "CostingFactor_" + LIC1.PartNumber;
                                 ConstructQtyAtt = "ConstructQty_" + LIC1.PartNumber;
                                 var tempCostingFactorAtt = SpecSet.Where(x => x.AttribStr == costingFactorAtt).FirstOrDefault();
-                                if (tempCostingFactorAtt != null)
+                                if (tempCostingFactorAtt != null && tempCostingFactorAtt.ValueStr != "NA" && tempCostingFactorAtt.ValueStr != string.Empty)
                                 {
                                     // The costing factor is parsed with the invariant culture, so
                                     // its decimal point is always ".". Quantities are parsed with
