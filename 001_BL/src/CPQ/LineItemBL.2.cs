@@ -189,11 +189,10 @@ namespace BL.CPQ
                                     Common.Spec specEndConnectionCode = (Common.Spec)Components[ValveModelID].SpecSet[AttributesConstants.OutEndConnectionCode];
                                     foreach (SpecOption opt in specEndConnectionCode.SpecOptionSet)
                                     {
-                                        // The check compares a MasterID list with an
-                                        // end-connection ValueId. Each MasterID is recorded at
-                                        // most once for each of its rows that has a valid end
-                                        // connection.
-                                        if (opt.ValueId == iEndConnectDataValueID && opt.isValid && !BestPossibleTags.Contains(iEndConnectDataValueID))
+                                        // The check looks up the MasterID in the list, so each
+                                        // MasterID is recorded at most once, for its first row
+                                        // that has a valid end connection.
+                                        if (opt.ValueId == iEndConnectDataValueID && opt.isValid && !BestPossibleTags.Contains(iTempMasterID))
                                         {
                                             BestPossibleTags[bestPossibleTagIndex] = iTempMasterID;
                                             bestPossibleTagIndex++;
@@ -418,10 +417,10 @@ namespace BL.CPQ
             if (CommonShared.IsCustomTrim && SpecSet[AttributesConstants.ValveSize].ValueId > 0 && SpecSet[AttributesConstants.ValveSize].ValueId != 9999)
             {
                 double result = 0;
-                if (double.TryParse(CommonShared.GetString(SpecSet[AttributesConstants.ValveSize].ValueId), out result))
+                if (double.TryParse(CommonShared.GetString(SpecSet[AttributesConstants.ValveSize].ValueId).Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out result))
                 {
                     //searchg for row in cv tree data with this pipe size
-                    DataRow drTemp = dtMainCvTable.Select("BodySizeNum = " + result).FirstOrDefault();
+                    DataRow drTemp = dtMainCvTable.Select("BodySizeNum = " + result.ToString(CultureInfo.InvariantCulture)).FirstOrDefault();
                     if (drTemp != null)
                     {
                         SpecSet[AttributesConstants.ValveSize].ValueId = Convert.ToInt32(drTemp[Convert.ToInt32(AttributesConstants.ValveSize).ToString() + strID]);
