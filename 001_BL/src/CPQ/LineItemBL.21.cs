@@ -349,12 +349,12 @@ namespace BL.CPQ
                 default:
                     if (strFilterIn != null)
                     {
-                        if(pipeDataSizeIn != "''" || pipeDataSizeIn !="'0'")
+                        if(pipeDataSizeIn != "''" && pipeDataSizeIn !="'0'")
                         {
-                            // Select returns an array, and dr[0] assumes at least one pipe size
-                            // row matches the filter.
+                            // Select returns an array, and dr[0] is read only when at least one
+                            // pipe size row matches the filter.
                             var dr = dtPipeSize.Select(strFilterIn);
-                            if (dr[0]["PipeSizePrintDesc"].ToString() != null)
+                            if (dr.Length > 0 && dr[0]["PipeSizePrintDesc"].ToString() != null)
                             {
                                 rptSr["PipeDataSizeIn"] = dr[0]["PipeSizePrintDesc"].ToString().Replace(".", ",");
                                 // A catalogue entry printed as "OTHER" is replaced by the
@@ -385,6 +385,7 @@ namespace BL.CPQ
             switch (strFilterOut)
             {
                 case "PipeSizeID in 9999":
+                case "PipeSizeID in('9999')":
                 case "PipeSizeMM_ID in 9999":
                 case "PipeSizeMM_ID in('9999')":
                     if (OtherPipeSizeOut == -1)
@@ -397,10 +398,10 @@ namespace BL.CPQ
                     break;
                 
                 default:
-                    if(pipeDataSizeIn != string.Empty)
+                    if(strFilterOut != string.Empty && pipeDataSizeOut != "''" && pipeDataSizeOut != "'0'")
                     {
                         var dr = dtPipeSize.Select(strFilterOut);
-                        if (dr[0]["PipeSizePrintDesc"].ToString() != null)
+                        if (dr.Length > 0 && dr[0]["PipeSizePrintDesc"].ToString() != null)
                         {
                             rptSr["PipeDataSizeOut"] = dr[0]["PipeSizePrintDesc"].ToString();
                             if (rptSr["PipeDataSizeOut"].ToString() == "OTHER")
