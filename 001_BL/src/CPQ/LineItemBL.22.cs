@@ -254,11 +254,11 @@ namespace BL.CPQ
 
                     double requiredTorque = Convert.ToDouble(dRow["Required Torque"]);
                     string prod = Convert.ToString(requiredTorque * totalFactor);
-                    // The displayed safety factor shows 1 when the stored one is 0, but the total
-                    // below multiplies by the raw stored value. Required torque 100 with total
+                    // A stored safety factor of 0 counts as 1, both in the display and in the
+                    // total below. Required torque 100 with total
                     // factor 1.25 and safety factor 1.5 gives 187.5.
                     dRow["Safety Factor"] = Convert.ToString(ActuatorSizings[0].SafetyFactor == 0 ? 1 : ActuatorSizings[0].SafetyFactor);
-                    dRow["Total Torque with Safety factor"] = Convert.ToString((Convert.ToDouble(prod.Replace("***", "")) * ActuatorSizings[0].SafetyFactor));
+                    dRow["Total Torque with Safety factor"] = Convert.ToString((Convert.ToDouble(prod.Replace("***", "")) * (ActuatorSizings[0].SafetyFactor == 0 ? 1 : ActuatorSizings[0].SafetyFactor)));
                 }
             }       
            
@@ -347,12 +347,11 @@ namespace BL.CPQ
 
             int lineItemID = LineItemID;
             int projectId = ProjectBL.ProjectID;
-            // The product ids are joined with commas and then split again. Because Split always
-            // returns at least one element, an empty Components list gives one empty string, and
-            // the conversion to Int32 on the next line throws.
+            // The product ids are joined with commas and then split again. Empty entries are
+            // dropped, so an empty Components list gives no rows.
             string strRecMod = string.Join(",", Components.Select(a => a.ProductId)); 
             string[] stringSeparators = new string[] { "," };
-            string[] result = strRecMod.Split(stringSeparators, StringSplitOptions.None);
+            string[] result = strRecMod.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
             DataTable dt = new DataTable();
             dt.Columns.Add("ID");
             foreach (var s in result)
@@ -363,9 +362,13 @@ namespace BL.CPQ
                 int pid = Convert.ToInt32(dt.Rows[j]["ID"]);
                 if (pid == (int)CommonShared.Products.NL)
                 {
-                    // Selects by componentId rather than pid. Indexing [0] throws if no product
+                    // Selects by componentId rather than pid. Nothing is read if no product
                     // master row has that id.
-                    var vv = Convert.ToInt32(CommonShared.dtProductMaster.Select("ID=" + componentId + "")[0]["ParentProductId"]);
+                    DataRow[] drProduct = CommonShared.dtProductMaster.Select("ID=" + componentId + "");
+                    if (drProduct.Length > 0)
+                    {
+                        var vv = Convert.ToInt32(drProduct[0]["ParentProductId"]);
+                    }
                 }
             }
 
