@@ -3894,6 +3894,7 @@ namespace BL.CPQ
                                         DataRow[] valTypeRows1 = alterVal.Select("AttributeId = " + Attrnm + " and ValueId > 0");
                                         DataTable dtvaltype1 = valTypeRows1.Length > 0 ? valTypeRows1.CopyToDataTable() : alterVal.Clone();
                                         int valId = SpecSet[(CommonShared.Attributes)Attrnm].ValueId;
+                                        bool valAdded = false;
                                         if (dtvaltype1.Rows.Count > 0 && valId > 0)
                                         {
                                             DataRow[] valRows1 = dtvaltype1.Select("AttributeId = " + Attrnm + " AND ValueId =" + valId);
@@ -3908,6 +3909,7 @@ namespace BL.CPQ
                                                     // the next row in the group appends to the text
                                                     // without the override.
                                                     dr1["val" + list[0]] = strConditions + addedVal;
+                                                    valAdded = true;
                                                 }
                                                 else
                                                 {
@@ -3920,8 +3922,14 @@ namespace BL.CPQ
                                                         tTemp =>
                                                             tTemp.AttribId == attval && tTemp.ProductId == ProdId).
                                                         ValueStrWithoutOther) + " / ";
+                                                    valAdded = true;
                                                 }
                                             }
+                                        }
+                                        if (!valAdded)
+                                        {
+                                            dr1["val" + list[0]] = strConditions + SpecSet.FirstOrDefault(tTemp => tTemp.AttribId == Attrnm && tTemp.ProductId == ProdId).ValueStrWithoutOther;
+                                            strConditions = strConditions + SpecSet.FirstOrDefault(tTemp => tTemp.AttribId == Attrnm && tTemp.ProductId == ProdId).ValueStrWithoutOther + " / ";
                                         }
                                         // As in the first-row path, reg is applied only when a '*'
                                         // is present.
