@@ -222,6 +222,7 @@ namespace BL.CPQ
                 // Zero means no reference group matched, and the line search is skipped.
                 if (intDistRef != 0)
                 {
+                    string strFigureNum = FigureNum;
                     dtLineNum = CommonBL.GetDistLineNUM(intDistRef);
 
                     if (dtLineNum != null && dtLineNum.Rows.Count > 0)
@@ -236,8 +237,8 @@ namespace BL.CPQ
                             foundRows = dtDistSpec.Select("LineNum = " + drLineNum["LineNum"] + " AND ReferenceNum = " + intDistRef);
                             foreach (DataRow found in foundRows)
                             {
-                                // A missing attribute rejects the line and clears FigureNum, so a
-                                // drawing found above can still be reported as not found.
+                                // A missing attribute rejects the line and clears FigureNum; it is
+                                // set again if a later line matches.
                                 if (SpecSet[(CommonShared.Attributes)Convert.ToInt32(found["AttributeID"])] == null)
                                 {
                                     IsLineFound = false;
@@ -256,6 +257,7 @@ namespace BL.CPQ
                                 if (IsLineSpecFound)
                                 {
                                     intLineNum = Convert.ToInt32(drLineNum["LineNum"]);
+                                    FigureNum = strFigureNum;
                                     break;
                                 }
                             }
@@ -299,9 +301,12 @@ namespace BL.CPQ
             finally
             {
                 dtMaster.Dispose();
-                // These tables are disposed without a null check, so each data-layer call above
-                // must return a table.
-                dtDistRNF.Dispose();
+                // The other two tables are disposed without a null check, so those data-layer
+                // calls must return a table.
+                if (dtDistRNF != null)
+                {
+                    dtDistRNF.Dispose();
+                }
                 dtDimFigdata.Dispose();
                 dtDistSpec.Dispose();
                 if (dtLineNum != null)
