@@ -204,8 +204,8 @@ namespace BL.CPQ
                                 }
                             }
                             // Sizing factors are written here only for conditions whose own state
-                            // is 8002, even though the outer branch is for 8001.
-                            if (IsDetailMiscellaneousInfor == true && ServiceConditions[iColShow].FluidStateID_Cond == 8002)
+                            // is 8001.
+                            if (IsDetailMiscellaneousInfor == true && ServiceConditions[iColShow].FluidStateID_Cond == 8001)
                             {
                                 drDetailInfo["FL" + iColShow.ToString()] = CommonBL.SetCommonFormat(ServiceConditions[iColShow].FL);
                                 // Xt is read from the shared sizing parameters, so every condition
