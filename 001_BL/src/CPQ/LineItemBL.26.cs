@@ -334,9 +334,9 @@ namespace BL.CPQ
                     dtprodId.Rows.Add(component.ProductId.ToString());
                 }
 
-                // ProjectBL is used here without a null check. When it is null, the exception is
-                // swallowed and a table with no data row is returned.
-                DataTable dtCustomerAndEngineer = CommonDL.getdtCustomerAndEngineeringNotesDesc(ProjectBL.ProjectID, attrId, LineItemID, ProjectRevNo, Convert.ToInt32(RevNo), userId, dtprodId);
+                // When ProjectBL is null, no notes are read and the row is returned without
+                // location columns.
+                DataTable dtCustomerAndEngineer = ProjectBL != null ? CommonDL.getdtCustomerAndEngineeringNotesDesc(ProjectBL.ProjectID, attrId, LineItemID, ProjectRevNo, Convert.ToInt32(RevNo), userId, dtprodId) : null;
                 // Customer Notes Engineering Notes Changes Begin
                 // End of Valve Model
                 #region Start of loop for getting the Attribute Value(Location Name-1,Location Name-2....)
