@@ -455,9 +455,9 @@ namespace BL.CPQ
                         dr["Customer"] = Customer;   
                     }
                 }
-                // ProjectBL is read here without a null check, so it must be set before this
-                // method runs, even though the Project and Customer blocks above check for null.
-                var InqRefNo = ProjectBL.InquiryNo;
+                // When ProjectBL is not set, the project fields below are written as empty
+                // strings, matching the Project and Customer blocks above, which check for null.
+                var InqRefNo = ProjectBL != null ? ProjectBL.InquiryNo : "";
                 
                 if (InqRefNo.Length > MaxLength)
                 {
@@ -473,7 +473,7 @@ namespace BL.CPQ
                 // without any length limit.
                 dr["Quantity"] = Quantity;
 
-                var projectUnit = ProjectBL.EPCContractor;
+                var projectUnit = ProjectBL != null ? ProjectBL.EPCContractor : "";
                 
                 // EPC contractor text allows up to 50 characters. Most other free-text fields stop
                 // at MaxLength (25).
@@ -486,7 +486,7 @@ namespace BL.CPQ
                 {
                     dr["EpcContractor"] = projectUnit;   
                 }
-                var ProjectName = ProjectBL.ProjectName;
+                var ProjectName = ProjectBL != null ? ProjectBL.ProjectName : "";
                
                 // The ProjectName column holds the same project name as the Project cell, but
                 // allows up to 50 characters. A 60-character name keeps its first 50.
@@ -497,9 +497,9 @@ namespace BL.CPQ
                 }
                 else
                 {
-                    dr["ProjectName"] = ProjectBL.ProjectName;   
+                    dr["ProjectName"] = ProjectName;   
                 }
-                var EndUser = ProjectBL.EndUser;
+                var EndUser = ProjectBL != null ? ProjectBL.EndUser : "";
                 
                 // The same 25-character cut applies to end user, quote number, inquiry number,
                 // customer and other-application text.
@@ -512,7 +512,7 @@ namespace BL.CPQ
                 {
                     dr["EndUser"] = EndUser;   
                 }
-                var QuoteNo = ProjectBL.OfferNo;
+                var QuoteNo = ProjectBL != null ? ProjectBL.OfferNo : "";
                 
                 if (QuoteNo.Length > MaxLength)
                 {
