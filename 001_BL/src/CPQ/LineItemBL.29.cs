@@ -250,9 +250,9 @@ namespace BL.CPQ
                     }
                     if (SpecSet[CommonShared.Attributes.PressureRating] != null)
                     {
-                        if (SpecSet[CommonShared.Attributes.PressureRating] != null)
+                        if (Components[(int)CommonShared.ProductType.HandWheel] == null)
                         {
-                            strvalue = SpecSet[CommonShared.Attributes.PressureRating].ValueStr + " / " + SpecSet[CommonShared.Attributes.PressureRating].ValueStr;
+                            strvalue = SpecSet[CommonShared.Attributes.PressureRating].ValueStr;
                             dr["Rating"] = (reg.Replace(strvalue, String.Empty));
                         }
                         else
