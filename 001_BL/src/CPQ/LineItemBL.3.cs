@@ -162,8 +162,10 @@ namespace BL.CPQ
                     }
                 }
                 // Rows are stacked in ReferenceNum then MasterID order; this sort puts them in
-                // MasterSeq order instead. If no curve produced a row, dtValveItem is null here
-                // and this line throws, so an empty result is never returned as an empty table.
+                // MasterSeq order instead. If no curve produced a row, an empty table with the
+                // same columns is returned.
+                if (dtValveItem == null || dtValveItem.Rows.Count <= 0)
+                    return dtValveSelection.Clone();
                 DataTable dtorderby = dtValveItem.AsEnumerable().OrderBy(r => r.Field<float?>("MasterSeq")).CopyToDataTable();
                 dtValveItem = dtorderby.Copy();
                 return dtValveItem;
@@ -550,9 +552,14 @@ namespace BL.CPQ
                 flag = false;
                 var critAttrName = ((CommonShared.Attributes)Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["AttributeID"]));
                 var critAttrValue = Convert.ToInt32(dtAttrValuesAll.Rows[rowAttr]["ValueID"]);
-                // An attribute ID with no Spec in SpecSet leaves Spec null, and the next line
-                // throws.
+                // An attribute ID with no Spec in SpecSet leaves Spec null, and the pair counts
+                // as not among the options.
                 Spec Spec = (Spec)SpecSet[critAttrName];
+                if (Spec == null)
+                {
+                    flag = false;
+                    break;
+                }
                 var specs = Spec.SpecOptionSet.ToList().Where(spec => spec.ValueId == critAttrValue);
                 // Where never returns null, so only the count check matters; the first miss stops
                 // the scan.
