@@ -246,9 +246,9 @@ namespace BL.CPQ
                                 // Flow meter thread code: first three letters of the body
                                 // material, upper-cased, a dash, the pipe size, then M or V for
                                 // the basis. E.g. body material "Steel" and size "1/2" with basis
-                                // 72298 give "STE-1/2M". Substring(0, 3) throws when the stripped
-                                // material is shorter than three characters.
-                                dr["AttributeValueString"] = Components[(Int32)ComponentList.FlowMeter][Attributes._8086_BodyMaterial].ValueStr.Replace("***", "").Substring(0, 3).ToUpper() + "-" + SpecSet[Attributes._10B_ScrewThreadPipeSize].ValueStr.Replace("***", "") + VolumetricMass;
+                                // 72298 give "STE-1/2M". A stripped material shorter than three
+                                // characters is used whole.
+                                dr["AttributeValueString"] = new String(Components[(Int32)ComponentList.FlowMeter][Attributes._8086_BodyMaterial].ValueStr.Replace("***", "").Take(3).ToArray()).ToUpper() + "-" + SpecSet[Attributes._10B_ScrewThreadPipeSize].ValueStr.Replace("***", "") + VolumetricMass;
                             }
                             else
                             {
