@@ -35,9 +35,13 @@ namespace BL.CPQ
             // the required size match.
             DataRow[] rows = CommonShared.dtPipeSize_ForValveSizeCompare.Select("PipeSize >= " + reqSize.ToString().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".") + " AND PipeSchedID = " + (int)PipeSchedule.Sch10);
             // The first match in the table's own row order is taken, so it is the smallest
-            // qualifying pipe only if the table is ordered by size. With no match, row is null and
-            // the reads below throw.
+            // qualifying pipe only if the table is ordered by size. With no match, the pipe data is
+            // left as it is.
             DataRow row = rows.FirstOrDefault();
+            if (row == null)
+            {
+                return;
+            }
 
             //Pipe data
             ServiceConditions.inletPipeSize = ServiceConditions.outletPipeSize = SetCulture_ConvertDouble(row["PipeSizeIn"].ToString());
