@@ -728,7 +728,7 @@ namespace BL.CPQ
                         // This lookup is by attribute only, not by product. If two components map
                         // to the same attribute, only one row is added.
                         DataRow[] rows = dteleprop.Select("ATT_ID =" + att_ID);
-                        if (rows.Length == 0)
+                        if (att_ID != 0 && rows.Length == 0)
                         {
                             // New
                             DataTable dtp1 = dteleprop.Clone();
