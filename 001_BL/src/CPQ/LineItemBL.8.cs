@@ -286,8 +286,8 @@ namespace BL.CPQ
         public double CalculateSeatArea()
         {
             // Area = pi*d^2/4 scaled by 10^-2. For a seat diameter of 10 this gives 78.54 * 0.01 =
-            // 0.785. SeatDia is parsed with the current culture, unlike the size parsing above.
-            return (((Math.PI) * (Math.Pow(Convert.ToDouble(SpecSet[CommonShared.Attributes.SeatDia].ValueStr), 2)) / 4) * Math.Pow(10, -2));
+            // 0.785. SeatDia has its '.' replaced with the culture's decimal separator, like the size parsing above.
+            return (((Math.PI) * (Math.Pow(Convert.ToDouble(SpecSet[CommonShared.Attributes.SeatDia].ValueStr.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), 2)) / 4) * Math.Pow(10, -2));
         }
         public double CalculateCageArea()
         {
@@ -571,7 +571,7 @@ namespace BL.CPQ
                             {
                                 relation.BaseDL[i, "ProjectID"] = this.ProjectBL.MaxId;
                                 relation.BaseDL[i, "ProjectGUID"] = this.ProjectBL.ProjectGUID;
-                                relation.BaseDL[i, "ProjectID"] = this.ProjectBL.ProjectID;
+                                relation.BaseDL[i, "ProjectID"] = CopytoOtherProject ? this.ProjectBL.ProjectID : this.ProjectBL.MaxId;
                                 relation.BaseDL[i, "LineItemGUID"] = LineItemGUID;
 
                             }
@@ -660,6 +660,7 @@ namespace BL.CPQ
                             {
                                 SqlTransaction.Rollback();
                                 SqlTransaction.Dispose();
+                                throw;
                             }
                             finally
                             {
