@@ -167,6 +167,8 @@ namespace BL.CPQ
             // Everything after this point writes inside one transaction on the user connection,
             // which is committed only at the end of the method.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             // The parent is selected by the newest LineItemID within the project. Single quotes in
             // the GUID are doubled because the value is placed directly into the SQL text.
             BaseDL.WhereClause = "LineItemID = (select max(LineItemID) from " + BaseDL.PrimaryTable + " where ProjectGUID ='" + (projectGUIDImp ?? string.Empty).Replace("'", "''") + "')";
@@ -278,6 +280,14 @@ namespace BL.CPQ
             // again without a duplicate name.
             BaseDL.relations.Clear();
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                SqlTransaction.Dispose();
+                BaseDL.relations.Clear();
+                throw;
+            }
         }
 
         private void AddNewColumns(string colName, DL.Common.BaseDL baseDL, int addcolfrom, CommonShared.FieldType fldType)
@@ -362,6 +372,8 @@ namespace BL.CPQ
             // The parent row is deleted first and its children after it, all in one transaction
             // that is committed only after every child has been saved.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             // First Delete the parent
             BaseDL.DeleteRow();
             BaseDL.SaveData();
@@ -381,6 +393,13 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                SqlTransaction.Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -414,6 +433,8 @@ namespace BL.CPQ
             PartsListEngine.GetPartsList(arrPartSetHdr, SpecSet);
             LeadTimeEngine.GetLeadTime(arrLeadTimeSetHdr, SpecSet);
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             // The parent must be saved first; on a new line item its generated key is what the
             // children need as a foreign key.
             BaseDL.SaveData();
@@ -478,6 +499,13 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                SqlTransaction.Dispose();
+                throw;
+            }
         }
 
         public string GetCustomerShortNmae()
