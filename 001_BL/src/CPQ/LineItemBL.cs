@@ -408,7 +408,7 @@ namespace BL.CPQ
                 {
                     //Calculate the flash
                     double p1PSig = UOMConversion.UnitConversion.ConvertPressureBar(ServiceConditions[i].PV.value, ServiceConditions[i].PV.uomId, ServiceConditions[i].P1.uomId);
-                    double p2PSig = UOMConversion.UnitConversion.ConvertPressureBar(ServiceConditions[i].P2.value, ServiceConditions[i].P1.uomId, ServiceConditions[i].PV.uomId);
+                    double p2PSig = UOMConversion.UnitConversion.ConvertPressureBar(ServiceConditions[i].P2.value, ServiceConditions[i].P2.uomId, ServiceConditions[i].P1.uomId);
 
                     if (ServiceConditions[i].Status == 5 || p1PSig > p2PSig)
                     {
