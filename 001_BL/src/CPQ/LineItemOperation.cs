@@ -93,12 +93,16 @@ namespace BL.CPQ
             catch (Exception)
             {
                 retVal = false;
-                pSqlTransaction.Rollback();
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Rollback();
+                    pSqlTransaction.Dispose();
+                }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                    pSqlTransaction.Dispose();
             }
             return retVal;
         }
