@@ -123,8 +123,7 @@ namespace BL.CPQ
         /// </summary>
         public void GetBackUpOfSpecSet(List<sSpec> LineItemOriginalSpec)
         {
-            // Copies only the listed fields; IsUIAttribute, IsNonEditable, IgnoreFromRule,
-            // ConvertDecimalSeperator and IsDrawing are not written into the backup.
+            // Copies only the listed fields.
             foreach (BL.Common.Spec item in LineItemBL.SpecSet)
             {
                 sSpec sSpec = new sSpec();
@@ -143,6 +142,11 @@ namespace BL.CPQ
                 sSpec.RevNo = item.RevNo;
                 sSpec.SpecRevNo = item.SpecRevNo;
                 sSpec.SpecScrSeq = item.SpecScrSeq;
+                sSpec.IsUIAttribute = item.IsUIAttribute;
+                sSpec.IsNonEditable = item.IsNonEditable;
+                sSpec.IgnoreFromRule = item.IgnoreFromRule;
+                sSpec.ConvertDecimalSeperator = item.ConvertDecimalSeperator;
+                sSpec.IsDrawing = item.IsDrawing;
 
                 LineItemOriginalSpec.Add(sSpec);
             }
@@ -181,8 +185,8 @@ namespace BL.CPQ
                 Spec.RevNo = psSpec.RevNo;
                 Spec.SpecRevNo = psSpec.SpecRevNo;
                 Spec.SpecScrSeq = psSpec.SpecScrSeq;
-                // A backup made by GetBackUpOfSpecSet leaves these five fields unset, so restoring
-                // from it overwrites them with the sSpec defaults.
+                // A backup made by GetBackUpOfSpecSet carries these five fields, so restoring
+                // from it puts back their original values.
                 Spec.IsUIAttribute = psSpec.IsUIAttribute;
                 Spec.IsNonEditable = psSpec.IsNonEditable;
                 Spec.IgnoreFromRule = psSpec.IgnoreFromRule;
