@@ -29,8 +29,8 @@ namespace BL.CPQ
         public bool CopyProject(string Project_GUID, int Project_ID,
             int ProjectRevisionNo, string ProjectName, int UserID)
         {
-            // Null until BeginTransaction succeeds. The catch and finally blocks below dereference
-            // it, so the transaction must open before anything in the try can throw.
+            // Null until BeginTransaction succeeds. The catch and finally blocks below skip it
+            // while it is still null.
             SqlTransaction pSqlTransaction = null;
             bool _retVal = true;
 
@@ -184,12 +184,18 @@ namespace BL.CPQ
                 _retVal = false;
                 // Any exception turns into a false return. The caller gets no detail about what
                 // failed.
-                pSqlTransaction.Rollback();
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Rollback();
+                    pSqlTransaction.Dispose();
+                }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Dispose();
+                }
             }
             return _retVal;
         }
@@ -275,12 +281,18 @@ namespace BL.CPQ
             catch (Exception)
             {
                 _retVal = false;
-                pSqlTransaction.Rollback();
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Rollback();
+                    pSqlTransaction.Dispose();
+                }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Dispose();
+                }
             }
 
 
@@ -358,12 +370,18 @@ namespace BL.CPQ
             catch (Exception)
             {
                 _retVal = false;
-                pSqlTransaction.Rollback();
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Rollback();
+                    pSqlTransaction.Dispose();
+                }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Dispose();
+                }
             }
 
             return _retVal;
@@ -426,12 +444,18 @@ namespace BL.CPQ
             catch (Exception)
             {
                 _retVal = false;
-                pSqlTransaction.Rollback();
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Rollback();
+                    pSqlTransaction.Dispose();
+                }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Dispose();
+                }
             }
 
             return _retVal;
@@ -494,18 +518,24 @@ namespace BL.CPQ
                 _retVal = false;
                 // A failed rollback is rethrown to the caller. Otherwise the original exception is
                 // swallowed and false is returned.
-                try
+                if (pSqlTransaction != null)
                 {
-                    pSqlTransaction.Rollback();
-                }
-                catch (Exception _rollex)
-                {
-                    throw _rollex;
+                    try
+                    {
+                        pSqlTransaction.Rollback();
+                    }
+                    catch (Exception _rollex)
+                    {
+                        throw _rollex;
+                    }
                 }
             }
             finally
             {
-                pSqlTransaction.Dispose();
+                if (pSqlTransaction != null)
+                {
+                    pSqlTransaction.Dispose();
+                }
             }
             return _retVal;
         }
