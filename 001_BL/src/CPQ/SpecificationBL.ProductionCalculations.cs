@@ -297,7 +297,7 @@ namespace BL.CPQ
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
