@@ -1008,6 +1008,8 @@ namespace BL.CPQ
             // are deleted, all inside one transaction. The commit at the end is the only point
             // where the whole delete becomes permanent.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             BaseDL.DeleteRow();
             BaseDL.SaveData();
 
@@ -1031,6 +1033,12 @@ namespace BL.CPQ
             // Commit is reached only when every SaveData call above has returned. An exception
             // before this point leaves the work uncommitted.
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
         /// <summary>
         /// Copy function copies the User Preference
@@ -1039,8 +1047,10 @@ namespace BL.CPQ
         {
             // Everything from here to the commit runs in one transaction on UserSqlConnection.
             // Commit is reached only if the parent copy and every relation copy return without
-            // throwing. This method has no rollback of its own.
+            // throwing. On an exception the transaction is rolled back and the exception rethrown.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             // The copy source is limited to the rows of this profile's UserID, read from the
             // current row. Reading that UserID requires the row to be loaded before this call.
             BaseDL.WhereClause = "UserID =" + UserID;
@@ -1070,6 +1080,12 @@ namespace BL.CPQ
                 relation.BaseDL.CopyData(false);
             }
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
 
         }
         /// <summary>
@@ -1080,6 +1096,8 @@ namespace BL.CPQ
         public void CopyProfile(bool IsUpdate)
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             // The filter is built from the current row's UserID, the same way as in Copy.
             BaseDL.WhereClause = "UserID =" + UserID;
             BaseDL.CopyData(IsUpdate);
@@ -1093,6 +1111,12 @@ namespace BL.CPQ
                 relation.BaseDL.CopyData(IsUpdate);
             }
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
 
         }
         /// <summary>
@@ -1104,6 +1128,8 @@ namespace BL.CPQ
             // All saves share one transaction, and the commit comes only after the last relation
             // has saved.
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             BaseDL.SaveData();
 
             foreach (DL.Common.Relation relation in BaseDL.relations)
@@ -1115,6 +1141,12 @@ namespace BL.CPQ
                 relation.BaseDL.SaveData();
             }
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
     }
 }
