@@ -537,7 +537,7 @@ namespace BL.Common
                 {
                     // Component type 50002 is excluded here because its parts are costed only
                     // through drawing rows.
-                    if ((from x in lSpecSet.LineItemBL.LineItemCostings where x.PartID == oPartSetHdr.PartID select x).Count() == 0 && oPartSetHdr.ComponentType != 50002 && oPartSetHdr.ParentChildInfo != 70283)
+                    if ((from x in lSpecSet.LineItemBL.LineItemCostings where x.PartID == oPartSetHdr.PartID select x).Count() == 0 && (from x in lSpecSet.LineItemBL.LineItemCostingsSpectParts where x.PartID == oPartSetHdr.PartID select x).Count() == 0 && oPartSetHdr.ComponentType != 50002 && oPartSetHdr.ParentChildInfo != 70283)
                     {
                         IsCosting = true;
                         if (oPartSetHdr.IsInterProduct && oPartSetHdr.IsPrimary == false)
@@ -1179,7 +1179,7 @@ namespace BL.Common
                                             // Only flagged children add purchase cost, weight and
                                             // quantity. Machine cost, totals and the machine list
                                             // are added for every child.
-                                            if (isFlang[iterator])
+                                            if (iterator < isFlang.Count && isFlang[iterator])
                                             {   //Summation of all Attributes of all Parts under a Technical Part.
                                                 totalPCost++;
                                                 itemCost.PCost = (ReturnValue(itemCost.PCost) + ReturnValue(item.PCost)).ToString();
