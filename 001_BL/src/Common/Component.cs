@@ -396,7 +396,7 @@ namespace BL.Common {
             while (ParentID == 0)            
             { 
                 DataRow[] drs = CommonShared.dtProductHierarchy.Select("ProductID=" + pProductID);
-                if (drs.Length == 0) break;
+                if (drs.Length != 1) break;
                 if (drs.Length == 1)
                 {
                     ParentID = Convert.ToInt32(drs[0]["ParentProductID"]);
