@@ -36,7 +36,7 @@ namespace BL.Common
                 DataRow[] dr = CommonShared.dtProductHierarchy.Select("ProductID=" + pProductID);
                 if (dr.Length == 0)
                     break;
-                if (dr.Length == 1)
+                if (dr.Length >= 1)
                 {
                     bRet = Convert.ToInt32(dr[0]["ParentProductID"]);
                     if (bRet == Convert.ToInt32(CommonShared.ProductType.ValveTypeSeriesLevel)
@@ -835,13 +835,12 @@ namespace BL.Common
                             drPartAttributes = CommonShared.dtAllPartsAttribute.Select("ProductID = '" + Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].ProductId + "' AND PartID = '" + Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].PartID + "' AND ConfigID = '" + Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostingWeightDtls[iPartAttWeight].ConfigID + "'");
                         }
 
-                        // Makeing a Array of the attribute IDs related to the part config and after makeing it uses 
-                        // Distinct() to retun unique values and also "Cast<string>()" is used to convert a list to Array
+                        // Makeing a Array of the attribute IDs related to the part config, one entry per attribute row,
+                        // and "Cast<string>()" is used to convert a list to Array
                         // ToArray to convert in to array
-                        string[] W2 = drPartAttributes.Select(ch => Convert.ToString(ch["AttributeID"])).Distinct().Cast<string>().ToArray();
-                        // AttCnt counts attribute rows, while the detail array holds distinct
-                        // AttributeIDs. The loop below indexes the array by row, so the two sizes
-                        // must match, which holds only when no AttributeID repeats for a config.
+                        string[] W2 = drPartAttributes.Select(ch => Convert.ToString(ch["AttributeID"])).Cast<string>().ToArray();
+                        // AttCnt counts attribute rows, and the detail array holds one entry per
+                        // row, so the loop below can index the array by row.
                         Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostingWeightDtls[iPartAttWeight].AttCnt = drPartAttributes.Length;
 
                         if (Convert.ToBoolean(PartProductWithRev.Rows[iPartSetHdrIndex]["IsInterProduct"]) && Convert.ToBoolean(PartProductWithRev.Rows[iPartSetHdrIndex]["IsPrimary"]))
@@ -1319,8 +1318,8 @@ namespace BL.Common
         /// <summary>
         /// When the last component goes, all rule headers are dropped and IsGlobalRulesLoaded is
         /// reset so the next Add fetches the global headers again. Otherwise headers for this
-        /// product and for every ancestor except 50001 are filtered out. That includes ancestors
-        /// another remaining component may share.
+        /// product and for every ancestor except 50001 are filtered out. Ancestors that another
+        /// remaining component shares are kept.
         /// </summary>
         private void RemoveRules(Component Component)
         {
@@ -1342,11 +1341,25 @@ namespace BL.Common
                 do
                 {
                     tmpProductID = Convert.ToInt32(Shared.CommonShared.dtProductHierarchy.Select("ProductID=" + tmpProductID)[0]["ParentProductID"]);
-                    if (tmpProductID > 0 && tmpProductID != 50001) // Shared.CommonShared.ProductType.ProductFamily
+                    if (tmpProductID > 0 && tmpProductID != 50001 && !Component.LineItemBL.Components.Any(_o => _o != Component && HasAncestor(_o.ProductId, tmpProductID))) // Shared.CommonShared.ProductType.ProductFamily
                         Component.LineItemBL.arrRuleSetHdr = Array.FindAll(Component.LineItemBL.arrRuleSetHdr, _c => !(_c.ProductLineId == tmpProductID));
                 }
                 while (tmpProductID > 0);
             }
+        }
+
+        private bool HasAncestor(int pProductID, int pAncestorID)
+        {
+            while (pProductID > 0)
+            {
+                if (pProductID == pAncestorID)
+                    return true;
+                DataRow[] dr = CommonShared.dtProductHierarchy.Select("ProductID=" + pProductID);
+                if (dr.Length == 0)
+                    return false;
+                pProductID = Convert.ToInt32(dr[0]["ParentProductID"]);
+            }
+            return false;
         }
 
         /// <summary>
@@ -1400,13 +1413,20 @@ namespace BL.Common
 
         private void RemoveCosting(Component Component)
         {
-            // Costing headers are filtered by both the product and its ParentProductID, because
-            // LoadCosting appends headers from ancestor products as well.
+            // Costing headers are filtered by the product and by each ancestor no other component
+            // shares, because LoadCosting appends headers from ancestor products as well.
             Component.LineItemBL.arrCostingSetHdr = Array.FindAll(Component.LineItemBL.arrCostingSetHdr, c => !(c.ProductId == Component.ProductId));
-            Component.LineItemBL.arrCostingSetHdr = Array.FindAll(Component.LineItemBL.arrCostingSetHdr, c => !(c.ProductId == Component.ParentProductID));
+            int tmpProductID = Component.ProductId;
+            do
+            {
+                tmpProductID = Convert.ToInt32(Shared.CommonShared.dtProductHierarchy.Select("ProductID=" + tmpProductID)[0]["ParentProductID"]);
+                if (tmpProductID > 0 && tmpProductID != 50001 && !Component.LineItemBL.Components.Any(_o => _o != Component && HasAncestor(_o.ProductId, tmpProductID)))
+                    Component.LineItemBL.arrCostingSetHdr = Array.FindAll(Component.LineItemBL.arrCostingSetHdr, _c => !(_c.ProductId == tmpProductID));
+            }
+            while (tmpProductID > 0);
 
-            // Only costing rows whose ProductID is this product are deleted. Headers of the parent
-            // product are dropped above.
+            // Only costing rows whose ProductID is this product are deleted. Headers of the
+            // ancestor products are dropped above.
             CPQ.LineItemCosting[] LineItemCostings = Component.LineItemBL.LineItemCostings.Where(p => p.ProductID == Component.ProductId).ToArray();
             foreach (LineItemCosting LineItemCosting in LineItemCostings)
             {
