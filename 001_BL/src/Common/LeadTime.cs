@@ -73,17 +73,17 @@ namespace BL.Common
                                     I = 0;
                                     I = lSpecSet.Where(ss => ss.AttribId == psd.AttributeID && ss.ProductId == psd.ProductID && ss.ValueId == psd.AttributeValueID).Select(ss => ss.ValueId).FirstOrDefault();
                                     // This is the spec for the same attribute, whatever its value.
-                                    // It is dereferenced below without a null check.
+                                    // It is null when the spec set has no such attribute.
                                     lspec = (Spec)lSpecSet.Where(ss => ss.AttribId == psd.AttributeID && ss.ProductId == psd.ProductID).FirstOrDefault();
 
                                     // An "other" value chosen on any checked spec marks the
                                     // resulting lead time with IsLeadTimeRNF.
-                                    if (lspec.IsOtherValue)
+                                    if (lspec != null && lspec.IsOtherValue)
                                         blnAutoLabel = true;
                                     // A mismatch against a chosen value, or a match of 9999, moves
                                     // on to the next detail row. On the last row it becomes a
                                     // "call for" lead time instead.
-                                    if (I == 9999 || (I == 0 && lspec.ValueId != 0))
+                                    if (I == 9999 || (I == 0 && lspec != null && lspec.ValueId != 0))
                                     {
                                         if (lTimecnt + 1 < oLeadTimeSetHdr.LeadTimecnt) //While Checking return  whether there is other lead time 
                                         {
