@@ -54,12 +54,12 @@ namespace BL.Common
                                 intAttributeValueID = lSpecSet.Where(ss => ss.AttribId == psd.AttributeID && ss.ProductId == psd.ProductID && ss.ValueId == psd.AttributeValueID).Select(ss => ss.ValueId).FirstOrDefault();
                                 Spec regAttribVal = (Spec)lSpecSet.Where(ss => ss.AttribId == psd.AttributeID && ss.ProductId == psd.ProductID).FirstOrDefault();
 
-                                if (regAttribVal.IsOtherValue)
+                                if (regAttribVal != null && regAttribVal.IsOtherValue)
                                 {
                                     isRNF = true;
                                 }
 
-                                if (intAttributeValueID == 9999 || (intAttributeValueID == 0 && regAttribVal.ValueId != 0))
+                                if (intAttributeValueID == 9999 || (intAttributeValueID == 0 && regAttribVal != null && regAttribVal.ValueId != 0))
                                 {
                                     if (iPartDtlCount + 1 < oPartSetHdr.Partcnt)
                                     {
