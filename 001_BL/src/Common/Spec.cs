@@ -844,6 +844,7 @@ namespace BL.Common
                 LineItemBL.SupperessSpecoutRule = true;
 
                 ClearConflict(pCurrentSpec, pSelectedInvalidSpecOptionValueId);
+                LineItemBL.SupperessSpecoutRule = true;
 
                 ISpec tempSpec;
                 foreach (System.Data.DataRow dr in LineItemBL.dtConflictResolution.Rows)
