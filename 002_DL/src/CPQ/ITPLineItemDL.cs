@@ -60,7 +60,7 @@ namespace DL.CPQ
             {                
                 WhereClause = "ProjectID = " + LineItem_Parameter.ProjectID + " and ProjectRevNo = " + LineItem_Parameter.Project_RevisionNo;
                 //Show only Latest Revision of LineItemID
-                WhereClause += " and cast(LineItem.ProjectID as varchar)+'-' + cast(LineItem.LineItemID as varchar)+'-' +   cast(LineItem.RevNo as varchar)+'-' +  cast(LineItem.UserID as varchar) in  (select cast(LineItem.ProjectID as varchar) +'-' +  cast(LineItem.LineItemID as varchar) +'-' +  cast(max(LineItem.RevNo) as varchar)+'-' +  cast(LineItem.UserID as varchar)  from LineItem group by projectid,userid,LineItemID)";
+                WhereClause += " and cast(LineItem.ProjectID as varchar)+'-' + cast(LineItem.LineItemID as varchar)+'-' +   cast(LineItem.RevNo as varchar)+'-' +  cast(LineItem.UserID as varchar) in  (select cast(LineItem.ProjectID as varchar) +'-' +  cast(LineItem.LineItemID as varchar) +'-' +  cast(max(LineItem.RevNo) as varchar)+'-' +  cast(LineItem.UserID as varchar)  from LineItem where LineItem.ProjectRevNo = " + LineItem_Parameter.Project_RevisionNo + " group by projectid,userid,LineItemID)";
                 // A single row per LineItemID is expected here, so ordering by ID alone is enough.
                 OrderByClause = "LineItemID ASC";
                 GetData(false);
