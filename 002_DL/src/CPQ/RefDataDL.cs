@@ -563,11 +563,11 @@ namespace DL.CPQ
            // Interpolation Condition End: Example: If Airsupply is 58, try to find 58 as an exact match within NetTorque_16XXXIII
            public static DataTable GetNetTorque(Int32 ActuatorSize, Int32 SpringSize, Double Airsupp, double MaxPercentOpen, double MaxTst, double MaxTbo, double MaxTd)
            {
-               // Airsupp and MaxPercentOpen are joined with double.ToString() under the current
-               // culture and are not rewritten. A culture with a comma decimal separator produces
-               // a literal such as 58,5, which breaks the SQL. The same holds for the other
-               // NetTorque_16XXXIII queries below.
-               return SQLFunctions.GetDataTable(@"Select ActSize,SpringType,SupplyPressure,DegreeOpen,NetTorqueOutput from NetTorque_16XXXIII where ActSize=" + ActuatorSize + " and SpringType=" + SpringSize + " and SupplyPressure=" + Airsupp + " and DegreeOpen =" + MaxPercentOpen);
+               // Airsupp and MaxPercentOpen are written with the invariant culture, so the decimal
+               // separator is always a dot. The other NetTorque_16XXXIII queries below join
+               // doubles under the current culture, where a comma separator produces a literal
+               // such as 58,5, which breaks the SQL.
+               return SQLFunctions.GetDataTable(@"Select ActSize,SpringType,SupplyPressure,DegreeOpen,NetTorqueOutput from NetTorque_16XXXIII where ActSize=" + ActuatorSize + " and SpringType=" + SpringSize + " and SupplyPressure=" + Airsupp.ToString(CultureInfo.InvariantCulture) + " and DegreeOpen =" + MaxPercentOpen.ToString(CultureInfo.InvariantCulture));
            }
 
            // Interpolation Condition Start: Example: Air supply is 58, get all Disntinct 58 for an ACTSIZE and SPRINGTYPE EXCLUDING -999
@@ -755,14 +755,13 @@ namespace DL.CPQ
            }
            public static DataTable GetComponentChildrenList(int ComponentParentID)
            {
-               // DefaultView is the shared view of a shared table. The Sort and RowFilter set here
-               // stay on it after the call, and every other user of dtProductMaster.DefaultView
-               // sees them.
-               DataView dv = CommonShared.dtProductMaster.DefaultView;
+               // A new view over the shared table is used for each call, so the Sort and
+               // RowFilter set here do not affect other users of dtProductMaster.
+               DataView dv = new DataView(CommonShared.dtProductMaster);
                if (ComponentParentID == 75094)
                {
-                   // Sort is set only on this branch. Any other branch keeps whatever Sort the
-                   // shared view already had, so the row order depends on earlier calls.
+                   // Sort is set only on this branch. Any other branch keeps the table's row
+                   // order.
                    dv.Sort = "ScrSeq ASC";
                    // For parent 75094, children of parent 802 are also listed and product 78267 is
                    // left out. Every other parent lists only its own children.
