@@ -22,13 +22,13 @@ namespace DL.CPQ
 
             fields.Add(new Field("ProjectID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("LineItemID", CommonShared.FieldType.Integer, true, false));
-            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, false, false));
+            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("ProductId", CommonShared.FieldType.Integer, true, false));
             // ATT_ID is flagged like the other key columns, so rows of one line item differ by
             // attribute.
             fields.Add(new Field("ATT_ID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("UserID", CommonShared.FieldType.Integer, false, false));
-            fields.Add(new Field("ProjectRevNo", CommonShared.FieldType.Integer, false, false));
+            fields.Add(new Field("ProjectRevNo", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("VALUE_ID", CommonShared.FieldType.Integer, false, false));
             fields.Add(new Field("STATUS", CommonShared.FieldType.Integer, false, false));
             fields.Add(new Field("OTHER", CommonShared.FieldType.String, false, false));
