@@ -206,7 +206,7 @@ namespace DL.Common
         public int GetNewKeyValue(Field KeyField, ref SqlTransaction tran)
         {
             int result = 0;
-            object obj = SQLFunctions.ExecuteScalar("Select  MAX(" + PrimaryTable + "." + KeyField.FieldName + ")  FROM " + PrimaryTable + " WHERE " + WhereClause, ref  tran);
+            object obj = SQLFunctions.ExecuteScalar("Select  MAX(" + PrimaryTable + "." + KeyField.FieldName + ")  FROM " + PrimaryTable + (WhereClause.Trim() == string.Empty || WhereClause == "1<>1" ? string.Empty : " WHERE " + WhereClause), ref  tran);
             if (obj == DBNull.Value)
             {
                 result = 1;
@@ -257,6 +257,7 @@ namespace DL.Common
                                 {
                                     LastUsedKey = GetNewKeyValue(fd, ref tran);
                                     LastKeyGenerated = LastUsedKey;
+                                    dtDifference.Rows[rowNo][fd.FieldName] = LastUsedKey;
                                     sbr.Append(LastUsedKey);
                                 }
                                 else
@@ -361,12 +362,17 @@ namespace DL.Common
 
                     foreach (Field fd in fields)
                     {
-                        if ((Convert.ToString(dtDifference.Rows[rowNo][fd.FieldName, DataRowVersion.Original]) != Convert.ToString(dtDifference.Rows[rowNo][fd.FieldName, DataRowVersion.Current])) && !(dtDifference.Rows[rowNo][fd.FieldName] is DBNull))
+                        if (Convert.ToString(dtDifference.Rows[rowNo][fd.FieldName, DataRowVersion.Original]) != Convert.ToString(dtDifference.Rows[rowNo][fd.FieldName, DataRowVersion.Current]))
                         {
                             if (!fd.IsKey)
                             {
                                 sbr.Append(fd.FieldName);
                                 sbr.Append(" = ");
+                                if (dtDifference.Rows[rowNo][fd.FieldName] is DBNull)
+                                {
+                                    sbr.Append("NULL");
+                                }
+                                else
                                 switch (fd.FieldType)
                                 {
                                     case FieldType.Numeric:
@@ -607,6 +613,21 @@ namespace DL.Common
                 if (dtDifference.Rows.Count > 0)
                 {
                     Insert(dtDifference, sqlTransaction);
+                    int addedNo = 0;
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        if (row.RowState == DataRowState.Added)
+                        {
+                            foreach (Field fd in fields)
+                            {
+                                if (fd.IsKey && fd.IsAutoIncrementKey)
+                                {
+                                    row[fd.FieldName] = dtDifference.Rows[addedNo][fd.FieldName];
+                                }
+                            }
+                            addedNo++;
+                        }
+                    }
                 }
             }
 
