@@ -578,7 +578,7 @@ namespace DL.Common
       {
           // Returns the next ID after the largest existing one. For example, a largest ID of 7
           // gives 8.
-          string sqlQuery = "Select Max(ID)+1 from [" + (tablename ?? string.Empty).Replace("]", "]]") + "]";
+          string sqlQuery = "Select ISNULL(Max(ID),0)+1 from [" + (tablename ?? string.Empty).Replace("]", "]]") + "]";
 
           return Convert.ToInt32(SQLFunctions.ExecuteScalar(sqlQuery, ConnectionType.ValveSunit));
       }
