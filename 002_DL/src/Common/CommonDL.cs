@@ -126,7 +126,7 @@ namespace DL.Common
         }
         public static System.Data.DataTable GetITPDetails(string ITPGUID, string ITPID, string ITPRev)
         {
-            return SQLFunctions.GetDataTable("select * from ITP_DTL where ITP_GUID =" + ITPGUID.Trim().ToUpper().Replace("'", "''") + " and ITP_ID =" + ITPID + "And ITP_RevisionNo =" + ITPRev, ConnectionType.OfflineGlobalDB);
+            return SQLFunctions.GetDataTable("select * from ITP_DTL where ITP_GUID ='" + ITPGUID.Trim().ToUpper().Replace("'", "''") + "' and ITP_ID =" + ITPID + "And ITP_RevisionNo =" + ITPRev, ConnectionType.OfflineGlobalDB);
         }
         public static System.Data.DataTable getitp()
         {
