@@ -191,12 +191,12 @@ namespace DL.Common
 
         /// <summary>
         /// Caches scalar results per group unless debug mode is on, when every call goes to the
-        /// database; enableCaching is not read, and queries always run on the Master connection.
+        /// database, as does every call with enableCaching off; queries always run on the Master connection.
         /// </summary>
         public static object ExecuteScalar(string Query, bool enableCaching, string CacheGroupName, int maxGroupInstances = 1000)
         {
             command.CommandText = Query;
-            if (CommonShared.IsDebugMode)
+            if (CommonShared.IsDebugMode || !enableCaching)
             {
                 return SQLFunctions.ExecuteScalar(Query, CommonShared.ConnectionType.Master);
             }
@@ -265,14 +265,14 @@ namespace DL.Common
             }
             catch (Exception ex)
             {
-                // After a failure, closes and disposes whichever shared connection is open,
-                // checking the Master one first; later calls need OpenConnection again.
-                if (command.Connection.State == ConnectionState.Open)
+                // After a failure, closes and disposes the shared connection of the requested
+                // type if it is open; later calls need OpenConnection again.
+                if (connectionType == CommonShared.ConnectionType.Master && command.Connection.State == ConnectionState.Open)
                 {
                     command.Connection.Close();
                     command.Connection.Dispose();
                 }
-                else if (usercommand.Connection.State == ConnectionState.Open)
+                else if (connectionType != CommonShared.ConnectionType.Master && usercommand.Connection.State == ConnectionState.Open)
                 {
                     usercommand.Connection.Close();
                     usercommand.Connection.Dispose();
@@ -484,6 +484,7 @@ namespace DL.Common
                                 // Waits up to ten minutes and ten seconds for a service that is
                                 // already starting.
                                 service.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 10, 10));
+                                ConnectionStatus = "SQL_Status_Updated";
                             }
                             else if (service.Status == ServiceControllerStatus.Stopped)
                             {
@@ -497,8 +498,8 @@ namespace DL.Common
                             else if (service.Status == ServiceControllerStatus.Paused)
                             {
                                 service.Continue();
+                                ConnectionStatus = "SQL_Status_Updated";
                             }
-                            ConnectionStatus = "SQL_Status_Updated";
                         }
                     }
                 }
