@@ -254,7 +254,7 @@ namespace AL.CPQ.Forms
             // radGroupBoxShow
             // 
             this.radGroupBoxShow.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.radGroupBoxShow.Controls.Add(this.btnProcess);
+            this.Controls.Add(this.btnProcess);
             this.radGroupBoxShow.Controls.Add(this.radChkBoxXt);
             this.radGroupBoxShow.Controls.Add(this.radChkBoxKv);
             this.radGroupBoxShow.Controls.Add(this.radChkBoxFl);
@@ -270,7 +270,7 @@ namespace AL.CPQ.Forms
             // btnProcess
             // 
             this.btnProcess.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.btnProcess.Location = new System.Drawing.Point(371, 10);
+            this.btnProcess.Location = new System.Drawing.Point(849, 20);
             this.btnProcess.Name = "btnProcess";
             this.btnProcess.Size = new System.Drawing.Size(100, 28);
             this.btnProcess.TabIndex = 9;
