@@ -159,7 +159,7 @@ namespace AL.CPQ.Forms
                         int iValueId = 0;
                         // Preselection comes only from the line item's spec. Anything else selects
                         // the blank entry at index 0.
-                        if (LineItemBL.SpecSet.Count > 0 && modelID > 0 && LineItemBL.SpecSet[(Attributes)Convert.ToInt32(ctrl.Name)].ValueId > 0)
+                        if (LineItemBL.SpecSet.Count > 0 && modelID > 0 && LineItemBL.SpecSet[(Attributes)Convert.ToInt32(ctrl.Name)] != null && LineItemBL.SpecSet[(Attributes)Convert.ToInt32(ctrl.Name)].ValueId > 0)
                         {
                             iValueId = LineItemBL.SpecSet[(Attributes)Convert.ToInt32(ctrl.Name)].ValueId;
                         }
@@ -726,7 +726,7 @@ namespace AL.CPQ.Forms
                         if (!exit)
                         {
 
-                            if (Convert.ToInt32(this.radGridViewValveSelectionCv_Custom.Columns[j].Name.Replace('%', ' ').Trim()) <= PercentOpenLimit)
+                            if ((Convert.ToInt32(this.radGridViewValveSelectionCv_Custom.Columns[j].Name.Replace('%', ' ').Trim()) + 1) * 10 <= PercentOpenLimit)
                             {
                                 this.radGridViewValveSelectionCv_Custom.Rows[i].Cells[j].Style.CustomizeFill = true;
                                 this.radGridViewValveSelectionCv_Custom.Rows[i].Cells[j].Style.BackColor = Color.LightGreen;
