@@ -14,11 +14,12 @@ namespace AL.CPQ.Forms
     {
         /// <summary>
         /// AddMode and ModifyMode are form-wide, so one flag pair is shared by all five lists.
-        /// Clicking a row in any grid switches every Add button into modify mode until a modify
-        /// succeeds.
+        /// ModifyGrid records which grid was clicked, so only that grid's Add button runs in
+        /// modify mode until a modify succeeds.
         /// </summary>
         bool AddMode;
         bool ModifyMode;
+        RadGridView ModifyGrid;
 
         /// <summary>
         /// Grid columns, the paging layout and all event wiring come from the designer file, so
@@ -223,7 +224,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void radbtnAddDeliveryTerms_Click(object sender, EventArgs e)
         {
-            if (AddMode)
+            if (AddMode || ModifyGrid != rgvAllDeliveryTerms)
             {
                 // The text is checked after Trim, so input made only of whitespace counts as empty
                 // and is rejected.
@@ -266,7 +267,7 @@ namespace AL.CPQ.Forms
 
             // This check is a separate if, not an else. Add mode never sets ModifyMode, so the two
             // branches cannot both run in one click.
-            if (ModifyMode)
+            if (ModifyMode && ModifyGrid == rgvAllDeliveryTerms)
             {
                 if (radtxtAddDeliveryTerms.Text.Trim() != string.Empty)
                 {
@@ -281,7 +282,7 @@ namespace AL.CPQ.Forms
                         CommercialOptionManagerBL CommercialOptionManagerBLObj = new CommercialOptionManagerBL(CommonShared.FormMode.Modify, ID, "DeliveryTerms")
                         {
                             Details = radtxtAddDeliveryTerms.Text.Trim(),
-                            Sequence = rgvAllDeliveryTerms.Rows.Count + 1
+                            Sequence = Convert.ToInt32(rgvAllDeliveryTerms.SelectedRows[0].Cells["DdeliveryTermsSeq"].Value)
                         };
                         CommercialOptionManagerBLObj.Save();
 
@@ -309,7 +310,7 @@ namespace AL.CPQ.Forms
 
         private void radbtnAddPaymentCond_Click(object sender, EventArgs e)
         {
-            if (AddMode)
+            if (AddMode || ModifyGrid != rgvAllPaymentCond)
             {
                 if (radtxtPaymentcond.Text.Trim() != string.Empty)
                 {
@@ -341,7 +342,7 @@ namespace AL.CPQ.Forms
                 }
             }
 
-            if (ModifyMode)
+            if (ModifyMode && ModifyGrid == rgvAllPaymentCond)
             {
                 if (radtxtPaymentcond.Text.Trim() != string.Empty)
                 {
@@ -352,7 +353,7 @@ namespace AL.CPQ.Forms
                         CommercialOptionManagerBL CommercialOptionManagerBLObj = new CommercialOptionManagerBL(CommonShared.FormMode.Modify, ID, "PaymentConditions")
                         {
                             Details = radtxtPaymentcond.Text.Trim(),
-                            Sequence = rgvAllPaymentCond.Rows.Count + 1
+                            Sequence = Convert.ToInt32(rgvAllPaymentCond.SelectedRows[0].Cells["PaymentCondSeq"].Value)
                         };
                         CommercialOptionManagerBLObj.Save();
 
@@ -378,7 +379,7 @@ namespace AL.CPQ.Forms
 
         private void radbtnAddDeliveryTime_Click(object sender, EventArgs e)
         {
-            if (AddMode)
+            if (AddMode || ModifyGrid != rgvAllDeliveryTime)
             {
                 if (radtxtDeliveryTime.Text.Trim() != string.Empty)
                 {
@@ -410,7 +411,7 @@ namespace AL.CPQ.Forms
                 }
             }
 
-            if (ModifyMode)
+            if (ModifyMode && ModifyGrid == rgvAllDeliveryTime)
             {
                 if (radtxtDeliveryTime.Text.Trim() != string.Empty)
                 {
@@ -421,7 +422,7 @@ namespace AL.CPQ.Forms
                         CommercialOptionManagerBL CommercialOptionManagerBLObj = new CommercialOptionManagerBL(CommonShared.FormMode.Modify, ID, "DeliveryTime")
                         {
                             Details = radtxtDeliveryTime.Text.Trim(),
-                            Sequence = rgvAllDeliveryTime.Rows.Count + 1
+                            Sequence = Convert.ToInt32(rgvAllDeliveryTime.SelectedRows[0].Cells["DeliveryTimeSeq"].Value)
                         };
                         CommercialOptionManagerBLObj.Save();
 
@@ -447,7 +448,7 @@ namespace AL.CPQ.Forms
 
         private void radbtnAddWarranty_Click(object sender, EventArgs e)
         {
-            if (AddMode)
+            if (AddMode || ModifyGrid != rgvAllWarranty)
             {
                 if (radtxtWarranty.Text.Trim() != string.Empty)
                 {
@@ -479,7 +480,7 @@ namespace AL.CPQ.Forms
                 }
             }
 
-            if (ModifyMode)
+            if (ModifyMode && ModifyGrid == rgvAllWarranty)
             {
                 if (radtxtWarranty.Text.Trim() != string.Empty)
                 {
@@ -490,7 +491,7 @@ namespace AL.CPQ.Forms
                         CommercialOptionManagerBL CommercialOptionManagerBLObj = new CommercialOptionManagerBL(CommonShared.FormMode.Modify, ID, "Warranty")
                         {
                             Details = radtxtWarranty.Text.Trim(),
-                            Sequence = rgvAllWarranty.Rows.Count + 1
+                            Sequence = Convert.ToInt32(rgvAllWarranty.SelectedRows[0].Cells["WarrantySeq"].Value)
                         };
                         CommercialOptionManagerBLObj.Save();
 
@@ -516,7 +517,7 @@ namespace AL.CPQ.Forms
 
         private void radbtnAddBidValidity_Click(object sender, EventArgs e)
         {
-            if (AddMode)
+            if (AddMode || ModifyGrid != rgvAllBidValidity)
             {
                 if (radtxtBidValidity.Text.Trim() != string.Empty)
                 {
@@ -548,7 +549,7 @@ namespace AL.CPQ.Forms
                 }
             }
 
-            if (ModifyMode)
+            if (ModifyMode && ModifyGrid == rgvAllBidValidity)
             {
                 if (radtxtBidValidity.Text.Trim() != string.Empty)
                 {
@@ -559,7 +560,7 @@ namespace AL.CPQ.Forms
                         CommercialOptionManagerBL CommercialOptionManagerBLObj = new CommercialOptionManagerBL(CommonShared.FormMode.Modify, ID, "BidValidity")
                         {
                             Details = radtxtBidValidity.Text.Trim(),
-                            Sequence = rgvAllBidValidity.Rows.Count + 1
+                            Sequence = Convert.ToInt32(rgvAllBidValidity.SelectedRows[0].Cells["BidValiditySeq"].Value)
                         };
                         CommercialOptionManagerBLObj.Save();
 
@@ -600,6 +601,7 @@ namespace AL.CPQ.Forms
                 {
                     AddMode = false;
                     ModifyMode = true;
+                    ModifyGrid = rgvAllDeliveryTerms;
                     radtxtAddDeliveryTerms.Text = Details;
                 }
             }
@@ -615,6 +617,7 @@ namespace AL.CPQ.Forms
                 {
                     AddMode = false;
                     ModifyMode = true;
+                    ModifyGrid = rgvAllPaymentCond;
                     radtxtPaymentcond.Text = Details;
                 }
             }
@@ -630,6 +633,7 @@ namespace AL.CPQ.Forms
                 {
                     AddMode = false;
                     ModifyMode = true;
+                    ModifyGrid = rgvAllDeliveryTime;
                     radtxtDeliveryTime.Text = Details;
                 }
             }
@@ -645,6 +649,7 @@ namespace AL.CPQ.Forms
                 {
                     AddMode = false;
                     ModifyMode = true;
+                    ModifyGrid = rgvAllWarranty;
                     radtxtWarranty.Text = Details;
                 }
             }
@@ -660,6 +665,7 @@ namespace AL.CPQ.Forms
                 {
                     AddMode = false;
                     ModifyMode = true;
+                    ModifyGrid = rgvAllBidValidity;
                     radtxtBidValidity.Text = Details;
                 }
             }
