@@ -312,9 +312,9 @@ namespace AL.CPQ.Forms
                     RemoveComponent(compID, true);
                 }
             }
-            else if (rgvComponent.SelectedRows.Count > 1 && CommonBL.ActiveProfile.ConfirmOnDeletion)
+            else if (rgvComponent.SelectedRows.Count > 1)
             {
-                if (RadMessageBox.Show(CommonShared.Translate("Do you want to remove selected components ?"), CommonShared.AppTitle, MessageBoxButtons.YesNoCancel, RadMessageIcon.Question) == DialogResult.Yes)
+                if (!CommonBL.ActiveProfile.ConfirmOnDeletion || RadMessageBox.Show(CommonShared.Translate("Do you want to remove selected components ?"), CommonShared.AppTitle, MessageBoxButtons.YesNoCancel, RadMessageIcon.Question) == DialogResult.Yes)
                 {
                     // IDs are copied first, because removing rows changes SelectedRows during the
                     // loop.
