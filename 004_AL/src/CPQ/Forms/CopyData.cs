@@ -139,6 +139,7 @@ namespace AL.CPQ.Forms
                         int lineitemid = 0;
                         string tag = string.Empty;
                         string LiguidsText = string.Empty;
+                        bool copied = false;
                     
                         // Only the first selected row is the target, and only while its Select box
                         // is ticked. Otherwise nothing is copied and the dialog stays open.
@@ -148,6 +149,7 @@ namespace AL.CPQ.Forms
                             {
                                 if (Convert.ToBoolean(ActiveGrid.Rows[c].Cells["chkboxlineitem"].Value))
                                 {
+                                    copied = true;
                                     System.Data.DataTable dt = null;
                                     dt = CommonBL.GetSelectedLineitemForCopy(Convert.ToString(ActiveGrid.Rows[c].Cells["ProjectGUID"].Value), Convert.ToInt32(ActiveGrid.Rows[c].Cells["UserID"].Value), Convert.ToString(ActiveGrid.Rows[c].Cells["LineItemGUID"].Value));
                                    
@@ -178,7 +180,7 @@ namespace AL.CPQ.Forms
                                         // The constructor above takes the source row's ids. From
                                         // here on, the target project's ID, revision and GUID
                                         // replace them on both objcpy and its ProjectBL.
-                                        objcpy.ProjectBL = new ProjectBL(CommonShared.FormMode.View, Convert.ToInt32(dt.Rows[i]["UserID"]), Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectID"].Value), Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectRevNo"].Value), Convert.ToString(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectGUID"].Value));
+                                        objcpy.ProjectBL = new ProjectBL(CommonShared.FormMode.View, Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["UserID"].Value), Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectID"].Value), Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectRevNo"].Value), Convert.ToString(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectGUID"].Value));
                                         objcpy.projectId = Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectID"].Value);
                                         objcpy.ProjectBL.projectid = Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectID"].Value);
                                         objcpy.ProjectID = Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectID"].Value);
@@ -219,8 +221,8 @@ namespace AL.CPQ.Forms
                                         objcpy.projectrevNo = Convert.ToInt32(radGridViewCopyProjectsList.SelectedRows[0].Cells["ProjectRevNo"].Value);
 
                                         // Read per copied row, using ProjectBL.UserID, which comes
-                                        // from the source row and not from the logged-in user set
-                                        // below.
+                                        // from the target project and not from the logged-in user
+                                        // set below.
                                         objcpy.SeqNo = CommonBL.GetMaxSeqNo(objcpy.ProjectBL.ProjectGUID, objcpy.ProjectBL.UserID);
                                         objcpy.Islocked = false;
                                         objcpy.PreparedBy = CommonBL.GetUserFullName(CommonShared.LoginUserId);
@@ -262,6 +264,11 @@ namespace AL.CPQ.Forms
                                         lineitemid = objcpy.LineItemID;
                                     }
                                 }
+                            }
+                            if (!copied)
+                            {
+                                Cursor.Current = Cursors.AppStarting;
+                                return;
                             }
                             RadMessageBox.Show("Line Item copied successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                             // Close does not end this method, so the refresh below still runs
