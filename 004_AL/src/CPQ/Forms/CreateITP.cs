@@ -79,7 +79,7 @@ namespace AL.CPQ.Forms {
             objITP_Parameter.ITP_ID = Convert.ToInt32(0);
             objITP_Parameter.ITP_RevisionNo = Convert.ToInt32(0);
             objITP_Parameter.Created_By = CommonShared.LoginUserId;
-            objITP_Parameter.ITP_For_ID = ITP_For_ID;
+            objITP_Parameter.ITP_For_ID = rbProject.IsChecked ? Convert.ToInt32(CommonShared.ITPFor.Project) : Convert.ToInt32(CommonShared.ITPFor.User_Library);
 
             ITPManagementBL = new BL.CPQ.ITPManagementBL(objITP_Parameter);
             ITPManagementBL.ITP_Name = Convert.ToString(txtITPName.Text);
@@ -88,8 +88,8 @@ namespace AL.CPQ.Forms {
             // The product list is disabled, so this is whatever row binding selected; if no rows
             // were returned, SelectedValue is null and Convert.ToInt32 yields 0.
             ITPManagementBL.ITP_Applicable_To_ID = Convert.ToInt32(ddlProductType.SelectedValue);
-            // Scope comes from the radio button at click time, while ITP_For_ID on the parameter
-            // keeps the value passed to the constructor.
+            // Scope comes from the radio button at click time, the same value set on the
+            // parameter's ITP_For_ID.
             ITPManagementBL.ITP_For_ID = Convert.ToInt32(rbProject.IsChecked ? Convert.ToInt32(CommonShared.ITPFor.Project) : Convert.ToInt32(CommonShared.ITPFor.User_Library));
             ITPManagementBL.TypeID = Convert.ToInt32(CommonShared.ITPType.Standard);
 
