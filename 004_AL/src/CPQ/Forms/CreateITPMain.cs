@@ -266,17 +266,17 @@ namespace AL.CPQ.Forms
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.SubItem_Desc)].IsVisible = false;
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.CheckUnCheck)].IsVisible = true;
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Quality_Plan_Desc)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Standards)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AcceptanceCriteria)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.VerifyingDocuments)].IsVisible = false;
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.Standards, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.AcceptanceCriteria, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.VerifyingDocuments, false);
                 rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Extent_Of_Inspection)].IsVisible = false;
 
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency1)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency2)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency3)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency4)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AdditionalNotes)].IsVisible = false;
-                rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.ProcedureReference)].IsVisible = false;
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency1, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency2, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency3, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency4, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.AdditionalNotes, false);
+                SetDetailColumnVisible(CommonShared.ITPGridColumn.ProcedureReference, false);
                 if (ITPManagementBL.dtCategoryColumnDetails.Rows.Count > 0)
                 {
                     // The filter is built from an int, so it needs no quoting. Only the first
@@ -287,17 +287,17 @@ namespace AL.CPQ.Forms
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Item_Desc)].IsVisible = Convert.ToBoolean(dataRows[0]["Item"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.SubItem_Desc)].IsVisible = Convert.ToBoolean(dataRows[0]["SubItem"]);
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Quality_Plan_Desc)].IsVisible = Convert.ToBoolean(dataRows[0]["Quality_Plan"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Standards)].IsVisible = Convert.ToBoolean(dataRows[0]["Standard"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AcceptanceCriteria)].IsVisible = Convert.ToBoolean(dataRows[0]["Acceptance_Criteria"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.VerifyingDocuments)].IsVisible = Convert.ToBoolean(dataRows[0]["Verifying_Document"]);
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.Standards, Convert.ToBoolean(dataRows[0]["Standard"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.AcceptanceCriteria, Convert.ToBoolean(dataRows[0]["Acceptance_Criteria"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.VerifyingDocuments, Convert.ToBoolean(dataRows[0]["Verifying_Document"]));
 
                         rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Extent_Of_Inspection)].IsVisible = Convert.ToBoolean(dataRows[0]["Extent_Of_Inspection"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency1)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency1"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency2)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency2"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency3)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency3"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.Agency4)].IsVisible = Convert.ToBoolean(dataRows[0]["Agency4"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.AdditionalNotes)].IsVisible = Convert.ToBoolean(dataRows[0]["Additional_Notes"]);
-                        rgvITPCategoryDetails.Columns[Convert.ToString(CommonShared.ITPGridColumn.ProcedureReference)].IsVisible = Convert.ToBoolean(dataRows[0]["Procedure_Reference"]);
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency1, Convert.ToBoolean(dataRows[0]["Agency1"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency2, Convert.ToBoolean(dataRows[0]["Agency2"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency3, Convert.ToBoolean(dataRows[0]["Agency3"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.Agency4, Convert.ToBoolean(dataRows[0]["Agency4"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.AdditionalNotes, Convert.ToBoolean(dataRows[0]["Additional_Notes"]));
+                        SetDetailColumnVisible(CommonShared.ITPGridColumn.ProcedureReference, Convert.ToBoolean(dataRows[0]["Procedure_Reference"]));
                     }
                 }
                 rgvITPCategoryDetails.MasterTemplate.Refresh();
@@ -319,6 +319,15 @@ namespace AL.CPQ.Forms
             }
             rgvITPCategoryDetails.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
             Cursor = Cursors.Default;
+        }
+
+        private void SetDetailColumnVisible(CommonShared.ITPGridColumn column, bool isVisible)
+        {
+            string name = Convert.ToString(column);
+            if (rgvITPCategoryDetails.Columns.Contains(name))
+            {
+                rgvITPCategoryDetails.Columns[name].IsVisible = isVisible;
+            }
         }
 
         private void DefineGridViewHTMLView()
@@ -421,7 +430,7 @@ namespace AL.CPQ.Forms
             Cursor.Current = Cursors.AppStarting;
             // The grid is bound to ITPManagementBL.ITP_DTLSet, so edits made in the grid are the
             // rows that Save persists.
-            ITP_DTLSet iTP_DTLSetTemp = (ITP_DTLSet)rgvITPCategoryDetails.DataSource;
+            ITP_DTLSet iTP_DTLSetTemp = (ITP_DTLSet)rgvITPCategoryDetails.DataSource ?? ITPManagementBL.ITP_DTLSet;
             bool isChecked = true;
             foreach (ITP_DTL iTP_DTL in iTP_DTLSetTemp)
             {
@@ -475,7 +484,7 @@ namespace AL.CPQ.Forms
         private void btnSaveAsRevision_Click_1(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.AppStarting;
-            ITP_DTLSet iTP_DTLSetTemp = (ITP_DTLSet)rgvITPCategoryDetails.DataSource;
+            ITP_DTLSet iTP_DTLSetTemp = (ITP_DTLSet)rgvITPCategoryDetails.DataSource ?? ITPManagementBL.ITP_DTLSet;
             bool isChecked = true;
             foreach (ITP_DTL iTP_DTL in iTP_DTLSetTemp)
             {
