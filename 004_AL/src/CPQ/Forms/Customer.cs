@@ -149,7 +149,7 @@ namespace AL.CPQ.Forms
             csddlcountry.ValueMember = "CountryID";
             csddlcountry.DataSource = dtcustcountry;
             // The default country is picked by its CountryID value. Reset, Clear, Cancel and
-            // BindGrid use the same value, but the add branch of SaveData uses 50082.
+            // BindGrid use the same value.
             csddlcountry.SelectedValue = 50083;
 
 
@@ -168,7 +168,15 @@ namespace AL.CPQ.Forms
 
                 if (r == DialogResult.Yes)
                 {
-                    SaveData();
+                    // Only an add or a modify has customer data to save. SaveData closes the form
+                    // when the save succeeds and leaves it open when validation refuses it.
+                    if (AddMode || ModifyMode)
+                    {
+                        isSave = true;
+                        SaveData();
+                        isSave = false;
+                        return;
+                    }
                 }
                 else if (r == DialogResult.No)
                 {
@@ -177,8 +185,8 @@ namespace AL.CPQ.Forms
                 }
 
             }
-            // This line is reached after every branch, including Yes, so the form always closes
-            // even after SaveData. SaveData may already have closed it when isSave was set.
+            // This line is reached after No, after Yes with no add or modify in progress, and
+            // when no prompt is shown.
             isclose = true;
             Close();
         }
@@ -345,7 +353,7 @@ namespace AL.CPQ.Forms
                         csddlcountry.Enabled = false;
                         chkIsActiveCustomer.Enabled = false;
                         
-                        csddlcountry.SelectedValue = 50082;
+                        csddlcountry.SelectedValue = cbl.Country;
 
 
                         if (isSave == true)
@@ -1631,7 +1639,7 @@ Close();
                         // This prompt only fires when the form was not closed through Close,
                         // because isclose is set just before those calls. That keeps a save that
                         // has already been confirmed from asking a second time.
-                        if (((cbl.ContactPersonName != radTxtContactPersonName.Text.Trim() && cbl.ContactLastName != radTxtContactPersonLastName.Text.Trim()) || cbl.ContactEmail != radTxtContactEmail.Text.Trim()) && (!Convert.ToBoolean(((Customer)sender).isclose)))
+                        if (((cbl.ContactPersonName != radTxtContactPersonName.Text.Trim() || cbl.ContactLastName != radTxtContactPersonLastName.Text.Trim()) || cbl.ContactEmail != radTxtContactEmail.Text.Trim()) && (!Convert.ToBoolean(((Customer)sender).isclose)))
                         {
                             DialogResult r = RadMessageBox.Show("Do you want to save your customer contact data ? ", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question);
 
