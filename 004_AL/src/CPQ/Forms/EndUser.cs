@@ -101,6 +101,10 @@ namespace AL.CPQ.Forms
                     if (Dresult == DialogResult.Yes)
                     {
                         SaveData();
+                        if (AddMode || ModifyMode)
+                        {
+                            return;
+                        }
                     }
                     else if (Dresult == DialogResult.No)
                     {
@@ -348,11 +352,11 @@ namespace AL.CPQ.Forms
                     Dresult = RadMessageBox.Show("Do you want to save your data ?", CommonShared.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question);
                     if (Dresult == DialogResult.Yes)
                     {
-                        // Cancel is raised during SaveData and lowered afterwards. The form still
-                        // closes whether SaveData saved or only showed a validation message.
+                        // Cancel is raised during SaveData and lowered afterwards only when the
+                        // save completed, so a validation message keeps the form open.
                         e.Cancel = true;
                         SaveData();
-                        e.Cancel = false;
+                        e.Cancel = AddMode || ModifyMode;
                     }
                 }
                 else
@@ -459,7 +463,8 @@ namespace AL.CPQ.Forms
                         OEndUser.Delete();
                         // The item is removed from the list before the rebind, and BindEndUser
                         // then rebuilds the whole list from the database.
-                        radddlEndUser.Items.RemoveAt(radddlEndUser.SelectedIndex);
+                        radddlEndUser.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(radddlEndUser_SelectedIndexChanged);
+                        ((DataRowView)radddlEndUser.SelectedItem.DataBoundItem).Row.Delete();
                         RadMessageBox.Show("Selected details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                         BindEndUser();
                         Reset();
@@ -468,7 +473,8 @@ namespace AL.CPQ.Forms
                 else
                 {
                     OEndUser.Delete();
-                    radddlEndUser.Items.RemoveAt(radddlEndUser.SelectedIndex);
+                    radddlEndUser.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(radddlEndUser_SelectedIndexChanged);
+                    ((DataRowView)radddlEndUser.SelectedItem.DataBoundItem).Row.Delete();
                     RadMessageBox.Show("Selected details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                     BindEndUser();
                     Reset();
