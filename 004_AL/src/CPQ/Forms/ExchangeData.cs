@@ -334,7 +334,7 @@ namespace AL.CPQ.Forms
         {
             if (dsImport.Tables[0].Rows.Count>0)
             {
-                DataTable dataView=new DataTable();
+                DataTable dataView=dsImport.Tables[1];
                 DataTable tbl=new DataTable();
                 for (int i = 0; i < dsImport.Tables[1].Rows.Count; i++)
                 {
@@ -346,6 +346,7 @@ namespace AL.CPQ.Forms
                 DataView view = new DataView(dataView);
                 tbl = view.ToTable(false, new string[] { "LineItemID", "Tag", "Item", "Quantity", "RevNo" });
                 // returns only the 1 row, with the highest Rev Number for a given Lineitem ID
+                if (tbl.Rows.Count > 0)
                 tbl =
                     tbl.AsEnumerable().GroupBy(r => new { LineItemID = r["LineItemID"] })
                         .Select(g => g.OrderByDescending(r => r["RevNo"]).First()).CopyToDataTable();
