@@ -861,9 +861,10 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    // The unfiltered comparison is looked up by node name. This call reads
-                    // SelectedNode without the null check used above.
-                    GetCompareData(trvCompareLineItem.SelectedNode.Name.ToString());
+                    // The unfiltered comparison is looked up by node name. With no node
+                    // selected, nothing is reloaded, as above.
+                    if (trvCompareLineItem.SelectedNode != null)
+                        GetCompareData(trvCompareLineItem.SelectedNode.Name.ToString());
                 }
             }
             catch (Exception ex)
