@@ -155,9 +155,9 @@ namespace AL.CPQ.Forms
                                 + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[0]["LineItemPrevious"] =
-                               Convert.ToString(CommonShared.GetString(Convert.ToInt32((rows[row]["PipeDataSizeIn"] == DBNull.Value ? 0 : rows[row]["PipeDataSizeIn"])))
+                               Convert.ToString(CommonShared.GetString(Convert.ToInt32((rows[0]["PipeDataSizeIn"] == DBNull.Value ? 0 : rows[0]["PipeDataSizeIn"])))
                                 + " "
-                                + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"])));
+                                + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"])));
 
                             // Values are compared as displayed text after trimming, not as
                             // numbers. A difference that does not survive formatting is not
@@ -178,9 +178,9 @@ namespace AL.CPQ.Forms
                        + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[1]["LineItemPrevious"] =
-                               CommonShared.GetString(Convert.ToInt32((rows[row]["PipeDataSizeOut"] == DBNull.Value ? 0 : rows[row]["PipeDataSizeOut"])))
+                               CommonShared.GetString(Convert.ToInt32((rows[0]["PipeDataSizeOut"] == DBNull.Value ? 0 : rows[0]["PipeDataSizeOut"])))
                                 + " "
-                                + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"]));
+                                + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"]));
 
                             if (dtPipeLineDataCompareLatest.Rows[1]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[1]["LineItemPrevious"].ToString().Trim())
@@ -198,7 +198,7 @@ namespace AL.CPQ.Forms
                              CommonShared.GetString(Convert.ToInt32((dtPipeLineDataLastRev.Rows[row]["PipeDataSchIn"] == DBNull.Value ? 0 : dtPipeLineDataLastRev.Rows[row]["PipeDataSchIn"])));
 
                             dtPipeLineDataCompareLatest.Rows[2]["LineItemPrevious"] =
-                                CommonShared.GetString(Convert.ToInt32((rows[row]["PipeDataSchIn"] == DBNull.Value ? 0 : rows[row]["PipeDataSchIn"])));
+                                CommonShared.GetString(Convert.ToInt32((rows[0]["PipeDataSchIn"] == DBNull.Value ? 0 : rows[0]["PipeDataSchIn"])));
 
                             if (dtPipeLineDataCompareLatest.Rows[2]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[2]["LineItemPrevious"].ToString().Trim())
@@ -214,7 +214,7 @@ namespace AL.CPQ.Forms
                               CommonShared.GetString(Convert.ToInt32((dtPipeLineDataLastRev.Rows[row]["PipeDataSchOut"] == DBNull.Value ? 0 : dtPipeLineDataLastRev.Rows[row]["PipeDataSchOut"])));
 
                             dtPipeLineDataCompareLatest.Rows[3]["LineItemPrevious"] =
-                               CommonShared.GetString(Convert.ToInt32((rows[row]["PipeDataSchOut"] == DBNull.Value ? 0 : rows[row]["PipeDataSchOut"])));
+                               CommonShared.GetString(Convert.ToInt32((rows[0]["PipeDataSchOut"] == DBNull.Value ? 0 : rows[0]["PipeDataSchOut"])));
 
                             if (dtPipeLineDataCompareLatest.Rows[3]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[3]["LineItemPrevious"].ToString().Trim())
@@ -235,9 +235,9 @@ namespace AL.CPQ.Forms
                                + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[4]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["PipeDataODIn"] == DBNull.Value ? 0 : rows[row]["PipeDataODIn"])))
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["PipeDataODIn"] == DBNull.Value ? 0 : rows[0]["PipeDataODIn"])))
                                  + " "
-                                 + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"]));
+                                 + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"]));
 
                             if (dtPipeLineDataCompareLatest.Rows[4]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[4]["LineItemPrevious"].ToString().Trim())
@@ -255,9 +255,9 @@ namespace AL.CPQ.Forms
                            + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[5]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["PipeDataODOut"] == DBNull.Value ? 0 : rows[row]["PipeDataODOut"])))
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["PipeDataODOut"] == DBNull.Value ? 0 : rows[0]["PipeDataODOut"])))
                                  + " "
-                                 + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"]));
+                                 + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"]));
 
                             if (dtPipeLineDataCompareLatest.Rows[5]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[5]["LineItemPrevious"].ToString().Trim())
@@ -275,9 +275,9 @@ namespace AL.CPQ.Forms
                           + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[6]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["PipeDataWallThickIn"] == DBNull.Value ? 0 : rows[row]["PipeDataWallThickIn"])))
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["PipeDataWallThickIn"] == DBNull.Value ? 0 : rows[0]["PipeDataWallThickIn"])))
                                  + " "
-                                 + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"]));
+                                 + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"]));
 
                             if (dtPipeLineDataCompareLatest.Rows[6]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[6]["LineItemPrevious"].ToString().Trim())
@@ -295,9 +295,9 @@ namespace AL.CPQ.Forms
                      + CommonShared.GetString(Convert.ToInt32(dtPipeLineDataLastRev.Rows[row]["PipeDataType"]));
 
                             dtPipeLineDataCompareLatest.Rows[7]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["PipeDataWallThickOut"] == DBNull.Value ? 0 : rows[row]["PipeDataWallThickOut"])))
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["PipeDataWallThickOut"] == DBNull.Value ? 0 : rows[0]["PipeDataWallThickOut"])))
                                  + " "
-                                 + CommonShared.GetString(Convert.ToInt32(rows[row]["PipeDataType"]));
+                                 + CommonShared.GetString(Convert.ToInt32(rows[0]["PipeDataType"]));
 
                             if (dtPipeLineDataCompareLatest.Rows[7]["LineItemLatest"].ToString().Trim() !=
                                 dtPipeLineDataCompareLatest.Rows[7]["LineItemPrevious"].ToString().Trim())
@@ -453,7 +453,7 @@ namespace AL.CPQ.Forms
                                 string.Format("{0:0.000}", Convert.ToDecimal((dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureMin"] == DBNull.Value ? 0 : dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureUnit"]));
 
                             dtDesignConditionsCompareLatest.Rows[0]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["DesignDataTemperatureMin"] == DBNull.Value ? 0 : rows[row]["DesignDataTemperatureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[row]["DesignDataTemperatureUnit"]));
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["DesignDataTemperatureMin"] == DBNull.Value ? 0 : rows[0]["DesignDataTemperatureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[0]["DesignDataTemperatureUnit"]));
 
                             if (dtDesignConditionsCompareLatest.Rows[0]["LineItemLatest"].ToString().Trim() !=
                                 dtDesignConditionsCompareLatest.Rows[0]["LineItemPrevious"].ToString().Trim())
@@ -471,7 +471,7 @@ namespace AL.CPQ.Forms
                                 string.Format("{0:0.000}", Convert.ToDecimal((dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureMax"] == DBNull.Value ? 0 : dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(dtDesignConditionsLastRev.Rows[row]["DesignDataTemperatureUnit"]));
 
                             dtDesignConditionsCompareLatest.Rows[1]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["DesignDataTemperatureMax"] == DBNull.Value ? 0 : rows[row]["DesignDataTemperatureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[row]["DesignDataTemperatureUnit"]));
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["DesignDataTemperatureMax"] == DBNull.Value ? 0 : rows[0]["DesignDataTemperatureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[0]["DesignDataTemperatureUnit"]));
 
                             if (dtDesignConditionsCompareLatest.Rows[1]["LineItemLatest"].ToString().Trim() !=
                                 dtDesignConditionsCompareLatest.Rows[1]["LineItemPrevious"].ToString().Trim())
@@ -489,7 +489,7 @@ namespace AL.CPQ.Forms
                                 string.Format("{0:0.000}", Convert.ToDecimal((dtDesignConditionsLastRev.Rows[row]["DesignDataShutOff"] == DBNull.Value ? 0 : dtDesignConditionsLastRev.Rows[row]["DesignDataShutOff"])));
 
                             dtDesignConditionsCompareLatest.Rows[2]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["DesignDataShutOff"] == DBNull.Value ? 0 : rows[row]["DesignDataShutOff"])));
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["DesignDataShutOff"] == DBNull.Value ? 0 : rows[0]["DesignDataShutOff"])));
 
                             if (dtDesignConditionsCompareLatest.Rows[2]["LineItemLatest"].ToString().Trim() !=
                                 dtDesignConditionsCompareLatest.Rows[2]["LineItemPrevious"].ToString().Trim())
@@ -508,7 +508,7 @@ namespace AL.CPQ.Forms
                                 string.Format("{0:0.000}", Convert.ToDecimal((dtDesignConditionsLastRev.Rows[row]["DesignDataPressureMin"] == DBNull.Value ? 0 : dtDesignConditionsLastRev.Rows[row]["DesignDataPressureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(dtDesignConditionsLastRev.Rows[row]["DesignDataPressureUnit"]));
 
                             dtDesignConditionsCompareLatest.Rows[3]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["DesignDataPressureMin"] == DBNull.Value ? 0 : rows[row]["DesignDataPressureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[row]["DesignDataPressureUnit"]));
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["DesignDataPressureMin"] == DBNull.Value ? 0 : rows[0]["DesignDataPressureMin"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[0]["DesignDataPressureUnit"]));
 
                             // The comparison is on trimmed display text, so values equal at three
                             // decimals count as unchanged.
@@ -526,7 +526,7 @@ namespace AL.CPQ.Forms
                                 string.Format("{0:0.000}", Convert.ToDecimal((dtDesignConditionsLastRev.Rows[row]["DesignDataPressureMax"] == DBNull.Value ? 0 : dtDesignConditionsLastRev.Rows[row]["DesignDataPressureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(dtDesignConditionsLastRev.Rows[row]["DesignDataPressureUnit"]));
 
                             dtDesignConditionsCompareLatest.Rows[4]["LineItemPrevious"] =
-                                string.Format("{0:0.000}", Convert.ToDecimal((rows[row]["DesignDataPressureMax"] == DBNull.Value ? 0 : rows[row]["DesignDataPressureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[row]["DesignDataPressureUnit"]));
+                                string.Format("{0:0.000}", Convert.ToDecimal((rows[0]["DesignDataPressureMax"] == DBNull.Value ? 0 : rows[0]["DesignDataPressureMax"]))) + " " + CommonShared.GetString(Convert.ToInt32(rows[0]["DesignDataPressureUnit"]));
 
                             if (dtDesignConditionsCompareLatest.Rows[4]["LineItemLatest"].ToString().Trim() !=
                                 dtDesignConditionsCompareLatest.Rows[4]["LineItemPrevious"].ToString().Trim())
