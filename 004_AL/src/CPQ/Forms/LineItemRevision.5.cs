@@ -217,7 +217,7 @@ namespace AL.CPQ.Forms
                             // row uses three. A null value becomes 0 and a null unit becomes
                             // string id 0.
                             dtSC.Rows[1]["LineItemLatest"] = string.Format("{0:0.00}", Convert.ToDecimal(dtLatest.Rows[c]["FlowRateLiquid"] == DBNull.Value ? 0 : dtLatest.Rows[c]["FlowRateLiquid"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["FlowRateLiquidUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["FlowRateLiquidUnit"]));
-                            dtSC.Rows[1]["LineItemPrevious"] = string.Format("{0:0.00}", Convert.ToDecimal(dr[c]["FlowRateLiquid"] == DBNull.Value ? 0 : dr[c]["FlowRateLiquid"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["FlowRateLiquidUnit"] == DBNull.Value ? 0 : dr[c]["FlowRateLiquidUnit"]));
+                            dtSC.Rows[1]["LineItemPrevious"] = string.Format("{0:0.00}", Convert.ToDecimal(dr[0]["FlowRateLiquid"] == DBNull.Value ? 0 : dr[0]["FlowRateLiquid"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["FlowRateLiquidUnit"] == DBNull.Value ? 0 : dr[0]["FlowRateLiquidUnit"]));
 
                             // The comparison is made on the formatted text, unit included.
                             // Differences below the rounding are not flagged: 10.004 and 10.001
@@ -231,7 +231,7 @@ namespace AL.CPQ.Forms
                             // The gas flow row uses three decimals. The flag is set the same way
                             // as for liquid flow.
                             dtSC.Rows[0]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["FlowRateGas"] == DBNull.Value ? 0 : dtLatest.Rows[c]["FlowRateGas"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["FlowRateGasUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["FlowRateGasUnit"]));
-                            dtSC.Rows[0]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["FlowRateGas"] == DBNull.Value ? 0 : dr[c]["FlowRateGas"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["FlowRateGasUnit"] == DBNull.Value ? 0 : dr[c]["FlowRateGasUnit"]));
+                            dtSC.Rows[0]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["FlowRateGas"] == DBNull.Value ? 0 : dr[0]["FlowRateGas"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["FlowRateGasUnit"] == DBNull.Value ? 0 : dr[0]["FlowRateGasUnit"]));
 
                             if (dtSC.Rows[0]["LineItemLatest"].ToString().Trim() != dtSC.Rows[0]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[0]["IsValueChanged"] = true;
@@ -240,7 +240,7 @@ namespace AL.CPQ.Forms
 
 
                             dtSC.Rows[2]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["UpStreamPressure"] == DBNull.Value ? 0 : dtLatest.Rows[c]["UpStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["UpStreamPressureUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["UpStreamPressureUnit"]));
-                            dtSC.Rows[2]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["UpStreamPressure"] == DBNull.Value ? 0 : dr[c]["UpStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["UpStreamPressureUnit"] == DBNull.Value ? 0 : dr[c]["UpStreamPressureUnit"]));
+                            dtSC.Rows[2]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["UpStreamPressure"] == DBNull.Value ? 0 : dr[0]["UpStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["UpStreamPressureUnit"] == DBNull.Value ? 0 : dr[0]["UpStreamPressureUnit"]));
 
                             if (dtSC.Rows[2]["LineItemLatest"].ToString().Trim() != dtSC.Rows[2]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[2]["IsValueChanged"] = true;
@@ -248,7 +248,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[2]["IsValueChanged"] = false;
 
                             dtSC.Rows[3]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["DownStreamPressure"] == DBNull.Value ? 0 : dtLatest.Rows[c]["DownStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["DownStreamPressureUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["DownStreamPressureUnit"]));
-                            dtSC.Rows[3]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["DownStreamPressure"] == DBNull.Value ? 0 : dr[c]["DownStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["DownStreamPressureUnit"] == DBNull.Value ? 0 : dr[c]["DownStreamPressureUnit"]));
+                            dtSC.Rows[3]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["DownStreamPressure"] == DBNull.Value ? 0 : dr[0]["DownStreamPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["DownStreamPressureUnit"] == DBNull.Value ? 0 : dr[0]["DownStreamPressureUnit"]));
 
                             if (dtSC.Rows[3]["LineItemLatest"].ToString().Trim() != dtSC.Rows[3]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[3]["IsValueChanged"] = true;
@@ -256,7 +256,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[3]["IsValueChanged"] = false;
 
                             dtSC.Rows[4]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["PressureDifferential"] == DBNull.Value ? 0 : dtLatest.Rows[c]["PressureDifferential"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["PressureDifferentialUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["PressureDifferentialUnit"]));
-                            dtSC.Rows[4]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["PressureDifferential"] == DBNull.Value ? 0 : dr[c]["PressureDifferential"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["PressureDifferentialUnit"] == DBNull.Value ? 0 : dr[c]["PressureDifferentialUnit"]));
+                            dtSC.Rows[4]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["PressureDifferential"] == DBNull.Value ? 0 : dr[0]["PressureDifferential"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["PressureDifferentialUnit"] == DBNull.Value ? 0 : dr[0]["PressureDifferentialUnit"]));
 
 
                             if (dtSC.Rows[4]["LineItemLatest"].ToString().Trim() != dtSC.Rows[4]["LineItemPrevious"].ToString().Trim())
@@ -265,7 +265,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[4]["IsValueChanged"] = false;
 
                             dtSC.Rows[5]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["Temperature"] == DBNull.Value ? 0 : dtLatest.Rows[c]["Temperature"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["TemperatureUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["TemperatureUnit"]));
-                            dtSC.Rows[5]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["Temperature"] == DBNull.Value ? 0 : dr[c]["Temperature"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["TemperatureUnit"] == DBNull.Value ? 0 : dr[c]["TemperatureUnit"]));
+                            dtSC.Rows[5]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["Temperature"] == DBNull.Value ? 0 : dr[0]["Temperature"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["TemperatureUnit"] == DBNull.Value ? 0 : dr[0]["TemperatureUnit"]));
 
                             if (dtSC.Rows[5]["LineItemLatest"].ToString().Trim() != dtSC.Rows[5]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[5]["IsValueChanged"] = true;
@@ -273,7 +273,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[5]["IsValueChanged"] = false;
 
                             dtSC.Rows[14]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["T2"] == DBNull.Value ? 0 : dtLatest.Rows[c]["T2"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["T2Unit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["T2Unit"]));
-                            dtSC.Rows[14]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["T2"] == DBNull.Value ? 0 : dr[c]["T2"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["T2Unit"] == DBNull.Value ? 0 : dr[c]["T2Unit"]));
+                            dtSC.Rows[14]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["T2"] == DBNull.Value ? 0 : dr[0]["T2"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["T2Unit"] == DBNull.Value ? 0 : dr[0]["T2Unit"]));
 
                             if (dtSC.Rows[14]["LineItemLatest"].ToString().Trim() != dtSC.Rows[14]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[14]["IsValueChanged"] = true;
@@ -281,7 +281,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[14]["IsValueChanged"] = false;
 
                             dtSC.Rows[6]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["VapourPressure"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VapourPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["VapourPressureUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VapourPressureUnit"]));
-                            dtSC.Rows[6]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["VapourPressure"] == DBNull.Value ? 0 : dr[c]["VapourPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["VapourPressureUnit"] == DBNull.Value ? 0 : dr[c]["VapourPressureUnit"]));
+                            dtSC.Rows[6]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["VapourPressure"] == DBNull.Value ? 0 : dr[0]["VapourPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["VapourPressureUnit"] == DBNull.Value ? 0 : dr[0]["VapourPressureUnit"]));
 
                             if (dtSC.Rows[6]["LineItemLatest"].ToString().Trim() != dtSC.Rows[6]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[6]["IsValueChanged"] = true;
@@ -289,7 +289,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[6]["IsValueChanged"] = false;
 
                             dtSC.Rows[12]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["CriticalPressure"] == DBNull.Value ? 0 : dtLatest.Rows[c]["CriticalPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["CriticalPressureUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["CriticalPressureUnit"]));
-                            dtSC.Rows[12]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["CriticalPressure"] == DBNull.Value ? 0 : dr[c]["CriticalPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["CriticalPressureUnit"] == DBNull.Value ? 0 : dr[c]["CriticalPressureUnit"]));
+                            dtSC.Rows[12]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["CriticalPressure"] == DBNull.Value ? 0 : dr[0]["CriticalPressure"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["CriticalPressureUnit"] == DBNull.Value ? 0 : dr[0]["CriticalPressureUnit"]));
 
                             if (dtSC.Rows[12]["LineItemLatest"].ToString().Trim() != dtSC.Rows[12]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[12]["IsValueChanged"] = true;
@@ -297,7 +297,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[12]["IsValueChanged"] = false;
 
                             dtSC.Rows[7]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["InletDensity"] == DBNull.Value ? 0 : dtLatest.Rows[c]["InletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["InletDensityUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["InletDensityUnit"]));
-                            dtSC.Rows[7]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["InletDensity"] == DBNull.Value ? 0 : dr[c]["InletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["InletDensityUnit"] == DBNull.Value ? 0 : dr[c]["InletDensityUnit"]));
+                            dtSC.Rows[7]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["InletDensity"] == DBNull.Value ? 0 : dr[0]["InletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["InletDensityUnit"] == DBNull.Value ? 0 : dr[0]["InletDensityUnit"]));
 
                             if (dtSC.Rows[7]["LineItemLatest"].ToString().Trim() != dtSC.Rows[7]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[7]["IsValueChanged"] = true;
@@ -305,7 +305,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[7]["IsValueChanged"] = false;
 
                             dtSC.Rows[15]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["OutletDensity"] == DBNull.Value ? 0 : dtLatest.Rows[c]["OutletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["OutletDensityUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["OutletDensityUnit"]));
-                            dtSC.Rows[15]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["OutletDensity"] == DBNull.Value ? 0 : dr[c]["OutletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["OutletDensityUnit"] == DBNull.Value ? 0 : dr[c]["OutletDensityUnit"]));
+                            dtSC.Rows[15]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["OutletDensity"] == DBNull.Value ? 0 : dr[0]["OutletDensity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["OutletDensityUnit"] == DBNull.Value ? 0 : dr[0]["OutletDensityUnit"]));
 
                             if (dtSC.Rows[15]["LineItemLatest"].ToString().Trim() != dtSC.Rows[15]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[15]["IsValueChanged"] = true;
@@ -313,7 +313,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[15]["IsValueChanged"] = false;
 
                             dtSC.Rows[9]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["Viscosity"] == DBNull.Value ? 0 : dtLatest.Rows[c]["Viscosity"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["ViscosityUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["ViscosityUnit"]));
-                            dtSC.Rows[9]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["Viscosity"] == DBNull.Value ? 0 : dr[c]["Viscosity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["ViscosityUnit"] == DBNull.Value ? 0 : dr[c]["ViscosityUnit"]));
+                            dtSC.Rows[9]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["Viscosity"] == DBNull.Value ? 0 : dr[0]["Viscosity"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["ViscosityUnit"] == DBNull.Value ? 0 : dr[0]["ViscosityUnit"]));
 
 
                             if (dtSC.Rows[9]["LineItemLatest"].ToString().Trim() != dtSC.Rows[9]["LineItemPrevious"].ToString().Trim())
@@ -324,7 +324,7 @@ namespace AL.CPQ.Forms
                             // Molecular weight, compressibility factor and specific heat ratio are
                             // shown without a unit, so only the number decides the flag.
                             dtSC.Rows[8]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["MolecularWeight"] == DBNull.Value ? 0 : dtLatest.Rows[c]["MolecularWeight"]));
-                            dtSC.Rows[8]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["MolecularWeight"] == DBNull.Value ? 0 : dr[c]["MolecularWeight"]));
+                            dtSC.Rows[8]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["MolecularWeight"] == DBNull.Value ? 0 : dr[0]["MolecularWeight"]));
 
                             if (dtSC.Rows[8]["LineItemLatest"].ToString().Trim() != dtSC.Rows[8]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[8]["IsValueChanged"] = true;
@@ -332,7 +332,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[8]["IsValueChanged"] = false;
 
                             dtSC.Rows[10]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["CompressibilityFactor"] == DBNull.Value ? 0 : dtLatest.Rows[c]["CompressibilityFactor"]));
-                            dtSC.Rows[10]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["CompressibilityFactor"] == DBNull.Value ? 0 : dr[c]["CompressibilityFactor"]));
+                            dtSC.Rows[10]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["CompressibilityFactor"] == DBNull.Value ? 0 : dr[0]["CompressibilityFactor"]));
 
                             if (dtSC.Rows[10]["LineItemLatest"].ToString().Trim() != dtSC.Rows[10]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[10]["IsValueChanged"] = true;
@@ -340,7 +340,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[10]["IsValueChanged"] = false;
 
                             dtSC.Rows[11]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["SpecificHeatRatio"] == DBNull.Value ? 0 : dtLatest.Rows[c]["SpecificHeatRatio"]));
-                            dtSC.Rows[11]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["SpecificHeatRatio"] == DBNull.Value ? 0 : dr[c]["SpecificHeatRatio"]));
+                            dtSC.Rows[11]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["SpecificHeatRatio"] == DBNull.Value ? 0 : dr[0]["SpecificHeatRatio"]));
 
                             if (dtSC.Rows[11]["LineItemLatest"].ToString().Trim() != dtSC.Rows[11]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[11]["IsValueChanged"] = true;
@@ -351,7 +351,7 @@ namespace AL.CPQ.Forms
                             // stored -4444 both end up in this branch. The value goes through
                             // double and then string before being compared with "-4444", so a
                             // stored -4444.0 also matches.
-                            if (Convert.ToString(Convert.ToDouble(dtLatest.Rows[c]["CV"] == DBNull.Value ? -4444.0 : dtLatest.Rows[c]["CV"])).Trim() == "-4444" || Convert.ToString(Convert.ToDouble(dr[c]["CV"] == DBNull.Value ? -4444.0 : dr[c]["CV"])).Trim() == "-4444")
+                            if (Convert.ToString(Convert.ToDouble(dtLatest.Rows[c]["CV"] == DBNull.Value ? -4444.0 : dtLatest.Rows[c]["CV"])).Trim() == "-4444" || Convert.ToString(Convert.ToDouble(dr[0]["CV"] == DBNull.Value ? -4444.0 : dr[0]["CV"])).Trim() == "-4444")
                             {
                                 // Inside this branch each side is decided on its own. The side
                                 // holding the sentinel shows "CNC*" and the other side shows its
@@ -363,17 +363,17 @@ namespace AL.CPQ.Forms
                                 else
                                     dtSC.Rows[17]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["CV"] == DBNull.Value ? 0 : dtLatest.Rows[c]["CV"]));
 
-                                if (Convert.ToString(Convert.ToDouble(dr[c]["CV"] == DBNull.Value ? -4444.0 : dr[c]["CV"])).Trim() == "-4444")
+                                if (Convert.ToString(Convert.ToDouble(dr[0]["CV"] == DBNull.Value ? -4444.0 : dr[0]["CV"])).Trim() == "-4444")
                                     dtSC.Rows[17]["LineItemPrevious"] = "CNC*";
                                 else
-                                    dtSC.Rows[17]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["CV"] == DBNull.Value ? 0 : dr[c]["CV"]));
+                                    dtSC.Rows[17]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["CV"] == DBNull.Value ? 0 : dr[0]["CV"]));
                             }
                             else
                             {
                                 // Neither side holds the sentinel here, so both are plain
                                 // three-decimal numbers, and a null cannot reach this branch.
                                 dtSC.Rows[17]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["CV"] == DBNull.Value ? 0 : dtLatest.Rows[c]["CV"]));
-                                dtSC.Rows[17]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["CV"] == DBNull.Value ? 0 : dr[c]["CV"]));
+                                dtSC.Rows[17]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["CV"] == DBNull.Value ? 0 : dr[0]["CV"]));
                             }
 
                             if (dtSC.Rows[17]["LineItemLatest"].ToString().Trim() != dtSC.Rows[17]["LineItemPrevious"].ToString().Trim())
@@ -382,7 +382,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[17]["IsValueChanged"] = false;
 
                             dtSC.Rows[18]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["PercentOpen"] == DBNull.Value ? 0 : dtLatest.Rows[c]["PercentOpen"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["PercentOpenUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["PercentOpenUnit"]));
-                            dtSC.Rows[18]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["PercentOpen"] == DBNull.Value ? 0 : dr[c]["PercentOpen"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["PercentOpenUnit"] == DBNull.Value ? 0 : dr[c]["PercentOpenUnit"]));
+                            dtSC.Rows[18]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["PercentOpen"] == DBNull.Value ? 0 : dr[0]["PercentOpen"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["PercentOpenUnit"] == DBNull.Value ? 0 : dr[0]["PercentOpenUnit"]));
 
                             if (dtSC.Rows[18]["LineItemLatest"].ToString().Trim() != dtSC.Rows[18]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[18]["IsValueChanged"] = true;
@@ -390,7 +390,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[18]["IsValueChanged"] = false;
 
                             dtSC.Rows[13]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["ChokeDrop"] == DBNull.Value ? 0 : dtLatest.Rows[c]["ChokeDrop"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["ChokeDropUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["ChokeDropUnit"]));
-                            dtSC.Rows[13]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["ChokeDrop"] == DBNull.Value ? 0 : dr[c]["ChokeDrop"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["ChokeDropUnit"] == DBNull.Value ? 0 : dr[c]["ChokeDropUnit"]));
+                            dtSC.Rows[13]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["ChokeDrop"] == DBNull.Value ? 0 : dr[0]["ChokeDrop"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["ChokeDropUnit"] == DBNull.Value ? 0 : dr[0]["ChokeDropUnit"]));
 
                             if (dtSC.Rows[13]["LineItemLatest"].ToString().Trim() != dtSC.Rows[13]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[13]["IsValueChanged"] = true;
@@ -398,7 +398,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[13]["IsValueChanged"] = false;
 
                             dtSC.Rows[25]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["Noise"] == DBNull.Value ? 0 : dtLatest.Rows[c]["Noise"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["NoiseUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["NoiseUnit"]));
-                            dtSC.Rows[25]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["Noise"] == DBNull.Value ? 0 : dr[c]["Noise"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["NoiseUnit"] == DBNull.Value ? 0 : dr[c]["NoiseUnit"]));
+                            dtSC.Rows[25]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["Noise"] == DBNull.Value ? 0 : dr[0]["Noise"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["NoiseUnit"] == DBNull.Value ? 0 : dr[0]["NoiseUnit"]));
 
                             if (dtSC.Rows[25]["LineItemLatest"].ToString().Trim() != dtSC.Rows[25]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[25]["IsValueChanged"] = true;
@@ -406,7 +406,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[25]["IsValueChanged"] = false;
 
                             dtSC.Rows[20]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["VelocityPipeInlet"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityPipeInlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["VelocityPipeInletUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityPipeInletUnit"]));
-                            dtSC.Rows[20]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["VelocityPipeInlet"] == DBNull.Value ? 0 : dr[c]["VelocityPipeInlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["VelocityPipeInletUnit"] == DBNull.Value ? 0 : dr[c]["VelocityPipeInletUnit"]));
+                            dtSC.Rows[20]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["VelocityPipeInlet"] == DBNull.Value ? 0 : dr[0]["VelocityPipeInlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["VelocityPipeInletUnit"] == DBNull.Value ? 0 : dr[0]["VelocityPipeInletUnit"]));
 
                             if (dtSC.Rows[20]["LineItemLatest"].ToString().Trim() != dtSC.Rows[20]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[20]["IsValueChanged"] = true;
@@ -414,7 +414,7 @@ namespace AL.CPQ.Forms
                                 dtSC.Rows[20]["IsValueChanged"] = false;
 
                             dtSC.Rows[21]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["VelocityValveOutlet"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityValveOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["VelocityValveOutletUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityValveOutletUnit"]));
-                            dtSC.Rows[21]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["VelocityValveOutlet"] == DBNull.Value ? 0 : dr[c]["VelocityValveOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["VelocityValveOutletUnit"] == DBNull.Value ? 0 : dr[c]["VelocityValveOutletUnit"]));
+                            dtSC.Rows[21]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["VelocityValveOutlet"] == DBNull.Value ? 0 : dr[0]["VelocityValveOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["VelocityValveOutletUnit"] == DBNull.Value ? 0 : dr[0]["VelocityValveOutletUnit"]));
 
 
                             if (dtSC.Rows[21]["LineItemLatest"].ToString().Trim() != dtSC.Rows[21]["LineItemPrevious"].ToString().Trim())
@@ -426,7 +426,7 @@ namespace AL.CPQ.Forms
                             // The warning is copied as text without formatting. A null is shown as
                             // "0", so a null and a literal "0" compare as equal.
                             dtSC.Rows[16]["LineItemLatest"] = Convert.ToString(dtLatest.Rows[c]["Warning"] == DBNull.Value ? 0 : dtLatest.Rows[c]["Warning"]);
-                            dtSC.Rows[16]["LineItemPrevious"] = Convert.ToString(dr[c]["Warning"] == DBNull.Value ? 0 : dr[c]["Warning"]);
+                            dtSC.Rows[16]["LineItemPrevious"] = Convert.ToString(dr[0]["Warning"] == DBNull.Value ? 0 : dr[0]["Warning"]);
 
                             if (dtSC.Rows[16]["LineItemLatest"].ToString().Trim() != dtSC.Rows[16]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[16]["IsValueChanged"] = true;
@@ -435,7 +435,7 @@ namespace AL.CPQ.Forms
 
 
                             dtSC.Rows[22]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["VelocityPipeOutlet"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityPipeOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["VelocityPipeOutletUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["VelocityPipeOutletUnit"]));
-                            dtSC.Rows[22]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["VelocityPipeOutlet"] == DBNull.Value ? 0 : dr[c]["VelocityPipeOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["VelocityPipeOutletUnit"] == DBNull.Value ? 0 : dr[c]["VelocityPipeOutletUnit"]));
+                            dtSC.Rows[22]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["VelocityPipeOutlet"] == DBNull.Value ? 0 : dr[0]["VelocityPipeOutlet"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["VelocityPipeOutletUnit"] == DBNull.Value ? 0 : dr[0]["VelocityPipeOutletUnit"]));
 
                             if (dtSC.Rows[22]["LineItemLatest"].ToString().Trim() != dtSC.Rows[22]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[22]["IsValueChanged"] = true;
@@ -446,7 +446,7 @@ namespace AL.CPQ.Forms
                             // Both Mach rows use a fixed " Mach No" suffix instead of a looked-up
                             // unit, so only the number can differ.
                             dtSC.Rows[23]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["MachValveOutlet"] == DBNull.Value ? 0 : dtLatest.Rows[c]["MachValveOutlet"])) + " Mach No";
-                            dtSC.Rows[23]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["MachValveOutlet"] == DBNull.Value ? 0 : dr[c]["MachValveOutlet"])) + " Mach No";
+                            dtSC.Rows[23]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["MachValveOutlet"] == DBNull.Value ? 0 : dr[0]["MachValveOutlet"])) + " Mach No";
 
                             if (dtSC.Rows[23]["LineItemLatest"].ToString().Trim() != dtSC.Rows[23]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[23]["IsValueChanged"] = true;
@@ -455,7 +455,7 @@ namespace AL.CPQ.Forms
 
 
                             dtSC.Rows[24]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["MachPipeOutlet"] == DBNull.Value ? 0 : dtLatest.Rows[c]["MachPipeOutlet"])) + " Mach No";
-                            dtSC.Rows[24]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["MachPipeOutlet"] == DBNull.Value ? 0 : dr[c]["MachPipeOutlet"])) + " Mach No";
+                            dtSC.Rows[24]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["MachPipeOutlet"] == DBNull.Value ? 0 : dr[0]["MachPipeOutlet"])) + " Mach No";
 
 
                             if (dtSC.Rows[24]["LineItemLatest"].ToString().Trim() != dtSC.Rows[24]["LineItemPrevious"].ToString().Trim())
@@ -467,7 +467,7 @@ namespace AL.CPQ.Forms
                             // KE uses the literal label set on row 19 but a looked-up unit, like
                             // the other rows.
                             dtSC.Rows[19]["LineItemLatest"] = string.Format("{0:0.000}", Convert.ToDecimal(dtLatest.Rows[c]["KE"] == DBNull.Value ? 0 : dtLatest.Rows[c]["KE"])) + " " + CommonShared.GetString(Convert.ToInt32(dtLatest.Rows[c]["KEUnit"] == DBNull.Value ? 0 : dtLatest.Rows[c]["KEUnit"]));
-                            dtSC.Rows[19]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[c]["KE"] == DBNull.Value ? 0 : dr[c]["KE"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[c]["KEUnit"] == DBNull.Value ? 0 : dr[c]["KEUnit"]));
+                            dtSC.Rows[19]["LineItemPrevious"] = string.Format("{0:0.000}", Convert.ToDecimal(dr[0]["KE"] == DBNull.Value ? 0 : dr[0]["KE"])) + " " + CommonShared.GetString(Convert.ToInt32(dr[0]["KEUnit"] == DBNull.Value ? 0 : dr[0]["KEUnit"]));
 
                             if (dtSC.Rows[19]["LineItemLatest"].ToString().Trim() != dtSC.Rows[19]["LineItemPrevious"].ToString().Trim())
                                 dtSC.Rows[19]["IsValueChanged"] = true;
