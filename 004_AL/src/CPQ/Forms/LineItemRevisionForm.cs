@@ -252,14 +252,14 @@ namespace AL.CPQ.Forms
                 if (dtLatestRevdata != null && dtLatestRevdata.Rows.Count > 0)
                 {
                     // Loads the attribute flags for the first row's product. They are reloaded
-                    // only when a row's product differs from the first row's.
+                    // only when a row's product differs from the previous row's.
                     dtAttributes = CommonBL.GetISUIAttributes(Convert.ToInt32(dtLatestRevdata.Rows[0]["ProductId"]));
                 }
                 if (dtLatestRevdata != null && dtLatestRevdata.Rows.Count > 0)
                 {
                     for (int j = 0; j < dtLatestRevdata.Rows.Count; j++)
                     {
-                        if (Convert.ToInt32(dtLatestRevdata.Rows[0]["ProductId"]) != Convert.ToInt32(dtLatestRevdata.Rows[j]["ProductId"]))
+                        if (j > 0 && Convert.ToInt32(dtLatestRevdata.Rows[j - 1]["ProductId"]) != Convert.ToInt32(dtLatestRevdata.Rows[j]["ProductId"]))
                         {
                             dtAttributes = CommonBL.GetISUIAttributes(Convert.ToInt32(dtLatestRevdata.Rows[j]["ProductId"]));
                         }
@@ -304,7 +304,7 @@ namespace AL.CPQ.Forms
                 {
                     for (int j = 0; j < dtPreviousRevdata.Rows.Count; j++)
                     {
-                        if (Convert.ToInt32(dtPreviousRevdata.Rows[0]["ProductId"]) != Convert.ToInt32(dtPreviousRevdata.Rows[j]["ProductId"]))
+                        if (j > 0 && Convert.ToInt32(dtPreviousRevdata.Rows[j - 1]["ProductId"]) != Convert.ToInt32(dtPreviousRevdata.Rows[j]["ProductId"]))
                         {
                             dtAttributes = CommonBL.GetISUIAttributes(Convert.ToInt32(dtPreviousRevdata.Rows[j]["ProductId"]));
                         }
@@ -778,10 +778,9 @@ namespace AL.CPQ.Forms
                     dtPreviousData.DefaultView.Sort = "ProductID ASC";
                     rgvLineItemRevPrevious.DataSource = dtPreviousData;
                 }
-                // true is formatted as "True", so the filter reads "IsValueChanged = True". Only
-                // dtPreviousData is checked. In the merged branch it holds both sides; otherwise a
-                // difference reaches it through the flags set in the first pass.
-                var ischanged = dtPreviousData.Select("IsValueChanged = " + true);
+                // true is formatted as "True", so the filter reads "IsValueChanged = True". The
+                // table bound to the grid is checked, so it covers whichever branch ran above.
+                var ischanged = ((DataTable)rgvLineItemRevPrevious.DataSource).Select("IsValueChanged = " + true);
                 if ((ischanged != null) && (ischanged.Count() > 0))
                 {
                     // Any flagged row turns the Selection node red. Otherwise it is reset to
