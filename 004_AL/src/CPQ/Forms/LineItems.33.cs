@@ -153,8 +153,9 @@ namespace AL.CPQ.Forms
                             txt.Text = Convert.ToString(txt.Text);
                         else
                         {
-                            double db = Convert.ToDouble(txt.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
-                            txt.Text = db.ToString();
+                            double db;
+                            if (double.TryParse(txt.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out db))
+                                txt.Text = db.ToString();
                         }
                     }
                 }
