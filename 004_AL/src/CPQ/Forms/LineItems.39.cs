@@ -266,10 +266,10 @@ namespace AL.CPQ.Forms
                 // SingleOrDefault gives 0. If two rows match, it throws.
                 csddlManufacturingsite.SelectedValue = Convert.ToInt32(dtManufacturingsite.AsEnumerable().Where(loc => loc.Field<int>("LocationStringID") == Convert.ToInt32(LineItemBL.LocationID)).Select(loc => Convert.ToInt32(loc["LocationStringCode"])).SingleOrDefault());
                 LineItemBL.LocationID = dtManufacturingsite.AsEnumerable().Where(loc => loc.Field<int>("LocationStringCode") == Convert.ToInt32(csddlManufacturingsite.SelectedValue)).Select(loc => Convert.ToInt32(loc["LocationStringID"])).SingleOrDefault();
-                // The local copies taken at the top of the method are written back at 294, so the
-                // trim flags are false only for the steps in between.
-                CommonShared.IsSpecialTrim = LineItemBL.IsSpecialTrim = false; //For Add new line.. Defult it should be false rather than carry forwared from previous line.
-                CommonShared.IsCustomTrim = LineItemBL.IsCustomTrim = false;   //Same as above.
+                // The local copies taken at the top of the method are cleared too, so the trim
+                // flags stay false when they are written back at 294.
+                CommonShared.IsSpecialTrim = LineItemBL.IsSpecialTrim = _IsSpecialTrim = false; //For Add new line.. Defult it should be false rather than carry forwared from previous line.
+                CommonShared.IsCustomTrim = LineItemBL.IsCustomTrim = _IsCustomTrim = false;   //Same as above.
                 this.txtFlowCurveCustomPctOpen.Text = "";
                 this.txtFlowCurveCustomCv.Text = "";
                 this.txtFlowCurveCustomPctOpen.Enabled = false;
@@ -287,9 +287,10 @@ namespace AL.CPQ.Forms
                 }
 
                 // Every date picker on the form, including nested ones, is set to the current
-                // time. This overrides the project date set at 223.
+                // time, except the project date set at 223.
                 foreach (RadDateTimePicker rdp in GetAll(this, typeof(RadDateTimePicker)))
-                    rdp.Value = DateTime.Now;
+                    if (rdp != DateProject)
+                        rdp.Value = DateTime.Now;
             }
             // In Edit mode this is set back to true at 280 so SetEditData can tell it is loading
             // saved values. It is reset to false at the very end.
@@ -324,8 +325,8 @@ namespace AL.CPQ.Forms
 
             // 10 is passed as an argument here; its meaning is defined inside GetAbsolutePressure.
             this.lblKPa.Text = UnitConversion.GetAbsolutePressure(10);
-            // Restores the trim flags captured before the Add-mode reset, so both the shared state
-            // and the business object end up with the values the item had on entry.
+            // Restores the trim flags captured at the top of the method (cleared in Add mode), so
+            // both the shared state and the business object end up with those values.
             CommonShared.IsSpecialTrim = LineItemBL.IsSpecialTrim = _IsSpecialTrim;
             CommonShared.IsCustomTrim = LineItemBL.IsCustomTrim = _IsCustomTrim;
             BindSizingData();
@@ -495,7 +496,7 @@ namespace AL.CPQ.Forms
                         rgvServiceConditions_SetUOMValues();
 
                         this.csddlCompanyName.SelectedValue = LineItemBL.CompanyName;
-                        this.csddlManufacturingsite.SelectedValue = LineItemBL.LocationID;
+                        this.csddlManufacturingsite.SelectedValue = Convert.ToInt32(dtManufacturingsite.AsEnumerable().Where(loc => loc.Field<int>("LocationStringID") == Convert.ToInt32(LineItemBL.LocationID)).Select(loc => Convert.ToInt32(loc["LocationStringCode"])).SingleOrDefault());
                         //RadioButton checkbox Mapping
                         if (LineItemBL.ValveSizingGask == 70600)
                         {
