@@ -160,7 +160,7 @@ namespace AL.CPQ.Forms
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_ID), typeof(int));
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.ITP_Title), typeof(string));
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Created_Date_Time), typeof(string));
-            temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time), typeof(int));
+            temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time), typeof(string));
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Purcahse), typeof(int));
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Purcahse_Text), typeof(string));
             temp.Columns.Add(Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Proposal), typeof(int));
@@ -185,7 +185,7 @@ namespace AL.CPQ.Forms
                     row[Convert.ToString(CommonShared.tblITP_HDR.ITP_Title)] = Convert.ToString(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.ITP_Title)]);
                     
                     row[Convert.ToString(CommonShared.tblITP_HDR.Created_Date_Time)] = Convert.ToString(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.Created_Date_Time)]);
-                    row[Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time)] = Convert.ToInt32(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time)]);
+                    row[Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time)] = Convert.ToString(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.Modified_Date_Time)]);
                     row[Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Purcahse)] = Convert.ToInt32(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Purcahse)]);
                     row[Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Proposal)] = Convert.ToInt32(objITPMgmtBL[Convert.ToString(CommonShared.tblITP_HDR.Is_Used_in_Proposal)]);
                  
