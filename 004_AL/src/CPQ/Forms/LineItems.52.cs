@@ -56,13 +56,13 @@ namespace AL.CPQ.Forms
                         // A net price of "CF" adds zero to the total, and empty cells are skipped.
                         // Any other text must convert to decimal or Convert.ToDecimal throws.
                         Total += (rgvLineItemAdderPricing.Rows[i].Cells["NetPrice"].Value.ToString() == "CF") ? 0 : Convert.ToDecimal(rgvLineItemAdderPricing.Rows[i].Cells["NetPrice"].Value);
-                        radtxtboxotherAdderTotal.Text = Total.ToString();
                     }
                 }
+                radtxtboxotherAdderTotal.Text = Total.ToString();
             }
             else
             {
-                for (int i = 0, length2 = LineItemBL.LineItemAdderPricings.Count; i < length2; i++)
+                for (int i = LineItemBL.LineItemAdderPricings.Count - 1; i > -1; i--)
                 {
                     LineItemBL.LineItemAdderPricings.DeleteAdderPricing(LineItemBL.LineItemAdderPricings[i]);
                     this.rgvLineItemAdderPricing.ClearSelection();
