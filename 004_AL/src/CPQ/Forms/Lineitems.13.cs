@@ -35,9 +35,9 @@ namespace AL.CPQ.Forms
                     // Status is not the FAIL value of NoiseStatusEnum. Conditions that are skipped
                     // this way have no column of their own in the result tables, so each later
                     // condition sits one column further left. This test also reads
-                    // ServiceCond_Fail from condNumber rather than from i, so that flag has the
-                    // same effect on every pass of the loop.
-                    if (LineItemBL.ServiceConditions[i].ServiceConditionExist && !LineItemBL.ServiceConditions[condNumber].ServiceCond_Fail &&  LineItemBL.ServiceConditions[i].Status != Convert.ToInt32( NoiseStatusEnum.FAIL))
+                    // ServiceCond_Fail from i, so an earlier condition with that flag set is
+                    // skipped as well.
+                    if (LineItemBL.ServiceConditions[i].ServiceConditionExist && !LineItemBL.ServiceConditions[i].ServiceCond_Fail &&  LineItemBL.ServiceConditions[i].Status != Convert.ToInt32( NoiseStatusEnum.FAIL))
                         colIndex++;
                 }
 
