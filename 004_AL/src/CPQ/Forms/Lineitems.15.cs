@@ -80,7 +80,7 @@ namespace AL.CPQ.Forms
                 rgvServiceConditions.Rows[2].Cells[1].Value = Shared.CommonShared.GetUnits((long)LineItemBL.PressureUnit);
                 rgvServiceConditions.Rows[5].Cells[1].Value = Shared.CommonShared.GetUnits((long)this.LineItemBL.PressureUnit);
                 LineItemBL.ServiceConditions[0].P1 = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[0].P1.value, (long)LineItemBL.PressureUnit);
-                LineItemBL.ServiceConditions[0].P1_Diffuser = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[0].P1_Diffuser.value, (long)LineItemBL.VelocityUnit);
+                LineItemBL.ServiceConditions[0].P1_Diffuser = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[0].P1_Diffuser.value, (long)LineItemBL.PressureUnit);
             }
 
             if ((FormMode == Shared.CommonShared.FormMode.NEW && ISLoad) || Convert.ToString(rgvServiceConditions.Rows[3].Cells[1].Value) == string.Empty)
