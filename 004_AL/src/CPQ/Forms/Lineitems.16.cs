@@ -212,7 +212,7 @@ namespace AL.CPQ.Forms
                             {
                                 if (LineItemBL.SpecSet[Attributes.ACTUATOR_SIZE].ValueId == (int)ValueDesc.Others)
                                 {
-                                    item.Cells["Value"].ReadOnly = true;
+                                    item.Cells["Value"].ReadOnly = false;
                                 }
                             }
                             else if (Convert.ToInt32(item.Cells["AttrID"].Value) == (int)Attributes.BODY_DRILLING)//CR 823205 : Body Drilling
