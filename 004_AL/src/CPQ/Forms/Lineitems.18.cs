@@ -64,17 +64,8 @@ namespace AL.CPQ.Forms
                 {
                     #region FillTables
 
-                    // Counts the active conditions in the slots before this one. Example: if slots
-                    // 0 and 2 are active and slot 1 is not, slot 2 gets index 1. The band values
-                    // below are read from ServiceConditions[index], not from slot j - 2.
-                    int index = 0;
-                    for (int k = 0; k < j - 2; k++)
-                    {
-                        if (LineItemBL.ServiceConditions[k].ServiceConditionExist)
-                        {
-                            index++;
-                        }
-                    }
+                    // The band values below are read from this slot's own record, slot j - 2.
+                    int index = j - 2;
 
                     // The case number maps to a column name: 1 "Min", 2 "Norm", 3 "Max", 4
                     // "Other", and 5 to 10 "Other1" to "Other6". A slot whose case number is above
@@ -150,10 +141,9 @@ namespace AL.CPQ.Forms
                         // which use colCount as the column position.
                         colCount++;
 
-                        // Nine new rows are appended to each table each time a column is added,
-                        // and the new rows start out null. The writes below address rows 0 to 8
-                        // only.
-                        for (int ij = 0; ij <= 8; ij++)
+                        // The first column added appends nine rows to each table, which start out
+                        // null. The writes below address rows 0 to 8 only.
+                        for (int ij = LineItemBL.ServiceConditions.dtLpi_fi.Rows.Count; ij <= 8; ij++)
                         {
                             DataRow row = LineItemBL.ServiceConditions.dtLpi_fi.NewRow();
                             DataRow row1 = LineItemBL.ServiceConditions.dtEtaS_fi.NewRow();
