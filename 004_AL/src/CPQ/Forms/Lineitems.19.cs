@@ -93,9 +93,9 @@ namespace AL.CPQ.Forms
                 LineItemBL.ServiceConditions.dtLpe1m_fi.Columns.Add(LineItemBL.ServiceConditions[dummy - 2].ServiceCondNameForNoise);
                 RowCount++;
 
-                // Each pass appends nine empty rows to every table. The values below go into rows
+                // The first pass appends nine empty rows to every table. The values below go into rows
                 // 0 to 8 only, in the current column.
-                for (int i = 0; i <= 8; i++)
+                for (int i = LineItemBL.ServiceConditions.dtLpi_fi.Rows.Count; i <= 8; i++)
                 {
                     DataRow drLpifi = LineItemBL.ServiceConditions.dtLpi_fi.NewRow();
                     DataRow drDeltaT = LineItemBL.ServiceConditions.dtDeltaTL_fi.NewRow();
