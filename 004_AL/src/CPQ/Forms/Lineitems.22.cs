@@ -77,8 +77,9 @@ namespace AL.CPQ.Forms
                     else
                     {
                         // Temperature and P1 units are read from ServiceConditions[0] for every
-                        // column. Element 0 carries the unit for the whole grid.
-                        double _Temperature = UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[i - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId, (long)Enumerators.MeasurementUnitType.TemperatureR);
+                        // column. Element 0 carries the unit for the whole grid. The temperature is
+                        // taken in Kelvin, as the density formula below and ConvertGasFlowRate use it.
+                        double _Temperature = UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[i - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId, UnitConversion.UOM_DEGK);
                         double _P1 = UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[i - 2].P1.value, LineItemBL.ServiceConditions[0].P1.uomId, (long)Enumerators.MeasurementUnitType.PressureBara);
                         double _rho = 0.0;
                         // With no density entered, density comes from MW, P1, temperature and Z.
