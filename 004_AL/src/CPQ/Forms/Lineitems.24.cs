@@ -360,8 +360,14 @@ namespace AL.CPQ.Forms
                     rgvServiceConditions.Rows[10].Cells[colIndex].Value = BL.CPQ.CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value);
                 }
 
-                    // With fluid 9999, liquidPhaseFluidName is still empty when it reaches this
-                    // lookup.
+                // With fluid 9999 there is no name to look up, so the column's own inlet density
+                // is used for the liquid phase.
+                if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999)
+                {
+                    LineItemBL.ServiceConditions[colIndex - 2].InletDensityLiq_TwoPhase = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
+                }
+                else
+                {
                     LineItemBL.ServiceConditions[colIndex - 2].InletDensityLiq_TwoPhase = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions.CalculateNIST_Density(
                     liquidPhaseFluidName,
                     LineItemBL.ServiceConditions[colIndex - 2].Temperature.value,
@@ -374,6 +380,7 @@ namespace AL.CPQ.Forms
                 LineItemBL.ServiceConditions[colIndex - 2].InletDensityLiq_TwoPhase = new Shared.CommonShared.tUnitValue(UnitConversion.convertDensity(LineItemBL.ServiceConditions[colIndex - 2].InletDensityLiq_TwoPhase.value,
                     (int)Shared.CommonShared.UOM.KG_M3,
                     LineItemBL.ServiceConditions[0].InletDensity.uomId), CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
+                }
             }
         }
       
