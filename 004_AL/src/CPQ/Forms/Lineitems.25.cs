@@ -237,7 +237,7 @@ namespace AL.CPQ.Forms
                                 // unit so the Other fluid dialog shows it.
                                 if (loPC <= CommonShared.DefaultValue)
                                 {
-                                    loPC = 3208.2;
+                                    loPC = UnitConversion.ConvertPressure(3208.2, CommonShared.UomPoundInch2Id, CommonShared.UomPressureBarAId);
                                     // The critical pressure fallback is converted into
                                     // OtherPVUnit, not OtherPCUnit, while OtherPC is read in
                                     // OtherPCUnit at the top of this block.
@@ -273,7 +273,7 @@ namespace AL.CPQ.Forms
                                 // = 28.97.
                                 if (LineItemBL.OtherPC <= CommonShared.DefaultValue)
                                 {
-                                    loPC = 546.69;
+                                    loPC = UnitConversion.ConvertPressure(546.69, CommonShared.UomPoundInch2Id, CommonShared.UomPressureBarAId);
                                     LineItemBL.OtherPC = UnitConversion.ConvertPressure(loPC, CommonShared.UomPressureBarAId, LineItemBL.OtherPVUnit);
                                 }
                                 if (LineItemBL.OtherK <= CommonShared.DefaultValue)
