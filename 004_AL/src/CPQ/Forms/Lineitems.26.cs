@@ -243,7 +243,7 @@ namespace AL.CPQ.Forms
                 {
                     //Set ShutOff data --- Start
                     txtShutOff.Text = Math.Round(UnitConversion.ConvertPressureBar(Convert.ToDouble(CommonShared.DesignMaxPress), UnitConversion.GetAbsolutePressureID(Convert.ToUInt32(rddlDesignPressUnits.SelectedValue)), UnitConversion.GetAbsolutePressureID(Convert.ToUInt32(radDrpShutOffUnit.SelectedValue))), 4).ToString();
-                    CommonShared.ShutOffPressure = UnitConversion.ConvertPressureBar(Convert.ToDouble(CommonShared.DesignMaxPress), UnitConversion.GetAbsolutePressureID(Convert.ToUInt32(radDrpShutOffUnit.SelectedValue)), UnitConversion.GetAbsolutePressureID((long)CommonShared.UnitofMeasure.PRESSURE_KPaG));
+                    CommonShared.ShutOffPressure = UnitConversion.ConvertPressureBar(Convert.ToDouble(CommonShared.DesignMaxPress), UnitConversion.GetAbsolutePressureID(Convert.ToUInt32(rddlDesignPressUnits.SelectedValue)), UnitConversion.GetAbsolutePressureID((long)CommonShared.UnitofMeasure.PRESSURE_KPaG));
                     ResetShutOffVisual();
                     LineItemBL.DesignDataShutOff = txtShutOff.Text == "" ? 0 : Convert.ToDouble(txtShutOff.Text);
                     //Set ShutOff data --- End
@@ -339,7 +339,7 @@ namespace AL.CPQ.Forms
                 }
                 // The row index saved before evaluation is used to reselect the row. This keeps
                 // the user's position after the grid is rebuilt.
-                if (rgvSpecSet.DataSource != null && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
+                if (rgvSpecSet.DataSource != null && idx_rgvSpecSet < rgvSpecSet.Rows.Count && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
                 {
                     // Restore current row and ensure current row visible
                     rgvSpecSet.CurrentRow = rgvSpecSet.Rows[idx_rgvSpecSet];
