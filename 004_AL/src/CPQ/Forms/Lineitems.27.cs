@@ -447,7 +447,7 @@ namespace AL.CPQ.Forms
                 {
                     chkCustomPctOpen.Checked = true;
                     // The percent-open spec becomes required once custom entry starts.
-                    LineItemBL.SpecSet[Attributes.PctOpenPer].Status = SpecStatus.Required;
+                    if (LineItemBL.SpecSet[Attributes.PctOpenPer] != null) LineItemBL.SpecSet[Attributes.PctOpenPer].Status = SpecStatus.Required;
                     if ((LineItemBL.SpecSet[Attributes.PctOpenPer] != null && LineItemBL.SpecSet[Attributes.PctOpenPer].ValueId == 9999) ||
                         (LineItemBL.SpecSet[Attributes.Pct20sFlow] != null && LineItemBL.SpecSet[Attributes.Pct20sFlow].ValueId == 9999) ||
                         (LineItemBL.SpecSet[Attributes.NumOfStems] != null && LineItemBL.SpecSet[Attributes.NumOfStems].ValueId == 9999))
