@@ -66,9 +66,13 @@ namespace AL.CPQ.Forms
                             string Trim20FailsafeTravel = "";
                             var strTrim20FailsafeTravelDisplay = "";
 
-                            DataRow dtRowData = dtRatedCVsStrokes
-                                .Select("AttrID = " + LineItemBL.SpecSet[(Attributes) 506].AttribId)
-                                .FirstOrDefault();
+                            DataRow dtRowData = null;
+                            if (null != LineItemBL.SpecSet[(Attributes) 506])
+                            {
+                                dtRowData = dtRatedCVsStrokes
+                                    .Select("AttrID = " + LineItemBL.SpecSet[(Attributes) 506].AttribId)
+                                    .FirstOrDefault();
+                            }
                             if (dtRowData != null)
                             {
                                 strTrim20Size = dtRowData["Value"].ToString();
@@ -169,26 +173,31 @@ namespace AL.CPQ.Forms
                                     .FirstOrDefault();
                                 // A 9999 value on 506 marks a custom entry and must be kept. Only
                                 // a regular size is replaced by the id looked up from dtStrings.
-                                if (dr != null && LineItemBL.SpecSet[(Attributes) 506].ValueId != 9999)
+                                if (dr != null && null != LineItemBL.SpecSet[(Attributes) 506] &&
+                                    LineItemBL.SpecSet[(Attributes) 506].ValueId != 9999)
                                 {
                                     LineItemBL.SpecSet[(Attributes) 506].ValueId = Convert.ToInt32(dr[0]);
                                 }
                             }
 
-                            // The rated Cv spec is always marked as calculated and custom (9999),
+                            // When present, the rated Cv spec is marked as calculated and custom (9999),
                             // and its text is taken from the current rated Cv. Later steps may
                             // overwrite it with the last stroke value.
-                            LineItemBL.SpecSet[(Attributes) 4015].Status = SpecStatus.CALCULATED;
-                            LineItemBL.SpecSet[(Attributes) 4015].ValueId = 9999;
-                            LineItemBL.SpecSet[(Attributes) 4015].Other =
-                                BL.CPQ.CommonBL.SetCvStrokeFormat(LineItemBL.ServiceConditions.ratedCV);
-                            LineItemBL.SpecSet[(Attributes) 4015].ValueStr =
-                                BL.CPQ.CommonBL.SetCvStrokeFormat(LineItemBL.ServiceConditions.ratedCV);
+                            if (null != LineItemBL.SpecSet[(Attributes) 4015])
+                            {
+                                LineItemBL.SpecSet[(Attributes) 4015].Status = SpecStatus.CALCULATED;
+                                LineItemBL.SpecSet[(Attributes) 4015].ValueId = 9999;
+                                LineItemBL.SpecSet[(Attributes) 4015].Other =
+                                    BL.CPQ.CommonBL.SetCvStrokeFormat(LineItemBL.ServiceConditions.ratedCV);
+                                LineItemBL.SpecSet[(Attributes) 4015].ValueStr =
+                                    BL.CPQ.CommonBL.SetCvStrokeFormat(LineItemBL.ServiceConditions.ratedCV);
+                            }
 
                             // Only a custom trim size carries its text into Other/ValueStr. In
                             // that case the Cv display spec 61880 is also forced to calculated and
                             // custom.
-                            if (LineItemBL.SpecSet[(Attributes) 506].ValueId == 9999)
+                            if (null != LineItemBL.SpecSet[(Attributes) 506] &&
+                                LineItemBL.SpecSet[(Attributes) 506].ValueId == 9999)
                             {
                                 LineItemBL.SpecSet[(Attributes) 506].Other = strTrim20Size;
                                 LineItemBL.SpecSet[(Attributes) 506].ValueStr = strTrim20Size;
@@ -235,11 +244,11 @@ namespace AL.CPQ.Forms
                             double ratedcvconverted = 100;
                             var dataTable = GetStrokeCvData(dtPctOpen);
                             var dataRow = dataTable.Select().FirstOrDefault();
-                            // Both sides of this test are the same, so it only checks that the
-                            // stroke row has fewer than strCount + 1 cells. For example, with
+                            // This test checks that there is a stroke row and that it does not
+                            // have fewer than strCount + 1 cells. For example, with
                             // strCount = 10 it needs column 0 plus ten values, eleven cells in
                             // all, before the per-value loop below runs.
-                            if (dataRow.ItemArray.Count() < strCount + 1 || dataRow.ItemArray.Count() < strCount + 1)
+                            if (dataRow == null || dataRow.ItemArray.Count() < strCount + 1)
                             {
                                 if (this.txtFlowCurveCustomPctOpen.Text.Trim() == "" &&
                                     this.txtFlowCurveCustomCv.Text.Trim() == "")
@@ -308,11 +317,10 @@ namespace AL.CPQ.Forms
                             }
                             else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == 8002)
                             {
-                                // This match uses 'Xт', which has a Cyrillic letter and only that
-                                // spelling. The 8003 branch and the later re-read also accept a
-                                // Latin 'Xt'.
+                                // This match accepts 'Xт', which has a Cyrillic letter, and the
+                                // Latin 'Xt', as the 8003 branch and the later re-read do.
                                 dtPctXTRow =
-                                    dtPctOpen.Select("[" + strLanguage + "] = 'Xт'")
+                                    dtPctOpen.Select("[" + strLanguage + "] = 'Xт' OR [" + strLanguage + "] = 'Xt'")
                                         .FirstOrDefault();
                                 dtPctFDRow =
                                     dtPctOpen.Select("[" + strLanguage + "] = 'Fd'")
