@@ -94,8 +94,9 @@ namespace AL.CPQ.Forms
                        Convert.ToInt32(row.Cells["AttrID"].Value) == (int)Attributes.MaterialBonnet||
                        Convert.ToInt32(row.Cells["AttrID"].Value) == (int)Attributes.CRANELINEACCESSORIES)
                     {
-                        // MaterialBonnet is also dereferenced without a null check.
-                        if (LineItemBL.SpecSet[Attributes.MaterialBonnet].ValueId == 9999 ||
+                        // MaterialBonnet is checked for null before it is read.
+                        if (LineItemBL.SpecSet[Attributes.MaterialBonnet] != null &&
+                        LineItemBL.SpecSet[Attributes.MaterialBonnet].ValueId == 9999 ||
                         LineItemBL.SpecSet[Attributes.BodyUtilityServices] != null &&
                         LineItemBL.SpecSet[Attributes.BodyUtilityServices].ValueId == 9999 || LineItemBL.SpecSet[Attributes.CRANELINEACCESSORIES] != null &&
                         LineItemBL.SpecSet[Attributes.CRANELINEACCESSORIES].ValueId == 9999)
