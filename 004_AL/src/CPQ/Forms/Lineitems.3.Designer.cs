@@ -31,7 +31,7 @@ namespace AL.CPQ.Forms
             decimal cnAdders;
 
             decimal.TryParse(txtMultiplier.Text, out multiplier);
-            LineItemBL.CNMultiplier = txtMultiplier.Text == string.Empty ? (decimal?)null : Convert.ToDecimal(txtMultiplier.Text);
+            LineItemBL.CNMultiplier = decimal.TryParse(txtMultiplier.Text, out multiplier) ? multiplier : (decimal?)null;
             LineItemBL.CurrencyID = Convert.ToInt32(ddlCurrency.SelectedValue);
 
 
@@ -58,6 +58,8 @@ namespace AL.CPQ.Forms
                                 radtxtboxDisAmt.Text = string.Empty;
                                 txtDiscount.Focus();
                                 RadMessageBox.Show(Shared.CommonShared.Translate("Discount amount cannot be greater than or equal to Total Price."), Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
+                                rgvLineItemPricing.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rgvLineItemPricing_CellValueChanged);
+                                noNeedToCallApplyDiscount = false;
                                 return;
                             }
                             else
@@ -83,6 +85,8 @@ namespace AL.CPQ.Forms
                                 radtxtboxDisAmt.Text = string.Empty;
                                 txtDiscount.Focus();
                                 RadMessageBox.Show(Shared.CommonShared.Translate("Discount amount cannot be greater than or equal to Total Price."), Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
+                                rgvLineItemPricing.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rgvLineItemPricing_CellValueChanged);
+                                noNeedToCallApplyDiscount = false;
                                 return;
                             }
                             if (Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(Shared.CommonShared.DiscountApplicableOn.OnConfigOpticsOnly))
@@ -93,7 +97,7 @@ namespace AL.CPQ.Forms
                     }
                     else
                     {
-                        discountAmount = txtDiscount.Text == string.Empty ? 0 : Convert.ToDecimal(txtDiscount.Text);
+                        decimal.TryParse(txtDiscount.Text, out discountAmount);
                     }
                     radtxtboxDisAmt.Text = discountAmount.ToString();
 
@@ -289,6 +293,8 @@ namespace AL.CPQ.Forms
                             txtSalePrice.Text = string.Empty;
                             txtSalePrice.Focus();
                             RadMessageBox.Show(Shared.CommonShared.Translate("Sales Price cannot be greater Total Price."), Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
+                            rgvLineItemPricing.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rgvLineItemPricing_CellValueChanged);
+                            noNeedToCallApplyDiscount = false;
                             return;
                         }
 
@@ -392,6 +398,10 @@ namespace AL.CPQ.Forms
                             radtxtboxDisAmt.Text = string.Empty;
                             pricesTotalDis = radtxtboxDisAmt.Text == string.Empty ? 0 : Convert.ToDecimal(radtxtboxDisAmt.Text);
                         }
+                        else
+                        {
+                            pricesTotalDis = radtxtboxDisAmt.Text == string.Empty ? 0 : Convert.ToDecimal(radtxtboxDisAmt.Text);
+                        }
                     }
                     else
                     {
@@ -417,12 +427,14 @@ namespace AL.CPQ.Forms
                 {
                     txtCurrencyForQuote.Text = string.Empty;
                 }
-                if (pricesTotalDis > totalDisc)
+                if (pricesTotalDis > totalNetPrice + addersTotalDis)
                 {
                     txtDiscount.Text = string.Empty;
                     radtxtboxDisAmt.Text = string.Empty;
                     txtDiscount.Focus();
                     RadMessageBox.Show(Shared.CommonShared.Translate("Discount amount cannot be greater than or equal to Total Price."), Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
+                    rgvLineItemPricing.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rgvLineItemPricing_CellValueChanged);
+                    noNeedToCallApplyDiscount = false;
                     return;
                 }
                 txtDiscountedUnitPrice.Text = (totalNetPrice + addersTotalDis - pricesTotalDis).ToString();
@@ -499,7 +511,7 @@ namespace AL.CPQ.Forms
             }
 
             LineItemBL.DiscountTypeID = rcbSalesPrice.Checked ? Convert.ToInt32(Shared.CommonShared.DiscountTypes.MarkUpOnly) : Convert.ToInt32(ddlDiscountType.SelectedValue);
-            LineItemBL.SalePrice = txtSalePrice.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtSalePrice.Text);
+            LineItemBL.SalePrice = decimal.TryParse(txtSalePrice.Text, out salePrice) ? salePrice : 0;
             LineItemBL.ListPrice = totalLPrice;
             LineItemBL.CNPrice = totalCNPrice;
             LineItemBL.NetPrice = totalNetPrice;
