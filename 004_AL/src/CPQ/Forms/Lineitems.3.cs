@@ -289,7 +289,7 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    ddlPlate3Cv.SelectedValue = ddlPlate3Cv.Items.Count - 1;
+                    ddlPlate3Cv.SelectedIndex = ddlPlate3Cv.Items.Count - 2;
                 }
             }
         }
@@ -312,7 +312,7 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    ddlPlate4Cv.SelectedValue = ddlPlate4Cv.Items.Count - 1;
+                    ddlPlate4Cv.SelectedIndex = ddlPlate4Cv.Items.Count - 2;
                 }
             }
         }
@@ -435,7 +435,7 @@ namespace AL.CPQ.Forms
             double bodysize = 0;
             if (LineItemBL.SpecSet[CommonShared.Attributes.BODYSIZE_OUTLET] != null)
             {
-                LineItemBL.BodySizeNum(LineItemBL.SpecSet[CommonShared.Attributes.BODYSIZE_OUTLET].ValueStr);
+                bodysize = Convert.ToDouble(LineItemBL.BodySizeNum(LineItemBL.SpecSet[CommonShared.Attributes.BODYSIZE_OUTLET].ValueStr));
             }
             // If no body size is greater than zero, the valve size from the service conditions is
             // used as the lower bound.
