@@ -22,8 +22,10 @@ namespace AL.CPQ.Forms
                 RadTextBoxEditor txtbxEditor = e.ActiveEditor as RadTextBoxEditor;
                 RadTextBoxEditorElement editorElement = (RadTextBoxEditorElement)txtbxEditor.EditorElement;
 
+                editorElement.TextBoxItem.HostedControl.KeyPress -= new KeyPressEventHandler(rgvServiceConditions_TextKeyPress);
                 editorElement.TextBoxItem.HostedControl.KeyPress += new KeyPressEventHandler(rgvServiceConditions_TextKeyPress);
 
+                editorElement.TextBoxItem.HostedControl.TextChanged -= new EventHandler(rgvServiceConditions_TextChanged);
                 editorElement.TextBoxItem.HostedControl.TextChanged += new EventHandler(rgvServiceConditions_TextChanged);
 
                 // Enter moves down a row so entry runs down a column.
