@@ -574,8 +574,8 @@ namespace AL.CPQ.Forms
 						int unitID2 = Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[3].Cells[1].Value));
 						if (rgvServiceConditions.Rows[2].Cells[e.ColumnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[e.ColumnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[e.ColumnIndex].Value).Equals("...") && rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value).Equals("..."))
 						{
-							// A negative PD is rejected and flags the column as failed.
-							if (Convert.ToDouble(rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value) < 0.0)
+							// A negative PD, or a PD not below P1, is rejected and flags the column as failed.
+							if (Convert.ToDouble(rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value) < 0.0 || Convert.ToDouble(rgvServiceConditions.Rows[2].Cells[e.ColumnIndex].Value) <= Convert.ToDouble(rgvServiceConditions.Rows[4].Cells[e.ColumnIndex].Value))
 							{
 								RadMessageBox.Show("Inlet pressure can not be less than or equal to differential pressure.", Shared.CommonShared.AppTitle);
 								LineItemBL.ServiceConditions[e.ColumnIndex - 2].ServiceCond_Fail = true;
