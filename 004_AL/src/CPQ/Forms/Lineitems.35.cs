@@ -122,7 +122,7 @@ namespace AL.CPQ.Forms
             {
                 // T2 takes the temperature unit from row 6, and OutletDensity takes the density
                 // unit from row 8. The _Calculated copy of T2 further down reads its unit from row
-                // 15 instead.
+                // 6 as well.
                 LineItemBL.ServiceConditions[columntoPaste - 2].T2 = new Shared.CommonShared.tUnitValue(stringArr[15], (long)Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[6].Cells[1].Value)));
             }
             if (-44444 != stringArr[16])
@@ -247,7 +247,7 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    LineItemBL.ServiceConditions[columntoPaste - 2].T2_Calculated = new Shared.CommonShared.tUnitValue(stringArr[15], (long)Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[15].Cells[1].Value)));
+                    LineItemBL.ServiceConditions[columntoPaste - 2].T2_Calculated = new Shared.CommonShared.tUnitValue(stringArr[15], (long)Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[6].Cells[1].Value)));
                 }
             }
             if (-44444 != stringArr[16])//Outlet density
