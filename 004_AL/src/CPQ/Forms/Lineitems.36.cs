@@ -548,10 +548,11 @@ namespace AL.CPQ.Forms
             {
                 if (txtMinTemp.Text == string.Empty)
                 {
-                    // Unlike the pressure handler, an empty temperature clears only
-                    // CommonShared.DesignMinTemp; LineItemBL.DesignDataTemperatureMin keeps its
-                    // last value.
+                    // As in the pressure handler, an empty temperature clears the stored
+                    // minimum in both places, together with its converted value.
                     CommonShared.DesignMinTemp = -777777.7777777;
+                    LineItemBL.DesignDataTemperatureMin = -777777.7777777;
+                    LineItemBL.ServiceConditions.minTempDegF = -777777.7777777;
                 }
                 // A lone "." or "-" leaves the text box showing the last stored minimum, unless
                 // the value was cleared with the marker.
