@@ -116,11 +116,11 @@ namespace AL.CPQ.Forms
             }
             else
             {
-                // An empty box clears only CommonShared.DesignMaxTemp, and the restore below reads
-                // that same field.
+                // An empty box clears CommonShared.DesignMaxTemp and LineItemBL, and the restore
+                // below reads CommonShared.DesignMaxTemp.
                 if (txtMaxTemp.Text == string.Empty)
                 {
-                    CommonShared.DesignMaxTemp = -777777.7777777;
+                    LineItemBL.DesignDataTemperatureMax = CommonShared.DesignMaxTemp = -777777.7777777;
                 }
                 if (CommonShared.DesignMaxTemp != -777777.7777777)
                 {
@@ -322,7 +322,7 @@ namespace AL.CPQ.Forms
                 // 2, which is why I + 2 is used. Row 0 holds liquid flow rates and row 1 holds gas
                 // flow rates.
                 GasFlowRateUnitID = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[1].Cells[1].Value));
-                LiquidFlowRateUnitID = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[1].Cells[1].Value));
+                LiquidFlowRateUnitID = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[0].Cells[1].Value));
 
                 // Flow rates are captured before the dialog and the rebind because those steps can
                 // blank grid cells. Only cells that end up empty get the captured value back, and
