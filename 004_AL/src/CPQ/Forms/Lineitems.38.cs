@@ -213,11 +213,11 @@ namespace AL.CPQ.Forms
             if (this.ddlGasFluid.SelectedValue != null && this.chkTwoPhase.Checked && !ISLoad && !IsLaodFromDB)
             {
                 LineItemBL.ServiceConditions.FluidDetails.fluidStateLiquidForTwoPhase = false;
-                // Value 9999 switches the box to DropDownList style and puts focus in its text
-                // box.
+                // Value 9999 switches the box to the editable DropDown style and puts focus in its
+                // text box.
                 if (Convert.ToInt32(this.ddlGasFluid.SelectedValue) == 9999)
                 {
-                    this.ddlGasFluid.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+                    this.ddlGasFluid.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDown;
                     this.ddlGasFluid.DropDownListElement.TextBox.Focus();
 
                     if (rgvServiceConditions.Rows.Count > 0 && !ISLoad)
