@@ -19,9 +19,8 @@ namespace AL.CPQ.Forms
         {
             DataTable dtOrifice = new DataTable();
             DataTable dtOrificeDtlsHeader = new DataTable();
-            // These locals are declared once, outside the condition loop. A value set while
-            // handling a gas condition is still held when a later liquid condition stores them. A
-            // liquid condition seen before any gas condition stores the initial 0.0.
+            // These locals are declared once, outside the condition loop. Each liquid or gas
+            // condition sets them from its own results before storing them.
             double Orifice_StaticP2Plate_Kpaa = 0.0;
             double Orifice_DeltaPForSizing_Kpaa = 0.0;
             double Orifice_DeltaPPermanentkPa_Plate = 0.0;
@@ -181,6 +180,11 @@ namespace AL.CPQ.Forms
                         dtOrificeDtlsHeader.Rows[(int)OrificeGridRowIndex.FlowConditions][k + 1] = cavitationWarning;
                         dtOrificeDtlsHeader.Rows[(int)OrificeGridRowIndex.Velocity][k + 1] = Math.Round(_VelocityPipeOutlet_Mps, 3);
 
+                        Orifice_DeltaPForSizing_Kpaa = LineItemBL.ServiceConditions[k].DeltaPforValvesizing_kPa_Orifice[p < 0 ? 0 : p];
+                        Orifice_DeltaPPermanentkPa_Plate = LineItemBL.ServiceConditions[k].DeltaPPermanent_kPa_PlateWith9holes_Orifice[p < 0 ? 0 : p];
+                        Orifice_P2_DownstreamOrificePlate_kPaA = LineItemBL.ServiceConditions[k].P2_downstream_orifice_plate_kPaA_Orifice[p < 0 ? 0 : p];
+                        Orifice_Cv = LineItemBL.ServiceConditions[k].CV_Orifice[p < 0 ? 0 : p];
+
                         // The plate results are written back onto the condition so that other code
                         // can use them without reading the grid tables.
                         LineItemBL.ServiceConditions[k].Orifice_StaticP2Plate_Kpaa = new CommonShared.tUnitValue(Orifice_StaticP2Plate_Kpaa, 10);
@@ -202,6 +206,7 @@ namespace AL.CPQ.Forms
                         Orifice_P2_DownstreamOrificePlate_kPaA = LineItemBL.ServiceConditions[k].P2_downstream_orifice_plate_kPaA_Orifice[p < 0 ? 0 : p];
                         Orifice_Cv = LineItemBL.ServiceConditions[k].CV_Orifice[p < 0 ? 0 : p];
                         double Orifice_PlateLPI_dBA = LineItemBL.ServiceConditions[k].LPI_Orifice[p < 0 ? 0 : p];
+                        Orifice_PlateNoise_dBA = Orifice_PlateLPI_dBA;
                         // For gas, the summary noise row shows the overall orifice noise. The
                         // liquid branch uses the condition's Noise value instead.
                         Orifice_SystemNoise_dBA = LineItemBL.ServiceConditions[k].Lpe1m_Overall_Orifice;
@@ -307,7 +312,7 @@ namespace AL.CPQ.Forms
                             if (LineItemBL.ServiceConditions[j].FluidStateID_Cond == (int)Cpq.Fluids.Liquid)
                             {
                                 double PV = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[j].Pv_Kpa_Orifice[i], 10, LineItemBL.ServiceConditions[j].PV.uomId);
-                                double IncipientCav_P1 = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[j].IncipientCavDeltaP_Kpa_Orifice[i], 10, LineItemBL.ServiceConditions[j].P1.uomId);
+                                double IncipientCav_P1 = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[j].IncipientCavDeltaP_Kpa_Orifice[i], 10, UOMConversion.UnitConversion.GetAbsolutePressureID(LineItemBL.ServiceConditions[j].P1.uomId));
 
                                 dtOrifice.Rows[(int)OrificeDetailsRowIndex.ORIFICE_XT][col] = "---";
                                 dtOrifice.Rows[(int)OrificeDetailsRowIndex.ORIFICE_SIGMAMR][col] = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[j].SigmaMR_Orifice[i]);
