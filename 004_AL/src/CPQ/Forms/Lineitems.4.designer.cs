@@ -255,6 +255,7 @@ namespace AL.CPQ.Forms
                                     {
                                         DataRow dr2 = dt.NewRow();
                                         dr2[0] = CommonShared.GetString(Convert.ToInt32(dtMachine.Rows[ii]["MachineId"]));
+                                        dr2[1] = 0.0D;
                                         foreach (CostingWeightDtl weightDetail in costingPart.CostingWeightDtls)
                                         {
                                             if (weightDetail.ConfigID == iExtConfigID)
