@@ -72,13 +72,13 @@ namespace AL.CPQ.Forms
                     rgvPricing.DataSource = lstLineItemPricing;
                     rgvPricing.MasterTemplate.Refresh();
                     decimal outPrice;
-                    // If any CF charge has an LPrice that is not a decimal, the total cannot be
+                    // If any CF or RNF charge has an LPrice that is not a decimal, the total cannot be
                     // summed, so the label shows a text from CommonShared instead of a number.
-                    if (lstLineItemPricing.Any(_chrg => _chrg.IsPriceCF) && lstLineItemPricing.Any(_chrg => _chrg.IsPriceCF && !decimal.TryParse(Convert.ToString(_chrg.LPrice), out outPrice)))
+                    if (lstLineItemPricing.Any(_chrg => (_chrg.IsPriceCF || _chrg.IsPriceRNF) && !decimal.TryParse(Convert.ToString(_chrg.LPrice), out outPrice)))
                     {
                         rgbPricing.Text = "Total Price for " + rpvComponent.SelectedPage.Text + "= " + CommonShared.GetString(50038);
                     }
-                    else if (lstLineItemPricing.Where(_chrg => _chrg.IsPriceRNF).Count() == 0)
+                    else
                     {
                         // Convert.ToDecimal of a null LPrice counts as 0. For example, charges of
                         // 100, 25.50 and null give a total of 125.50.
@@ -366,9 +366,9 @@ namespace AL.CPQ.Forms
                 rgvPricing.DataSource = lstLineItemPricing;
                 rgvPricing.MasterTemplate.Refresh();
                 decimal outPrice;
-                // Same rule as in BindPricing: a non-numeric CF price replaces the total with a
-                // message. Every other case, including RNF charges, is summed.
-                if (lstLineItemPricing.Where(c => c.IsPriceCF).Count() > 0 && lstLineItemPricing.Where(c => c.IsPriceCF && !decimal.TryParse(Convert.ToString(c.LPrice), out outPrice)).Count() > 0)
+                // Same rule as in BindPricing: a non-numeric CF or RNF price replaces the total with a
+                // message. Every other case is summed.
+                if (lstLineItemPricing.Where(c => (c.IsPriceCF || c.IsPriceRNF) && !decimal.TryParse(Convert.ToString(c.LPrice), out outPrice)).Count() > 0)
                 {
                     rgbPricing.Text = "Total Price for " + rpvComponent.SelectedPage.Text + "= " + CommonShared.GetString(50038);
                 }
