@@ -191,7 +191,7 @@ namespace AL.CPQ.Forms
             if (_tempstr.Length != index + 1) _tempstr = _tempstr.Remove(index + 1);
             radblModifiedVersion.Text = _tempstr + createdVersion;
 
-            csddlManufacturingsite.SelectedValue = LineItemBL.LocationID;
+            csddlManufacturingsite.SelectedValue = Convert.ToInt32(dtManufacturingsite.AsEnumerable().Where(loc => loc.Field<int>("LocationStringID") == Convert.ToInt32(LineItemBL.LocationID)).Select(loc => Convert.ToInt32(loc["LocationStringCode"])).SingleOrDefault());
             csddlCompanyName.SelectedValue = LineItemBL.CompanyName;
 
             // This assumes ServiceConditions holds at least five entries. The indexer fails on a
@@ -221,8 +221,16 @@ namespace AL.CPQ.Forms
             // LineItemBL.Copy runs inside one transaction. If it throws, Commit is never reached
             // and nothing is committed.
             BaseBL.SqlTransaction = LineItemBL.SqlConnection.BeginTransaction();
-            LineItemBL.Copy();
-            BaseBL.SqlTransaction.Commit();
+            try
+            {
+                LineItemBL.Copy();
+                BaseBL.SqlTransaction.Commit();
+            }
+            catch
+            {
+                BaseBL.SqlTransaction.Rollback();
+                throw;
+            }
             
         }
 
@@ -287,7 +295,7 @@ namespace AL.CPQ.Forms
                                 txtAvailableAirSupplyMin.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(30), 4, Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
                             }
                         }
-                        radTxtEquiAirSupply.Text = Math.Round(UnitConversion.ConvertPressureToPSIG(Convert.ToDouble(txtAvailableAirSupplyMin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), 4), 4).ToString();
+                        radTxtEquiAirSupply.Text = Math.Round(UnitConversion.ConvertPressureToPSIG(Convert.ToDouble(txtAvailableAirSupplyMin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue)), 4).ToString();
                     }
 
                     if (actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAS2KADSBR))
@@ -311,7 +319,7 @@ namespace AL.CPQ.Forms
                     }
                     else if ((actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV2KADSBR) || actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV4KADSBR)) && (this.txtAvailableAirSupplyMax.Text == "" || UnitConversion.ConvertPressure(Convert.ToDouble(this.txtAvailableAirSupplyMax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue), 4) == 90.0 || UnitConversion.ConvertPressureBar(Convert.ToDouble(this.txtAvailableAirSupplyMax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue), 4) == 90.0 && actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV4KADSBR)))
                     {
-                        this.txtAvailableAirSupplyMax.Text = Convert.ToString(UnitConversion.ConvertPressure(Convert.ToDouble(90), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue), 4));
+                        this.txtAvailableAirSupplyMax.Text = Convert.ToString(UnitConversion.ConvertPressure(Convert.ToDouble(90), 4, Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue)));
                     }
 
                     // Torque figures are filled only when attribute 73415 has a non-empty value.
@@ -356,12 +364,12 @@ namespace AL.CPQ.Forms
                 {
                     if ((txtAvailableAirSupplyMin.Text == string.Empty || txtAvailableAirSupplyMin.Text == null || txtAvailableAirSupplyMin.Text == "-" || txtAvailableAirSupplyMin.Text == "" || txtAvailableAirSupplyMin.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() || txtAvailableAirSupplyMin.Text == "-" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString()))
                     {
-                        txtAvailableAirSupplyMin.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(30), Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue), 4)));
+                        txtAvailableAirSupplyMin.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(30), 4, Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
                     }
 
                     if ((txtAvailableAirSupplyMax.Text == string.Empty || txtAvailableAirSupplyMax.Text == null || txtAvailableAirSupplyMax.Text == "-" || txtAvailableAirSupplyMax.Text == "" || txtAvailableAirSupplyMax.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() || txtAvailableAirSupplyMax.Text == "-" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString()))
                     {
-                        txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(IndexofTemperaturedegF), Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue), 4)));
+                        txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(IndexofTemperaturedegF), 4, Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
                     }
                     // Both ends are rounded to whole psig before comparison. For example, 29.6
                     // becomes 30 and passes the 30 psig floor.
