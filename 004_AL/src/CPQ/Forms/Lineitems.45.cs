@@ -153,7 +153,7 @@ namespace AL.CPQ.Forms
                         }
                         else
                         {
-                            cc.Width = (rgvDimension.Width - IndexofTemperaturedegF) / (rgvDimension.Columns.Count - 2);
+                            cc.Width = (rgvDimension.Width - IndexofTemperaturedegF) / (rgvDimension.Columns.Count - 1);
                             cc.TextAlignment = ContentAlignment.MiddleCenter;
 
                         }
