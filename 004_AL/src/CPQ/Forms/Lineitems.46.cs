@@ -42,7 +42,7 @@ namespace AL.CPQ.Forms
                 {
                     // The actuator execution is forced to a fixed option whenever a valve
                     // component is present and the attribute exists.
-                    if (_valveID != 0 && LineItemBL.SpecSet[Attributes.ActuatorExecution] != null)
+                    if (_valveID != -1 && LineItemBL.SpecSet[Attributes.ActuatorExecution] != null)
                         LineItemBL.SpecSet[Attributes.ActuatorExecution].ValueId = 505;
 
                     // Sizing stops when no service condition exists, because the torque inputs
@@ -253,8 +253,8 @@ namespace AL.CPQ.Forms
                                     {
                                         // In this path the size stays as the user fixed it. This
                                         // loop looks only for a torque rating of that size that
-                                        // covers the requirement, and it keeps taking later
-                                        // matches because nothing stops it.
+                                        // covers the requirement, and it stops at the first
+                                        // match.
                                         if (_soAT.ValueId != 0 && _soAT.ValueStr != "NA" && _soAT.isValid && Convert.ToDouble(_soAT.ValueStr) >= Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                         {
                                             this.radTxtActTorque.Text = _soAT.ValueStr;
@@ -288,6 +288,7 @@ namespace AL.CPQ.Forms
                                                 }
                                                 this.radtxtActModel.Text = LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueStr;
                                             }
+                                            break;
                                         }
                                     }
                                 }
@@ -370,7 +371,7 @@ namespace AL.CPQ.Forms
                                     // still valid.
                                     foreach (ISpecOption _soAS in LineItemBL.SpecSet[Attributes.ActuatorSize].SpecOptionSet)
                                     {
-                                        if (_soAS.ValueId != 0 && _soAS.ValueStr != "NA" && _soAS.isValid)
+                                        if (_soAS.ValueId != 0 && _soAS.ValueStr != "NA" && _soAS.isValid && f != 1)
                                         {
                                             LineItemBL.SpecSet[Attributes.ActuatorSize].ValueId = _soAS.ValueId;
                                             RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true);
@@ -720,11 +721,11 @@ namespace AL.CPQ.Forms
                                             this.radTxtSRStrok0Deg.Text = "";
                                             this.radTxtSRStrok90Deg.Text = "";
 
-                                            // The spring range is cleared after a failed
-                                            // candidate. When the user had fixed the spring range,
-                                            // this also removes that fixed value for the remaining
+                                            // The spring range is reset to the saved value after a
+                                            // failed candidate. When the user had fixed the spring
+                                            // range, that fixed value stays for the remaining
                                             // iterations.
-                                            LineItemBL.SpecSet[Attributes.SpringRange].ValueId = 0;
+                                            LineItemBL.SpecSet[Attributes.SpringRange].ValueId = savedSR;
                                             RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true);
                                         }
                                     }
@@ -821,7 +822,7 @@ namespace AL.CPQ.Forms
                                                 // pneumatic branches.
                                                 ISpecOption _SOBodyMatAir45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringAir].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMatAir45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMatAir45degAvailable != null && _SOBodyMatAir45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMatAir45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     springAir45deg = true;
                                                     bdySprAir_0degree = _SOBodyMatAir45degAvailable.ValueId;
@@ -829,7 +830,7 @@ namespace AL.CPQ.Forms
 
                                                 ISpecOption _SOBodyMathyd45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringHyd].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMathyd45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMathyd45degAvailable != null && _SOBodyMathyd45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMathyd45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     springHydr45deg = true;
                                                     bdySprHyd_90degree = _SOBodyMathyd45degAvailable.ValueId;
@@ -837,7 +838,7 @@ namespace AL.CPQ.Forms
 
                                                 ISpecOption _SOBodyMatDouble45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingDoubleHyd].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMatDouble45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMatDouble45degAvailable != null && _SOBodyMatDouble45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMatDouble45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     doubleHydr45deg = true;
                                                     bdyDblHyd_90degree = _SOBodyMatDouble45degAvailable.ValueId;
@@ -962,7 +963,7 @@ namespace AL.CPQ.Forms
 
                                                 ISpecOption _SOBodyMatAir45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringAir].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMatAir45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMatAir45degAvailable != null && _SOBodyMatAir45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMatAir45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     springAir45deg = true;
                                                     bdySprAir_0degree = _SOBodyMatAir45degAvailable.ValueId;
@@ -970,7 +971,7 @@ namespace AL.CPQ.Forms
 
                                                 ISpecOption _SOBodyMathyd45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringHyd].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMathyd45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMathyd45degAvailable != null && _SOBodyMathyd45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMathyd45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     springHydr45deg = true;
                                                     bdySprHyd_90degree = _SOBodyMathyd45degAvailable.ValueId;
@@ -978,7 +979,7 @@ namespace AL.CPQ.Forms
 
                                                 ISpecOption _SOBodyMatDouble45degAvailable = LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingDoubleHyd].SpecOptionSet.Where((o) => { return o.isValid; }).FirstOrDefault();
 
-                                                if (Convert.ToDouble(_SOBodyMatDouble45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
+                                                if (_SOBodyMatDouble45degAvailable != null && _SOBodyMatDouble45degAvailable.ValueStr != "NA" && Convert.ToDouble(_SOBodyMatDouble45degAvailable.ValueStr) > Convert.ToDouble(this.radTxtTotTorqueWSF.Text))
                                                 {
                                                     doubleHydr45deg = true;
                                                     bdyDblHyd_90degree = _SOBodyMatDouble45degAvailable.ValueId;
@@ -993,14 +994,16 @@ namespace AL.CPQ.Forms
                                                             LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringAir].ValueId = bdySprAir_0degree;
                                                             LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingSpringHyd].ValueId = bdySprHyd_90degree;
                                                             LineItemBL.SpecSet[Attributes.BodyMatPrsrRatingDoubleHyd].ValueId = bdyDblHyd_90degree;
-                                                            // The coupling is set together with the three
-                                                            // ratings, so one evaluation covers the full
-                                                            // combination.
-                                                            LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueId = _SOCoupling.ValueId;
+                                                            // A coupling candidate is set together with the
+                                                            // three ratings unless the user fixed one, so one
+                                                            // evaluation covers the full combination.
+                                                            if (savedActCoupling == 0)
+                                                                LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueId = _SOCoupling.ValueId;
 
                                                             RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true);
 
-                                                            LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueStr = _SOCoupling.ValueStr;
+                                                            if (savedActCoupling == 0)
+                                                                LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueStr = _SOCoupling.ValueStr;
                                                             // The size text comes from the spec, which keeps the
                                                             // size restored from the saved value.
                                                             this.radTxtActSize.Text = LineItemBL.SpecSet[Attributes.ActuatorSize].ValueStr;
@@ -1017,7 +1020,7 @@ namespace AL.CPQ.Forms
                                                     }
                                                 }
                                                 this.radTxtActSize.Text = "";
-                                                LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueId = 0;
+                                                LineItemBL.SpecSet[Attributes.ValveActuatorCoupling].ValueId = savedActCoupling;
                                                 RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true);
                                             }
                                         }
@@ -1091,7 +1094,7 @@ namespace AL.CPQ.Forms
 
                                     foreach (ISpecOption _soAS in LineItemBL.SpecSet[Attributes.ActuatorSize].SpecOptionSet)
                                     {
-                                        if (_soAS.ValueId != 0 && _soAS.ValueStr != "NA" && _soAS.isValid)
+                                        if (_soAS.ValueId != 0 && _soAS.ValueStr != "NA" && _soAS.isValid && f != 1)
                                         {
                                             LineItemBL.SpecSet[Attributes.ActuatorSize].ValueId = _soAS.ValueId;
                                             RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true);
@@ -1582,9 +1585,13 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
-                // Any exception is re-thrown to the caller. Because this happens before the flag
-                // reset above, SupperessSpecoutRule stays true after a failure.
-                throw ex;
+                // Any exception is re-thrown to the caller. The finally block below also turns
+                // SupperessSpecoutRule off after a failure or an early return.
+                throw;
+            }
+            finally
+            {
+                LineItemBL.SupperessSpecoutRule = false;
             }
         }
 
