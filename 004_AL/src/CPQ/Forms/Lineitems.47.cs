@@ -32,7 +32,7 @@ namespace AL.CPQ.Forms
             {
                 txtQuantity.Text = "1";
             }
-            else if (Convert.ToInt32(txtQuantity.Text) == 0)
+            else if (Convert.ToInt32(txtQuantity.Text) <= 0)
             {
                 txtQuantity.Text = "1";
             }
