@@ -286,9 +286,9 @@ namespace AL.CPQ.Forms
             Cursor.Current = Cursors.WaitCursor;
             if (!FormLoad_Actuator)
             {
-                ddlCActuatorSeries.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(ddlCValveSeries_SelectedValueChanged);
+                ddlCActuatorSeries.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(ddlCActuatorSeries_SelectedIndexChanged);
                 ddlCActuatorSeries.SelectedIndex = -1;
-                ddlCActuatorSeries.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(ddlCValveSeries_SelectedValueChanged);
+                ddlCActuatorSeries.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(ddlCActuatorSeries_SelectedIndexChanged);
 
                 // The data source is reassigned after the handler is reattached.
                 ddlCActuatorSeries.DataSource = ComponentBL.GetComponentChildrenList(Convert.ToInt32(ddlCActuatorType.SelectedValue), true, CommonShared.ComponentCategory.Actuator.ToString());
