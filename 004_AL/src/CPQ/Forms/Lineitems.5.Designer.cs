@@ -19,6 +19,7 @@ namespace AL.CPQ.Forms
                 radLblSRtype.Visible = false;
                 radTxtActTorque.BringToFront();
                 radTxtSRType.SendToBack();
+                radTxtActTorque.Visible = true;
                 radLblSRStrok.Visible = false;
                 radTxtSRStrok0Deg.Visible = false;
                 radTxtSRStrok90Deg.Visible = false;
@@ -75,6 +76,7 @@ namespace AL.CPQ.Forms
                 radLblSRtype.Visible = true;
                 radTxtActTorque.SendToBack();
                 radTxtSRType.BringToFront();
+                radTxtSRType.Visible = true;
                 radLblSRtype.Text = "Spring No.";
                 radLblSRStrok.Visible = true;
                 radlblSprStok0Deg.Visible = true;
