@@ -76,7 +76,7 @@ namespace AL.CPQ.Forms
             }
             // The minimum is stored only after the ordering check passes, and then the design
             // rules run again.
-            CommonShared.MinAmbient = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(csUnitValueAmbientMinimum.Value.value), Convert.ToInt32(csUnitValueAmbientMax.Value.uomId), 14);
+            CommonShared.MinAmbient = UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(csUnitValueAmbientMinimum.Value.value), Convert.ToInt32(csUnitValueAmbientMinimum.Value.uomId), 14);
             DesignDataEvaluateRules();
         }
 
