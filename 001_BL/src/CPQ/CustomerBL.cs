@@ -128,14 +128,24 @@ namespace BL.CPQ
         public override void Delete()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
-            BaseDL.DeleteRow();
-            BaseDL.SaveData();
-            SqlTransaction.Commit();
+            try
+            {
+                BaseDL.DeleteRow();
+                BaseDL.SaveData();
+                SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         public override void Save()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             if (FormMode == CommonShared.FormMode.Add)
             {
                 // The row just added is assumed to be the last one held, so it becomes current
@@ -155,6 +165,12 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
     }
 }
