@@ -117,14 +117,22 @@ namespace BL.CPQ
 		}
 		/// <summary>
 		/// Marks the row deleted and writes it inside one transaction. An exception before Commit
-		/// leaves the transaction uncommitted.
+		/// rolls the transaction back.
 		/// </summary>
 		public override void Delete()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
-            BaseDL.DeleteRow();
-            BaseDL.SaveData();
-            SqlTransaction.Commit();
+            try
+            {
+                BaseDL.DeleteRow();
+                BaseDL.SaveData();
+                SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -133,6 +141,8 @@ namespace BL.CPQ
         public override void Save()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             if (FormMode == CommonShared.FormMode.Add)
             {
                 // Add mode works on the last row, which is taken to be the one just appended.
@@ -148,6 +158,12 @@ namespace BL.CPQ
 			}
 
 			SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
 		}
 	}
 }
