@@ -44,14 +44,24 @@ namespace BL.CPQ
         public override void Delete()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
-            BaseDL.DeleteRow();
-            BaseDL.SaveData();
-            SqlTransaction.Commit();
+            try
+            {
+                BaseDL.DeleteRow();
+                BaseDL.SaveData();
+                SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         public override void Save()
         {
             SqlTransaction = UserSqlConnection.BeginTransaction();
+            try
+            {
             if (FormMode == CommonShared.FormMode.Add)
             {
                 // In Add mode the new row is taken to be the last row held, so it becomes current
@@ -69,6 +79,12 @@ namespace BL.CPQ
             }
 
             SqlTransaction.Commit();
+            }
+            catch
+            {
+                SqlTransaction.Rollback();
+                throw;
+            }
         }
     }
 }
