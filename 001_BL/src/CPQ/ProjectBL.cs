@@ -1758,10 +1758,18 @@ namespace BL.CPQ
             // The current row is deleted and the remaining rows are saved in a transaction on the
             // user connection.
             this.SqlTransaction = this.UserSqlConnection.BeginTransaction();
-            this.BaseDL.DeleteRow();
-            this.BaseDL.CurrentRow = this.BaseDL.RowCount - 1;
-            this.BaseDL.SaveData();
-            this.SqlTransaction.Commit();
+            try
+            {
+                this.BaseDL.DeleteRow();
+                this.BaseDL.CurrentRow = this.BaseDL.RowCount - 1;
+                this.BaseDL.SaveData();
+                this.SqlTransaction.Commit();
+            }
+            catch
+            {
+                this.SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -1787,6 +1795,8 @@ namespace BL.CPQ
             int projectCount = CommonBL.GetProjectCount(this.ProjectName, this.UserID);
 
             this.SqlTransaction = this.UserSqlConnection.BeginTransaction();
+            try
+            {
 
             // The last row in the recordset is the one copied, so the source project must be the
             // last row loaded.
@@ -1830,6 +1840,12 @@ namespace BL.CPQ
             // after this method returns.
             this.MaxId = this.BaseDL.LastKeyGenerated;
             this.SqlTransaction.Commit();
+            }
+            catch
+            {
+                this.SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -1875,8 +1891,10 @@ namespace BL.CPQ
         public override void Save()
         {
             // In both modes the parent row and all relation rows are saved in one transaction that
-            // is committed at the end. If any save throws, nothing is committed.
+            // is committed at the end. If any save throws, it is rolled back.
             this.SqlTransaction = this.UserSqlConnection.BeginTransaction();
+            try
+            {
 
             if (this.FormMode == CommonShared.FormMode.New)
             {
@@ -1939,6 +1957,12 @@ namespace BL.CPQ
             }
 
             this.SqlTransaction.Commit();
+            }
+            catch
+            {
+                this.SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -2016,6 +2040,8 @@ namespace BL.CPQ
 
             }
             this.SqlTransaction = this.UserSqlConnection.BeginTransaction();
+            try
+            {
             // In a standalone import, the name, GUID and dates are renewed, and the new key and
             // GUID are stored. A later call with IsForCopyProject set to true reuses projectid,
             // pGuid and projectName from that earlier call, so the order of the two calls matters.
@@ -2075,6 +2101,12 @@ namespace BL.CPQ
                 this.BaseDL.ImportData(dtImport, IsForCopyProject);
             }
             this.SqlTransaction.Commit();
+            }
+            catch
+            {
+                this.SqlTransaction.Rollback();
+                throw;
+            }
         }
 
         /// <summary>
