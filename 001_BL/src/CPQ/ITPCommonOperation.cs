@@ -241,12 +241,18 @@ namespace BL.CPQ
             catch (Exception ex)
             {
                 TransactionSuccess = false;
-                transaction.Rollback();
-                transaction.Dispose();
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                    transaction.Dispose();
+                }
             }
             finally
             {
-                transaction.Dispose();
+                if (transaction != null)
+                {
+                    transaction.Dispose();
+                }
             }
 
 
@@ -376,13 +382,19 @@ namespace BL.CPQ
             catch (Exception ex)
             {
                 TransactionSuccess = false;
-                ITP.SqlTransaction.Rollback();
-                ITP.BaseDL.SqlTransaction.Dispose();
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                    transaction.Dispose();
+                }
 
             }
             finally
             {
-                ITP.BaseDL.SqlTransaction.Dispose();
+                if (transaction != null)
+                {
+                    transaction.Dispose();
+                }
             }
 
 
