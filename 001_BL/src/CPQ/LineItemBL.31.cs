@@ -610,6 +610,7 @@ namespace BL.CPQ
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
