@@ -415,7 +415,7 @@ namespace BL.CPQ
                 {
                     drCondition["OutletTemperatureUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, (int)ServiceConditions[0].T2.uomId).Trim();
                 }
-                if (ServiceConditions[0].PC.uomId == 0)
+                if (ServiceConditions[0].Temperature.uomId == 0)
                 {
                     drCondition["CriticalTemperatureUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, this.TemperatureUnit).Trim();
                 }

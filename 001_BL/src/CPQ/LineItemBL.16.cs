@@ -408,10 +408,9 @@ namespace BL.CPQ
                 {
                     dr_LineItemConditionForReport["OutletTemperatureUnit"] = Shared.CommonShared.GetString(Shared.CommonShared.ReportLanguage, (int)ServiceConditions[0].T2.uomId);
                 }
-                // This test checks the critical pressure unit id, but the label it produces is a
-                // temperature unit. When the id is non-zero, condition 0's temperature unit is
-                // used, matching the conversion at line 65.
-                if (ServiceConditions[0].PC.uomId == 0)
+                // This test checks condition 0's temperature unit id, the unit that the critical
+                // temperature above is converted to; when it is unset, the default unit is shown.
+                if (ServiceConditions[0].Temperature.uomId == 0)
                 {
                     dr_LineItemConditionForReport["CriticalTemperatureUnit"] = Shared.CommonShared.GetString(Shared.CommonShared.ReportLanguage, TemperatureUnit);
                 }

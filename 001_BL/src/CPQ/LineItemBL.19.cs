@@ -533,7 +533,7 @@ namespace BL.CPQ
                 // The critical temperature value was converted into the first condition's
                 // temperature unit. The non-default arm here therefore reads that same temperature
                 // unit.
-                if (ServiceConditions[0].PC.uomId == (long)Shared.TemperatureUnitEnum.Default)
+                if (ServiceConditions[0].Temperature.uomId == (long)Shared.TemperatureUnitEnum.Default)
                 {
                     _DataRow["CriticalTemperatureUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, this.TemperatureUnit);
                 }
