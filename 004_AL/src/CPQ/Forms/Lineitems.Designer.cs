@@ -335,7 +335,7 @@ namespace AL.CPQ.Forms {
                         if (!LineItemBL.ServiceConditions[colIndex - 2].isT2Overriden)
                         {
                             double pin = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P1.value, LineItemBL.ServiceConditions[colIndex - 2].P1.uomId, 170L);
-                            double pout = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P2.value, LineItemBL.ServiceConditions[colIndex - 2].P1.uomId, 170L);
+                            double pout = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P2.value, LineItemBL.ServiceConditions[colIndex - 2].P2.uomId, 170L);
                             double temp1 = UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value, LineItemBL.ServiceConditions[colIndex - 2].Temperature.uomId, CommonBL.TemperatureUnit.K);
                             double k = LineItemBL.ServiceConditions[colIndex - 2].K;
                             //t2 = t1((p2/p1)^((k-1)/k))
