@@ -341,7 +341,8 @@ namespace BL.CPQ
 
             #region The condition's own values
             parameters.P1 = sc.P1.value;
-            parameters.P2 = sc.P2.value;
+            // The sizing takes every pressure in the inlet pressure's unit.
+            parameters.P2 = UnitConversion.ConvertPressure(sc.P2.value, sc.P2.uomId, sc.P1.uomId);
             parameters.DeltaP = sc.PD.value;
             if (stage != null)
             {
