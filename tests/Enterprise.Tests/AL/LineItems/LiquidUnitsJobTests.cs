@@ -8,7 +8,9 @@ using AL.CPQ;
 using AL.CPQ.Forms;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
+using Shared;
 using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Data;
 using Xunit;
 using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
 
@@ -78,6 +80,55 @@ namespace Enterprise.Tests.AL.LineItems
                 .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X + 5, header.Y + 5, 0) });
             grid.ContextMenuOpening -= opening;
             return menu;
+        }
+
+        /// <summary>
+        /// Picks another unit in the unit cell of a row of the service conditions grid, as the
+        /// cell's unit list hands the choice on.
+        /// </summary>
+        private static void ChooseUnit(Lineitems lineItem, int row, string unit)
+        {
+            RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+            string old = Convert.ToString(grid.Rows[row].Cells[Units].Value);
+            grid.CurrentRow = grid.Rows[row];
+            ProgramSession.Invoke(lineItem, "rgvServiceConditions_UnitSelectedValueChanged", null, new ValueChangedEventArgs(unit, old));
+            grid.Rows[row].Cells[Units].Value = unit;
+        }
+
+        [Fact]
+        public void AnOutletPressureShownInAnotherUnit_SizesAndWarnsAsInTheInletUnit()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    // Water from 100 to 40 psia at 70 F, well above its vapour pressure (0.36 psia).
+                    ChooseFluid(lineItem, Water);
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, P2, FirstCondition, "40");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    string cv = Result(lineItem, Cv, FirstCondition);
+                    Assert.False(CommonShared.IsFlashing);
+
+                    // The same 40 psia shown as 0.276 MPa(a), while P1 stays in psia.
+                    ChooseUnit(lineItem, P2, "MPa(a)");
+                    Assert.Equal(0.276, Number(Result(lineItem, P2, FirstCondition)), 3);
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal(cv, Result(lineItem, Cv, FirstCondition));
+                    Assert.False(CommonShared.IsFlashing);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
         }
 
         [Fact]
