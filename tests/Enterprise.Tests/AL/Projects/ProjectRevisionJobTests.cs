@@ -1,13 +1,16 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
+using BL.Common;
 using DL.Common;
 using Enterprise.Tests.AL.LineItems;
 using Enterprise.Tests.Database;
 using Shared;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace Enterprise.Tests.AL.Projects
@@ -20,6 +23,8 @@ namespace Enterprise.Tests.AL.Projects
     public class ProjectRevisionJobTests
     {
         private readonly ProgramSession _program;
+        private static DataRow _revised;
+        private static SqlServerFixture _revisedServer;
 
         public ProjectRevisionJobTests(SqlServerFixture server)
         {
@@ -29,18 +34,23 @@ namespace Enterprise.Tests.AL.Projects
         #region steps
         /// <summary>
         /// The line item quote with RV-1 and RV-2 saved on water, revised once from the Revision
-        /// Manager as its OK button revises it.
+        /// Manager as its OK button revises it; once in each session's databases.
         /// </summary>
         internal static DataRow RevisedProject(ProgramSession program)
         {
-            DataRow project = LineItemJobTests.Project(program);
-            program.Run(() =>
+            if (_revised == null || _revisedServer != program.Server)
             {
-                LineItemStatusJobTests.SaveLineItem(project, "RV-1", "1");
-                LineItemStatusJobTests.SaveLineItem(project, "RV-2", "2");
-                Revise(project);
-            });
-            return project;
+                DataRow project = LineItemJobTests.Project(program);
+                program.Run(() =>
+                {
+                    LineItemStatusJobTests.SaveLineItem(project, "RV-1", "1");
+                    LineItemStatusJobTests.SaveLineItem(project, "RV-2", "2");
+                    Revise(project);
+                });
+                _revised = project;
+                _revisedServer = program.Server;
+            }
+            return _revised;
         }
 
         /// <summary>The project revised once from the Revision Manager, as its OK button revises it.</summary>
@@ -98,6 +108,44 @@ namespace Enterprise.Tests.AL.Projects
                     }
                 });
             }
+        }
+
+        [Fact]
+        public void RevisedLineItem_ASpecPickedAndSaved_LeavesTheEarlierRevisionsSpec()
+        {
+            const int LeakageClass = 30080, ClassV = 70021;
+            DataRow project = RevisedProject(_program);
+            string guid = Convert.ToString(LatestLineItem(project, "RV-1")["LineItemGUID"]);
+            _program.Run(() =>
+            {
+                LineItemJobTests.UseSeededProfile();
+                Lineitems lineItem = PricingAndSaveJobTests.Reopen(project, guid);
+                try
+                {
+                    // The leakage class picked in the valve's specification grid, then Save.
+                    PricingAndSaveJobTests.ShowValvePage(lineItem);
+                    RadGridView specs = lineItem.rgvSpecSet;
+                    specs.CurrentRow = specs.Rows.First(r => ((Spec)r.DataBoundItem).AttribId == LeakageClass);
+                    specs.CurrentColumn = specs.Columns["colAttValue"];
+                    specs.BeginEdit();
+                    ((RadDropDownListEditor)specs.ActiveEditor).EditorElement.SelectedValue = ClassV;
+                    specs.EndEdit();
+                    PricingAndSaveJobTests.Activate(lineItem);
+                    PricingAndSaveJobTests.SaveFromTheRibbon();
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                }
+                finally
+                {
+                    LineItemJobTests.Close(lineItem);
+                }
+            });
+
+            Func<int, string> leakageClass = projectRevNo => Convert.ToString(SQLFunctions.ExecuteScalar(
+                "SELECT VALUE_ID FROM SPEC WHERE LineItemGUID = @Guid AND ProjectRevNo = @PRev AND ProductId = @Valve AND ATT_ID = @Att",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid), new SqlParameter("@PRev", projectRevNo),
+                new SqlParameter("@Valve", LineItemJobTests.GlobeValve), new SqlParameter("@Att", LeakageClass)));
+            Assert.Equal(ClassV.ToString(), leakageClass(1));
+            Assert.NotEqual(ClassV.ToString(), leakageClass(0));
         }
     }
 }
