@@ -7,7 +7,7 @@ namespace DL.CPQ
 {
     /// <summary>
     /// Maps one ActuatorSizing row of saved sizing inputs and results per line item revision; only
-    /// ProjectID, LineItemID and the two GUIDs are flagged with the key columns.
+    /// ProjectID, RevNo, LineItemID and the two GUIDs are flagged with the key columns.
     /// </summary>
     public class ActuatorSizingDL : BaseDL
     {
@@ -17,7 +17,7 @@ namespace DL.CPQ
             this.formMode = formMode;
 
             fields.Add(new Field("ProjectID", CommonShared.FieldType.Integer, true, false));
-            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, false, false));
+            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("LineItemID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("UserID", CommonShared.FieldType.Integer, false, false));
             fields.Add(new Field("ProjectRevNo", CommonShared.FieldType.Integer, false, false));
