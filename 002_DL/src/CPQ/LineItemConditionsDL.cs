@@ -29,7 +29,7 @@ namespace DL.CPQ
             this.formMode = formMode;
             fields.Add(new Field("ProjectID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("LineItemID", CommonShared.FieldType.Integer, true, false));
-            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, false, false));
+            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, true, false));
             // ConditionNumber is flagged together with the line item identifiers, so two rows of
             // one line item must not share a condition number.
             fields.Add(new Field("ConditionNumber", CommonShared.FieldType.Integer, true, false));
