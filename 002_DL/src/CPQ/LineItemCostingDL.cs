@@ -27,7 +27,7 @@ namespace DL.CPQ
             //Define attributes of the fields in the table. name, type, primary/key, allow nulls.
             fields.Add(new Field("ProjectID", FieldType.intType, true, false));
             fields.Add(new Field("LineItemID", FieldType.intType, true, false));
-            fields.Add(new Field("RevNo", FieldType.intType, false, false));
+            fields.Add(new Field("RevNo", FieldType.intType, true, false));
             fields.Add(new Field("UserID", FieldType.intType, false, false));
             fields.Add(new Field("ProjectRevNo", FieldType.intType, false, false));
             // The GUID columns are flagged as keys along with the numeric IDs, so a line item
