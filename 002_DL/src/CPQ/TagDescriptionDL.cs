@@ -19,7 +19,7 @@ namespace DL.CPQ
             fields.Add(new Field("ProjectID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("LineItemID", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("UserID", CommonShared.FieldType.Integer, false, false));
-            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, false, false));
+            fields.Add(new Field("RevNo", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("SerialNo", CommonShared.FieldType.Integer, true, false));
             fields.Add(new Field("ProjectRevNo", CommonShared.FieldType.Integer, false, false));
             fields.Add(new Field("TagDescription", CommonShared.FieldType.String, false, false));
