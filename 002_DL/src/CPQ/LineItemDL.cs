@@ -381,13 +381,12 @@ namespace DL.CPQ
                 // highest RevNo in each group. For example, ProjectID 12, LineItemID 5, RevNo 3
                 // and UserID 7 give "12-5-3-7". An outer row passes only when its own four values
                 // give the same key. The hyphens keep the parts apart: without them, 1 and 23 and
-                // 12 and 3 would both read "123". The subquery does not filter by ProjectGUID or
-                // ProjectRevNo. So the maximum RevNo is taken over every project revision. An item
-                // whose highest RevNo sits under a different ProjectRevNo drops out of this
-                // result. The table name is written here by hand. If PrimaryTable is renamed, this
-                // text must change with it.
+                // 12 and 3 would both read "123". The subquery is limited to the same ProjectRevNo,
+                // so the maximum RevNo is taken within the requested project revision. The table
+                // name is written here by hand. If PrimaryTable is renamed, this text must change
+                // with it.
                 WhereClause += " and cast(LineItem.ProjectID as varchar)+'-' + cast(LineItem.LineItemID as varchar)+'-' +   cast(LineItem.RevNo as varchar)+'-' +  cast(LineItem.UserID as varchar) in " +
-                               " (select cast(LineItem.ProjectID as varchar) +'-' +  cast(LineItem.LineItemID as varchar) +'-' +  cast(max(LineItem.RevNo) as varchar)+'-' +  cast(LineItem.UserID as varchar)  from LineItem group by projectid,userid,LineItemID)";
+                               " (select cast(LineItem.ProjectID as varchar) +'-' +  cast(LineItem.LineItemID as varchar) +'-' +  cast(max(LineItem.RevNo) as varchar)+'-' +  cast(LineItem.UserID as varchar)  from LineItem where LineItem.ProjectRevNo = " + PRevNo + " group by projectid,userid,LineItemID)";
                 // Rows come back in SeqNo order, lowest first. Rows with equal SeqNo have no
                 // defined order between them.
                 OrderByClause = "SeqNo ASC";
