@@ -104,6 +104,43 @@ namespace Enterprise.Tests.DL
         }
 
         [Fact]
+        public void SaveData_ANewRowChangedAndSavedAgainIsUpdated()
+        {
+            RepresentativeDL representative = new RepresentativeDL(CommonShared.FormMode.New, 0);
+            representative.WhereClause = "RepresentativeID = (select max(RepresentativeID) from RepresentativeInfo)";
+            representative["RepresentativeName"] = "Di Rep";
+            representative["IsActive"] = true;
+            using (SqlConnection connection = OpenUserConnection())
+            {
+                representative.SqlTransaction = connection.BeginTransaction();
+                representative.SaveData();
+                representative["RepresentativePhone"] = "555-0400";
+                representative.SaveData();
+                representative.SqlTransaction.Commit();
+            }
+
+            RepresentativeDL saved = new RepresentativeDL(CommonShared.FormMode.Edit, representative.LastKeyGenerated);
+            Assert.Equal("555-0400", Convert.ToString(saved["RepresentativePhone"]));
+        }
+
+        [Fact]
+        public void SaveData_AFieldClearedIsSavedEmpty()
+        {
+            int id = SaveNewRepresentative("Ed Rep", "555-0500", "ed@example.com");
+            RepresentativeDL representative = new RepresentativeDL(CommonShared.FormMode.Edit, id);
+
+            representative["RepresentativeEmail"] = DBNull.Value;
+            using (SqlConnection connection = OpenUserConnection())
+            {
+                representative.SqlTransaction = connection.BeginTransaction();
+                representative.SaveData();
+                representative.SqlTransaction.Commit();
+            }
+
+            Assert.Equal(DBNull.Value, new RepresentativeDL(CommonShared.FormMode.Edit, id)["RepresentativeEmail"]);
+        }
+
+        [Fact]
         public void SaveData_DeletesARemovedRow()
         {
             int id = SaveNewRepresentative("Cy Rep", "555-0300", "cy@example.com");
