@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using AL.CPQ.Forms;
@@ -217,6 +218,38 @@ namespace Enterprise.Tests.AL.Projects
             Assert.Equal(new[] { "Details Added Sccessfully !!!", "Details Already Present !!!.", "Details Updated Sccessfully !!!" }, messages.ToArray());
             Assert.Equal(0, Count("DeliveryTerms", "Details", "FCA Rotterdam"));
             Assert.Equal(1, Count("DeliveryTerms", "Details", "FCA Antwerp"));
+        }
+
+        [Fact]
+        public void CommercialOptions_FirstOfAnEmptyListIsAdded()
+        {
+            // The list is emptied for this case and put back afterwards, as the other jobs use it.
+            DataTable kept = SQLFunctions.GetDataTable("SELECT ID, Details, Sequence FROM BidValidity", CommonShared.ConnectionType.User);
+            SQLFunctions.ExecuteNonQuery("DELETE FROM BidValidity", CommonShared.ConnectionType.User);
+            try
+            {
+                List<string> messages = _program.Run(() =>
+                {
+                    using (CommercialOptionManager form = new CommercialOptionManager())
+                    {
+                        form.Show();
+                        Type(form, "radtxtBidValidity", "120 days");
+                        ProgramSession.Click(form, "radbtnAddBidValidity_Click");
+                    }
+                });
+
+                Assert.Equal(new[] { "Details Added Sccessfully !!!" }, messages.ToArray());
+                Assert.Equal(1, Count("BidValidity", "Details", "120 days"));
+            }
+            finally
+            {
+                SQLFunctions.ExecuteNonQuery("DELETE FROM BidValidity", CommonShared.ConnectionType.User);
+                foreach (DataRow row in kept.Rows)
+                {
+                    SQLFunctions.ExecuteNonQuery("INSERT INTO BidValidity (ID, Details, Sequence) VALUES (@ID, @Details, @Sequence)", CommonShared.ConnectionType.User,
+                        new SqlParameter("@ID", row["ID"]), new SqlParameter("@Details", row["Details"]), new SqlParameter("@Sequence", row["Sequence"]));
+                }
+            }
         }
     }
 }
