@@ -251,5 +251,63 @@ namespace Enterprise.Tests.AL.Projects
                 }
             }
         }
+
+        [Fact]
+        public void CommercialOption_AddedAfterARowOfAnotherListWasPicked()
+        {
+            List<string> messages = _program.Run(() =>
+            {
+                using (CommercialOptionManager form = new CommercialOptionManager())
+                {
+                    form.Show();
+                    // A delivery term is picked, then a payment condition is typed and added.
+                    Telerik.WinControls.UI.RadGridView grid = ProgramSession.Field<Telerik.WinControls.UI.RadGridView>(form, "rgvAllDeliveryTerms");
+                    grid.Rows[0].IsSelected = true;
+                    grid.CurrentRow = grid.Rows[0];
+                    ProgramSession.Click(form, "rgvAllDeliveryTerms_Click");
+                    Type(form, "radtxtPaymentcond", "45 days net");
+                    ProgramSession.Click(form, "radbtnAddPaymentCond_Click");
+                }
+            });
+
+            Assert.Equal(new[] { "Details Added Sccessfully !!!" }, messages.ToArray());
+            Assert.Equal(1, Count("PaymentConditions", "Details", "45 days net"));
+            Assert.Equal(1, Count("PaymentConditions", "Details", "30 days net"));
+        }
+
+        [Fact]
+        public void CommercialOption_EditedKeepsItsPlace()
+        {
+            int place = 0;
+            _program.Run(() =>
+            {
+                using (CommercialOptionManager form = new CommercialOptionManager())
+                {
+                    form.Show();
+                    Type(form, "radtxtWarranty", "24 months from delivery");
+                    ProgramSession.Click(form, "radbtnAddWarranty_Click");
+
+                    // The new clause is picked in the list and its text changed.
+                    Telerik.WinControls.UI.RadGridView grid = ProgramSession.Field<Telerik.WinControls.UI.RadGridView>(form, "rgvAllWarranty");
+                    foreach (Telerik.WinControls.UI.GridViewRowInfo row in grid.Rows)
+                    {
+                        if (Convert.ToString(row.Cells["Details"].Value) == "24 months from delivery")
+                        {
+                            row.IsSelected = true;
+                            grid.CurrentRow = row;
+                            place = Convert.ToInt32(row.Cells["WarrantySeq"].Value);
+                        }
+                    }
+                    ProgramSession.Click(form, "rgvAllWarranty_Click");
+                    Type(form, "radtxtWarranty", "24 months from shipment");
+                    ProgramSession.Click(form, "radbtnAddWarranty_Click");
+                }
+            });
+
+            object stored = SQLFunctions.ExecuteScalar("SELECT Sequence FROM Warranty WHERE Details = @Value",
+                CommonShared.ConnectionType.User, new SqlParameter("@Value", "24 months from shipment"));
+            Assert.NotEqual(0, place);
+            Assert.Equal(place, Convert.ToInt32(stored));
+        }
     }
 }
