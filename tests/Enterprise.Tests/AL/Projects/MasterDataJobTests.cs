@@ -86,6 +86,57 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Customer_CloseWithSaveOfATakenNameKeepsTheForm()
+        {
+            bool open = false;
+            string city = null;
+            List<string> messages = _program.Run(() =>
+            {
+                using (Customer form = new Customer())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radTxtCustomerName", "Sample Process Co.");
+                    Type(form, "radTxtCustomerShortName", "SPC North");
+                    Type(form, "radtxtEmail", "north@spc.example");
+                    Type(form, "radTextboxCity", "Leeds");
+                    // Close, and Yes to saving: the name is taken, so the save is refused.
+                    ProgramSession.Click(form, "rbtnClose_Click");
+                    open = form.Visible;
+                    city = ProgramSession.Field<Control>(form, "radTextboxCity").Text;
+                }
+            });
+
+            Assert.Contains("Customer Name already exist. ", messages);
+            Assert.True(open);
+            Assert.Equal("Leeds", city);
+        }
+
+        [Fact]
+        public void Customer_AddedInAnotherCountryKeepsItOnModify()
+        {
+            _program.Run(() =>
+            {
+                using (Customer form = new Customer())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radTxtCustomerName", "Rhine Chemie");
+                    Type(form, "radTxtCustomerShortName", "Rhine");
+                    Type(form, "radtxtEmail", "einkauf@rhine.example");
+                    ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "csddlcountry").SelectedValue = 50084;
+                    ProgramSession.Click(form, "btnSave_Click");
+                    // The new customer stays picked; Modify and Save without a change.
+                    ProgramSession.Click(form, "radBtnModify_Click");
+                    ProgramSession.Click(form, "btnSave_Click");
+                }
+            });
+
+            Assert.Equal(50084, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT Country FROM CustomerInfo WHERE Customer = @Name",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Rhine Chemie"))));
+        }
+
+        [Fact]
         public void Representative_AddedAndAnEmptyNameRefused()
         {
             List<string> messages = _program.Run(() =>
