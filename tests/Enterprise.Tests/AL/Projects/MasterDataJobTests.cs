@@ -181,6 +181,34 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void EndUser_CloseWithSaveOfATakenNameKeepsTheForm()
+        {
+            bool afterButton = false;
+            bool afterWindowClose = false;
+            List<string> messages = _program.Run(() =>
+            {
+                using (EndUser form = new EndUser())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radTxtName", "Sample Refinery");
+                    Type(form, "radtxtEmail", "gate@refinery.example");
+                    // Close, and Yes to saving: the name is taken, so the save is refused.
+                    ProgramSession.Click(form, "btnClose_Click");
+                    afterButton = form.Visible;
+                    // The name typed again, and the window closed from its title bar.
+                    Type(form, "radTxtName", "Sample Refinery");
+                    form.Close();
+                    afterWindowClose = form.Visible;
+                }
+            });
+
+            Assert.True(afterButton);
+            Assert.True(afterWindowClose);
+            Assert.Equal(2, messages.FindAll(m => m == "End user name already exist. ").Count);
+        }
+
+        [Fact]
         public void Industry_AddedAndATakenNameRefused()
         {
             List<string> messages = _program.Run(() =>
