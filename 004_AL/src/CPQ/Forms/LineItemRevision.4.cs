@@ -139,7 +139,7 @@ namespace AL.CPQ.Forms
                                     // matching Other...FluidName column rather than from
                                     // CommonShared.GetString. Both sides are checked, because
                                     // either revision alone may carry the custom value.
-                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999)
+                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999)
                                     {
                                         if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999)
                                         {
@@ -150,13 +150,13 @@ namespace AL.CPQ.Forms
                                             dtResult.Rows[0]["LineItemLatest"] = Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]));
                                         }
 
-                                        if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999)
+                                        if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999)
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Convert.ToString(drfluidDataPrevious[i1]["OtherFirstFluidName"]);
+                                            dtResult.Rows[0]["LineItemPrevious"] = Convert.ToString(drfluidDataPrevious[0]["OtherFirstFluidName"]);
                                         }
                                         else
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                         }
 
                                     }
@@ -165,7 +165,7 @@ namespace AL.CPQ.Forms
                                         // Neither side is custom here, so both names come from the
                                         // shared lookup.
                                         dtResult.Rows[0]["LineItemLatest"] = Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]));
-                                        dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                        dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                     }
 
                                     // The comparison uses the displayed text after trimming, so
@@ -183,9 +183,9 @@ namespace AL.CPQ.Forms
                                 // This block repeats the single-fluid comparison keyed on the
                                 // previous revision's flag. When both revisions are single-phase,
                                 // it writes the same values again.
-                                if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataTwoPhase"]) == 0)
+                                if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataTwoPhase"]) == 0)
                                 {
-                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999)
+                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999)
                                     {
                                         if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999)
                                         {
@@ -196,19 +196,19 @@ namespace AL.CPQ.Forms
                                             dtResult.Rows[0]["LineItemLatest"] = Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]));
                                         }
 
-                                        if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999)
+                                        if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999)
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Convert.ToString(drfluidDataPrevious[i1]["OtherFirstFluidName"]);
+                                            dtResult.Rows[0]["LineItemPrevious"] = Convert.ToString(drfluidDataPrevious[0]["OtherFirstFluidName"]);
                                         }
                                         else
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                         }
                                     }
                                     else
                                     {
                                         dtResult.Rows[0]["LineItemLatest"] = Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]));
-                                        dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                        dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                     }
 
                                     if (dtResult.Rows[0]["LineItemLatest"].ToString().Trim() != dtResult.Rows[0]["LineItemPrevious"].ToString().Trim())
@@ -223,7 +223,7 @@ namespace AL.CPQ.Forms
                                 // This block applies if either revision is two-phase, so a change
                                 // between single and two-phase is shown as text. For example, "A"
                                 // compared with "A / B" is flagged as changed.
-                                if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataTwoPhase"]) == 1 || Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataTwoPhase"]) == 1)
+                                if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataTwoPhase"]) == 1 || Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataTwoPhase"]) == 1)
                                 {
 
                                     string fluiddata = string.Empty;
@@ -231,7 +231,7 @@ namespace AL.CPQ.Forms
                                     // If any of the four fluid codes is custom, both sides are
                                     // rebuilt as "first / second", even for a revision that is
                                     // single-phase.
-                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataSecondFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataSecondFluid"]) == 9999)
+                                    if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999 || Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataSecondFluid"]) == 9999 || Convert.ToInt32(drfluidDataPrevious[0]["FluidDataSecondFluid"]) == 9999)
                                     {
                                         if (Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]) == 9999)
                                         {
@@ -251,21 +251,21 @@ namespace AL.CPQ.Forms
                                         {
                                             fluiddata = fluiddata + " / " + Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataSecondFluid"]));
                                         }
-                                        if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]) == 9999)
+                                        if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]) == 9999)
                                         {
-                                            fluiddataPrevious = fluiddataPrevious + Convert.ToString(drfluidDataPrevious[i1]["OtherFirstFluidName"]);
+                                            fluiddataPrevious = fluiddataPrevious + Convert.ToString(drfluidDataPrevious[0]["OtherFirstFluidName"]);
                                         }
                                         else
                                         {
-                                            fluiddataPrevious = fluiddataPrevious + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                            fluiddataPrevious = fluiddataPrevious + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                         }
-                                        if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataSecondFluid"]) == 9999)
+                                        if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataSecondFluid"]) == 9999)
                                         {
-                                            fluiddataPrevious = fluiddataPrevious + " / " + Convert.ToString(drfluidDataPrevious[i1]["OtherSecondFluidName"]);
+                                            fluiddataPrevious = fluiddataPrevious + " / " + Convert.ToString(drfluidDataPrevious[0]["OtherSecondFluidName"]);
                                         }
                                         else
                                         {
-                                            fluiddataPrevious = fluiddataPrevious + " / " + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataSecondFluid"]));
+                                            fluiddataPrevious = fluiddataPrevious + " / " + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataSecondFluid"]));
                                         }
                                         dtResult.Rows[0]["LineItemLatest"] = fluiddata;
                                         dtResult.Rows[0]["LineItemPrevious"] = fluiddataPrevious;
@@ -283,13 +283,13 @@ namespace AL.CPQ.Forms
                                         {
                                             dtResult.Rows[0]["LineItemLatest"] = Shared.CommonShared.GetString(Convert.ToInt32(dtFluidDataLatest.Rows[i1]["FluidDataFirstFluid"]));
                                         }
-                                        if (Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataTwoPhase"]) == 1)
+                                        if (Convert.ToInt32(drfluidDataPrevious[0]["FluidDataTwoPhase"]) == 1)
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"])) + " / " + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataSecondFluid"]));
+                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"])) + " / " + Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataSecondFluid"]));
                                         }
                                         else
                                         {
-                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[i1]["FluidDataFirstFluid"]));
+                                            dtResult.Rows[0]["LineItemPrevious"] = Shared.CommonShared.GetString(Convert.ToInt32(drfluidDataPrevious[0]["FluidDataFirstFluid"]));
                                         }
                                     }
                                     // The comparison is made on the combined text, so swapping the
