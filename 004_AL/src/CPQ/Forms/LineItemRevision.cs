@@ -466,9 +466,9 @@ namespace AL.CPQ.Forms
                 else
                 {
                     // When change highlighting is turned off, the comparison reloads for the
-                    // selected tree node. A tree node must be selected, otherwise SelectedNode is
-                    // null.
-                    GetCompareData(trvCompareLineItem.SelectedNode.Name.ToString());
+                    // selected tree node. With no node selected, nothing is reloaded.
+                    if (trvCompareLineItem.SelectedNode != null)
+                        GetCompareData(trvCompareLineItem.SelectedNode.Name.ToString());
                 }
             }
             catch (Exception ex)
