@@ -105,7 +105,9 @@ namespace AL.CPQ.Forms
                     result = RadMessageBox.Show("Do you want to save your data ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                     if (result == DialogResult.Yes)
                     {
+                        // A save refused by validation keeps the modes set and the form open.
                         SaveData();
+                        e.Cancel = AddMode || ModifyMode;
                     }
                 }
             }
@@ -306,6 +308,11 @@ namespace AL.CPQ.Forms
                 if (result == DialogResult.Yes)
                 {
                     SaveData();
+                    // A save refused by validation keeps the modes set and the form open.
+                    if (AddMode || ModifyMode)
+                    {
+                        return;
+                    }
                 }
             }
             isclose = true;
