@@ -121,9 +121,11 @@ namespace AL.CPQ.Forms
                     result = RadMessageBox.Show("Do you want to save your data ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                     if (result == DialogResult.Yes)
                     {
+                        // Only a successful save clears the name, so a refused one keeps the
+                        // form open.
                         e.Cancel = true;
                         SaveData();
-                        e.Cancel = false;
+                        e.Cancel = radtxtProcessName.Text != string.Empty;
                     }
                 }
                 else
@@ -454,9 +456,13 @@ namespace AL.CPQ.Forms
                     result = RadMessageBox.Show("Do you want to save your data ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        // Even when saving fails validation, execution carries on below and the
-                        // form still closes.
+                        // Only a successful save clears the name, so a refused one keeps the
+                        // form open.
                         SaveData();
+                        if (radtxtProcessName.Text != string.Empty)
+                        {
+                            return;
+                        }
                     }
                     else if (result == DialogResult.No)
                     {
