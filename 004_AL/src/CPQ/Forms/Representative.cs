@@ -102,6 +102,12 @@ namespace AL.CPQ.Forms
                         if (result == DialogResult.Yes)
                         {
                             this.SaveData();
+                            // A refused add keeps AddMode, a refused modify keeps its selection;
+                            // either way the form stays open.
+                            if (AddMode || (ModifyMode && radddlRep.SelectedIndex > 0))
+                            {
+                                return;
+                            }
                         }
                         else if (result == DialogResult.No)
                         {
@@ -642,11 +648,11 @@ namespace AL.CPQ.Forms
                         result = RadMessageBox.Show("Do you want to save your data ?", CommonShared.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question);
                         if (result == DialogResult.Yes)
                         {
-                            // Cancel is set to true while saving and then back to false, so the
-                            // form still closes after the save.
+                            // Cancel is set to true while saving and stays set when the save is
+                            // refused, as in rbtnClose_Click.
                             e.Cancel = true;
                             this.SaveData();
-                            e.Cancel = false;
+                            e.Cancel = AddMode || (ModifyMode && radddlRep.SelectedIndex > 0);
                         }
                     }
                     else
