@@ -160,6 +160,33 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Representative_CloseWithSaveOfATakenNameKeepsTheForm()
+        {
+            bool afterButton = false;
+            bool afterWindowClose = false;
+            List<string> messages = _program.Run(() =>
+            {
+                using (Representative form = new Representative())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "radbtnAdd_Click");
+                    Type(form, "radtxtName", "Regional Sales");
+                    Type(form, "radtxtEmail", "north@reps.example");
+                    // Close, and Yes to saving: the name is taken, so the save is refused.
+                    ProgramSession.Click(form, "rbtnClose_Click");
+                    afterButton = form.Visible;
+                    Type(form, "radtxtName", "Regional Sales");
+                    form.Close();
+                    afterWindowClose = form.Visible;
+                }
+            });
+
+            Assert.True(afterButton);
+            Assert.True(afterWindowClose);
+            Assert.Contains("Representative Name already exist. ", messages);
+        }
+
+        [Fact]
         public void EndUser_AddedAndAnEmptyNameRefused()
         {
             List<string> messages = _program.Run(() =>
@@ -229,6 +256,57 @@ namespace Enterprise.Tests.AL.Projects
 
             Assert.Equal(new[] { "Industry details saved successfully. ", "Industry already exist !!!", Required }, messages.ToArray());
             Assert.Equal(1, Count("Industry", "IndustryName", "Desalination"));
+        }
+
+        [Fact]
+        public void Industry_CloseWithSaveOfATakenNameKeepsTheForm()
+        {
+            bool afterButton = false;
+            bool afterWindowClose = false;
+            List<string> messages = _program.Run(() =>
+            {
+                using (Industry form = new Industry())
+                {
+                    form.Show();
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radtxtIndustryName", "Chemical");
+                    // Close, and Yes to saving: the name is taken, so the save is refused.
+                    ProgramSession.Click(form, "btnClose_Click");
+                    afterButton = form.Visible;
+                    form.Close();
+                    afterWindowClose = form.Visible;
+                }
+            });
+
+            Assert.True(afterButton);
+            Assert.True(afterWindowClose);
+            Assert.Contains("Industry already exist !!!", messages);
+        }
+
+        [Fact]
+        public void Process_CloseWithSaveOfATakenNameKeepsTheForm()
+        {
+            bool afterButton = false;
+            bool afterWindowClose = false;
+            List<string> messages = _program.Run(() =>
+            {
+                using (Process form = new Process())
+                {
+                    form.Show();
+                    ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "raddlIndustry").SelectedValue = 55;
+                    ProgramSession.Click(form, "btnAdd_Click");
+                    Type(form, "radtxtProcessName", "Basic Chemical");
+                    // Close, and Yes to saving: the process is already in this industry.
+                    ProgramSession.Click(form, "btnClose_Click");
+                    afterButton = form.Visible;
+                    form.Close();
+                    afterWindowClose = form.Visible;
+                }
+            });
+
+            Assert.True(afterButton);
+            Assert.True(afterWindowClose);
+            Assert.Contains("Process already exist !!!", messages);
         }
 
         [Fact]
