@@ -422,9 +422,9 @@ namespace AL.CPQ.Forms
                             if (result == DialogResult.Yes)
                             {
                                 objrep.Delete();
-                                // The removed item is taken out of the drop-down directly, so the
+                                // The removed item's row is deleted from the bound table, so the
                                 // list stays in step without a reload.
-                                radddlRep.Items.RemoveAt(radddlRep.SelectedIndex);
+                                ((DataRowView)radddlRep.SelectedItem.DataBoundItem).Row.Delete();
                                 RadMessageBox.Show("Representative details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                                 // After the removal the selection moves to another item, and this
                                 // fills the fields from it when that item is a real
@@ -435,7 +435,7 @@ namespace AL.CPQ.Forms
                         else
                         {
                             objrep.Delete();
-                            radddlRep.Items.RemoveAt(radddlRep.SelectedIndex);
+                            ((DataRowView)radddlRep.SelectedItem.DataBoundItem).Row.Delete();
                             RadMessageBox.Show("Representative details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                             setdatatogrid();
                         }
