@@ -251,9 +251,9 @@ namespace AL.CPQ.Forms
                         {
                             BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                             RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                            // Removes the row from the list directly instead of rebinding, so the
+                            // Deletes the row from the bound table instead of rebinding, so the
                             // placeholder stays at index 0.
-                            raddlProcess.Items.RemoveAt(raddlProcess.SelectedIndex);
+                            ((DataRowView)raddlProcess.SelectedItem.DataBoundItem).Row.Delete();
                             radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
                         }
                     }
@@ -261,7 +261,7 @@ namespace AL.CPQ.Forms
                     {
                         BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                         RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                        raddlProcess.Items.RemoveAt(raddlProcess.SelectedIndex);
+                        ((DataRowView)raddlProcess.SelectedItem.DataBoundItem).Row.Delete();
                         radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
                     }
                 }
