@@ -745,7 +745,7 @@ namespace AL.CPQ.Forms
                 rgvSpecSet.DataSource = LineItemBL.Components[Convert.ToInt32(rpvComponent.SelectedPage.Tag)].ComponentSpecSet;
 
 
-                if (rgvSpecSet.DataSource != null && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
+                if (rgvSpecSet.DataSource != null && idx_rgvSpecSet < rgvSpecSet.Rows.Count && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
                 {
                     rgvSpecSet.CurrentRow = rgvSpecSet.Rows[idx_rgvSpecSet];
                     SetGridCurrentRowEnsureVisible();
