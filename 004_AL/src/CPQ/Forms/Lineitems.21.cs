@@ -173,7 +173,7 @@ namespace AL.CPQ.Forms
                 }
                 
                 //Enhancement 14033
-                if (rgvSpecSet.DataSource != null && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
+                if (rgvSpecSet.DataSource != null && idx_rgvSpecSet < rgvSpecSet.Rows.Count && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
                 {
                     rgvSpecSet.CurrentRow = rgvSpecSet.Rows[idx_rgvSpecSet];
                     SetGridCurrentRowEnsureVisible();
