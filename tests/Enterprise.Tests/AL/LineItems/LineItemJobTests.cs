@@ -324,6 +324,31 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void NewLineItemOfAnEarlierProject_ShowsTheProjectsDate()
+        {
+            DateTime projectDate = DateTime.MinValue, shown = DateTime.MinValue;
+            _program.Run(() =>
+            {
+                // A seeded project, dated before today.
+                DataRow project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
+                    CommonShared.ConnectionType.User, new SqlParameter("@Name", "Crude Unit Revamp")).Rows[0];
+                projectDate = Convert.ToDateTime(project["ProjectDate"]).Date;
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    shown = ProgramSession.Field<RadDateTimePicker>(lineItem, "DateProject").Value;
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.True(projectDate < DateTime.Today);
+            Assert.Equal(projectDate, shown.Date);
+        }
+
+        [Fact]
         public void AnotherFluidPicked_CalculateSizesTheFlowsTheGridShows()
         {
             DataRow project = Project(_program);
