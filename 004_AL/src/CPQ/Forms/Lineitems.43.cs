@@ -127,7 +127,7 @@ namespace AL.CPQ.Forms
                     // shows as a whole number with banker's rounding: 43.5 shows as 44 and 44.5
                     // shows as 44. The "." is swapped for the current culture's decimal separator
                     // so "30.5" parses under a comma culture.
-                    radTxtEquiAirSupply.Text = Math.Round(UnitConversion.ConvertPressureToPSIG(Convert.ToDouble(txtAvailableAirSupplyMin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), 4)).ToString();
+                    radTxtEquiAirSupply.Text = Math.Round(UnitConversion.ConvertPressureToPSIG(Convert.ToDouble(txtAvailableAirSupplyMin.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))).ToString();
 
                     // An empty required-torque value is shown as "0", and that keeps ActuatorCal
                     // from running at 124.
