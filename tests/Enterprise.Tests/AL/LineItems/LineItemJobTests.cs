@@ -199,6 +199,7 @@ namespace Enterprise.Tests.AL.LineItems
         internal const int FlowGas = 1;
         internal const int P1 = 2;
         internal const int P2 = 3;
+        internal const int PressureDrop = 4;
         internal const int Temperature = 6;
         internal const int Cv = 18;
         internal const int PercentOpen = 19;
@@ -368,6 +369,69 @@ namespace Enterprise.Tests.AL.LineItems
                     Assert.Equal("100", Result(lineItem, FlowLiquid, FirstCondition));
                     // The denser glycol needs a larger Cv for the same flow.
                     Assert.True(Number(Result(lineItem, Cv, FirstCondition)) > water);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void DifferentialPressureAboveTheInletPressure_IsRefused()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    // The user picks the PD radio of the grid, so the outlet pressure follows
+                    // from the inlet pressure and the drop.
+                    RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+                    grid.CurrentRow = grid.Rows[PressureDrop];
+                    grid.CurrentColumn = grid.Columns[0];
+                    ((RadToggleButtonElement)grid.TableElement.GetCellElement(grid.Rows[PressureDrop], grid.Columns[0]).Children[0]).ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+
+                    // A drop of 150 psi from 100 psia would leave -50 psia.
+                    Enter(lineItem, PressureDrop, FirstCondition, "150");
+
+                    Assert.Equal("", Result(lineItem, P2, FirstCondition));
+                    Assert.True(lineItem.LineItemBL.ServiceConditions[0].ServiceCond_Fail);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Equal(new[] { "Inlet pressure can not be less than or equal to differential pressure." }, messages);
+        }
+
+        [Fact]
+        public void NegativeQuantity_IsTakenAsOne()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    Control quantity = ProgramSession.Field<Control>(lineItem, "txtQuantity");
+                    quantity.Text = "3";
+                    ProgramSession.Invoke(lineItem, "txtQuantity_Leave");
+                    Assert.Equal(3, ProgramSession.Field<RadGridView>(lineItem, "rgvTagInfo").RowCount);
+
+                    // A pasted negative quantity.
+                    quantity.Text = "-2";
+                    ProgramSession.Invoke(lineItem, "txtQuantity_Leave");
+
+                    Assert.Equal("1", quantity.Text);
+                    Assert.Equal(1, ProgramSession.Field<RadGridView>(lineItem, "rgvTagInfo").RowCount);
                 }
                 finally
                 {
