@@ -46,6 +46,20 @@ namespace Enterprise.Tests.AL.Projects
             ProgramSession.Field<Control>(form, control).Text = text;
         }
 
+        /// <summary>
+        /// Close, and Yes to saving an entry whose name is taken, so the save is refused; then the
+        /// name typed again and the window closed from its title bar. Gives whether the form was
+        /// still open after each.
+        /// </summary>
+        private static bool[] CloseWithATakenName(Form form, string closeHandler, string nameBox, string name)
+        {
+            ProgramSession.Click(form, closeHandler);
+            bool afterButton = form.Visible;
+            Type(form, nameBox, name);
+            form.Close();
+            return new[] { afterButton, form.Visible };
+        }
+
         [Fact]
         public void Customer_AddedWithNameAndShortName()
         {
@@ -162,8 +176,7 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void Representative_CloseWithSaveOfATakenNameKeepsTheForm()
         {
-            bool afterButton = false;
-            bool afterWindowClose = false;
+            bool[] open = null;
             List<string> messages = _program.Run(() =>
             {
                 using (Representative form = new Representative())
@@ -172,17 +185,11 @@ namespace Enterprise.Tests.AL.Projects
                     ProgramSession.Click(form, "radbtnAdd_Click");
                     Type(form, "radtxtName", "Regional Sales");
                     Type(form, "radtxtEmail", "north@reps.example");
-                    // Close, and Yes to saving: the name is taken, so the save is refused.
-                    ProgramSession.Click(form, "rbtnClose_Click");
-                    afterButton = form.Visible;
-                    Type(form, "radtxtName", "Regional Sales");
-                    form.Close();
-                    afterWindowClose = form.Visible;
+                    open = CloseWithATakenName(form, "rbtnClose_Click", "radtxtName", "Regional Sales");
                 }
             });
 
-            Assert.True(afterButton);
-            Assert.True(afterWindowClose);
+            Assert.Equal(new[] { true, true }, open);
             Assert.Contains("Representative Name already exist. ", messages);
         }
 
@@ -210,8 +217,7 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void EndUser_CloseWithSaveOfATakenNameKeepsTheForm()
         {
-            bool afterButton = false;
-            bool afterWindowClose = false;
+            bool[] open = null;
             List<string> messages = _program.Run(() =>
             {
                 using (EndUser form = new EndUser())
@@ -220,18 +226,11 @@ namespace Enterprise.Tests.AL.Projects
                     ProgramSession.Click(form, "btnAdd_Click");
                     Type(form, "radTxtName", "Sample Refinery");
                     Type(form, "radtxtEmail", "gate@refinery.example");
-                    // Close, and Yes to saving: the name is taken, so the save is refused.
-                    ProgramSession.Click(form, "btnClose_Click");
-                    afterButton = form.Visible;
-                    // The name typed again, and the window closed from its title bar.
-                    Type(form, "radTxtName", "Sample Refinery");
-                    form.Close();
-                    afterWindowClose = form.Visible;
+                    open = CloseWithATakenName(form, "btnClose_Click", "radTxtName", "Sample Refinery");
                 }
             });
 
-            Assert.True(afterButton);
-            Assert.True(afterWindowClose);
+            Assert.Equal(new[] { true, true }, open);
             Assert.Equal(2, messages.FindAll(m => m == "End user name already exist. ").Count);
         }
 
@@ -261,8 +260,7 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void Industry_CloseWithSaveOfATakenNameKeepsTheForm()
         {
-            bool afterButton = false;
-            bool afterWindowClose = false;
+            bool[] open = null;
             List<string> messages = _program.Run(() =>
             {
                 using (Industry form = new Industry())
@@ -270,24 +268,18 @@ namespace Enterprise.Tests.AL.Projects
                     form.Show();
                     ProgramSession.Click(form, "btnAdd_Click");
                     Type(form, "radtxtIndustryName", "Chemical");
-                    // Close, and Yes to saving: the name is taken, so the save is refused.
-                    ProgramSession.Click(form, "btnClose_Click");
-                    afterButton = form.Visible;
-                    form.Close();
-                    afterWindowClose = form.Visible;
+                    open = CloseWithATakenName(form, "btnClose_Click", "radtxtIndustryName", "Chemical");
                 }
             });
 
-            Assert.True(afterButton);
-            Assert.True(afterWindowClose);
+            Assert.Equal(new[] { true, true }, open);
             Assert.Contains("Industry already exist !!!", messages);
         }
 
         [Fact]
         public void Process_CloseWithSaveOfATakenNameKeepsTheForm()
         {
-            bool afterButton = false;
-            bool afterWindowClose = false;
+            bool[] open = null;
             List<string> messages = _program.Run(() =>
             {
                 using (Process form = new Process())
@@ -296,16 +288,11 @@ namespace Enterprise.Tests.AL.Projects
                     ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "raddlIndustry").SelectedValue = 55;
                     ProgramSession.Click(form, "btnAdd_Click");
                     Type(form, "radtxtProcessName", "Basic Chemical");
-                    // Close, and Yes to saving: the process is already in this industry.
-                    ProgramSession.Click(form, "btnClose_Click");
-                    afterButton = form.Visible;
-                    form.Close();
-                    afterWindowClose = form.Visible;
+                    open = CloseWithATakenName(form, "btnClose_Click", "radtxtProcessName", "Basic Chemical");
                 }
             });
 
-            Assert.True(afterButton);
-            Assert.True(afterWindowClose);
+            Assert.Equal(new[] { true, true }, open);
             Assert.Contains("Process already exist !!!", messages);
         }
 
