@@ -121,9 +121,11 @@ namespace AL.CPQ.Forms
                     result = RadMessageBox.Show("Do you want to save your data ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                     if (result == DialogResult.Yes)
                     {
+                        // Only a successful save clears the name, so a refused one keeps the
+                        // form open.
                         e.Cancel = true;
                         SaveData();
-                        e.Cancel = false;
+                        e.Cancel = radtxtProcessName.Text != string.Empty;
                     }
                 }
                 else
@@ -249,9 +251,9 @@ namespace AL.CPQ.Forms
                         {
                             BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                             RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                            // Removes the row from the list directly instead of rebinding, so the
+                            // Deletes the row from the bound table instead of rebinding, so the
                             // placeholder stays at index 0.
-                            raddlProcess.Items.RemoveAt(raddlProcess.SelectedIndex);
+                            ((DataRowView)raddlProcess.SelectedItem.DataBoundItem).Row.Delete();
                             radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
                         }
                     }
@@ -259,7 +261,7 @@ namespace AL.CPQ.Forms
                     {
                         BL.CPQ.CommonBL.DeleteProcessDtls(IndustryId, ProceclID);
                         RadMessageBox.Show("Selected details deleted successfully.", Shared.CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
-                        raddlProcess.Items.RemoveAt(raddlProcess.SelectedIndex);
+                        ((DataRowView)raddlProcess.SelectedItem.DataBoundItem).Row.Delete();
                         radtxtProcessName.Text = string.Empty; chboxActive.Checked = true;
                     }
                 }
@@ -454,9 +456,13 @@ namespace AL.CPQ.Forms
                     result = RadMessageBox.Show("Do you want to save your data ?", Shared.CommonShared.AppTitle, MessageBoxButtons.YesNo, Telerik.WinControls.RadMessageIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        // Even when saving fails validation, execution carries on below and the
-                        // form still closes.
+                        // Only a successful save clears the name, so a refused one keeps the
+                        // form open.
                         SaveData();
+                        if (radtxtProcessName.Text != string.Empty)
+                        {
+                            return;
+                        }
                     }
                     else if (result == DialogResult.No)
                     {

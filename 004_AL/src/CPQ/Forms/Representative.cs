@@ -102,6 +102,12 @@ namespace AL.CPQ.Forms
                         if (result == DialogResult.Yes)
                         {
                             this.SaveData();
+                            // A refused add keeps AddMode, a refused modify keeps its selection;
+                            // either way the form stays open.
+                            if (AddMode || (ModifyMode && radddlRep.SelectedIndex > 0))
+                            {
+                                return;
+                            }
                         }
                         else if (result == DialogResult.No)
                         {
@@ -416,9 +422,9 @@ namespace AL.CPQ.Forms
                             if (result == DialogResult.Yes)
                             {
                                 objrep.Delete();
-                                // The removed item is taken out of the drop-down directly, so the
+                                // The removed item's row is deleted from the bound table, so the
                                 // list stays in step without a reload.
-                                radddlRep.Items.RemoveAt(radddlRep.SelectedIndex);
+                                ((DataRowView)radddlRep.SelectedItem.DataBoundItem).Row.Delete();
                                 RadMessageBox.Show("Representative details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                                 // After the removal the selection moves to another item, and this
                                 // fills the fields from it when that item is a real
@@ -429,7 +435,7 @@ namespace AL.CPQ.Forms
                         else
                         {
                             objrep.Delete();
-                            radddlRep.Items.RemoveAt(radddlRep.SelectedIndex);
+                            ((DataRowView)radddlRep.SelectedItem.DataBoundItem).Row.Delete();
                             RadMessageBox.Show("Representative details deleted successfully.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                             setdatatogrid();
                         }
@@ -642,11 +648,11 @@ namespace AL.CPQ.Forms
                         result = RadMessageBox.Show("Do you want to save your data ?", CommonShared.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question);
                         if (result == DialogResult.Yes)
                         {
-                            // Cancel is set to true while saving and then back to false, so the
-                            // form still closes after the save.
+                            // Cancel is set to true while saving and stays set when the save is
+                            // refused, as in rbtnClose_Click.
                             e.Cancel = true;
                             this.SaveData();
-                            e.Cancel = false;
+                            e.Cancel = AddMode || (ModifyMode && radddlRep.SelectedIndex > 0);
                         }
                     }
                     else
