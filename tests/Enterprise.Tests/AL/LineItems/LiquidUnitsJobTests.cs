@@ -104,19 +104,15 @@ namespace Enterprise.Tests.AL.LineItems
                 Lineitems lineItem = OpenNewLineItem(project);
                 try
                 {
-                    // Water from 100 to 40 psia at 70 F, well above its vapour pressure (0.36 psia).
+                    // Water from 100 to 60 psia at 70 F, well above its vapour pressure (0.36 psia).
                     ChooseFluid(lineItem, Water);
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, P2, FirstCondition, "40");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+                    CalculateLiquidService(lineItem);
                     string cv = Result(lineItem, Cv, FirstCondition);
                     Assert.False(CommonShared.IsFlashing);
 
-                    // The same 40 psia shown as 0.276 MPa(a), while P1 stays in psia.
+                    // The same 60 psia shown as 0.414 MPa(a), while P1 stays in psia.
                     ChooseUnit(lineItem, P2, "MPa(a)");
-                    Assert.Equal(0.276, Number(Result(lineItem, P2, FirstCondition)), 3);
+                    Assert.Equal(0.414, Number(Result(lineItem, P2, FirstCondition)), 3);
                     CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
 
                     Assert.Equal(cv, Result(lineItem, Cv, FirstCondition));
