@@ -227,7 +227,7 @@ namespace AL.CPQ.Forms
                     // Percentage discount path: the header discount in txtDiscount is copied onto
                     // the new adder. An empty box counts as 0%.
                     if (rcbDiscount.Checked == true && Convert.ToInt32(ddlDiscountType.SelectedValue) == Convert.ToInt32(DiscountTypes.Percentage)
-                               && (Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(DiscountApplicableOn.ListPriceAdders)) || Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(DiscountApplicableOn.EquipmentPriceWithAdders))
+                               && (Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(DiscountApplicableOn.ListPriceAdders) || Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(DiscountApplicableOn.EquipmentPriceWithAdders)))
                     {
                         if(txtDiscount.Text == string.Empty)
                         {
@@ -260,7 +260,10 @@ namespace AL.CPQ.Forms
                         {
                             adderprice = adderprice + (Convert.ToDecimal(rgvLineItemAdderPricing.Rows[i].Cells["NetPrice"].Value));
                         }
-                        adderprice = adderprice + Convert.ToDecimal(e.Row.Cells["NetPrice"].Value);
+                        if (!rgvLineItemAdderPricing.Rows.Contains(e.Row))
+                        {
+                            adderprice = adderprice + Convert.ToDecimal(e.Row.Cells["NetPrice"].Value);
+                        }
                         this.radtxtboxotherAdderTotal.Text = String.Format("{0:F}", adderprice.ToString());
                         this.radtxtboxTotalUnitPrice.Text = (netprice + adderprice).ToString();
                     }
@@ -287,7 +290,10 @@ namespace AL.CPQ.Forms
                         {
                             adderprice = adderprice + (Convert.ToDecimal(rgvLineItemAdderPricing.Rows[i].Cells["NetPrice"].Value));
                         }
-                        adderprice = adderprice + Convert.ToDecimal(e.Row.Cells["NetPrice"].Value);
+                        if (!rgvLineItemAdderPricing.Rows.Contains(e.Row))
+                        {
+                            adderprice = adderprice + Convert.ToDecimal(e.Row.Cells["NetPrice"].Value);
+                        }
                         this.radtxtboxotherAdderTotal.Text = String.Format("{0:F}", adderprice.ToString());
                         this.radtxtboxTotalUnitPrice.Text = (netprice + adderprice).ToString();
                     }
