@@ -31,9 +31,10 @@ namespace AL.CPQ.Forms
                 }
                 else if (e.Column.Name == "Adder")
                 {
-                    // Each time an Adder name is entered this subscribes the pricing-grid handler
-                    // again. Delegate subscriptions stack, so a matching number of removals is
-                    // needed before that handler runs only once per change.
+                    // Each time an Adder name is entered this makes sure the pricing-grid handler
+                    // is subscribed. It is removed first, so subscriptions do not stack and that
+                    // handler runs only once per change.
+                    rgvLineItemAdderPricing.CellValueChanged -= new GridViewCellEventHandler(this.rgvLineItemAdderPricing_CellValueChanged);
                     rgvLineItemAdderPricing.CellValueChanged += new GridViewCellEventHandler(this.rgvLineItemAdderPricing_CellValueChanged);
                 }
                 if (e.Row.Cells["NetPrice"].Value != null && e.Row.Cells["Adder"].Value != null)
@@ -69,15 +70,22 @@ namespace AL.CPQ.Forms
                             }
                             
                             // No matching entry means this is a new row. Its sequence number is
-                            // one more than the last entry's number, or the field's current value
-                            // when the collection is empty. For example, if the last entry has 4,
+                            // one more than the highest entry's number, or the field's current value
+                            // when the collection is empty. For example, if the highest entry has 4,
                             // the new row gets 5, and 5 is written back to the row's ScreenSeq
                             // cell.
                             if (UpdateDetails == true)
                             {
                                 if (LineItemBL.LineItemAdderPricings.Count > 0)
                                 {
-                                    AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings[LineItemBL.LineItemAdderPricings.Count - 1].AdderPricingScrSeq;
+                                    AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings[0].AdderPricingScrSeq;
+                                    foreach (LineItemAdderPricing adderPricing in LineItemBL.LineItemAdderPricings)
+                                    {
+                                        if (adderPricing.AdderPricingScrSeq > AdderpricingScreenSeq)
+                                        {
+                                            AdderpricingScreenSeq = adderPricing.AdderPricingScrSeq;
+                                        }
+                                    }
                                 }
                                 LineItemBL.LineItemAdderPricings.AddAdderPricing(e.Row.Cells["Adder"].Value == null ? string.Empty : e.Row.Cells["Adder"].Value.ToString(), Convert.ToDecimal(e.Row.Cells["CNPrice"].Value), Convert.ToDecimal(e.Row.Cells["NetPrice"].Value), ++AdderpricingScreenSeq, LineItemBL);
 
