@@ -363,11 +363,11 @@ namespace AL.CPQ.Forms
                 else if (iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticRackPinionNext))
                     txtAvailableAirSupplyMin.Text = "45";
 
-                // The fallback shown in the box is always 30 psig converted to the unit picked in
-                // rddlAvailableAirSupply and truncated to a whole number; it replaces whatever the
-                // per-type branches above just set. For example, with psig selected the box reads
-                // "30" even for the Next actuator types.
-                txtAvailableAirSupplyMin.Text = Convert.ToString(Convert.ToInt32(UOMConversion.UnitConversion.ConvertPressure(Convert.ToDouble(30), PressureUnitPsig, (long)(Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue)))));
+                // The fallback shown in the box is the per-type default in psig (45 for the Next
+                // actuator types, otherwise 30) converted to the unit picked in
+                // rddlAvailableAirSupply and truncated to a whole number. For example, with psig
+                // selected the box reads "45" for the Next actuator types.
+                txtAvailableAirSupplyMin.Text = Convert.ToString(Convert.ToInt32(UOMConversion.UnitConversion.ConvertPressure(Convert.ToDouble((iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticScotchYokeNext) || iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticRackPinionNext)) ? 45 : 30), PressureUnitPsig, (long)(Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue)))));
             }
             else
             {
@@ -438,8 +438,7 @@ namespace AL.CPQ.Forms
         {
             int iActuatorType = LineItemBL.GetComponentIdOfCompType((int)Shared.CommonShared.ProductType.Actuator);
             // An empty, "-" or lone-separator entry is replaced by the type's ceiling converted
-            // into the selected unit. Scotch Yoke Next has no branch here, so its box stays as
-            // entered. This path skips validation and recalculation but still reaches the red
+            // into the selected unit. This path skips validation and recalculation but still reaches the red
             // Calculate flag below.
             if (txtAvailableAirSupplyMax.Text == string.Empty || txtAvailableAirSupplyMax.Text.Trim() == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || txtAvailableAirSupplyMax.Text.Trim() == "-")
             {
@@ -448,6 +447,8 @@ namespace AL.CPQ.Forms
                 else if (iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticRackAndPinion))
                     txtAvailableAirSupplyMax.Text = Convert.ToString(UnitConversion.ConvertPressure(Convert.ToDouble("100".Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), PressureUnitPsig, (long)(Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
                 else if (iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticRackPinionNext))
+                    txtAvailableAirSupplyMax.Text = Convert.ToString(UnitConversion.ConvertPressure(Convert.ToDouble("90".Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), PressureUnitPsig, (long)(Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
+                else if (iActuatorType == Convert.ToInt32(Shared.CommonShared.ActuatorType.PneumaticScotchYokeNext))
                     txtAvailableAirSupplyMax.Text = Convert.ToString(UnitConversion.ConvertPressure(Convert.ToDouble("90".Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), PressureUnitPsig, (long)(Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
             }
             else
