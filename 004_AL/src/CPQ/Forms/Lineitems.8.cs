@@ -338,24 +338,30 @@ namespace AL.CPQ.Forms
             double inDia = 0, outDia = 0, valveInDia = 0, valveInDiaInMM = 0, computedDia = 0;
 
             // Inside diameter = OD − 2 × wall: for example, 4.5 in OD with a 0.237 in wall gives
-            // 4.026 in. The guard checks only the inlet fields, yet the outlet is also computed
-            // from its own boxes. Both diameters stay 0 when the guard fails.
+            // 4.026 in. Each diameter is computed only when its own OD and wall boxes are filled,
+            // and stays 0 otherwise.
             if (Convert.ToInt32(ddlPipeDataUnit.SelectedValue) == MeasurementType.English)
             {
                 if (txtODIn.Text.Trim() != string.Empty && txtwallThickIn.Text.Trim() != string.Empty)
                 {
                     inDia = LineItemBL.SetCulture_ConvertDouble(txtODIn.Text) - LineItemBL.SetCulture_ConvertDouble(txtwallThickIn.Text) * 2;
+                }
+                if (txtODOut.Text.Trim() != string.Empty && txtwallThickOut.Text.Trim() != string.Empty)
+                {
                     outDia = LineItemBL.SetCulture_ConvertDouble(txtODOut.Text) - LineItemBL.SetCulture_ConvertDouble(txtwallThickOut.Text) * 2;
                 }
             }
             else
             {
-                // In metric mode the guard checks the outlet fields instead. Both diameters are
+                // In metric mode the same per-side checks apply. Both diameters are
                 // converted to inches before subtracting: for example, 114.3 mm OD and 6.02 mm
                 // wall give (114.3 − 12.04) / 25.4 ≈ 4.03 in.
-                if (txtODOut.Text.Trim() != string.Empty && txtwallThickOut.Text.Trim() != string.Empty)
+                if (txtODIn.Text.Trim() != string.Empty && txtwallThickIn.Text.Trim() != string.Empty)
                 {
                     inDia = (LineItemBL.SetCulture_ConvertDouble(txtODIn.Text) / 25.4) - (LineItemBL.SetCulture_ConvertDouble(txtwallThickIn.Text) / 25.4) * 2;
+                }
+                if (txtODOut.Text.Trim() != string.Empty && txtwallThickOut.Text.Trim() != string.Empty)
+                {
                     outDia = (LineItemBL.SetCulture_ConvertDouble(txtODOut.Text) / 25.4) - (LineItemBL.SetCulture_ConvertDouble(txtwallThickOut.Text) / 25.4) * 2;
                 }
             }
@@ -524,9 +530,12 @@ namespace AL.CPQ.Forms
                     {
                         if (LineItemBL.ServiceConditions[i].FluidStateID_Cond == (int)Constants.Fluid_Liquid)
                         {
-                            // A blank liquid cell is not guarded here, unlike the gas cell below.
-                            double cvValue = Convert.ToDouble(rgvServiceConditions.Rows[0].Cells[i + 2].Value);
-                            LineItemBL.ServiceConditions[i].Cv = cvValue;
+                            // A blank liquid cell is skipped, as the gas cell below is.
+                            if (rgvServiceConditions.Rows[0].Cells[i + 2].Value != null && Convert.ToString(rgvServiceConditions.Rows[0].Cells[i + 2].Value) != string.Empty)
+                            {
+                                double cvValue = Convert.ToDouble(rgvServiceConditions.Rows[0].Cells[i + 2].Value);
+                                LineItemBL.ServiceConditions[i].Cv = cvValue;
+                            }
 
                             valueID = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[0].Cells[1].Value));
                             LineItemBL.ServiceConditions[i].FlowRate = new Shared.CommonShared.tUnitValue(0,valueID);
