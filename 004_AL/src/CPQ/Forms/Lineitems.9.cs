@@ -210,7 +210,7 @@ namespace AL.CPQ.Forms
 
                         // Outlet-side flashing does not block the calculation. It only removes the
                         // orifice plate and disables plate selection further down.
-                        if (OutleteAbsPressure < VaporPressure)
+                        if (OutleteAbsPressure < LineItemBL.ServiceConditions[i - 2].PV.value)
                         {
                             isFlashing_P2 = true;
                         }
