@@ -296,7 +296,7 @@ namespace AL.CPQ.Forms {
                 double criticalTemp = UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions.FluidDetails.CriticalTemp, (long)CommonBL.TemperatureUnit.C, CommonBL.TemperatureUnit.K);
                 double p1 = UOMConversion.UnitConversion.convertPressureToBarA(LineItemBL.ServiceConditions[colIndex - 2].P1.value, LineItemBL.ServiceConditions[0].P1.uomId);
                 double criticalPressure = UOMConversion.UnitConversion.convertPressureToBarA(UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions.FluidDetails.CriticalPressure, 5L, LineItemBL.ServiceConditions[0].P1.uomId), LineItemBL.ServiceConditions[0].P1.uomId);
-                double z = 0;
+                double z = LineItemBL.ServiceConditions[colIndex - 2].Z;
 
                 if (LineItemBL.ServiceConditions.calculationType != (int)CommonBL.CalType.PackageArea) // Item sizing change
                 {
