@@ -34,8 +34,8 @@ namespace AL.CPQ.Forms
                 return;
             }
 
-            // Unlike the other builders, this loop counts from 0, and every chart is placed at x =
-            // 0.
+            // Unlike the other builders, this loop counts from 0; even i goes in the left column and
+            // odd i in the right.
             for (int i = 0; i < dt.Columns.Count; i++)
             {
                 RadChartView radChart = new RadChartView();
@@ -60,16 +60,16 @@ namespace AL.CPQ.Forms
                     // shown below, empty.
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        ShowGraph(i - 1, radChart, dt);
+                        ShowGraph(i, radChart, dt);
                     }
                     radChart.Visible = true;
                     lblName.Visible = true;
                     lblName.Text = SetconditionName(Convert.ToString(dt.Columns[i].ColumnName));
-                    // i / 2 is integer division, so i = 0 and i = 1 both sit at (0, 0), and i = 2
-                    // and 3 both sit at y = 1 * (270 + 5) = 275.
-                    if (i > 1)
+                    // Two charts per row: x = (i % 2) * (420 + 5), row = i / 2, so i = 2 and 3 both
+                    // sit at y = 1 * (270 + 5) = 275.
+                    if (i > 0)
                     {
-                        radChart.Location = new System.Drawing.Point(0, Convert.ToInt16(i / 2) * (radChart.Height + 5));
+                        radChart.Location = new System.Drawing.Point((i % 2) * (radChart.Width + 5), Convert.ToInt16(i / 2) * (radChart.Height + 5));
                     }
                     else
                     {
