@@ -504,7 +504,7 @@ namespace AL.CPQ.Forms
                         }
                         #endregion
 
-                         // The proposal revision is deleted only on this confirmed path.
+                         // The proposal revision is deleted along with the project on both paths.
                          if (BL.CPQ.CommonBL.ActiveProfile.ConfirmOnDeletion == true)
                         {    
                             this.DialogResult = RadMessageBox.Show("Do you want to delete selected project ? ", Common.AppTitle, MessageBoxButtons.YesNo, RadMessageIcon.Question);  
@@ -521,6 +521,7 @@ namespace AL.CPQ.Forms
                         else
                         {
                             DeleteProjectInDelete_Click(activeform, projectGUID, projectID, userId);
+                            BL.CPQ.CommonBL.DeleteProposalRevision(projectGUID, userId);
                         }
                     }
                     else if (dg.Name == "radGridLineitems")
@@ -613,7 +614,7 @@ namespace AL.CPQ.Forms
         #region Calculate
         /// <summary>
         /// The flags set before Calculate are cleared again after it succeeds. If Calculate returns
-        /// false, the method returns at once and nothing below runs.
+        /// false, those flags are cleared and the method returns without running the steps below.
         /// </summary>
         public void rbtnCalculate_Click(object sender, EventArgs e)
         {
@@ -627,7 +628,16 @@ namespace AL.CPQ.Forms
             activeform.LineItemBL.IsAutoValveSeriesAdded = false;
             activeform.LineItemBL.IsCalledFromCalculateButton = true;
             activeform.callSetDefault_ClearDefault = true;
-            if (!activeform.Calculate()) { return; }
+            if (!activeform.Calculate())
+            {
+                activeform.LineItemBL.IsActCalcClicked = false;
+                activeform.avoidDefaultPreferenceSel = false;
+                activeform.LineItemBL.IsCalledFromCalculateButton = false;
+                activeform.callSetDefault_ClearDefault = false;
+                Cursor.Current = Cursors.Default;
+                CommonAL.SetStatusText("Ready");
+                return;
+            }
             activeform.callSetDefault_ClearDefault = false;
             activeform.avoidDefaultPreferenceSel = false;
             activeform.LineItemBL.IsPipeSizeIncremental = false;
