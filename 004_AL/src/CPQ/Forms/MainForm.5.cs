@@ -39,7 +39,7 @@ namespace AL.CPQ.Forms
                     Form f = Application.OpenForms["MainForm"];
                     RadDock masterDockManager = (RadDock)f.Controls["radDock1"];
 
-                    if (gvSelectedGrid.Name == "radGridLineitems1")
+                    if (gvSelectedGrid.Name == "radGridLineitems")
                     {
 	                    foreach (DockWindow window in masterDockManager.DockWindows.DocumentWindows)
 	                    {
