@@ -142,7 +142,7 @@ namespace AL.CPQ.Forms
                 }
                 // This check runs last and for every status, so the enable or disable it applies
                 // is the toolbar state the form is left with.
-                if (rev < CommonAL.MainForm.MaxRevision || projrev < CommonAL.MainForm.MaxProjectRevision)
+                if (Convert.ToInt32(LineItemBL["LineItemStatus"]) == Convert.ToInt32(CommonShared.LineitemStatus.Won) || rev < CommonAL.MainForm.MaxRevision || projrev < CommonAL.MainForm.MaxProjectRevision)
                 {
                     lineitems.disablecontrol();
                     disableControls();
@@ -266,8 +266,8 @@ namespace AL.CPQ.Forms
                         modifyProject.Save();
                         radDropDownButtonElement2.DropDownClosing += new RadPopupClosingEventHandler(radDropDownButtonElement2_DropDownClosing);
                         // On save-and-close the project lock is cleared for this project revision,
-                        // but only when networking is enabled.
-                        if (CommonShared.IsNetworkEnabled == true)
+                        // but only when networking is enabled and the save succeeded.
+                        if (CommonShared.IsNetworkEnabled == true && Shared.CommonShared.IsProjectSave == true)
                         {
                             CommonBL.UpdateProjectLock(modifyProject.ProjectBL.ProjectGUID, 0, false, modifyProject.ProjectBL.ProjectRevNo);
                         }
@@ -478,6 +478,8 @@ namespace AL.CPQ.Forms
                                         lineitemsForm.Save();
                                         ((Control)lineitemsForm.txtRevision).Text = LineItemDisplayRev.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                         radDropDownButtonElement2.DropDownClosing += new RadPopupClosingEventHandler(radDropDownButtonElement2_DropDownClosing);
+                                        i = CommonAL.ProjectManager.radGridLineitems.RowCount;
+                                        break;
 
                                     }
                                 }
