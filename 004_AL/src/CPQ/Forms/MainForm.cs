@@ -379,11 +379,11 @@ namespace AL.CPQ.Forms
                     Form m = Application.OpenForms["MainForm"];
                     RadDock ParentRadDock = (m.Controls["radDock1"] as RadDock);
 
-                    // Only the first Lineitems document in tab order is examined, whichever tab is
-                    // actually closing, and the loop breaks after handling it.
+                    // Only the Lineitems document that is actually closing is examined, and the
+                    // loop breaks after handling it.
                     foreach (DockWindow window in ParentRadDock.DockWindows.DocumentWindows)
                     {
-                        if (((HostWindow)window).Content is Lineitems)
+                        if (window == e.NewWindow && ((HostWindow)window).Content is Lineitems)
                         {
                             Lineitems _lineitems = (Lineitems)((HostWindow)window).Content;
                             // This flag stays set for the length of the prompt and save, and is
@@ -444,16 +444,15 @@ namespace AL.CPQ.Forms
             }
             else if (e.NewWindow.Name.Contains("ModifyProject") && this.radDock1.ActiveWindow != null)
             {
-                // There are two paths. If the active window is also a project editor, its lock is
-                // updated and the prompt appears only when needed. Otherwise the user's project
+                // There are two paths. If the active window is also a project editor, the closing
+                // project's lock is updated and the prompt appears only when needed. Otherwise the user's project
                 // lock is released and the prompt always appears.
                 if (radDock1.ActiveWindow.Name.Contains("ModifyProject"))
                 {
                     if (CommonShared.IsNetworkEnabled)
                     {
-                        ModifyProject _ModifyProject = (ModifyProject)((HostWindow)radDock1.ActiveWindow).Content;
-                        // The lock update targets the project in the active window, which need not
-                        // be the one closing.
+                        ModifyProject _ModifyProject = (ModifyProject)((HostWindow)e.NewWindow).Content;
+                        // The lock update targets the project in the closing window.
                         BL.CPQ.CommonBL.UpdateProjectLock(_ModifyProject.ProjectBL.ProjectGUID, 0, false, _ModifyProject.ProjectBL.ProjectRevNo);
                     }
                     ModifyProject x = (ModifyProject)((HostWindow)e.NewWindow).Content;
