@@ -395,8 +395,7 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// The profile list gets a "---Select---" row with ID 0, then the value is set to the
-        /// profile marked ActiveProfile. drRevisions[0] throws IndexOutOfRangeException when no row
-        /// is active.
+        /// profile marked ActiveProfile. When no row is active, the placeholder stays selected.
         /// </summary>
         private void BindProfile()
         {
@@ -412,7 +411,10 @@ namespace AL.CPQ.Forms
             ddlProfileName.SelectedIndex = 0;
             // Appending true yields the filter "ActiveProfile = True".
             DataRow[] drRevisions = dtProfileName.Select("ActiveProfile = " + true);
-            ddlProfileName.SelectedValue = Convert.ToInt32(drRevisions[0]["ProfileID"]);
+            if (drRevisions.Length > 0)
+            {
+                ddlProfileName.SelectedValue = Convert.ToInt32(drRevisions[0]["ProfileID"]);
+            }
         }
         #endregion
 
