@@ -624,8 +624,11 @@ namespace AL.CPQ.Forms
             {
                 DataTable dt1 = BL.CPQ.CommonBL.GetCommercialDataByCustomer(Convert.ToInt32(radddlCustName.SelectedValue));
                 // Selection is matched by display text; a missing term leaves nothing selected,
-                // and a customer with no row would make Rows[0] throw.
-                Control.SelectedText = (dt1.Rows[0][ControlName] != null) ? dt1.Rows[0][ControlName].ToString() : "";
+                // and a customer with no row leaves the selection cleared.
+                if (dt1.Rows.Count > 0)
+                {
+                    Control.SelectedText = (dt1.Rows[0][ControlName] != null) ? dt1.Rows[0][ControlName].ToString() : "";
+                }
             }
             // A reopened project's stored term is shown in place of the customer's, since
             // SetEditData shows it before these lists are bound.
