@@ -102,10 +102,14 @@ namespace AL.CPQ.Forms
             csTxtboxOfferNo.Text = "";
             AddDisableColor();
 
-            // This runs last, so every date picker on the form, including those cleared to null
+            // This runs last, so every date picker on the form, except those cleared to null
             // above, ends up showing the current time.
             foreach (RadDateTimePicker ctrl in GetAll(this, typeof(RadDateTimePicker)))
             {
+                if (ctrl == radDateTimePickerSubmissionDate || ctrl == radDTPPODate || ctrl == radDateTimeOfferRevDate)
+                {
+                    continue;
+                }
                 ctrl.Value = DateTime.Now;
             }
         }
