@@ -513,6 +513,10 @@ namespace AL.CPQ.Forms
                         ProjectBL.ProjectAdderDetails.DeleteAdderDetail(ProjectBL.ProjectAdderDetails[i]);
                         break;
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
             }
             this.rgvProjectAdder.CurrentRow.Delete();
@@ -534,6 +538,7 @@ namespace AL.CPQ.Forms
                 }
                 else if (e.Column.Name == "Adder")
                 {
+                    this.rgvProjectAdder.CellValueChanged -= new GridViewCellEventHandler(this.rgvProjectAdder_CellValueChanged);
                     this.rgvProjectAdder.CellValueChanged += new GridViewCellEventHandler(this.rgvProjectAdder_CellValueChanged);
                 }
                 // The detail is stored only once Adder, Position, Quantity and UnitPrice all hold
@@ -571,10 +576,13 @@ namespace AL.CPQ.Forms
                         {
                             if (ProjectBL.ProjectAdderDetails.Count > 0)
                             {
-                                // A new row takes the ScreenSeq of the last detail plus one, or 1
-                                // when the list is empty. For example, if the last detail has
-                                // ScreenSeq 7, the new row gets 8.
-                                curRow = ProjectBL.ProjectAdderDetails[ProjectBL.ProjectAdderDetails.Count - 1].AdderScreenSeq;
+                                // A new row takes the highest ScreenSeq among the details plus one,
+                                // or 1 when the list is empty. For example, if the highest
+                                // ScreenSeq is 7, the new row gets 8.
+                                foreach (ProjectAdderDetail adderDetail in ProjectBL.ProjectAdderDetails)
+                                {
+                                    curRow = Math.Max(curRow, adderDetail.AdderScreenSeq);
+                                }
                             }
                             ProjectBL.ProjectAdderDetails.AddAdderDetail((e.Row.Cells["Adder"].Value == null) ? string.Empty : e.Row.Cells["Adder"].Value.ToString(), Convert.ToDecimal(e.Row.Cells["UnitPrice"].Value), Convert.ToInt32(e.Row.Cells["Quantity"].Value), Convert.ToDecimal(e.Row.Cells["LineAmount"].Value), ++curRow, Convert.ToInt32(e.Row.Cells["Position"].Value), this.ProjectBL);
                             // The new ScreenSeq is written back to the row, so later edits to it
