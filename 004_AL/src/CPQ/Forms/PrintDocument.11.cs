@@ -205,6 +205,7 @@ namespace AL.CPQ.Forms
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
