@@ -35,9 +35,8 @@ namespace AL.CPQ.Forms
         /// </summary>
         public string SaveExcelSpecSheetInformation(DataTable dt, string sTempFileName, string SelectedFilePath, Microsoft.Office.Interop.Excel.Application xlApp, LineItemBL lineItemBL, bool IsExcel, int PageNo, int SheetCount, int PageN, int Excelsheet)
         {
-            // The branch taken depends only on whether the folder path contains DocFolderName. The
-            // else-if repeats the first test, so the .xlsx check below it is never reached. Paths
-            // containing DocFolderName go to the .pdf check.
+            // The .xlsm check runs for paths without DocFolderName, and the .pdf check for paths
+            // containing it. The .xlsx output is checked in every case.
             if (!SelectedFilePath.Contains(DocFolderName))
             {
                 if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".xlsm"))
@@ -53,7 +52,7 @@ namespace AL.CPQ.Forms
                         System.IO.File.Delete(SelectedFilePath + "\\" + sTempFileName + ".xlsm");
                 }
             }
-            else if (!SelectedFilePath.Contains(DocFolderName))
+            if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".xlsx"))
             {
                 if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".xlsx"))
                 {
@@ -66,7 +65,7 @@ namespace AL.CPQ.Forms
                         System.IO.File.Delete(SelectedFilePath + "\\" + sTempFileName + ".xlsx");
                 }
             }
-            else
+            if (SelectedFilePath.Contains(DocFolderName))
             {
                 if (System.IO.File.Exists(SelectedFilePath + "\\" + sTempFileName + ".pdf"))
                 {
@@ -116,9 +115,8 @@ namespace AL.CPQ.Forms
             // below reads only its first row, which means it assumes the merge yields at least one
             // row.
             DataTable dtLineItemConditions = MergeDataTables(dtLineItem, dtCond);
-            // With no components, s is empty. Split then returns one empty string, and
-            // Convert.ToInt32 throws on it.
-            string[] arrCompID = s.Split(new string[] { "," }, StringSplitOptions.None);
+            // With no components, s is empty and Split returns no ids.
+            string[] arrCompID = s.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             DataTable arrCompIDs = new DataTable();
             arrCompIDs.Columns.Add("ID");
@@ -139,7 +137,8 @@ namespace AL.CPQ.Forms
                 s += ",";
             }
             // Removes the trailing comma added after the last id.
-            s = s.Remove(s.Length - 1);
+            if (s.Length > 0)
+                s = s.Remove(s.Length - 1);
 
             DataTable dtNonSpecTemplate = lineItemBL.LoadNonSpecExcelReport(Convert.ToInt32(CommonShared.ReportTypes.SpecSheet));
 
