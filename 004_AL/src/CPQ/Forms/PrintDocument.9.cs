@@ -121,9 +121,10 @@ namespace AL.CPQ.Forms
                     }
                 }
 
-                // Excel limits sheet names to 31 characters, so a long sTempFileName makes this
-                // assignment fail.
-                worksheet.Name = "Spare_Part" + "_" + sTempFileName;
+                // Excel limits sheet names to 31 characters, so a longer name is cut to that
+                // length.
+                string sSheetName = "Spare_Part" + "_" + sTempFileName;
+                worksheet.Name = sSheetName.Length > 31 ? sSheetName.Substring(0, 31) : sSheetName;
                 xlWorkBook.SaveAs(sExcelFileName, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 
                 xlWorkBook.Close(Missing.Value, Missing.Value, Missing.Value);
