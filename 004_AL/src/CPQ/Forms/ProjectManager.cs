@@ -257,9 +257,9 @@ namespace AL.CPQ.Forms
                     {
                         currentLineitemIndex = radGridLineitems.CurrentRow.Index;
                         BindLineitemGrid();
-                        // The saved line-item index is reused only when rows came back. If the new
-                        // list is shorter than the old one, this index can be past the end.
-                        if (currentLineitemIndex != -1 && radGridLineitems.Rows.Count > 0)
+                        // The saved line-item index is reused only when it is still within the
+                        // rebound list.
+                        if (currentLineitemIndex != -1 && radGridLineitems.Rows.Count > 0 && currentLineitemIndex < radGridLineitems.Rows.Count)
                         {
                             radGridLineitems.CurrentRow = radGridLineitems.Rows[currentLineitemIndex];
                         }
@@ -296,7 +296,7 @@ namespace AL.CPQ.Forms
 
                 int currentLineitemIndex =  radGridLineitems.CurrentRow.Index;
                 BindLineitemGrid();
-                if (currentLineitemIndex != -1 && radGridLineitems.Rows.Count > 0)
+                if (currentLineitemIndex != -1 && radGridLineitems.Rows.Count > 0 && currentLineitemIndex < radGridLineitems.Rows.Count)
                 {
                     radGridLineitems.CurrentRow = radGridLineitems.Rows[currentLineitemIndex];
                 }
@@ -883,6 +883,7 @@ namespace AL.CPQ.Forms
                     // Attributes are filtered per product type, so each type's summary rows follow
                     // its own heading row.
                     DataRow[] drsAtts = atts.Select("ProductTypeId='" + ProductTypes.Rows[i]["ProductTypeId"] + "'");
+                    int headingIndex = radSummaryGrid.Rows.Count;
                     // When there are more product types than component products, the type at
                     // position i gets a heading row with an empty value.
                     if (ComponentTable.Rows.Count > i)
@@ -914,9 +915,9 @@ namespace AL.CPQ.Forms
                     }
                     if (Check == true)
                     {
-                        if (radSummaryGrid.CurrentRow != null)
+                        while (radSummaryGrid.Rows.Count > headingIndex)
                         {
-                            radSummaryGrid.CurrentRow.Delete();
+                            radSummaryGrid.Rows.RemoveAt(radSummaryGrid.Rows.Count - 1);
                         }
                     }
 
@@ -1179,6 +1180,7 @@ namespace AL.CPQ.Forms
                             {
                                 RadMessageBox.Show("This LineItem is Locked by '" + CommonBL.GetUserFullName(Convert.ToInt32(DtLILocked.Rows[0]["LILockedBy"])) + "' since " + Convert.ToString(DtLILocked.Rows[0]["LastLIOpenDate"]) + ".",
                                 CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
+                                CommonAL.MainForm.radDDLList.SelectedIndexChanged += CommonAL.MainForm.radDDLList_SelectedIndexChanged;
                             }
                         }
                         else
@@ -1594,7 +1596,7 @@ namespace AL.CPQ.Forms
                 e.RowElement.BackColor = Color.FromArgb(253, 173, 92);
                 // The due-date styling is applied only to submitted and in-planning projects that
                 // have a submission date.
-                if (e.RowElement.RowInfo.Cells["SubmissionDate"].Value != null)
+                if (e.RowElement.RowInfo.Cells["SubmissionDate"].Value != null && e.RowElement.RowInfo.Cells["SubmissionDate"].Value != System.DBNull.Value)
                 {
                     DateTime dtCanDate = (DateTime)e.RowElement.RowInfo.Cells["SubmissionDate"].Value;
                     // Days counts whole days from today's midnight. A submission due tomorrow is 1
@@ -1631,7 +1633,7 @@ namespace AL.CPQ.Forms
 Convert.ToInt32(e.RowElement.RowInfo.Cells["ProjStatus"].Value) == Convert.ToInt32(CommonShared.ProjectStatus.INPLANNINGBUDGETARY))
             {
                 e.RowElement.BackColor = Color.FromArgb(216, 191, 216);
-                if (e.RowElement.RowInfo.Cells["SubmissionDate"].Value != null)
+                if (e.RowElement.RowInfo.Cells["SubmissionDate"].Value != null && e.RowElement.RowInfo.Cells["SubmissionDate"].Value != System.DBNull.Value)
                 {
                     DateTime dtCanDate = (DateTime)e.RowElement.RowInfo.Cells["SubmissionDate"].Value;
                     TimeSpan tsCanDate = dtCanDate.Subtract(DateTime.Today);
