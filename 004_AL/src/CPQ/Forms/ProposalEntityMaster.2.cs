@@ -619,7 +619,7 @@ namespace AL.CPQ.Forms
                                 if (chkSetAsDefault.Checked)
                                 {
                                     BL.CPQ.CommonBL.UpdateProposallogDefault(Convert.ToInt32(drpProposalEntity.SelectedValue),
-                                                                   Shared.CommonShared.LoginUserId, Convert.ToInt32(this.drpEntityOption.SelectedValue));
+                                                                   Shared.CommonShared.LoginUserId, ProposalGenerationBL.ProposalEntitySerialNo);
 
                                 }
                                 // The insert path reloads here and again after the branch, so a
