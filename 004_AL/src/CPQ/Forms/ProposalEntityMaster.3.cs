@@ -270,7 +270,7 @@ namespace AL.CPQ.Forms
             catch (Exception ex)
             {
                 RadMessageBox.SetThemeName("Office2007Silver");
-
+                RadMessageBox.Show(ex.Message, Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
@@ -334,7 +334,7 @@ namespace AL.CPQ.Forms
             catch (Exception ex)
             {
                 RadMessageBox.SetThemeName("Office2007Silver");
-
+                RadMessageBox.Show(ex.Message, Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
@@ -367,10 +367,10 @@ namespace AL.CPQ.Forms
                 // btnoKflag is true while Close() runs, so the FormClosing handler and the code it
                 // calls see it set. It is reset once Close returns.
                 btnoKflag=true;
-                // This sets the default from the selected option before any save. For a new
-                // record, the insert branch below sets it again with the serial returned by the
-                // insert.
-                if(chkSetAsDefault.Checked)
+                // Outside insert mode this sets the default from the selected option before any
+                // save. For a new record, only the insert branch below sets it, with the serial
+                // returned by the insert.
+                if(chkSetAsDefault.Checked && (SystemgenFlag || !saveFlag))
                 {
                      ProposalGenerationBL.ProposalEntityId = Convert.ToInt32(drpProposalEntity.SelectedValue);
                     ProposalGenerationBL.ProposalEntitySerialNo = Convert.ToInt32(drpEntityOption.SelectedValue);
@@ -447,8 +447,9 @@ namespace AL.CPQ.Forms
             }
             catch (Exception ex)
             {
+                btnoKflag=false;
                 RadMessageBox.SetThemeName("Office2007Silver");
-
+                RadMessageBox.Show(ex.Message, Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
             }
         }
 
