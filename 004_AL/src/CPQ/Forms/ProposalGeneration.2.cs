@@ -710,10 +710,10 @@ namespace AL.CPQ.Forms
                                     }
                                     catch ( Exception err )
                                     {
-                                        // A failure here only sets the message box theme. No
-                                        // message is shown, and merging goes on with the next
-                                        // bookmark.
+                                        // A failure here sets the message box theme and shows the
+                                        // error, and merging goes on with the next bookmark.
                                         Telerik.WinControls.RadMessageBox.SetThemeName( "Office2007Silver" );
+                                        Telerik.WinControls.RadMessageBox.Show( err.Message );
                                         Application.DoEvents( );
                                     }
                                     finally
@@ -751,9 +751,9 @@ namespace AL.CPQ.Forms
             catch ( Exception ex )
             {
                 // Any failure, such as a missing cover page or a bad source PDF, ends the merge
-                // here. Only the theme is set, so no message is shown, and pages merged up to that
-                // point are not saved.
+                // here. The error is shown, and pages merged up to that point are not saved.
                 Telerik.WinControls.RadMessageBox.SetThemeName( "Office2007Silver" );
+                Telerik.WinControls.RadMessageBox.Show( ex.Message );
             }
         }
 
