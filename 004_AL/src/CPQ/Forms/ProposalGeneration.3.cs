@@ -100,10 +100,11 @@ namespace AL.CPQ.Forms
                     worksheet.Cells.ShrinkToFit = true;
 
 
-                    // The workbook is opened a second time here and the returned object replaces
-                    // xlWorkBook, so the finally block closes only this second one; the export
-                    // below still goes through the first workbook's active sheet.
-                    xlWorkBook = excelApplication.Workbooks.Open(FilePath, 0, true, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue);
+                    // The workbook is opened again only when no workbook is held, so the finally
+                    // block closes the workbook that carries the page setup; the export below
+                    // goes through that workbook's active sheet.
+                    if (xlWorkBook == null)
+                        xlWorkBook = excelApplication.Workbooks.Open(FilePath, 0, true, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue);
 
                     // Calls for "SIZING CALCULATION" while bSizingCalculation is set advance
                     // count, so each sizing set gets its own TempPro3 folder; the following
