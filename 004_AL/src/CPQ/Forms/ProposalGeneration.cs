@@ -138,6 +138,8 @@ namespace AL.CPQ.Forms
                     int validateInti = validation();
                     if (validateInti == 0)
                     {
+                        if (currentPrinter != string.Empty)
+                            SetDefaultPrinter(currentPrinter);
                         return;
                     }
 
@@ -193,6 +195,7 @@ namespace AL.CPQ.Forms
                         }
 
                         RadMessageBox.SetThemeName(CommonShared.AppTheme);
+                        RadMessageBox.Show(notExistFileString, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                         // The list is cleared so that missing files from this run are not reported
                         // again on the next click.
                         listNotExistFile.Clear();
@@ -943,8 +946,12 @@ namespace AL.CPQ.Forms
                 }
                 catch (Exception ex)
                 {
-                    // Any failure during generation ends here without a message. The button is
-                    // re-enabled so the user can retry.
+                    // Any failure during generation ends here with a message, and the default
+                    // printer is restored. The button is re-enabled so the user can retry.
+                    if (currentPrinter != string.Empty)
+                        SetDefaultPrinter(currentPrinter);
+                    RadMessageBox.SetThemeName(CommonShared.AppTheme);
+                    RadMessageBox.Show(ex.Message, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
                     btnGenerateQuote.Enabled = true;
 
                     Application.DoEvents();
