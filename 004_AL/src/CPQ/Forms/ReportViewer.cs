@@ -101,8 +101,8 @@ namespace AL.CPQ.Forms
             byte[] bytes = null;
 
             FileStream fs = null;
-            // Any failure while rendering or writing is swallowed. The caller gets no error, and a
-            // file that was deleted may not be written again.
+            // Any failure while rendering or writing is passed on to the caller after the viewer
+            // has been cleaned up.
             try
             {
                 // The page size is A4 in inches: 8.27 by 11.69 inches is 210 by 297 mm.
@@ -124,7 +124,7 @@ namespace AL.CPQ.Forms
                 fs.Write(bytes, 0, bytes.Length);
             }
             catch (Exception)
-            { }
+            { throw; }
             finally
             {
                 if (fs != null)
@@ -372,8 +372,11 @@ namespace AL.CPQ.Forms
             {
                 rpWatermark = new ReportParameter("Watermark", Application.StartupPath + @"\Drawings\Draft_Version_Watermark.png");
             }
-            // When neither branch above applies, rpWatermark keeps the value from an earlier call
-            // on this form, so a later report reuses the previous watermark.
+            else
+            {
+                rpWatermark = new ReportParameter("Watermark", string.Empty);
+            }
+            // When neither watermark applies, the parameter is set to an empty path.
             CPQReportViewer.LocalReport.SetParameters(rpWatermark);
         }
 
