@@ -685,9 +685,9 @@ namespace AL.CPQ.Forms
             DialogResult answerYNP = DialogResult.None;
             #region User Changed  Value & Blank Others
 
-            // Custom text with no Similar To choice makes the value the custom option 9999 and
+            // Custom text with Similar To unchecked makes the value the custom option 9999 and
             // resets the similar-to state.
-            if (radtxtOther.Text.Trim() != string.Empty && ddlSimilarTo.SelectedValue == null)
+            if (radtxtOther.Text.Trim() != string.Empty && ddlSimilarTo.SelectedValue == null && !chkSimilarTo.Checked)
             {
                 Spec.ValueId = 9999;
                 Spec.IsAttStrLoaded = false;
@@ -1312,7 +1312,7 @@ namespace AL.CPQ.Forms
                             {
                                 dr[CommonShared.GetString(CommonShared.CurrentLanguage, ruledtl.AttributeID)] = CommonShared.GetString(CommonShared.CurrentLanguage, ruledtl.AttributeValueID);
 
-                                if (!stringDic.ContainsValue(ruledtl.AttributeValueID))
+                                if (!stringDic.ContainsValue(ruledtl.AttributeValueID) && !stringDic.ContainsKey(CommonShared.GetString(CommonShared.CurrentLanguage, ruledtl.AttributeValueID)))
                                 {
                                     stringDic.Add(CommonShared.GetString(CommonShared.CurrentLanguage, ruledtl.AttributeValueID), ruledtl.AttributeValueID);
                                 }
@@ -1385,10 +1385,10 @@ namespace AL.CPQ.Forms
                     {
                         if (gridCell.ColumnInfo.Name != "RuleID" && gridCell.ColumnInfo.Name != "PTRuleSet" && gridCell.ColumnInfo.Name != "InterPolRuleSet")
                         {
-                            // Looks up cell text in stringDic to get ids back. Any text not
-                            // recorded by GetRuleSet, including an empty cell, throws
-                            // KeyNotFoundException.
-                            if (Spec.SpecSet[(CommonShared.Attributes)stringDic[gridCell.ColumnInfo.Name]] != null &&
+                            // Looks up cell text in stringDic to get ids back. Text not
+                            // recorded by GetRuleSet, including an empty cell, is skipped.
+                            if (stringDic.ContainsKey(Convert.ToString(gridCell.Value)) &&
+                                Spec.SpecSet[(CommonShared.Attributes)stringDic[gridCell.ColumnInfo.Name]] != null &&
                                 Spec.SpecSet[(CommonShared.Attributes)stringDic[gridCell.ColumnInfo.Name]].ValueId == stringDic[gridCell.Value.ToString()])
                             {
                                 gridCell.Style.ForeColor = Color.Black;
@@ -1396,7 +1396,7 @@ namespace AL.CPQ.Forms
                         }
 
                         //Set Current Row to match Spec Option
-                        if (gridCell.ColumnInfo.Name == CommonShared.GetString(Spec.AttribId) && stringDic[gridCell.Value.ToString()] == SpecOptionValueID)
+                        if (gridCell.ColumnInfo.Name == CommonShared.GetString(Spec.AttribId) && stringDic.ContainsKey(Convert.ToString(gridCell.Value)) && stringDic[gridCell.Value.ToString()] == SpecOptionValueID)
                         {
                             gridViewRow.IsCurrent = true;
                             gridViewRow.IsSelected = true;
@@ -1649,9 +1649,8 @@ namespace AL.CPQ.Forms
         {
             try
             {
-                    // CurrentRow is dereferenced without a null check, and any exception here is
-                    // rethrown to the caller.
-                    if (rgvRules.CurrentRow.Index != -1)
+                    // Any exception here is rethrown to the caller.
+                    if (rgvRules.CurrentRow != null && rgvRules.CurrentRow.Index != -1)
                     {
 
                         // Every process limit is rounded to 3 decimals and stored on the form
