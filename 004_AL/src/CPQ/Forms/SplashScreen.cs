@@ -329,6 +329,13 @@ namespace AL.CPQ.Forms
                                                     }
                                                 }
                                             }
+                                            else
+                                            {
+                                                using (Login frmLogin = new Login())
+                                                {
+                                                    frmLogin.ShowDialog();
+                                                }
+                                            }
                                         }
                                         else
                                         {
