@@ -147,7 +147,7 @@ namespace AL.CPQ.Forms
                 // Any failure after the safety copy was made, including a failed version read,
                 // reaches this rollback. The copy is restored over the connected database, which
                 // is then set back to multi-user, and the application exits. Errors here are
-                // swallowed.
+                // reported and the application exits.
                 try
                 {
                     if (BackupFilename != string.Empty)
@@ -171,6 +171,10 @@ namespace AL.CPQ.Forms
                 }
                 catch (Exception exc)
                 {
+                    Cursor.Current = Cursors.Default;
+                    RadMessageBox.Show("Problem occur while rolling back Database ! " + exc.Message, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
+                    Application.ExitThread();
+                    Application.Exit();
                 }
             }
 
