@@ -193,7 +193,7 @@ namespace AL.CPQ.Forms
         this.csUnitValueMaxDesignTemperature.Name = "csUnitValueMaxDesignTemperature";
         this.csUnitValueMaxDesignTemperature.Size = new System.Drawing.Size(238, 28);
         this.csUnitValueMaxDesignTemperature.TabIndex = 27;
-        this.csUnitValueMaxDesignTemperature.UnitType = Shared.CommonShared.UnitType.Pressure;
+        this.csUnitValueMaxDesignTemperature.UnitType = Shared.CommonShared.UnitType.Temperature;
         this.csUnitValueMaxDesignTemperature.Leave += new System.EventHandler(this.csUnitValueMaxDesignTemperature_Leave);
         // 
         // csUnitValueMaxDesignPressure
@@ -224,7 +224,7 @@ namespace AL.CPQ.Forms
         this.csUnitValueMinDesignTemperature.Name = "csUnitValueMinDesignTemperature";
         this.csUnitValueMinDesignTemperature.Size = new System.Drawing.Size(238, 28);
         this.csUnitValueMinDesignTemperature.TabIndex = 26;
-        this.csUnitValueMinDesignTemperature.UnitType = Shared.CommonShared.UnitType.Pressure;
+        this.csUnitValueMinDesignTemperature.UnitType = Shared.CommonShared.UnitType.Temperature;
         this.csUnitValueMinDesignTemperature.Leave += new System.EventHandler(this.csUnitValueMinDesignTemperature_Leave);
         // 
         // csUnitValueMinDesignPressure
