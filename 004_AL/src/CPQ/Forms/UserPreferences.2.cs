@@ -145,6 +145,10 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void radbtnRemove_Click(object sender, EventArgs e)
         {
+            if (RadLineitemSelectedComp.CurrentRow == null)
+            {
+                return;
+            }
             int a = Convert.ToInt32(RadLineitemSelectedComp.CurrentRow.Cells["AttributeID"].Value);
 
             for (int i = 0; i < RadLineitemSelectedComp.Rows.Count; i++)
