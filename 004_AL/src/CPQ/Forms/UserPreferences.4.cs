@@ -43,12 +43,13 @@ namespace AL.CPQ.Forms
 
         private void csUnitValueAmbientMinimum_Leave(object sender, EventArgs e)
         {
-            // Partial entries left while typing ("-", a lone separator, "-.") are cleared here so
-            // the comparison below never parses them.
+            // Partial entries left while typing ("-", a lone separator, "-." or "-" and the
+            // separator) are cleared here so the comparison below never parses them.
             if (csUnitValueAmbientMinimum.TextBoxComponent.Text == null
                 || csUnitValueAmbientMinimum.TextBoxComponent.Text == "-"
                 || csUnitValueAmbientMinimum.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator
-                || csUnitValueAmbientMinimum.TextBoxComponent.Text == "-.")
+                || csUnitValueAmbientMinimum.TextBoxComponent.Text == "-."
+                || csUnitValueAmbientMinimum.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueAmbientMinimum.TextBoxComponent.Text = string.Empty;
                 // Focus returns to this field so the user re-enters the minimum.
@@ -74,7 +75,8 @@ namespace AL.CPQ.Forms
             if (csUnitValueAmbientMax.TextBoxComponent.Text == null
         || csUnitValueAmbientMax.TextBoxComponent.Text == "-"
         || csUnitValueAmbientMax.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator
-        || csUnitValueAmbientMax.TextBoxComponent.Text == "-.")
+        || csUnitValueAmbientMax.TextBoxComponent.Text == "-."
+        || csUnitValueAmbientMax.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueAmbientMax.TextBoxComponent.Text = string.Empty;
                 csUnitValueAmbientMax.Focus();
