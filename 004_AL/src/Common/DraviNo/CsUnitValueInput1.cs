@@ -93,7 +93,7 @@ namespace AL.Common.DraviNo
             {
                 this.value = value;
                 radTextBox1.Text = value.value.ToString();
-                radDropDownList1.SelectedValue = value.uomId.ToString();
+                radDropDownList1.SelectedValue = value.uomId;
             }
         }
 
@@ -136,7 +136,7 @@ namespace AL.Common.DraviNo
                             }
                         break;
                     case Shared.CommonShared.UnitType.Velocity:
-                        if (radTextBox1.Text != null && radTextBox1.Text != string.Empty && radTextBox1.Text != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                        if (radTextBox1.Text != null && radTextBox1.Text != string.Empty && radTextBox1.Text != "-" && radTextBox1.Text != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
                             if (radDropDownList1.SelectedValue != null)
                             {
                                 radTextBox1.Text = UnitConversion.ConvertVelocity(Convert.ToDouble(radTextBox1.Text), Convert.ToInt64(oldunitid), Convert.ToInt64(Convert.ToInt32(radDropDownList1.SelectedValue))).ToString("f3");
@@ -144,6 +144,7 @@ namespace AL.Common.DraviNo
                         break;
                 }
             }
+            oldunitid = 0;
             radDropDownList1.AccessibilityRequested = false;
         }
 
