@@ -63,14 +63,20 @@ namespace AL.Common.DraviNo.CustomGridColumn.CustomListBoxColumn
         }
 
         /// <summary>
-        /// Only sets ticks; an item whose ID is absent from the value keeps its current state. The
+        /// Clears every tick, then ticks the items whose IDs appear in the value. The value is
+        /// read before the ticks are cleared, because each cleared tick rewrites the cell value. The
         /// trailing ";" leaves an empty last piece, which matches only an item with an empty ID.
         /// </summary>
         public void SetSelection()
         {
-            if (((GridDataCellElement)Parent).Value != null)
+            object value = ((GridDataCellElement)Parent).Value;
+            for (int i = 0; i < this.Items.Count; i++)
             {
-                string[] selectedItems = ((GridDataCellElement)Parent).Value.ToString().Split(';');
+                ((CustomListDataItem)this.Items[i]).Checked = false;
+            }
+            if (value != null)
+            {
+                string[] selectedItems = value.ToString().Split(';');
                 for (int j = 0; j < selectedItems.Length; j++)
                 {
                     for (int i = 0; i < this.Items.Count; i++)
@@ -92,7 +98,7 @@ namespace AL.Common.DraviNo.CustomGridColumn.CustomListBoxColumn
         /// </summary>
         public void CheckValidItem()
         {
-            if (((GridDataCellElement)Parent).Value != null)
+            if (((GridDataCellElement)Parent).RowInfo.Cells[3].Value != null)
             {
                 string[] items = ((GridDataCellElement)Parent).RowInfo.Cells[3].Value.ToString().Split(';');
 
