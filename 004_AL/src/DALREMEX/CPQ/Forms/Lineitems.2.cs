@@ -135,7 +135,7 @@ namespace AL.CPQ.Forms
                   {
                       // Both tables are sorted by percent open before the reversed copy is made,
                       // so the second curve starts from the highest percent open.
-                      dtFlowCurve10To100PctDataSorted.DefaultView.Sort = CommonShared.GetString(CommonShared.CurrentLanguage, 4016);
+                      dtFlowCurve10To100PctDataSorted.DefaultView.Sort = pctOpenColumnHeaderText;
                       dtFlowCurve10To100PctDataSorted = dtFlowCurve10To100PctDataSorted.DefaultView.ToTable();
                       dtFlowCurve10To100PctDataSorted2 = dtFlowCurve10To100PctDataSorted.AsEnumerable().Reverse().CopyToDataTable();
                       for (int i = 0; i < dtFlowCurve10To100PctDataSorted2.Rows.Count; i++)
