@@ -121,6 +121,8 @@ namespace AL.CPQ.Forms
             e.ContextMenu.Items.Clear();
             // Remembers the clicked header column for the menu click handler; the cast assumes the
             // menu is opened from a header cell.
+            if (!(e.ContextMenuProvider is GridHeaderCellElement))
+                return;
             columnindexforMenu = (e.ContextMenuProvider as GridHeaderCellElement).ColumnIndex;
 
             // Headers whose text is string 4023 or 4022 get an empty menu, because the items were
