@@ -682,9 +682,10 @@ namespace AL.CPQ.Forms
                     return;
                 }
 
-                // Rejects a key that would push the quantity above 1000. K contains only digits
-                // here, but a very long run of digits would overflow Convert.ToInt32 and throw.
-                if (Convert.ToInt32(K) > 1000)
+                // Rejects a key that would push the quantity above 1000, or that leaves text which
+                // is not a valid whole number (for example after a paste).
+                int _qty;
+                if (!int.TryParse(K, out _qty) || _qty > 1000)
                 {
                     e.Handled = true;
                 }
