@@ -334,7 +334,7 @@ namespace AL.CPQ.Forms
 
             // The shut-off pressure follows the maximum design pressure. If DesignMaxPress is
             // exactly zero, neither the text nor ShutOffPressure is changed here.
-            if (CommonShared.DesignMaxPress != CommonShared.InvalidValue)
+            if (LineItemBL.DesignDataPressureMax != CommonShared.InvalidValue)
             {
                 if (CommonShared.DesignMaxPress != 0)
                 {
