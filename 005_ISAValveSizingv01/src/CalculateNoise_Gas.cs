@@ -615,6 +615,7 @@ namespace ISAValveSizing_v01
                 Dj = 0.0046 * Fd * Math.Sqrt(dFp1 * FL); // Step 3: Calculation of Jet Diameter
 
                 Calculate_PressureRatios(pl, P2Pa, Flp, Fp, k, out X, out Pvc, out Xvcc, out Xc, out Alpha, out XB, out XCE);
+                Cvc = 0;
 
                 if (X <= Xc) //Regime 1 (X≤Xc)
                 {
