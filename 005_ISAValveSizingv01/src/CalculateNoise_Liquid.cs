@@ -267,7 +267,7 @@ namespace ISAValveSizing_v01
 
                 // For multistage trims Fd is replaced by √(1/holes) of the last stage. For
                 // example, 4 holes give Fd = 0.5.
-                if (noOfHolesLastStage != 0)
+                if (noOfHolesLastStage != 0 && (ISMultistageTrimFixedArea || ISMultistageTrimIncreasingArea))
                     Fd = Math.Sqrt(1.0 / noOfHolesLastStage);
 
                 //Calculate the inlet pressure of each stage
@@ -299,6 +299,12 @@ namespace ISAValveSizing_v01
                     // 220,000 Pa.
                     arrP1Pa[nArrayLength - 1] = arrP2Pa[nArrayLength - 1] + 0.1 * arrP2Pa[nArrayLength - 1];
                 }
+
+                if (!ISMultistageTrimFixedArea && !ISMultistageTrimIncreasingArea)
+                {
+                    P1Pa = P1Pa_mulistage;
+                    P2Pa = P2Pa_mulistage;
+                }
             }
 
             // End of multistage calculations.
@@ -322,7 +328,7 @@ namespace ISAValveSizing_v01
                 Cs = 1000.0 * Gf; //M1797
 
 
-                Do = OutletPipeOD_m / 1000.0;
+                Do = OutletPipeOD_m;
 
                 Di = di;   // m
                 if (Di <= 0) LpAe = -1;
@@ -797,7 +803,7 @@ namespace ISAValveSizing_v01
 
             if (!(double.IsNaN(Do) || double.IsInfinity(Do)))
             {
-                _sizingParametersLiquidNoise.Do = d;
+                _sizingParametersLiquidNoise.Do = Do;
             }
             else
             {
