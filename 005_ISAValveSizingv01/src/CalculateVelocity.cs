@@ -521,9 +521,9 @@ namespace ISAValveSizing_v01
             double Q = _sizingParameters.W == 0 ? _sizingParameters.Q : _sizingParameters.W;
             long QUnit = _sizingParameters.WUnit == 0 ? _sizingParameters.QUnit : _sizingParameters.WUnit;
 
-            // Flow goes to kg/h and then to US gpm at density Gf * 1000, because the 20 * Q / A
-            // formula expects gpm.
-            Q = UnitConversion.convertFlowRateFromKgh(UnitConversion.convertFlowRateToKgh(Q, QUnit, Gf * 1000.0), UnitConversion.UOM_GPM_LIQUID, Gf * 1000.0);
+            // Flow goes to kg/h at density Gf * 1000 and then to water-equivalent US gpm at
+            // density 1000, because the 20 * Q / A formula expects gpm of water mass.
+            Q = UnitConversion.convertFlowRateFromKgh(UnitConversion.convertFlowRateToKgh(Q, QUnit, Gf * 1000.0), UnitConversion.UOM_GPM_LIQUID, 1000.0);
 
             double P2 = UnitConversion.ConvertPressureBar(_sizingParameters.P2, _sizingDataFromUserInput.pressureUnit, UnitConversion.UOM_PSIA);
 
