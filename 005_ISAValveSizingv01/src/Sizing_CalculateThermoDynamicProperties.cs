@@ -279,10 +279,14 @@ namespace ISAValveSizing_v01
 
                     // The lookup result is multiplied by 1e-6 to move it from micro units into
                     // base units.
-                    dblViscosity = Convert.ToDouble(clsGlobalVariables.VNUBPT(ref MPa, ref dblT)) * Math.Pow(10, -6);
+                    dblViscosity = Convert.ToDouble(clsGlobalVariables.VNUBPT(ref MPa, ref dblT));
                     if (dblViscosity == -99999)
                     {
                         dblViscosity = double.NaN;
+                    }
+                    else
+                    {
+                        dblViscosity = dblViscosity * Math.Pow(10, -6);
                     }
 
                 }
