@@ -202,7 +202,7 @@ namespace ISAValveSizing_v01
             }
         }
         /// <summary>
-        /// Fp and FLp both use KSummation here. Calculate_FpFlpXtp uses Ki for FLp.
+        /// Fp uses KSummation and FLp uses Ki, as in Calculate_FpFlpXtp.
         /// </summary>
         public void Calculate_FpFlp(double valveInletDia, double KSummation, double Ki, double Cv, double FL, ref double Fp, ref double FLp)
         {
@@ -211,7 +211,7 @@ namespace ISAValveSizing_v01
                 // Zero valveInletDia divides by zero and yields NaN or 0. Nothing here replaces
                 // such a value.
                 Fp = 1 / Math.Sqrt(1 + KSummation / N5 * (Math.Pow(Cv / Math.Pow(valveInletDia, 2), 2)));
-                FLp = FL / Math.Sqrt(1 + (Math.Pow(FL, 2) / N5) * KSummation * (Math.Pow(Cv / Math.Pow(valveInletDia, 2), 2)));
+                FLp = FL / Math.Sqrt(1 + (Math.Pow(FL, 2) / N5) * Ki * (Math.Pow(Cv / Math.Pow(valveInletDia, 2), 2)));
             }
             catch (Exception ex)
             {
