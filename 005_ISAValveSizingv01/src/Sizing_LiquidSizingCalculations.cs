@@ -1314,11 +1314,11 @@ namespace ISAValveSizing_v01
             // Calculate_FluidProperties and the solver refine them afterwards.
             _sizingParameters.Fp = 1;
             _sizingParameters.FLp = _sizingParameters.FL;
-            // With no volume flow given, q is built from W_InKgh * gf / 1000 as written. Any later
+            // With no volume flow given, q is W_InKgh divided by the density gf * 1000. Any later
             // change to this line must keep q in the same unit as Q_InStandardUnit.
             if (_sizingParameters.Q_InStandardUnit == 0)
             {
-                q = _sizingParameters.W_InKgh * gf / 1000;
+                q = _sizingParameters.W_InKgh / (gf * 1000);
             }
             else
             {
