@@ -66,6 +66,10 @@ namespace ISAValveSizing_v01
                 UOMConversion.UnitConversion.UOM_LBPHR, _gfGas,
                 _sizingParameters.Temperature_InStandardUnit, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
 
+            if (_sizingDataFromUserInput.vaporPressureUnit <= 0)
+            {
+                _sizingDataFromUserInput.vaporPressureUnit = _sizingDataFromUserInput.pressureUnit;
+            }
             _sizingParameters.Pv_InStandardUnit = UnitConversion.ConvertPressureBar(_sizingParameters.Pv, _sizingDataFromUserInput.vaporPressureUnit, UnitConversion.UOM_PSIA);
             // P1 is reset to psia for the Ff and DeltaPMax calculations. It is set back to bara
             // after the method runs.
@@ -306,7 +310,7 @@ namespace ISAValveSizing_v01
             {
                 FLPv = 1;
             }
-            double TAOe = FLPv * P10;
+            double TAOe = FLPv;
             if (deltaP < TaoF)
             {
                 dP = deltaP;
@@ -536,7 +540,7 @@ namespace ISAValveSizing_v01
                 }
                 // Liquid pressure drop limit in psi. deltaP_modified takes the smaller of the
                 // actual drop and this limit.
-                double TAOe = FLPv * P10;
+                double TAOe = FLPv;
                 if (deltaP < TaoF)
                 {
                     dP = deltaP;
