@@ -30,7 +30,7 @@ namespace RuleEngine
             DesignMaxPressure,
             DesignMinTemp = 100,
             DesignMinPressure,            
-            MaxDP = 50004,
+            MaxDP = 5004,
             MaxP1,
             MaxP2 = 5006,
             MaxAmbientTemp = 5002,
