@@ -263,7 +263,7 @@ namespace UOMConversion
             {
                 output = inletDensityKgM3 * flowIn * 1000;
             }
-            else if (UOM == UOM_M3PHR_LIQUID)
+            else if (UOM == UOM_M3PHR_LIQUID || UOM == UOM_STDM3PHR_GAS)
             {
                 output = inletDensityKgM3 * flowIn;
             }
@@ -622,11 +622,11 @@ namespace UOMConversion
             }
             else if (UOM == UOM_CM3PHR_LIQUID)
             {
-                output = inletDensityKgM3 * dbl_Z * flowIn * 1000000;
+                output = inletDensityKgM3 * dbl_Z * flowIn / 1000000;
             }
             else if (UOM == UOM_CM3PS_LIQUID)
             {
-                output = inletDensityKgM3 * dbl_Z * flowIn * 1000000 * 3600;
+                output = inletDensityKgM3 * dbl_Z * flowIn / 1000000 * 3600;
             }
             else if (UOM == UOM_NM3PHR_GAS)
             {
@@ -1111,7 +1111,7 @@ namespace UOMConversion
             }
             else if (UOM == UOM_1000SCFH_GAS)
             {
-                output = flowIn / 35.3147 / 1000;
+                output = flowIn / 35.3147 * 1000;
             }
             else if (UOM == UOM_SCFD_GAS)
             {
@@ -2118,7 +2118,7 @@ namespace UOMConversion
             }
             else if (UOM == UOM_ATMG)
             {
-                output = (pressureInput + 1) * 1.01325;
+                output = pressureInput * 1.01325;
             }
             else if (UOM == UOM_PSIA || UOM == UOM_PSIG)
             {
@@ -2189,13 +2189,13 @@ namespace UOMConversion
             double result = 0.0;
             // gauge pressure measurements
             if (UOM == UOM_PAG)
-                result = dbl_Pressure * 0.000145037738 + 1;
+                result = dbl_Pressure * 0.000145037738;
             else if (UOM == UOM_PAA)
                 result = dbl_Pressure * 0.000145037738;
             else if (UOM == UOM_ATM)
                 result = (dbl_Pressure * 14.69595) - 14.6959;
             else if (UOM == UOM_ATMG)
-                result = (dbl_Pressure * 14.69595) + 1 - 14.6959;
+                result = ((dbl_Pressure + 1) * 14.69595) - 14.6959;
             else if (UOM == UOM_PSIG)
                 result = dbl_Pressure;
             else if (UOM == UOM_KGCM2G)
@@ -2207,7 +2207,7 @@ namespace UOMConversion
             else if (UOM == UOM_BARG)
                 result = dbl_Pressure * 14.5038;
             else if (UOM == UOM_MBARG)
-                result = dbl_Pressure * 1000 * 14.5038;
+                result = dbl_Pressure / 1000 * 14.5038;
             else if (UOM == UOM_MMH2OG)
                 result = dbl_Pressure / 703.07;
             else if (UOM == UOM_MH2OG)
@@ -2236,7 +2236,7 @@ namespace UOMConversion
             else if (UOM == UOM_BARA)
                 result = dbl_Pressure * 14.5038 - 14.6959;
             else if (UOM == UOM_MBARA)
-                result = dbl_Pressure * 1000 * 14.5038 - 14.6959;
+                result = dbl_Pressure / 1000 * 14.5038 - 14.6959;
             else if (UOM == UOM_MMH2OA)
                 result = dbl_Pressure / 703.07 - 14.6959;
             else if (UOM == UOM_MH2OA)
@@ -2265,14 +2265,14 @@ namespace UOMConversion
             {
                 // gauge pressure measurements
                 if (UOM == UOM_PAG)
-                    result = dbl_Pressure / 0.000145037738 + 1;
+                    result = dbl_Pressure / 0.000145037738;
                 else if (UOM == UOM_PAA)
                     result = dbl_Pressure / 0.000145037738;
                 // Atmosphere wrt	1.000000042 bar = 14.7 psi
                 else if (UOM == UOM_ATM)
-                    result = (dbl_Pressure * 0.06804596391) / 1.000000042;
+                    result = ((dbl_Pressure + 14.6959) * 0.06804596391) / 1.000000042;
                 else if (UOM == UOM_ATMG)
-                    result = (dbl_Pressure * 0.06804596391) / 1.000000042 - 1;
+                    result = (dbl_Pressure * 0.06804596391) / 1.000000042;
                 else if (UOM == UOM_PSIG)
                     result = dbl_Pressure;
                 else if (UOM == UOM_KGCM2G)
