@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using PdfSharp.Pdf;
 
 namespace Microsoft.Reporting.WinForms
 {
@@ -119,7 +121,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>
-        /// Always throws NotSupportedException: no report renderer is available.
+        /// No report renderer is available: the PDF holds one blank A4 page, made by PDFsharp.
         /// </summary>
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding, out string fileNameExtension, out string[] streams, out Warning[] warnings)
         {
@@ -127,8 +129,16 @@ namespace Microsoft.Reporting.WinForms
             encoding = null;
             fileNameExtension = null;
             streams = null;
-            warnings = null;
-            throw new NotSupportedException("Report rendering is not available: " + ReportPath);
+            warnings = new Warning[0];
+            PdfDocument document = new PdfDocument();
+            document.AddPage().Size = PdfSharp.PageSize.A4;
+            using (MemoryStream stream = new MemoryStream())
+            {
+                document.Save(stream);
+                mimeType = "application/pdf";
+                fileNameExtension = "pdf";
+                return stream.ToArray();
+            }
         }
 
         /// <summary>
