@@ -86,10 +86,9 @@ namespace AL.CPQ.Forms
                         int selLocation = CommonAL.ProjectManager.radGridLineitems.CurrentRow.Index;
                         CommonAL.ProjectManager.BindLineitemGrid();
 
-                        // The old row is selected again only when it was valid and the rebound
-                        // grid has at least two rows. The index is not checked against the new row
-                        // count.
-                        if (selLocation != -1 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 0 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 1)
+                        // The old row is selected again only when it was valid, the rebound grid
+                        // has at least two rows and the index is within the new row count.
+                        if (selLocation != -1 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 0 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 1 && selLocation < CommonAL.ProjectManager.radGridLineitems.Rows.Count)
                         {
                             CommonAL.ProjectManager.radGridLineitems.CurrentRow = CommonAL.ProjectManager.radGridLineitems.Rows[selLocation];
                         }
