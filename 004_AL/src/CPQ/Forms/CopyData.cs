@@ -298,7 +298,7 @@ namespace AL.CPQ.Forms
                             // sets it.
                             index = CommonAL.ProjectManager.radGridLineitems.CurrentRow.Index;
                             CommonAL.ProjectManager.BindLineitemGrid();
-                            if (index != -1 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 0)
+                            if (index != -1 && CommonAL.ProjectManager.radGridLineitems.Rows.Count > 0 && index < CommonAL.ProjectManager.radGridLineitems.Rows.Count)
                             {
                                 CommonAL.ProjectManager.radGridLineitems.CurrentRow = CommonAL.ProjectManager.radGridLineitems.Rows[index];
                             }
