@@ -1,10 +1,13 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
+using DL.Common;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
+using Shared;
 using Telerik.WinControls.UI;
 using Xunit;
 using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
@@ -81,6 +84,42 @@ namespace Enterprise.Tests.AL.LineItems
                     }
                 });
             }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void OneOfTwoOpenLineItems_ClosedAndSaved_SavesItselfNotTheOther(int closed)
+        {
+            DataRow project = Project(_program);
+            string[] tags = { "FV-23" + closed + "1", "FV-23" + closed + "2" };
+            _program.Run(() =>
+            {
+                Lineitems[] lineItems = { CalculatedLineItem(project), CalculatedLineItem(project) };
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        ProgramSession.Field<Control>(lineItems[i], "txtTag").Text = tags[i];
+                        ProgramSession.Field<Control>(lineItems[i], "radTbItemNo").Text = "23" + closed + (i + 1);
+                    }
+                    // One tab closed with its close box after a change, and its prompt to save
+                    // answered Yes.
+                    Activate(lineItems[closed]);
+                    CommonAL.MainForm.IsValueChange = true;
+                    Close(lineItems[closed]);
+                }
+                finally
+                {
+                    _program.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No;
+                    Close(lineItems[1 - closed]);
+                }
+            });
+
+            Func<string, int> saved = tag => Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE ProjectGUID = @Guid AND Tag = @Tag",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(project["ProjectGUID"])), new SqlParameter("@Tag", tag)));
+            Assert.Equal(1, saved(tags[closed]));
+            Assert.Equal(0, saved(tags[1 - closed]));
         }
     }
 }

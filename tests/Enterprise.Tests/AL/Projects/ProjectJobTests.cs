@@ -358,5 +358,35 @@ namespace Enterprise.Tests.AL.Projects
             Assert.Equal(0, LineItemCount(copy["ProjectGUID"]));
             Assert.Equal(items, LineItemCount(source["ProjectGUID"]));
         }
+
+        [Fact]
+        public void Project_DeletedWithoutConfirming_TakesItsProposalRevisionAlong()
+        {
+            DataRow project = SaveNewProject(_program, "Deleted Without Confirming");
+            string guid = Convert.ToString(project["ProjectGUID"]);
+            Func<int> proposalRevisions = () => Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM PROPOSAL_REV WHERE ProjectGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid)));
+            // The first proposal of the project records its revision "0", as the proposal screen does.
+            CommonBL.SaveProposalRevision("0", Convert.ToInt32(project["ProjectID"]), Convert.ToInt32(project["ProjectRevNo"]), guid, CommonShared.LoginUserId);
+            Assert.Equal(1, proposalRevisions());
+
+            List<string> messages = _program.Run(() =>
+            {
+                bool confirm = CommonBL.ActiveProfile.ConfirmOnDeletion;
+                CommonBL.ActiveProfile.ConfirmOnDeletion = false;
+                try
+                {
+                    SelectProject(Convert.ToInt32(project["ProjectID"]));
+                    ProgramSession.Click(CommonAL.MainForm, "rbtnDelete_Click");
+                }
+                finally
+                {
+                    CommonBL.ActiveProfile.ConfirmOnDeletion = confirm;
+                }
+            });
+            Assert.Empty(messages);
+            Assert.Equal(0, ProjectRows(guid));
+            Assert.Equal(0, proposalRevisions());
+        }
     }
 }
