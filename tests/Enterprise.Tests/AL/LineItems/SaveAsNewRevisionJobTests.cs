@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
+using DL.Common;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
 using Shared;
@@ -76,6 +78,57 @@ namespace Enterprise.Tests.AL.LineItems
                     LineItemJobTests.Close(lineItem);
                 }
             });
+        }
+
+        [Fact]
+        public void LineItem_SavedAsNewRevisionBesideAnotherOpenLineItem_MakesOneRevision()
+        {
+            DataRow project = LineItemJobTests.Project(_program);
+            string guid = null;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = PricingAndSaveJobTests.CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Field<Control>(lineItem, "txtTag").Text = "SR-1";
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "51";
+                    PricingAndSaveJobTests.SaveFromTheRibbon();
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                    guid = lineItem.LineItemBL.LineItemGUID;
+                }
+                finally
+                {
+                    LineItemJobTests.Close(lineItem);
+                }
+            });
+
+            _program.Run(() =>
+            {
+                LineItemJobTests.UseSeededProfile();
+                Lineitems lineItem = PricingAndSaveJobTests.Reopen(project, guid);
+                Lineitems other = PricingAndSaveJobTests.CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Field<Control>(other, "txtTag").Text = "SR-2";
+                    ProgramSession.Field<Control>(other, "radTbItemNo").Text = "52";
+                    PricingAndSaveJobTests.SaveFromTheRibbon();
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+
+                    PricingAndSaveJobTests.Activate(lineItem);
+                    PricingAndSaveJobTests.SaveFromTheRibbon("radMenuItemSaveasRevision");
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                }
+                finally
+                {
+                    _program.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No;
+                    LineItemJobTests.Close(other);
+                    LineItemJobTests.Close(lineItem);
+                }
+            });
+
+            // The revision it was opened at and the one new revision.
+            Assert.Equal(2, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE LineItemGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid))));
         }
     }
 }
