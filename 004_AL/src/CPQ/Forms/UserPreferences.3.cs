@@ -141,7 +141,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void csUnitValueMaxDesignTemperature_Leave(object sender, EventArgs e)
         {
-            if (csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-" || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-.")
+            if (csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-" || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-." || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueMaxDesignTemperature.TextBoxComponent.Text = string.Empty;
                 csUnitValueMaxDesignTemperature.Focus();
@@ -169,7 +169,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void csUnitValueMaxDesignPressure_Leave(object sender, EventArgs e)
         {
-            if (csUnitValueMaxDesignPressure.TextBoxComponent.Text == "-" || csUnitValueMaxDesignPressure.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMaxDesignPressure.TextBoxComponent.Text == "-.")
+            if (csUnitValueMaxDesignPressure.TextBoxComponent.Text == "-" || csUnitValueMaxDesignPressure.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMaxDesignPressure.TextBoxComponent.Text == "-." || csUnitValueMaxDesignPressure.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueMaxDesignPressure.TextBoxComponent.Text = string.Empty;
                 csUnitValueMaxDesignPressure.Focus();
@@ -194,7 +194,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void csUnitValueMinDesignPressure_Leave(object sender, EventArgs e)
         {
-            if (csUnitValueMinDesignPressure.TextBoxComponent.Text == null ||  csUnitValueMinDesignPressure.TextBoxComponent.Text == "-" || csUnitValueMinDesignPressure.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMinDesignPressure.TextBoxComponent.Text == "-.")
+            if (csUnitValueMinDesignPressure.TextBoxComponent.Text == null ||  csUnitValueMinDesignPressure.TextBoxComponent.Text == "-" || csUnitValueMinDesignPressure.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMinDesignPressure.TextBoxComponent.Text == "-." || csUnitValueMinDesignPressure.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueMinDesignPressure.TextBoxComponent.Text = string.Empty;
                 csUnitValueMinDesignPressure.Focus();
@@ -235,7 +235,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private void csUnitValueMinDesignTemperature_Leave(object sender, EventArgs e)
         {
-            if (csUnitValueMinDesignTemperature.TextBoxComponent.Text == null ||  csUnitValueMinDesignTemperature.TextBoxComponent.Text == "-" || csUnitValueMinDesignTemperature.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMinDesignTemperature.TextBoxComponent.Text == "-.")
+            if (csUnitValueMinDesignTemperature.TextBoxComponent.Text == null ||  csUnitValueMinDesignTemperature.TextBoxComponent.Text == "-" || csUnitValueMinDesignTemperature.TextBoxComponent.Text == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMinDesignTemperature.TextBoxComponent.Text == "-." || csUnitValueMinDesignTemperature.TextBoxComponent.Text == "-" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
             {
                 csUnitValueMinDesignTemperature.TextBoxComponent.Text = string.Empty;
                 csUnitValueMinDesignTemperature.Focus();
