@@ -270,6 +270,32 @@ namespace Enterprise.Tests.AL.Documents
         }
 
         [Fact]
+        public void ProposalGeneration_BrowsedFileGoneBeforeGenerate_SaysItIsLeftOut()
+        {
+            LineItemBL lineItemBL = ProposalLineItem();
+            string folder = Path.Combine(Path.GetTempPath(), "proposal_" + Guid.NewGuid().ToString("N"));
+            CommonBL.ActiveProfile.ReportDownloadPath = folder;
+            // An approved vendors list browsed in and then moved away before Generate.
+            string gone = Path.Combine(Path.GetTempPath(), "vendors_" + Guid.NewGuid().ToString("N") + ".pdf");
+            List<string> messages = _program.Run(() =>
+            {
+                using (ProposalTagWiseComment comments = Open(new ProposalTagWiseComment(lineItemBL)))
+                {
+                    DataTable rows = (DataTable)ProgramSession.Field<RadGridView>(comments, "rgvTagWiseComment").DataSource;
+                    rows.Rows.Add("TAG-102", "Body and trim as per the data sheet.");
+                    ProgramSession.Click(comments, "btnSave_Click");
+                }
+                using (ProposalGeneration proposal = Open(new ProposalGeneration(lineItemBL)))
+                {
+                    ProgramSession.Field<RadCheckBox>(proposal, "chkTagwiseComments").Checked = true;
+                    ProgramSession.Field<RadTextBox>(proposal, "txtApprovedVendors").Text = gone;
+                    ProgramSession.Click(proposal, "btnGenerateQuote_Click");
+                }
+            });
+            Assert.Contains("Following files are not included in the proposal" + Environment.NewLine + gone + Environment.NewLine, messages);
+        }
+
+        [Fact]
         public void ProposalGeneration_NothingChecked_SaysThereIsNoData()
         {
             LineItemBL lineItemBL = ProposalLineItem();
@@ -409,6 +435,34 @@ namespace Enterprise.Tests.AL.Documents
             Assert.Contains("The active profile cannot be deleted.", messages);
             Assert.Equal(1, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM UserPreference WHERE ProfileID = @ID",
                 CommonShared.ConnectionType.User, new SqlParameter("@ID", active))));
+        }
+
+        [Fact]
+        public void UserPreferences_AmbientMinimumLeftAsMinusAndCommaSeparator_IsCleared()
+        {
+            string left = null;
+            _program.Run(() =>
+            {
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                using (UserPreferences preferences = Open(new UserPreferences()))
+                {
+                    try
+                    {
+                        // A user whose culture writes decimals with a comma types "-," and leaves the field.
+                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                        RadTextBox minimum = ProgramSession.Field<global::AL.Common.DraviNo.CsUnitValueInput1>(preferences, "csUnitValueAmbientMinimum").TextBoxComponent;
+                        ProgramSession.Field<global::AL.Common.DraviNo.CsUnitValueInput1>(preferences, "csUnitValueAmbientMax").TextBoxComponent.Text = "40";
+                        minimum.Text = "-,";
+                        ProgramSession.Click(preferences, "csUnitValueAmbientMinimum_Leave");
+                        left = minimum.Text;
+                    }
+                    finally
+                    {
+                        System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                    }
+                }
+            });
+            Assert.Equal(string.Empty, left);
         }
 
         [Fact]
