@@ -683,9 +683,10 @@ namespace AL.CPQ.Forms
                 SaveChangeFlag = false;
                 return 1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RadMessageBox.SetThemeName("Office2007Silver");
+                RadMessageBox.Show(ex.Message, Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
                 return 0;
             }
         }
