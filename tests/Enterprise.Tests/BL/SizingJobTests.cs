@@ -174,5 +174,47 @@ namespace Enterprise.Tests.BL
             Assert.Equal(0, conditions.GetCvData(0, 1, 999, 8006, 0).Rows.Count);
             Assert.Equal(400, Convert.ToDouble(conditions.GetCvData(0, 1, 9, 8006, 0).Rows[0]["PO100"]));
         }
+
+        [Fact]
+        public void InletPressureIsSolvedForAGivenCvAndMassFlow()
+        {
+            ServiceConditions conditions = NewConditions((int)CPQFluidState.Liquid);
+            SetWater(conditions[0], 0, 0, 6);
+            // 7000 kg/h of a liquid of relative density 0.7 is 10 m3/h.
+            conditions[0].FlowRate = new CommonShared.tUnitValue(7000, UnitConversion.UOM_KGPHR);
+            conditions[0].SpecificGravity = 0.7;
+            conditions[0].InletDensity = new CommonShared.tUnitValue(700, UnitConversion.UOM_KGM3);
+            conditions[0].Cv = 10 / N1 * Math.Sqrt(0.7 / 4);
+            conditions.calculationType = 4117;
+
+            conditions.CalculateSizing();
+
+            // C = Q / N1 * sqrt(Gf / dP) gives dP = 4 bar over P2 = 6 bar a.
+            Assert.InRange(conditions[0].P1.value, 9.95, 10.05);
+        }
+
+        [Fact]
+        public void ChokedLiquidInAReducedValveIsSizedOnTheInletFittingsFLp()
+        {
+            ServiceConditions conditions = NewConditions((int)CPQFluidState.Liquid);
+            conditions.valveSize = 2;
+            SetWater(conditions[0], 100, 10, 1);
+
+            conditions.CalculateSizing();
+
+            ServiceCondition sized = conditions[0];
+            Assert.False(sized.ServiceCond_Fail, sized.Warning);
+            // A 2 in valve in 4 in pipe: FLP = FL / sqrt(1 + FL^2 / N2 * (K1 + KB1) * (C / d^2)^2)
+            // with the inlet reducer's K1 + KB1 only, and C = Q / (N1 FLP) * sqrt(Gf / (P1 - Ff Pv)).
+            double d = 2 * 25.4, ratio = 2.0 / 4, k1 = 0.5 * Math.Pow(1 - ratio * ratio, 2) + 1 - Math.Pow(ratio, 4);
+            double ff = 0.96 - 0.28 * Math.Sqrt(0.0317 / 220.64), flp = 0.9, cv = 0;
+            for (int i = 0; i < 50; i++)
+            {
+                cv = 100 / (N1 * flp) * Math.Sqrt(1.0 / (10 - ff * 0.0317));
+                flp = 0.9 / Math.Sqrt(1 + 0.81 / 0.00214 * k1 * Math.Pow(cv / (d * d), 2));
+            }
+            Assert.Equal(flp, sized.Flp, 2);
+            Assert.InRange(sized.Cv, cv * 0.995, cv * 1.005);
+        }
     }
 }

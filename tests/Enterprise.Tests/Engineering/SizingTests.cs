@@ -247,5 +247,31 @@ namespace Enterprise.Tests.Engineering
             Assert.Equal(1 / 0.9 * Math.Sqrt(2 * 4e5 / (p.Gf * 1000)), noise.Uvc, 3);
             Assert.InRange(p.Noise, 30, 130);
         }
+
+        [Fact]
+        public void TwoPhaseLiquidDropIsCappedAtTheChokedDrop()
+        {
+            sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
+            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.Custom_ExcelMethod;
+            input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
+            input.temperatureUnit = UnitConversion.UOM_DEGF;
+            sizingParameters p = new sizingParameters
+            {
+                W = 9990, WUnit = UnitConversion.UOM_LBPHR,
+                Q = 10, QUnit = UnitConversion.UOM_LBPHR,
+                P1 = 100, P2 = 10, T1 = 100, Pv = 1, Pc = 3200, Mw = 28.97,
+                Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
+                ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
+                InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
+            };
+
+            double cv = Size(ref input, ref p);
+
+            // The 90 psi drop is past both limits: the gas takes Fk xT P1 = 75 psi with Y = 2/3,
+            // the liquid FL^2 (P1 - 0.73 Pv) = 0.81 * 99.27 = 80.41 psi; vg = 10.73 T / (P1 Mw).
+            double vg = 10.73 * (100 + 459.67) / (100 * 28.97), vl = 1 / 62.4;
+            double expected = 10000 / 63.3 * Math.Sqrt(0.001 * vg / (4.0 / 9 * 75) + 0.999 * vl / 80.41);
+            Assert.InRange(cv, expected * 0.999, expected * 1.001);
+        }
     }
 }
