@@ -79,6 +79,55 @@ namespace Enterprise.Tests.Engineering
             Assert.Equal(new[] { true, false }, material.SpecOptionSet.Select(o => o.isValid).ToArray());
         }
 
+        [Fact]
+        public void APressureTemperatureRuleFailsWhenTheDifferentialPressureIsAboveItsLimit()
+        {
+            CommonShared.dtProductHierarchy = new DataTable();
+            CommonShared.dtProductHierarchy.Columns.Add("ProductID", typeof(int));
+            CommonShared.dtProductHierarchy.Columns.Add("ParentProductID", typeof(int));
+            CommonShared.dtProductHierarchy.Columns.Add("ProductLevel", typeof(int));
+            CommonShared.dtProductHierarchy.Rows.Add(Product, 0, 1);
+
+            // Trim 10 takes a differential pressure of at most 10 bar (attribute 5004, operator
+            // LTEQ); trim 11 has no such limit.
+            Rule limited = NewRule(1, 1, 10);
+            limited.HasPTRule = true;
+            limited.PTRuleDetails = new IPTRuleDtl[] { new PTRuleDtl { RuleId = 1, AttributeId = 5004, OperatorId = 4, Value = 10 } };
+            RuleSetHdr ruleSet = new RuleSetHdr
+            {
+                RuleSetId = 8,
+                HasPTRules = true,
+                AttributeIDs = new IProdAttrPair[]
+                {
+                    new ProdAttrPair { ProductAlias = Product, AttributeID = BodyMaterial },
+                    new ProdAttrPair { ProductAlias = Product, AttributeID = Trim }
+                },
+                Rules = new IRule[] { limited, NewRule(2, 1, 11) }
+            };
+            FakeSpec material = NewSpec(BodyMaterial, 1, 1);
+            FakeSpec trim = NewSpec(Trim, 0, 10, 11);
+            FakeLineItem lineItem = new FakeLineItem
+            {
+                SpecSet = new FakeSpecSet { material, trim },
+                arrRuleSetHdr = new IRuleSetHdr[] { ruleSet },
+                CheckApplicableRuleSetHdr = true
+            };
+
+            double maxPD = CommonShared.MaxPD;
+            CommonShared.MaxPD = 15;
+            try
+            {
+                RuleEngine.RuleEngine.EvaluateRules(lineItem, true);
+            }
+            finally
+            {
+                CommonShared.MaxPD = maxPD;
+            }
+
+            Assert.Equal(new[] { false, true }, ruleSet.Rules.Select(r => r.IsPass).ToArray());
+            Assert.Equal(new[] { false, true }, trim.SpecOptionSet.Select(o => o.isValid).ToArray());
+        }
+
         #region Stand-ins of the Shared interfaces
 
         private class FakeLineItem : ILineItemBL

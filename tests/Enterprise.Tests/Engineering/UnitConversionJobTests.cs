@@ -36,5 +36,36 @@ namespace Enterprise.Tests.Engineering
 
             Assert.Equal(45.0, UnitConversion.ConvertEstTravel(50, UnitConversion.UOM_PERCENT, UnitConversion.UOM_DEGREE, (int)Precision.DisplayPrecision), 9);
         }
+
+        [Fact]
+        public void GasFlowInCubicCentimetresOrStandardCubicMetresGivesItsMass()
+        {
+            SizingTests.AssignUnitIds();
+
+            // 1 000 000 cm3/h = 1 m3/h, and 1000 cm3/s = 3.6 m3/h, of a gas at 2 kg/m3 (Z = 1).
+            Assert.Equal(2.0, UnitConversion.convertGasFlowRateToKgh(1000000, UnitConversion.UOM_CM3PHR_LIQUID, 2.0, 293.15, 2.0265, 1), 9);
+            Assert.Equal(7.2, UnitConversion.convertGasFlowRateToKgh(1000, UnitConversion.UOM_CM3PS_LIQUID, 2.0, 293.15, 2.0265, 1), 9);
+            // 10 std m3/h at 1.2 kg/m3 is 12 kg/h, and back.
+            Assert.Equal(12.0, UnitConversion.ConvertFlowRate(10, UnitConversion.UOM_STDM3PHR_GAS, UnitConversion.UOM_KGPHR, 1.2), 9);
+            // 1000 ft3/h = 1000 / 35.3147 m3/h
+            Assert.Equal(1000 / 35.3147, UnitConversion.convertFlowRatetoM3H(1, UnitConversion.UOM_1000SCFH_GAS), 9);
+        }
+
+        [Fact]
+        public void GaugeAndAbsolutePressuresAreShownInPsig()
+        {
+            SizingTests.AssignUnitIds();
+
+            // The air supply is compared in psig: 0 gauge is 0 psig, 1 atm is 14.696 psi.
+            Assert.Equal(0.0, UnitConversion.ConvertPressureToPSIG(0, UnitConversion.UOM_PAG), 6);
+            Assert.Equal(0.0, UnitConversion.ConvertPressureToPSIG(0, UnitConversion.UOM_ATMG), 3);
+            Assert.Equal(14.696, UnitConversion.ConvertPressureToPSIG(1, UnitConversion.UOM_ATMG), 3);
+            Assert.Equal(14.5038, UnitConversion.ConvertPressureToPSIG(1000, UnitConversion.UOM_MBARG), 6);
+            Assert.Equal(0.0, UnitConversion.ConvertPressureToPSIG(1013.25, UnitConversion.UOM_MBARA), 2);
+            Assert.Equal(0.0, UnitConversion.ConvertPressureFromPSIG(0, UnitConversion.UOM_PAG), 6);
+            Assert.Equal(1.0, UnitConversion.ConvertPressureFromPSIG(0, UnitConversion.UOM_ATM), 3);
+            Assert.Equal(1.0, UnitConversion.ConvertPressureFromPSIG(14.69595, UnitConversion.UOM_ATMG), 6);
+            Assert.Equal(1.01325, UnitConversion.ConvertPressureAbsolute(1, UnitConversion.UOM_ATMG, UnitConversion.UOM_BARG), 9);
+        }
     }
 }

@@ -7,8 +7,10 @@ using AL.CPQ.Forms;
 using DL.Common;
 using Enterprise.Tests.AL.Projects;
 using Enterprise.Tests.Database;
+using BL.CPQ;
 using Shared;
 using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Docking;
 using Xunit;
 using static Enterprise.Tests.AL.LineItems.LineItemJobTests;
 using static Enterprise.Tests.AL.LineItems.PricingAndSaveJobTests;
@@ -120,6 +122,40 @@ namespace Enterprise.Tests.AL.LineItems
                 CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(project["ProjectGUID"])), new SqlParameter("@Tag", tag)));
             Assert.Equal(1, saved(tags[closed]));
             Assert.Equal(0, saved(tags[1 - closed]));
+        }
+
+        [Fact]
+        public void ALineItemWithoutAMaximumDesignPressure_OpensBesideOneWithIt()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                // The first item takes the project's maximum design pressure of 150.
+                Lineitems first = OpenNewLineItem(project);
+                Lineitems second = null;
+                try
+                {
+                    // The second is an item of a quote without a maximum design pressure.
+                    LineItemBL lineItemBL = new LineItemBL(CommonShared.FormMode.New, Convert.ToInt32(project["ProjectID"]), CommonShared.LoginUserId, 0, 0,
+                        Convert.ToInt32(project["ProjectRevNo"]), Convert.ToString(project["ProjectGUID"]), "");
+                    lineItemBL.DesignDataPressureMax = CommonShared.InvalidValue;
+                    second = new Lineitems(lineItemBL);
+                    second.Text = "New Line Item";
+                    HostWindow window = CommonAL.MainForm.radDock1.DockControl(second, DockPosition.Right, DockType.Document);
+                    second.Show();
+                    window.EnsureVisible();
+
+                    Assert.Equal(string.Empty, ProgramSession.Field<Control>(second, "txtMaxPress").Text);
+                }
+                finally
+                {
+                    if (second != null)
+                    {
+                        Close(second);
+                    }
+                    Close(first);
+                }
+            });
         }
     }
 }
