@@ -439,5 +439,52 @@ namespace Enterprise.Tests.AL.LineItems
                 }
             });
         }
+
+        [Fact]
+        public void ADigitTypedAfterPastedText_IsRefusedInTheQuantity()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    RadTextBox quantity = ProgramSession.Field<RadTextBox>(lineItem, "txtQuantity");
+                    // Text pasted into the quantity passes its key check.
+                    quantity.Text = "two";
+                    quantity.SelectionStart = quantity.Text.Length;
+                    KeyPressEventArgs key = new KeyPressEventArgs('5');
+                    ProgramSession.Invoke(lineItem, "txtQuantity_KeyPress_1", quantity, key);
+
+                    Assert.True(key.Handled);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void RightClickOnAServiceConditionCell_OpensNoHeaderMenu()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+                    ContextMenuOpeningEventArgs menu = new ContextMenuOpeningEventArgs(new GridDataCellElement(), new RadDropDownMenu());
+                    ProgramSession.Invoke(lineItem, "rgvServiceConditions_ContextMenuOpening", grid, menu);
+
+                    Assert.Empty(menu.ContextMenu.Items);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
     }
 }
