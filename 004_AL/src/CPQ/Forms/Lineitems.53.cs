@@ -214,11 +214,11 @@ namespace AL.CPQ.Forms
                 {
                     if (LineItemBL.LineItemAdderPricings.Count > 0)
                     {
-                        // New adders take the next number after the last entry's
-                        // AdderPricingScrSeq. For example, if the last is 4, the new row gets 5.
+                        // New adders take the next number after the highest entry's
+                        // AdderPricingScrSeq. For example, if the highest is 4, the new row gets 5.
                         // That number goes into the ScreenSeq cell, which the delete handlers
                         // match on.
-                        AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings[LineItemBL.LineItemAdderPricings.Count - 1].AdderPricingScrSeq;
+                        AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings.Max(p => p.AdderPricingScrSeq);
                     }
                     if (rcbDiscount.Checked == true)
                     {
