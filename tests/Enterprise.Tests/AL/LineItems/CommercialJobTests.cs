@@ -91,6 +91,23 @@ namespace Enterprise.Tests.AL.LineItems
             int column = dimensions.Rows[0].Cells.Select(c => Convert.ToString(c.Value)).ToList().IndexOf(heading);
             return Convert.ToString(dimensions.Rows[1].Cells[column].Value);
         }
+
+        /// <summary>
+        /// Types an adder into a new row of an adder grid: first its name, then its price in the
+        /// given column, as the grid hands each cell on.
+        /// </summary>
+        private static void EnterAdder(Lineitems lineItem, string grid, string name, string priceColumn, decimal price)
+        {
+            GridViewRowInfo row = ProgramSession.Field<RadGridView>(lineItem, grid).Rows.Add();
+            row.Cells["Adder"].Value = name;
+            row.Cells[priceColumn].Value = price;
+        }
+
+        /// <summary>The numbers that link the line item's adders to their grid rows.</summary>
+        private static List<int> ScreenSeqs(Lineitems lineItem)
+        {
+            return lineItem.LineItemBL.LineItemAdderPricings.Select(a => a.AdderPricingScrSeq).ToList();
+        }
         #endregion
 
         [Fact]
@@ -157,6 +174,97 @@ namespace Enterprise.Tests.AL.LineItems
             });
 
             Assert.Equal(new[] { "Discount percentage can not be 100." }, messages);
+        }
+
+        [Fact]
+        public void AdderPrice_IsCountedOnceInTheAdderTotal()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = SizedLineItem(project);
+                try
+                {
+                    CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+                    Assert.Equal("3900", Text(lineItem, "txtTotalPrice"));
+
+                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Tag plate", "CNPrice", 200m);
+
+                    Assert.Equal(200, Number(Text(lineItem, "radtxtboxotherAdderTotal")));
+                    Assert.Equal(4100, Number(Text(lineItem, "radtxtboxTotalUnitPrice")));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void AdderNamedTwice_IsPricedOnce()
+        {
+            DataRow project = Project(_program);
+            _program.Run(() =>
+            {
+                Lineitems lineItem = SizedLineItem(project);
+                try
+                {
+                    CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+                    // An adder of the costing page named, then renamed before its price is typed.
+                    GridViewRowInfo costingAdder = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting").Rows.Add();
+                    costingAdder.Cells["Adder"].Value = "Tag";
+                    costingAdder.Cells["Adder"].Value = "Tag plate";
+
+                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Paint", "CNPrice", 200m);
+
+                    Assert.Equal(new[] { "Paint" }, lineItem.LineItemBL.LineItemAdderPricings.Select(a => a.Adder));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
+        public void AddersEnteredAfterAnEdit_EachGetTheirOwnNumber()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = SizedLineItem(project);
+                try
+                {
+                    CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
+                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
+                    RadGridView costing = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting");
+                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Tag plate", "NetPrice", 100m);
+                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Paint", "NetPrice", 50m);
+                    Assert.Equal(new[] { 1, 2 }, ScreenSeqs(lineItem));
+
+                    // The first adder's price edited, then an adder entered on the pricing page.
+                    costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Tag plate").Cells["NetPrice"].Value = 120m;
+                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Gasket set", "CNPrice", 40m);
+                    Assert.Equal(3, ScreenSeqs(lineItem).Distinct().Count());
+
+                    // The second adder's price edited, then an adder entered on the costing page.
+                    costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Paint").Cells["NetPrice"].Value = 60m;
+                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Test report", "NetPrice", 30m);
+
+                    Assert.Equal(4, ScreenSeqs(lineItem).Distinct().Count());
+                    Assert.Equal(4, lineItem.LineItemBL.LineItemAdderPricings.Count);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
         }
 
         [Fact]
