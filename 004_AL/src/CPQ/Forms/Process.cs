@@ -164,6 +164,7 @@ namespace AL.CPQ.Forms
         private void btnAdd_Click(object sender, EventArgs e)
         {
             AddMode = true;
+            ModifyMode = false;
             IsModified = false;
             btnAdd.Enabled = false; btnModify.Enabled = false; btnDelete.Enabled = false;
             btnSave.Enabled = true; btnCancel.Enabled = true; btnClear.Enabled = true; btnClose.Enabled = true;
@@ -183,8 +184,7 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Modify acts on whatever process is selected. ModifyMode stays set until the form closes,
-        /// and Add only clears AddMode.
+        /// Modify acts on whatever process is selected. ModifyMode stays set until Add clears it.
         /// </summary>
         private void btnModify_Click(object sender, EventArgs e)
         {
@@ -508,7 +508,7 @@ namespace AL.CPQ.Forms
         private void raddlProcess_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             IsModified = false;
-            btnModify.Enabled = true; btnDelete.Enabled = true;
+            btnModify.Enabled = raddlProcess.SelectedIndex > 0; btnDelete.Enabled = raddlProcess.SelectedIndex > 0;
             btnClear.Enabled = false;
             if (raddlProcess.SelectedIndex != -1 && raddlProcess.SelectedValue != null)
             {
