@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using AL.CPQ;
 using AL.CPQ.Forms;
@@ -230,6 +231,84 @@ namespace Enterprise.Tests.AL.Projects
 
             Assert.Contains("* Required fields are mandatory. ", messages);
             Assert.Null(SavedProject("Orphan Quote"));
+        }
+
+        /// <summary>
+        /// A row of the project's adder grid filled in as a user types it: name, position,
+        /// quantity, then price. The grid's open editor is closed first, so that its empty text
+        /// is not written back over the values set here.
+        /// </summary>
+        private static GridViewRowInfo AddAdder(RadGridView adders, string name, int price)
+        {
+            adders.CancelEdit();
+            GridViewRowInfo row = adders.Rows.AddNew();
+            row.Cells["Adder"].Value = name;
+            row.Cells["Position"].Value = 1;
+            row.Cells["Quantity"].Value = 1;
+            row.Cells["UnitPrice"].Value = price;
+            return row;
+        }
+
+        [Fact]
+        public void Project_AddersEditedAddedAndADeleteDeclined_AreSavedOnceEach()
+        {
+            int rowsAfterDecline = 0;
+            // No to the adder's delete question.
+            _program.Answer = (text, buttons) => buttons == MessageBoxButtons.YesNo ? DialogResult.No : DialogResult.OK;
+            DataRow saved = SaveNewProject(_program, "Adder Quote", project =>
+            {
+                RadGridView adders = ProgramSession.Field<RadGridView>(project, "rgvProjectAdder");
+                GridViewRowInfo first = AddAdder(adders, "Painting", 10);
+                AddAdder(adders, "Tagging", 20);
+                first.Cells["Quantity"].Value = 2;
+                GridViewRowInfo third = AddAdder(adders, "Testing", 30);
+                third.Cells["UnitPrice"].Value = 35;
+                adders.CurrentRow = first;
+                ProgramSession.Invoke(project, "rgvProjectAdder_CommandCellClick", adders, EventArgs.Empty);
+                rowsAfterDecline = adders.Rows.Count;
+            });
+
+            Assert.Equal(3, rowsAfterDecline);
+            DataTable rows = SQLFunctions.GetDataTable("SELECT Adder, Quantity, UnitPrice FROM ProjectAdderDetails WHERE ProjectGUID = @Guid ORDER BY AdderScreenSeq",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", Convert.ToString(saved["ProjectGUID"])));
+            Assert.Equal(new[] { "Painting 2 10", "Tagging 1 20", "Testing 1 35" },
+                rows.Rows.Cast<DataRow>().Select(r => r["Adder"] + " " + Convert.ToInt32(r["Quantity"]) + " " + Convert.ToInt32(r["UnitPrice"])).ToArray());
+        }
+
+        [Fact]
+        public void Project_NewWithNoActiveProfile_OpensOnTheProfilePlaceholder()
+        {
+            SqlParameter user = new SqlParameter("@User", CommonShared.LoginUserId);
+            DataTable active = SQLFunctions.GetDataTable("SELECT ProfileID FROM UserPreference WHERE UserID = @User AND ActiveProfile = 1",
+                CommonShared.ConnectionType.User, user);
+            SQLFunctions.ExecuteNonQuery("UPDATE UserPreference SET ActiveProfile = 0 WHERE UserID = @User",
+                CommonShared.ConnectionType.User, new SqlParameter("@User", CommonShared.LoginUserId));
+            int shown = -1;
+            try
+            {
+                _program.Run(() =>
+                {
+                    ModifyProject project = OpenNewProject();
+                    try
+                    {
+                        shown = ProgramSession.Field<RadDropDownList>(project, "ddlProfileName").SelectedIndex;
+                    }
+                    finally
+                    {
+                        CloseWithoutSaving(project);
+                    }
+                });
+            }
+            finally
+            {
+                foreach (DataRow row in active.Rows)
+                {
+                    SQLFunctions.ExecuteNonQuery("UPDATE UserPreference SET ActiveProfile = 1 WHERE ProfileID = @Profile",
+                        CommonShared.ConnectionType.User, new SqlParameter("@Profile", Convert.ToInt32(row["ProfileID"])));
+                }
+            }
+
+            Assert.Equal(0, shown);
         }
 
         [Fact]
