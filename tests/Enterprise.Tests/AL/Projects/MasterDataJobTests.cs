@@ -331,6 +331,42 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Process_AddedAfterACancelledModify_IsSavedAndModifyWaitsForAProcess()
+        {
+            bool modifyAfterCancel = true;
+            string nameAfterSave = null;
+            List<string> messages = _program.Run(() =>
+            {
+                ModifyProject project = ProjectJobTests.OpenNewProject();
+                try
+                {
+                    ProgramSession.Field<Control>(project, "CSddlIndustry").Text = "Chemical";
+                    using (Process form = new Process())
+                    {
+                        form.Show();
+                        ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "raddlProcess").SelectedValue = 62;
+                        ProgramSession.Click(form, "btnModify_Click");
+                        ProgramSession.Click(form, "btnCancel_Click");
+                        modifyAfterCancel = ProgramSession.Field<Control>(form, "btnModify").Enabled;
+                        ProgramSession.Click(form, "btnAdd_Click");
+                        Type(form, "radtxtProcessName", "Brine Softening");
+                        ProgramSession.Click(form, "btnSave_Click");
+                        nameAfterSave = ProgramSession.Field<Control>(form, "radtxtProcessName").Text;
+                    }
+                }
+                finally
+                {
+                    ProjectJobTests.CloseWithoutSaving(project);
+                }
+            });
+
+            Assert.False(modifyAfterCancel);
+            Assert.Equal(new[] { "Process details saved successfully. " }, messages.ToArray());
+            Assert.Equal(string.Empty, nameAfterSave);
+            Assert.Equal(1, Count("Process", "ProcessName", "Brine Softening"));
+        }
+
+        [Fact]
         public void CommercialOptions_AddedEditedAndADuplicateRefused()
         {
             List<string> messages = _program.Run(() =>
