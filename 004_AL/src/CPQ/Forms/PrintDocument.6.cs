@@ -389,10 +389,12 @@ namespace AL.CPQ.Forms
                 xlWorksheet.Visible = XlSheetVisibility.xlSheetHidden;
 
                 // Sheets 1 and 2 are renamed by position, so the template must keep both
-                // calculation sheets first. The name is limited by Excel's 31-character sheet-name
-                // rule.
-                xlWorkbook.Worksheets[1].Name = "CALCULATION " + sTempFileName;
-                xlWorkbook.Worksheets[2].Name = "CALCULATION 2 " + sTempFileName;
+                // calculation sheets first. Excel limits sheet names to 31 characters, so a longer
+                // name is cut to that length.
+                string sSheetName = "CALCULATION " + sTempFileName;
+                xlWorkbook.Worksheets[1].Name = sSheetName.Length > 31 ? sSheetName.Substring(0, 31) : sSheetName;
+                sSheetName = "CALCULATION 2 " + sTempFileName;
+                xlWorkbook.Worksheets[2].Name = sSheetName.Length > 31 ? sSheetName.Substring(0, 31) : sSheetName;
 
                 xlWorkbook.Save();
 
