@@ -382,7 +382,12 @@ namespace AL.CPQ.Forms
                 this.radtxtboxSpringSafetyFactor.Text = BL.CPQ.CommonBL.SetCommonFormat(Convert.ToDouble(bl.SpringSafetyFactor));
                 // Each assignment raises that box's ToggleStateChanged handler. Because of the
                 // at-least-one rule, unticking a box while all the others are unticked ticks it
-                // again at once. This means the order of these five blocks affects the result.
+                // again at once. The later boxes the profile ticks are ticked first, so that rule
+                // never keeps a box ticked that the profile leaves unticked.
+                if (Convert.ToBoolean(bl.IsDrivingConditionsSecond)) this.radChkboxDrvCondSecondHeading.Checked = true;
+                if (Convert.ToBoolean(bl.IsDrivingConditionsThird)) this.radChkboxDrvCondThirdHeading.Checked = true;
+                if (Convert.ToBoolean(bl.IsDrivingConditionsFourth)) this.radChkboxDrvCondFourthHeading.Checked = true;
+                if (Convert.ToBoolean(bl.IsDrivingConditionsFifth)) this.radChkboxDrvCondFifthHeading.Checked = true;
                 if (Convert.ToBoolean(bl.IsDrivingConditionsFirst))
                 {
                     this.radChkboxDrvCondFirstHeading.Checked = true;
