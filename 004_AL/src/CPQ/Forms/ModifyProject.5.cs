@@ -322,6 +322,12 @@ namespace AL.CPQ.Forms
                 rdbtn90.IsChecked = true;
             }
 
+            // The later boxes the project ticks are ticked first, so the at-least-one rule never
+            // keeps the profile's tick that the project leaves unticked.
+            if (ProjectBL.IsDrivingConditionsSecond) radChkboxDrvCondSecondHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsThird) radChkboxDrvCondThirdHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsFourth) radChkboxDrvCondFourthHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsFifth) radChkboxDrvCondFifthHeading.Checked = true;
             if (ProjectBL.IsDrivingConditionsFirst)
             {
                 radChkboxDrvCondFirstHeading.Checked = true;
