@@ -289,8 +289,13 @@ namespace AL.CPQ.Forms
                 radtxtboxActSafetyFactor.Text =CommonBL.SetCommonFormat( Convert.ToDouble(BL.ActuatorSafetyFactor));
                 radtxtboxSpringSafetyFactor.Text = CommonBL.SetCommonFormat(Convert.ToDouble(BL.SpringSafetyFactor));
                
-                // Each driving-conditions box is set explicitly both ways, so a previous profile's
-                // tick never remains.
+                // Each driving-conditions box is set explicitly both ways. The later boxes the
+                // profile ticks are ticked first, so the at-least-one rule of the toggle handlers
+                // never keeps a previous profile's tick.
+                if (Convert.ToBoolean(BL.IsDrivingConditionsSecond)) radChkboxDrvCondSecondHeading.Checked = true;
+                if (Convert.ToBoolean(BL.IsDrivingConditionsThird)) radChkboxDrvCondThirdHeading.Checked = true;
+                if (Convert.ToBoolean(BL.IsDrivingConditionsFourth)) radChkboxDrvCondFourthHeading.Checked = true;
+                if (Convert.ToBoolean(BL.IsDrivingConditionsFifth)) radChkboxDrvCondFifthHeading.Checked = true;
                 if (Convert.ToBoolean(BL.IsDrivingConditionsFirst))
                 {
                     radChkboxDrvCondFirstHeading.Checked = true;
