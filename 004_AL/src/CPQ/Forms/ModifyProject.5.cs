@@ -102,10 +102,14 @@ namespace AL.CPQ.Forms
             csTxtboxOfferNo.Text = "";
             AddDisableColor();
 
-            // This runs last, so every date picker on the form, including those cleared to null
+            // This runs last, so every date picker on the form, except those cleared to null
             // above, ends up showing the current time.
             foreach (RadDateTimePicker ctrl in GetAll(this, typeof(RadDateTimePicker)))
             {
+                if (ctrl == radDateTimePickerSubmissionDate || ctrl == radDTPPODate || ctrl == radDateTimeOfferRevDate)
+                {
+                    continue;
+                }
                 ctrl.Value = DateTime.Now;
             }
         }
@@ -318,6 +322,12 @@ namespace AL.CPQ.Forms
                 rdbtn90.IsChecked = true;
             }
 
+            // The later boxes the project ticks are ticked first, so the at-least-one rule never
+            // keeps the profile's tick that the project leaves unticked.
+            if (ProjectBL.IsDrivingConditionsSecond) radChkboxDrvCondSecondHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsThird) radChkboxDrvCondThirdHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsFourth) radChkboxDrvCondFourthHeading.Checked = true;
+            if (ProjectBL.IsDrivingConditionsFifth) radChkboxDrvCondFifthHeading.Checked = true;
             if (ProjectBL.IsDrivingConditionsFirst)
             {
                 radChkboxDrvCondFirstHeading.Checked = true;

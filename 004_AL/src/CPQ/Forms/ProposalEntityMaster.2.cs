@@ -619,7 +619,7 @@ namespace AL.CPQ.Forms
                                 if (chkSetAsDefault.Checked)
                                 {
                                     BL.CPQ.CommonBL.UpdateProposallogDefault(Convert.ToInt32(drpProposalEntity.SelectedValue),
-                                                                   Shared.CommonShared.LoginUserId, Convert.ToInt32(this.drpEntityOption.SelectedValue));
+                                                                   Shared.CommonShared.LoginUserId, ProposalGenerationBL.ProposalEntitySerialNo);
 
                                 }
                                 // The insert path reloads here and again after the branch, so a
@@ -683,9 +683,10 @@ namespace AL.CPQ.Forms
                 SaveChangeFlag = false;
                 return 1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RadMessageBox.SetThemeName("Office2007Silver");
+                RadMessageBox.Show(ex.Message, Shared.CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Error);
                 return 0;
             }
         }
