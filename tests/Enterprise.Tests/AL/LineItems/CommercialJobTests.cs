@@ -179,25 +179,14 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void AdderPrice_IsCountedOnceInTheAdderTotal()
         {
-            DataRow project = Project(_program);
-            List<string> messages = _program.Run(() =>
+            List<string> messages = Priced(Project(_program), lineItem =>
             {
-                Lineitems lineItem = SizedLineItem(project);
-                try
-                {
-                    CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
-                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
-                    Assert.Equal("3900", Text(lineItem, "txtTotalPrice"));
+                Assert.Equal("3900", Text(lineItem, "txtTotalPrice"));
 
-                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Tag plate", "CNPrice", 200m);
+                EnterAdder(lineItem, "rgvLineItemAdderPricing", "Tag plate", "CNPrice", 200m);
 
-                    Assert.Equal(200, Number(Text(lineItem, "radtxtboxotherAdderTotal")));
-                    Assert.Equal(4100, Number(Text(lineItem, "radtxtboxTotalUnitPrice")));
-                }
-                finally
-                {
-                    Close(lineItem);
-                }
+                Assert.Equal(200, Number(Text(lineItem, "radtxtboxotherAdderTotal")));
+                Assert.Equal(4100, Number(Text(lineItem, "radtxtboxTotalUnitPrice")));
             });
 
             Assert.Empty(messages);
@@ -206,65 +195,65 @@ namespace Enterprise.Tests.AL.LineItems
         [Fact]
         public void AdderNamedTwice_IsPricedOnce()
         {
-            DataRow project = Project(_program);
-            _program.Run(() =>
+            Priced(Project(_program), lineItem =>
             {
-                Lineitems lineItem = SizedLineItem(project);
-                try
-                {
-                    CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
-                    ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
-                    // An adder of the costing page named, then renamed before its price is typed.
-                    GridViewRowInfo costingAdder = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting").Rows.Add();
-                    costingAdder.Cells["Adder"].Value = "Tag";
-                    costingAdder.Cells["Adder"].Value = "Tag plate";
+                // An adder of the costing page named, then renamed before its price is typed.
+                GridViewRowInfo costingAdder = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting").Rows.Add();
+                costingAdder.Cells["Adder"].Value = "Tag";
+                costingAdder.Cells["Adder"].Value = "Tag plate";
 
-                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Paint", "CNPrice", 200m);
+                EnterAdder(lineItem, "rgvLineItemAdderPricing", "Paint", "CNPrice", 200m);
 
-                    Assert.Equal(new[] { "Paint" }, lineItem.LineItemBL.LineItemAdderPricings.Select(a => a.Adder));
-                }
-                finally
-                {
-                    Close(lineItem);
-                }
+                Assert.Equal(new[] { "Paint" }, lineItem.LineItemBL.LineItemAdderPricings.Select(a => a.Adder));
             });
         }
 
         [Fact]
         public void AddersEnteredAfterAnEdit_EachGetTheirOwnNumber()
         {
-            DataRow project = Project(_program);
-            List<string> messages = _program.Run(() =>
+            List<string> messages = Priced(Project(_program), lineItem =>
+            {
+                RadGridView costing = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting");
+                EnterAdder(lineItem, "rgvLineItemAdderCosting", "Tag plate", "NetPrice", 100m);
+                EnterAdder(lineItem, "rgvLineItemAdderCosting", "Paint", "NetPrice", 50m);
+                Assert.Equal(new[] { 1, 2 }, ScreenSeqs(lineItem));
+
+                // The first adder's price edited, then an adder entered on the pricing page.
+                costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Tag plate").Cells["NetPrice"].Value = 120m;
+                EnterAdder(lineItem, "rgvLineItemAdderPricing", "Gasket set", "CNPrice", 40m);
+                Assert.Equal(3, ScreenSeqs(lineItem).Distinct().Count());
+
+                // The second adder's price edited, then an adder entered on the costing page.
+                costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Paint").Cells["NetPrice"].Value = 60m;
+                EnterAdder(lineItem, "rgvLineItemAdderCosting", "Test report", "NetPrice", 30m);
+
+                Assert.Equal(4, ScreenSeqs(lineItem).Distinct().Count());
+                Assert.Equal(4, lineItem.LineItemBL.LineItemAdderPricings.Count);
+            });
+
+            Assert.Empty(messages);
+        }
+
+        /// <summary>
+        /// Runs step on a sized line item with its defaults set and its price calculated, then
+        /// closes the line item; returns the messages shown.
+        /// </summary>
+        private List<string> Priced(DataRow project, Action<Lineitems> step)
+        {
+            return _program.Run(() =>
             {
                 Lineitems lineItem = SizedLineItem(project);
                 try
                 {
                     CommonAL.MainForm.radButtonSetDefault_Click(null, EventArgs.Empty);
                     ProgramSession.Invoke(CommonAL.MainForm, "rbtnPriceCalculate_Click");
-                    RadGridView costing = ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderCosting");
-                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Tag plate", "NetPrice", 100m);
-                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Paint", "NetPrice", 50m);
-                    Assert.Equal(new[] { 1, 2 }, ScreenSeqs(lineItem));
-
-                    // The first adder's price edited, then an adder entered on the pricing page.
-                    costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Tag plate").Cells["NetPrice"].Value = 120m;
-                    EnterAdder(lineItem, "rgvLineItemAdderPricing", "Gasket set", "CNPrice", 40m);
-                    Assert.Equal(3, ScreenSeqs(lineItem).Distinct().Count());
-
-                    // The second adder's price edited, then an adder entered on the costing page.
-                    costing.Rows.First(r => Convert.ToString(r.Cells["Adder"].Value) == "Paint").Cells["NetPrice"].Value = 60m;
-                    EnterAdder(lineItem, "rgvLineItemAdderCosting", "Test report", "NetPrice", 30m);
-
-                    Assert.Equal(4, ScreenSeqs(lineItem).Distinct().Count());
-                    Assert.Equal(4, lineItem.LineItemBL.LineItemAdderPricings.Count);
+                    step(lineItem);
                 }
                 finally
                 {
                     Close(lineItem);
                 }
             });
-
-            Assert.Empty(messages);
         }
 
         [Fact]
