@@ -9,6 +9,7 @@ using BL.CPQ;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using System.Globalization;
+using System.Linq;
 
 namespace AL.CPQ.Forms
 {
@@ -78,14 +79,7 @@ namespace AL.CPQ.Forms
                             {
                                 if (LineItemBL.LineItemAdderPricings.Count > 0)
                                 {
-                                    AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings[0].AdderPricingScrSeq;
-                                    foreach (LineItemAdderPricing adderPricing in LineItemBL.LineItemAdderPricings)
-                                    {
-                                        if (adderPricing.AdderPricingScrSeq > AdderpricingScreenSeq)
-                                        {
-                                            AdderpricingScreenSeq = adderPricing.AdderPricingScrSeq;
-                                        }
-                                    }
+                                    AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings.Max(p => p.AdderPricingScrSeq);
                                 }
                                 LineItemBL.LineItemAdderPricings.AddAdderPricing(e.Row.Cells["Adder"].Value == null ? string.Empty : e.Row.Cells["Adder"].Value.ToString(), Convert.ToDecimal(e.Row.Cells["CNPrice"].Value), Convert.ToDecimal(e.Row.Cells["NetPrice"].Value), ++AdderpricingScreenSeq, LineItemBL);
 
