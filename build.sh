@@ -2,7 +2,7 @@
 # Builds, tests and starts the program.
 #   ./build.sh test      installs what is missing, builds everything and runs the tests
 #   ./build.sh start     builds if needed, starts the SQL Server stand-in and runs the program under Mono
-#   ./build.sh utility   the same for 008_UtilityBak (the database restore utility)
+#   ./build.sh utility   the same for UtilityBak (the database restore utility)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
@@ -24,13 +24,13 @@ build() {
 }
 
 # Starts the SQL Server stand-in on a free local port (14330 when it is free) with the data folder .data, which it fills
-# from the scripts in 002_DL/Database at its first start, and points the program's config in $1 at that port.
+# from the scripts in DL/Database at its first start, and points the program's config in $1 at that port.
 start_sql() {
     [ -f stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll ] || dotnet build stubs/SqlServer/SqlServer.csproj -v q -nologo
     local port=14330
     while (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do port=$((port + 1)); done
     dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port $port --data "$ROOT/.data" \
-        --load 002_DL/Database/Reference.sql --load 002_DL/Database/AlneRen.sql > "$ROOT/.data.log" 2>&1 &
+        --load DL/Database/Reference.sql --load DL/Database/AlneRen.sql > "$ROOT/.data.log" 2>&1 &
     SQL_PID=$!
     trap 'kill $SQL_PID 2>/dev/null' EXIT
     until grep -q "listening" "$ROOT/.data.log" 2>/dev/null; do
@@ -63,18 +63,18 @@ case "${1:-}" in
         ;;
     start)
         install_missing
-        [ -f 004_AL/bin/Debug/net48/AL.exe ] || build
-        start_sql 004_AL/bin/Debug/net48/AL.exe.config
+        [ -f AL/bin/Debug/net48/AL.exe ] || build
+        start_sql AL/bin/Debug/net48/AL.exe.config
         export MONO_IOMAP=all
-        cd 004_AL/bin/Debug/net48
+        cd AL/bin/Debug/net48
         with_display mono AL.exe
         ;;
     utility)
         install_missing
-        [ -f 008_UtilityBak/bin/Debug/net48/UtilityBak.exe ] || build
-        start_sql 008_UtilityBak/bin/Debug/net48/UtilityBak.exe.config
+        [ -f UtilityBak/bin/Debug/net48/UtilityBak.exe ] || build
+        start_sql UtilityBak/bin/Debug/net48/UtilityBak.exe.config
         export MONO_IOMAP=all
-        cd 008_UtilityBak/bin/Debug/net48
+        cd UtilityBak/bin/Debug/net48
         with_display mono UtilityBak.exe
         ;;
     *)

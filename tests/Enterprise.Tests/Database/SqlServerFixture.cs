@@ -12,7 +12,7 @@ namespace Enterprise.Tests.Database
 {
     /// <summary>
     /// Starts the SQL Server stand-in (stubs/SqlServer) on a free local port with a fresh data folder
-    /// holding the reference and user databases loaded from 002_DL/Database, and stops it at the end.
+    /// holding the reference and user databases loaded from DL/Database, and stops it at the end.
     /// Builds the stand-in first when its program is missing or older than its sources.
     /// </summary>
     public sealed class SqlServerFixture : IDisposable
@@ -31,7 +31,7 @@ namespace Enterprise.Tests.Database
             string program = Build(RepositoryRoot);
             Port = FreePort();
             DataFolder = Path.Combine(Path.GetTempPath(), "sqlserver_" + Guid.NewGuid().ToString("N"));
-            string scripts = Path.Combine(RepositoryRoot, "002_DL", "Database");
+            string scripts = Path.Combine(RepositoryRoot, "DL", "Database");
             ProcessStartInfo start = new ProcessStartInfo("dotnet",
                 Quote(program) + " --port " + Port + " --data " + Quote(DataFolder) +
                 " --load " + Quote(Path.Combine(scripts, "Reference.sql")) + " --load " + Quote(Path.Combine(scripts, "AlneRen.sql")))

@@ -16,7 +16,7 @@ using RestoreSettings = UtilityBak.Shared;
 namespace Enterprise.Tests.UtilityBak
 {
     /// <summary>
-    /// The restore utility (008_UtilityBak) on the SQL Server stand-in, with backups made by the program's DB Backup.
+    /// The restore utility (UtilityBak) on the SQL Server stand-in, with backups made by the program's DB Backup.
     /// </summary>
     [Collection("SqlServer")]
     public class RestoreSQLDatabaseTests
