@@ -1,374 +1,836 @@
-using System;
-using System.Windows.Forms;
-using Telerik.WinControls;
-using BL.CPQ;
-using Shared;
-
-namespace AL.CPQ.Forms {
-    public partial class Lineitems : AL.Common.MDIChild
+namespace AL.CPQ.Forms
+{
+    public partial class Lineitems : Common.MDIChild
     {
-        private void FluidStateCheck(int columnIndex)
+        private void InitializeComponent()
         {
-            bool bFluidTypeStatusFlag = false;
+            components = new System.ComponentModel.Container();
+            dockWindowPlaceholder1 = new Telerik.WinControls.UI.Docking.DockWindowPlaceholder();
+            rgvSizingDetails = new Telerik.WinControls.UI.MasterGridViewTemplate();
+            radGridView3 = new Telerik.WinControls.UI.MasterGridViewTemplate();
+            radGridView2 = new Telerik.WinControls.UI.MasterGridViewTemplate();
+            radTextBoxControl10 = new Telerik.WinControls.UI.RadTextBoxControl();
+            ddlCompanyName = new Telerik.WinControls.UI.RadTextBoxControl();
+            radContextMenuSpecGrid = new Telerik.WinControls.UI.RadContextMenu(components);
+            radMenuItemClearSpec = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuSeparatorItem1 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
+            radMenuItemClearComponent = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuItemSetDefaultComponent = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuItemClearDefaultComponent = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuSeparatorItem2 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
+            radMenuItemClearAll = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuItemSetDefaultAll = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuItemClearDefaultAll = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuSeparatorItem3 = new Telerik.WinControls.UI.RadMenuSeparatorItem();
+            radMenuItemCalculate = new Telerik.WinControls.UI.RadMenuItem();
+            radMenuItemTrimCvSelection = new Telerik.WinControls.UI.RadMenuItem();
+            radContextMenuManager = new Telerik.WinControls.UI.RadContextMenuManager();
+            radContextMenuSpecDropdown = new Telerik.WinControls.UI.RadContextMenu(components);
+            radMenuItemFindConflict = new Telerik.WinControls.UI.RadMenuItem();
+            rscActuator = new Telerik.WinControls.UI.RadSplitContainer();
+            splitPanel1 = new Telerik.WinControls.UI.SplitPanel();
+            rpvLineItem = new Telerik.WinControls.UI.RadPageView();
+            rpvpLineitemInfo = new Telerik.WinControls.UI.RadPageViewPage();
+            radblModifiedVersion = new Telerik.WinControls.UI.RadLabel();
+            radlblCreatedVersion = new Telerik.WinControls.UI.RadLabel();
+            radLabel20 = new Telerik.WinControls.UI.RadLabel();
+            radGroupBox1 = new Telerik.WinControls.UI.RadGroupBox();
+            radtxtDataSheet = new Telerik.WinControls.UI.RadTextBoxControl();
+            radTbSeqNo = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLblSeqNo = new Telerik.WinControls.UI.RadLabel();
+            radTbItemNo = new Telerik.WinControls.UI.RadTextBoxControl();
+            radGroupBox14 = new Telerik.WinControls.UI.RadGroupBox();
+            radtxtCustNotes = new Telerik.WinControls.UI.RadTextBoxControl();
+            radGroupBox13 = new Telerik.WinControls.UI.RadGroupBox();
+            radtxtEngNotes = new Telerik.WinControls.UI.RadTextBoxControl();
+            radlblitemval = new Telerik.WinControls.UI.RadLabel();
+            radpanelIndustry = new Telerik.WinControls.UI.RadPanel();
+            radTextServiceOther = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel64 = new Telerik.WinControls.UI.RadLabel();
+            csDrpLIService = new Common.DraviNo.CsSpecOptionList(components);
+            radtxtboxApplicationOther = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel69 = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxProcessOther = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel2 = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxIndustryOther = new Telerik.WinControls.UI.RadTextBoxControl();
+            DateRequired = new Telerik.WinControls.UI.RadDateTimePicker();
+            radLabel67 = new Telerik.WinControls.UI.RadLabel();
+            csddlApplication = new Common.DraviNo.CsDropDown();
+            csddlProcess = new Telerik.WinControls.UI.RadDropDownList();
+            csddlIndustry = new Telerik.WinControls.UI.RadDropDownList();
+            radLabel90 = new Telerik.WinControls.UI.RadLabel();
+            radGroupBox6 = new Telerik.WinControls.UI.RadGroupBox();
+            radTxtLineItemRev = new Telerik.WinControls.UI.RadTextBoxControl();
+            csddlCompanyName = new Common.DraviNo.CsDropDown();
+            radtxtReprsentativeName = new Telerik.WinControls.UI.RadTextBoxControl();
+            radlblRepresentName = new Telerik.WinControls.UI.RadLabel();
+            DateRevision = new Telerik.WinControls.UI.RadDateTimePicker();
+            csddlManufacturingsite = new Common.DraviNo.CsDropDown();
+            radLabel86 = new Telerik.WinControls.UI.RadLabel();
+            radlblManufacturingsite = new Telerik.WinControls.UI.RadLabel();
+            txtRevision = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtRevisionComments = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel85 = new Telerik.WinControls.UI.RadLabel();
+            radLabel84 = new Telerik.WinControls.UI.RadLabel();
+            radLabel3 = new Telerik.WinControls.UI.RadLabel();
+            radGroupBox8 = new Telerik.WinControls.UI.RadGroupBox();
+            radtxtCalculationNotes = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel77 = new Telerik.WinControls.UI.RadLabel();
+            txtPIDNo = new Telerik.WinControls.UI.RadTextBoxControl();
+            radDateModifiedDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            radLabel10 = new Telerik.WinControls.UI.RadLabel();
+            radtxtModifiedBy = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel8 = new Telerik.WinControls.UI.RadLabel();
+            DateProject = new Telerik.WinControls.UI.RadDateTimePicker();
+            radLabel9 = new Telerik.WinControls.UI.RadLabel();
+            DateCreation = new Telerik.WinControls.UI.RadDateTimePicker();
+            radLabel87 = new Telerik.WinControls.UI.RadLabel();
+            txtPreparedBy = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel89 = new Telerik.WinControls.UI.RadLabel();
+            radLabel88 = new Telerik.WinControls.UI.RadLabel();
+            radLabel68 = new Telerik.WinControls.UI.RadLabel();
+            txtLineNo = new Telerik.WinControls.UI.RadTextBoxControl();
+            radGroupBox9 = new Telerik.WinControls.UI.RadGroupBox();
+            rgvTagInfo = new Telerik.WinControls.UI.RadGridView();
+            radGroupBox10 = new Telerik.WinControls.UI.RadGroupBox();
+            txtQuantity = new Telerik.WinControls.UI.RadTextBox();
+            txtNotes = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtProductDescription = new Telerik.WinControls.UI.RadTextBoxControl();
+            radLabel91 = new Telerik.WinControls.UI.RadLabel();
+            radLabel92 = new Telerik.WinControls.UI.RadLabel();
+            radLabel93 = new Telerik.WinControls.UI.RadLabel();
+            txtTag = new Telerik.WinControls.UI.RadTextBoxControl();
+            lblTag = new Telerik.WinControls.UI.RadLabel();
+            radLabel94 = new Telerik.WinControls.UI.RadLabel();
+            rpvpSizingConstraints = new Telerik.WinControls.UI.RadPageViewPage();
+            radGroupBox11 = new Telerik.WinControls.UI.RadGroupBox();
+            radPanel12 = new Telerik.WinControls.UI.RadPanel();
+            ddlCavitatingVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            radgrpGasSizingk = new Telerik.WinControls.UI.RadGroupBox();
+            rbIdealGas = new Telerik.WinControls.UI.RadRadioButton();
+            rbRealGas = new Telerik.WinControls.UI.RadRadioButton();
+            txtCavitatingVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            lblKineticEnergy = new Telerik.WinControls.UI.RadLabel();
+            txtCavitatingVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            lblKPa = new Telerik.WinControls.UI.RadLabel();
+            radLabel78 = new Telerik.WinControls.UI.RadLabel();
+            lblTolerance = new Telerik.WinControls.UI.RadLabel();
+            lblLimit = new Telerik.WinControls.UI.RadLabel();
+            lblKineticEnergyforcriticalflows = new Telerik.WinControls.UI.RadLabel();
+            lblAdditionalAttenuation = new Telerik.WinControls.UI.RadLabel();
+            lblKineticEnergyforsubcriticalflows = new Telerik.WinControls.UI.RadLabel();
+            lblFlashingVelocity = new Telerik.WinControls.UI.RadLabel();
+            ddlDensity = new Telerik.WinControls.UI.RadDropDownList();
+            lbldensity = new Telerik.WinControls.UI.RadLabel();
+            lblAdditionalAttenuationUOM = new System.Windows.Forms.Label();
+            lblMaximumAllowableNoiseUOM = new System.Windows.Forms.Label();
+            lblMach = new System.Windows.Forms.Label();
+            lblKineticEnergyforcriticalflowsUOM = new System.Windows.Forms.Label();
+            lblKineticEnergyforsubcriticalflowsUOM = new System.Windows.Forms.Label();
+            txtadditinalAttenuation = new Telerik.WinControls.UI.RadTextBox();
+            ddlFlashingVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            ddlLiquidVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            txtLiquidVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            txtKineticEnergyforcriticalflowsTolerance = new Telerik.WinControls.UI.RadTextBox();
+            txtKineticEnergyforsubcriticalflowsLimit = new Telerik.WinControls.UI.RadTextBox();
+            txtKineticEnergyforsubcriticalflowsTolerance = new Telerik.WinControls.UI.RadTextBox();
+            txtKineticEnergyforcriticalflowsLimit = new Telerik.WinControls.UI.RadTextBox();
+            txtFlashingVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            txtFlashingVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            txtGasVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            radGroupBox15 = new Telerik.WinControls.UI.RadGroupBox();
+            csUnitValueAmbientMax = new Common.DraviNo.CsUnitValueInput1();
+            csUnitValueAmbientMinimum = new Common.DraviNo.CsUnitValueInput1();
+            radlblAmbientMax = new Telerik.WinControls.UI.RadLabel();
+            radlblAmbientMin = new Telerik.WinControls.UI.RadLabel();
+            radTextBox1 = new Telerik.WinControls.UI.RadTextBox();
+            radTextBox2 = new Telerik.WinControls.UI.RadTextBox();
+            txtThirdHeading = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtFifthHeading = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtFourthHeading = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtSecondHeading = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtFirstHeading = new Telerik.WinControls.UI.RadTextBoxControl();
+            txtLiquidVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            txtMaxNoiseDBA = new Telerik.WinControls.UI.RadTextBox();
+            lblThirdHeading = new Telerik.WinControls.UI.RadLabel();
+            lblSecondHeading = new Telerik.WinControls.UI.RadLabel();
+            lblFirstHeading = new Telerik.WinControls.UI.RadLabel();
+            lblFifthHeading = new Telerik.WinControls.UI.RadLabel();
+            lblFourthHeading = new Telerik.WinControls.UI.RadLabel();
+            rlblMaxAllowablenoise = new Telerik.WinControls.UI.RadLabel();
+            radchkboxReducedTrimSize = new Telerik.WinControls.UI.RadCheckBox();
+            txtGasVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            rlblliquidvelocity = new Telerik.WinControls.UI.RadLabel();
+            rlblmaxgasvelocity = new Telerik.WinControls.UI.RadLabel();
+            radgrpPctOpen = new Telerik.WinControls.UI.RadGroupBox();
+            rbpercentopen100 = new Telerik.WinControls.UI.RadRadioButton();
+            rbpercentopen90 = new Telerik.WinControls.UI.RadRadioButton();
+            rbpercentopen80 = new Telerik.WinControls.UI.RadRadioButton();
+            rpvpSizing = new Telerik.WinControls.UI.RadPageViewPage();
+            radSplitContainer2 = new Telerik.WinControls.UI.RadSplitContainer();
+            splitPanel3 = new Telerik.WinControls.UI.SplitPanel();
+            radGrpFluidData = new Telerik.WinControls.UI.RadGroupBox();
+            ddlSinglePhaseFluid = new Telerik.WinControls.UI.RadDropDownList();
+            ddlGasFluid = new Telerik.WinControls.UI.RadDropDownList();
+            ddlLiquidFluid = new Telerik.WinControls.UI.RadDropDownList();
+            chkTwoPhase = new Telerik.WinControls.UI.RadCheckBox();
+            radbtnOtherFluid = new Telerik.WinControls.UI.RadButton();
+            lblGasFluid = new Telerik.WinControls.UI.RadLabel();
+            lblLiquidFluid = new Telerik.WinControls.UI.RadLabel();
+            radGrpDesignData = new Telerik.WinControls.UI.RadGroupBox();
+            txtMaxPress = new Telerik.WinControls.UI.RadTextBox();
+            txtMinTemp = new Telerik.WinControls.UI.RadTextBox();
+            txtMaxTemp = new Telerik.WinControls.UI.RadTextBox();
+            txtMinPress = new Telerik.WinControls.UI.RadTextBox();
+            lblTemp = new Telerik.WinControls.UI.RadLabel();
+            lblPressure = new Telerik.WinControls.UI.RadLabel();
+            rddlDesignTempUnits = new Telerik.WinControls.UI.RadDropDownList();
+            rddlDesignPressUnits = new Telerik.WinControls.UI.RadDropDownList();
+            lblesignMax = new Telerik.WinControls.UI.RadLabel();
+            lblesignMin = new Telerik.WinControls.UI.RadLabel();
+            lblesignUnit = new Telerik.WinControls.UI.RadLabel();
+            radGrpCalculationType = new Telerik.WinControls.UI.RadGroupBox();
+            radLabel6 = new Telerik.WinControls.UI.RadLabel();
+            ddlCalculationType = new Telerik.WinControls.UI.RadDropDownList();
+            chkSpecialTrim = new Telerik.WinControls.UI.RadCheckBox();
+            radGrpMinControllableCv = new Telerik.WinControls.UI.RadGroupBox();
+            txtRR = new Telerik.WinControls.UI.RadTextBox();
+            txtRN = new Telerik.WinControls.UI.RadTextBox();
+            radLabel12 = new Telerik.WinControls.UI.RadLabel();
+            radLabel15 = new Telerik.WinControls.UI.RadLabel();
+            radbtnClearanceCv = new Telerik.WinControls.UI.RadButton();
+            radGrpPipeData = new Telerik.WinControls.UI.RadGroupBox();
+            lblODUnit = new Telerik.WinControls.UI.RadLabel();
+            ddlSizeOut = new Telerik.WinControls.UI.RadDropDownList();
+            ddlSizeIn = new Telerik.WinControls.UI.RadDropDownList();
+            radLabel11 = new Telerik.WinControls.UI.RadLabel();
+            txtIDOut = new Telerik.WinControls.UI.RadTextBox();
+            txtIDIn = new Telerik.WinControls.UI.RadTextBox();
+            LblPipeID = new Telerik.WinControls.UI.RadLabel();
+            lblIDUnit = new Telerik.WinControls.UI.RadLabel();
+            txtOtherPipeSizeOut = new Telerik.WinControls.UI.RadTextBox();
+            txtwallThickOut = new Telerik.WinControls.UI.RadTextBox();
+            txtOtherPipeSizeIn = new Telerik.WinControls.UI.RadTextBox();
+            txtODOut = new Telerik.WinControls.UI.RadTextBox();
+            txtwallThickIn = new Telerik.WinControls.UI.RadTextBox();
+            txtODIn = new Telerik.WinControls.UI.RadTextBox();
+            LblPipeSch = new Telerik.WinControls.UI.RadLabel();
+            LblPipeOD = new Telerik.WinControls.UI.RadLabel();
+            LblPipeWallthck = new Telerik.WinControls.UI.RadLabel();
+            LblPipeSize = new Telerik.WinControls.UI.RadLabel();
+            ddlSchOut = new Common.DraviNo.CsDropDown();
+            ddlSchIn = new Common.DraviNo.CsDropDown();
+            lblPipeOut = new Telerik.WinControls.UI.RadLabel();
+            lblPipeIn = new Telerik.WinControls.UI.RadLabel();
+            lblWallUnit = new Telerik.WinControls.UI.RadLabel();
+            ddlPipeDataUnit = new Common.DraviNo.CsDropDown();
+            radSplitContainer3 = new Telerik.WinControls.UI.RadSplitContainer();
+            splitPanel4 = new Telerik.WinControls.UI.SplitPanel();
+            rgvServiceConditions = new Telerik.WinControls.UI.RadGridView();
+            grpboxEditCondName = new Telerik.WinControls.UI.RadGroupBox();
+            btneditCondName_OK = new Telerik.WinControls.UI.RadButton();
+            txtEditCondName = new Telerik.WinControls.UI.RadTextBox();
+            rpvpActuator = new Telerik.WinControls.UI.RadPageViewPage();
+            radSplitContainer5 = new Telerik.WinControls.UI.RadSplitContainer();
+            splitPanel8 = new Telerik.WinControls.UI.SplitPanel();
+            rdgroupboxActuator = new Telerik.WinControls.UI.RadGroupBox();
+            radGrpActTorqDetails = new Telerik.WinControls.UI.RadGroupBox();
+            PnlReqTorq = new System.Windows.Forms.Panel();
+            txtTotalTorque = new Telerik.WinControls.UI.RadTextBox();
+            lblTotalTorque = new Telerik.WinControls.UI.RadLabel();
+            drpApplicationFactor = new Telerik.WinControls.UI.RadDropDownList();
+            lblApplicationFactor = new Telerik.WinControls.UI.RadLabel();
+            drpFrequencyFactor = new Telerik.WinControls.UI.RadDropDownList();
+            lblFrequencyFactor = new Telerik.WinControls.UI.RadLabel();
+            radLblTotUnitTorq = new Telerik.WinControls.UI.RadLabel();
+            radLblReqUnitTorq = new Telerik.WinControls.UI.RadLabel();
+            radTxtReqTorque = new Telerik.WinControls.UI.RadTextBox();
+            radLabel14 = new Telerik.WinControls.UI.RadLabel();
+            radLblSafetyF = new Telerik.WinControls.UI.RadLabel();
+            radTxtSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            radTxtTotTorqueWSF = new Telerik.WinControls.UI.RadTextBox();
+            radLblTotTorq = new Telerik.WinControls.UI.RadLabel();
+            PnlAirSupply_1 = new System.Windows.Forms.Panel();
+            radLabel16 = new Telerik.WinControls.UI.RadLabel();
+            radLabel17 = new Telerik.WinControls.UI.RadLabel();
+            radTxtEquiAirSupply = new Telerik.WinControls.UI.RadTextBox();
+            radLabel4 = new Telerik.WinControls.UI.RadLabel();
+            radLabel1 = new Telerik.WinControls.UI.RadLabel();
+            radLabel13 = new Telerik.WinControls.UI.RadLabel();
+            txtAvailableAirSupplyMax = new Telerik.WinControls.UI.RadTextBox();
+            rddlAvailableAirSupply = new Telerik.WinControls.UI.RadDropDownList();
+            txtAvailableAirSupplyMin = new Telerik.WinControls.UI.RadTextBox();
+            radDrpShutOffUnit = new Telerik.WinControls.UI.RadDropDownList();
+            radTbValveSeries = new Telerik.WinControls.UI.RadTextBox();
+            radTbValveSize = new Telerik.WinControls.UI.RadTextBox();
+            txtShutOff = new Telerik.WinControls.UI.RadTextBox();
+            radLabel5 = new Telerik.WinControls.UI.RadLabel();
+            radLblValveRating = new Telerik.WinControls.UI.RadLabel();
+            radLblValveSize = new Telerik.WinControls.UI.RadLabel();
+            radGrpActSelection = new Telerik.WinControls.UI.RadGroupBox();
+            radLabel19 = new Telerik.WinControls.UI.RadLabel();
+            radLabel18 = new Telerik.WinControls.UI.RadLabel();
+            txtRPETCSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            txtRPBTCSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            txtRPETOSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            txtRPBTOSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            lblRPSafetyFactor = new Telerik.WinControls.UI.RadLabel();
+            txtRPETCAvailActTorque = new Telerik.WinControls.UI.RadTextBox();
+            lblRPAvailableActTorque = new Telerik.WinControls.UI.RadLabel();
+            txtRPBTCAvailActTorque = new Telerik.WinControls.UI.RadTextBox();
+            lblRPETCAvlTrq = new Telerik.WinControls.UI.RadLabel();
+            txtRPETOAvailActTorque = new Telerik.WinControls.UI.RadTextBox();
+            lblRPBTCAvlTrq = new Telerik.WinControls.UI.RadLabel();
+            txtRPBTOAvailActTorque = new Telerik.WinControls.UI.RadTextBox();
+            lblRPETOAvlTrq = new Telerik.WinControls.UI.RadLabel();
+            lblRPBTOAvlTqr = new Telerik.WinControls.UI.RadLabel();
+            txtRPETCReqTorqueWithSF = new Telerik.WinControls.UI.RadTextBox();
+            lblRPETC = new Telerik.WinControls.UI.RadLabel();
+            txtRPBTCReqTorqueWithSF = new Telerik.WinControls.UI.RadTextBox();
+            lblRPBTC = new Telerik.WinControls.UI.RadLabel();
+            txtRPETOReqTorqueWithSF = new Telerik.WinControls.UI.RadTextBox();
+            lblRPETO = new Telerik.WinControls.UI.RadLabel();
+            txtRPBTOReqTorqueWithSF = new Telerik.WinControls.UI.RadTextBox();
+            lblRPBTO = new Telerik.WinControls.UI.RadLabel();
+            lblRPValveTorque = new Telerik.WinControls.UI.RadLabel();
+            radlblSpringEnd = new Telerik.WinControls.UI.RadLabel();
+            radTxtSRType = new Telerik.WinControls.UI.RadTextBox();
+            radlblAirEnd = new Telerik.WinControls.UI.RadLabel();
+            radtxtSpringEnd = new Telerik.WinControls.UI.RadTextBox();
+            radtxtAirEnd = new Telerik.WinControls.UI.RadTextBox();
+            radLabel7 = new Telerik.WinControls.UI.RadLabel();
+            radtxtActModel = new Telerik.WinControls.UI.RadTextBox();
+            radLblSRStrokNm = new Telerik.WinControls.UI.RadLabel();
+            radLblNoActSizeAvail = new Telerik.WinControls.UI.RadLabel();
+            radLblSRTorqNm = new Telerik.WinControls.UI.RadLabel();
+            radlblSprStok90Deg = new Telerik.WinControls.UI.RadLabel();
+            radlbl90DegrActTorq = new Telerik.WinControls.UI.RadLabel();
+            radlblSprStok0Deg = new Telerik.WinControls.UI.RadLabel();
+            radTxtSRStrok90Deg = new Telerik.WinControls.UI.RadTextBox();
+            radlbl0DegrActTorq = new Telerik.WinControls.UI.RadLabel();
+            radTxtSRStrok0Deg = new Telerik.WinControls.UI.RadTextBox();
+            radTxtActTorq90degree = new Telerik.WinControls.UI.RadTextBox();
+            radLblSRStrok = new Telerik.WinControls.UI.RadLabel();
+            radTxtActTorq0degree = new Telerik.WinControls.UI.RadTextBox();
+            radLblSRTorq = new Telerik.WinControls.UI.RadLabel();
+            radLblSRtype = new Telerik.WinControls.UI.RadLabel();
+            radLblActTorqueNm = new Telerik.WinControls.UI.RadLabel();
+            radTxtActTorque = new Telerik.WinControls.UI.RadTextBox();
+            radLblDATorq = new Telerik.WinControls.UI.RadLabel();
+            radLblActSize = new Telerik.WinControls.UI.RadLabel();
+            radTxtActSize = new Telerik.WinControls.UI.RadTextBox();
+            EmptyPanel = new System.Windows.Forms.Panel();
+            rpvpActuator_SRV = new Telerik.WinControls.UI.RadPageViewPage();
+            radGrpVerification_SRV = new Telerik.WinControls.UI.RadGroupBox();
+            radLblControlRangeSymbol_2 = new Telerik.WinControls.UI.RadLabel();
+            LblControlability_Status = new Telerik.WinControls.UI.RadLabel();
+            LblControlRange = new Telerik.WinControls.UI.RadLabel();
+            radLabel58 = new Telerik.WinControls.UI.RadLabel();
+            radLblControlRange_Status = new Telerik.WinControls.UI.RadLabel();
+            radLabel56 = new Telerik.WinControls.UI.RadLabel();
+            radLabel53 = new Telerik.WinControls.UI.RadLabel();
+            radLblControlRangeSymbol_1 = new Telerik.WinControls.UI.RadLabel();
+            LblMinPressureOrSetPress = new Telerik.WinControls.UI.RadLabel();
+            radLabel55 = new Telerik.WinControls.UI.RadLabel();
+            radLblStifnessRatio_Status = new Telerik.WinControls.UI.RadLabel();
+            radlblStifnessSymbol_SRV = new Telerik.WinControls.UI.RadLabel();
+            radLabel52 = new Telerik.WinControls.UI.RadLabel();
+            radLabel51 = new Telerik.WinControls.UI.RadLabel();
+            radLabel50 = new Telerik.WinControls.UI.RadLabel();
+            radLabel49 = new Telerik.WinControls.UI.RadLabel();
+            radGrpResults_SRV = new Telerik.WinControls.UI.RadGroupBox();
+            lblThrustBalUnit = new System.Windows.Forms.Label();
+            lblP_allUnit = new System.Windows.Forms.Label();
+            lblSemiOffSetUnit = new System.Windows.Forms.Label();
+            label29 = new System.Windows.Forms.Label();
+            label25 = new System.Windows.Forms.Label();
+            radTxtP_all = new Telerik.WinControls.UI.RadTextBox();
+            radLabel63 = new Telerik.WinControls.UI.RadLabel();
+            radTxtLoad2_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel57 = new Telerik.WinControls.UI.RadLabel();
+            radTxtLoad1_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel54 = new Telerik.WinControls.UI.RadLabel();
+            radTxtPercentSemiOffSet = new Telerik.WinControls.UI.RadTextBox();
+            radLabel48 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSemiOffset = new Telerik.WinControls.UI.RadTextBox();
+            radLabel46 = new Telerik.WinControls.UI.RadLabel();
+            radTxtThrustBalance = new Telerik.WinControls.UI.RadTextBox();
+            radLabel43 = new Telerik.WinControls.UI.RadLabel();
+            rdbtnToolTip_Loads = new Telerik.WinControls.UI.RadButton();
+            radGrpFactorInv_SRV = new Telerik.WinControls.UI.RadGroupBox();
+            lblMaxControlUnit = new System.Windows.Forms.Label();
+            lblMinControlUnit = new System.Windows.Forms.Label();
+            radTxtMaxContrlRange = new Telerik.WinControls.UI.RadTextBox();
+            radLabel66 = new Telerik.WinControls.UI.RadLabel();
+            radTxtMinContrlRange = new Telerik.WinControls.UI.RadTextBox();
+            radLabel65 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSpringNo_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel62 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSensingElem_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel41 = new Telerik.WinControls.UI.RadLabel();
+            label36 = new System.Windows.Forms.Label();
+            label37 = new System.Windows.Forms.Label();
+            label39 = new System.Windows.Forms.Label();
+            label40 = new System.Windows.Forms.Label();
+            radLabel42 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSeatDia_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel44 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSeatArea_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radTxtCageDia_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel45 = new Telerik.WinControls.UI.RadLabel();
+            radLabel47 = new Telerik.WinControls.UI.RadLabel();
+            radTxtCageArea_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radGrpValveDetails_SRV = new Telerik.WinControls.UI.RadGroupBox();
+            lblActDeltaPUnit = new System.Windows.Forms.Label();
+            lblActP1Unit = new System.Windows.Forms.Label();
+            radTxtMaxPD_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel40 = new Telerik.WinControls.UI.RadLabel();
+            radTxtP1_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel33 = new Telerik.WinControls.UI.RadLabel();
+            radTxtSensing_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radTxtApplication_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel31 = new Telerik.WinControls.UI.RadLabel();
+            radLabel39 = new Telerik.WinControls.UI.RadLabel();
+            radTxtFlowAction_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radTxtRatingClass_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radTxtValveSize_SRV = new Telerik.WinControls.UI.RadTextBox();
+            csSpecOptionBalancing_SRV = new Common.DraviNo.CsSpecOptionList(components);
+            radTxtValveStroke_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radTxtPortSize_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel32 = new Telerik.WinControls.UI.RadLabel();
+            radLabel34 = new Telerik.WinControls.UI.RadLabel();
+            radLabel35 = new Telerik.WinControls.UI.RadLabel();
+            radLabel36 = new Telerik.WinControls.UI.RadLabel();
+            radLabel37 = new Telerik.WinControls.UI.RadLabel();
+            radLabel38 = new Telerik.WinControls.UI.RadLabel();
+            radGroup_SRVInputs = new Telerik.WinControls.UI.RadGroupBox();
+            radBtnControlRangeInfo = new Telerik.WinControls.UI.RadButton();
+            label23 = new System.Windows.Forms.Label();
+            radTxtAreaSensing_SRV = new Telerik.WinControls.UI.RadTextBox();
+            radLabel30 = new Telerik.WinControls.UI.RadLabel();
+            radLabel29 = new Telerik.WinControls.UI.RadLabel();
+            csSpecActuatorModel_SRV = new Common.DraviNo.CsSpecOptionList(components);
+            csUnitValueSetPressure = new Common.DraviNo.CsUnitValueInput1();
+            radLabel28 = new Telerik.WinControls.UI.RadLabel();
+            rpvpOrifice = new Telerik.WinControls.UI.RadPageViewPage();
+            rgvOrificeDetails = new Telerik.WinControls.UI.RadGridView();
+            grpPlateSelection = new Telerik.WinControls.UI.RadGroupBox();
+            btnRemovePlate = new Telerik.WinControls.UI.RadButton();
+            btnCalculatePlate = new Telerik.WinControls.UI.RadButton();
+            rgvOrificeResults = new Telerik.WinControls.UI.RadGridView();
+            radLabel73 = new Telerik.WinControls.UI.RadLabel();
+            ddlPlate1Size = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate2Size = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate3Size = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate4Size = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate1Cv = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate2Cv = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate3Cv = new Telerik.WinControls.UI.RadDropDownList();
+            ddlPlate4Cv = new Telerik.WinControls.UI.RadDropDownList();
+            lblPlateSize = new Telerik.WinControls.UI.RadLabel();
+            lblPlate1 = new Telerik.WinControls.UI.RadLabel();
+            lblPlate2 = new Telerik.WinControls.UI.RadLabel();
+            lblPlate3 = new Telerik.WinControls.UI.RadLabel();
+            lblPlate4 = new Telerik.WinControls.UI.RadLabel();
+            ddlNoOfPlates = new Telerik.WinControls.UI.RadDropDownList();
+            lblNoOfPlates = new Telerik.WinControls.UI.RadLabel();
+            pctOrifice = new System.Windows.Forms.PictureBox();
+            rpvpNoise = new Telerik.WinControls.UI.RadPageViewPage();
+            radPageView3 = new Telerik.WinControls.UI.RadPageView();
+            rpvpNoiseDetails = new Telerik.WinControls.UI.RadPageViewPage();
+            rpvNoise_Selection = new Telerik.WinControls.UI.RadPageView();
+            rpvpGasNoise = new Telerik.WinControls.UI.RadPageViewPage();
+            rgvGasNoise = new Telerik.WinControls.UI.RadGridView();
+            rpvpLiquidNoise = new Telerik.WinControls.UI.RadPageViewPage();
+            rgvLiquidNoise = new Telerik.WinControls.UI.RadGridView();
+            rpvpLpifi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelLpi = new Telerik.WinControls.UI.RadPanel();
+            rpvpEtaSfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelEtas = new Telerik.WinControls.UI.RadPanel();
+            rpvpGxfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelGx = new Telerik.WinControls.UI.RadPanel();
+            rpvpGyfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelGy = new Telerik.WinControls.UI.RadPanel();
+            rpvpTLfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelTL = new Telerik.WinControls.UI.RadPanel();
+            rpvpLpe1mfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelLpe1m = new Telerik.WinControls.UI.RadPanel();
+            rpvpLpiRfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelLpiR = new Telerik.WinControls.UI.RadPanel();
+            rpvpLpiSfi = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanelLpiS = new Telerik.WinControls.UI.RadPanel();
+            rpvpCavitation = new Telerik.WinControls.UI.RadPageViewPage();
+            rgvCavitation = new Telerik.WinControls.UI.RadGridView();
+            rpvpFlowCurve = new Telerik.WinControls.UI.RadPageViewPage();
+            radSplitContainerFlowcurve = new Telerik.WinControls.UI.RadSplitContainer();
+            splitPanel5 = new Telerik.WinControls.UI.SplitPanel();
+            radgrpCustomTrim = new Telerik.WinControls.UI.RadGroupBox();
+            chkCustomPctOpen = new Telerik.WinControls.UI.RadCheckBox();
+            btnFlowCurvePlotCv = new Telerik.WinControls.UI.RadButton();
+            btnFlowCurveAccept = new Telerik.WinControls.UI.RadButton();
+            txtFlowCurveCustomCv = new Telerik.WinControls.UI.RadTextBox();
+            txtFlowCurveCustomPctOpen = new Telerik.WinControls.UI.RadTextBox();
+            lblFlowCurveCustomPctOpen = new Telerik.WinControls.UI.RadLabel();
+            lblFlowCurveCustomCv = new Telerik.WinControls.UI.RadLabel();
+            rgv_condLabel_Point = new Telerik.WinControls.UI.RadGridView();
+            rgvFlowCurveSelectionAttribs = new Telerik.WinControls.UI.RadGridView();
+            lblFlowCurveInfo = new System.Windows.Forms.Label();
+            splitPanel6 = new Telerik.WinControls.UI.SplitPanel();
+            rgvFlowCurvePctOpen = new Telerik.WinControls.UI.RadGridView();
+            radChartView1 = new Telerik.WinControls.UI.RadChartView();
+            rpvpITP = new Telerik.WinControls.UI.RadPageViewPage();
+            gbITPDetails = new Telerik.WinControls.UI.RadGroupBox();
+            rgvITPDetails = new Telerik.WinControls.UI.RadGridView();
+            gbSurveillanceAgencyDetails = new Telerik.WinControls.UI.RadGroupBox();
+            rgvSurveillanceAgencyDetails = new Telerik.WinControls.UI.RadGridView();
+            gbITPSelection = new Telerik.WinControls.UI.RadGroupBox();
+            rgvITPSelection = new Telerik.WinControls.UI.RadGridView();
+            rpvpDrawing = new Telerik.WinControls.UI.RadPageViewPage();
+            radPanel2 = new Telerik.WinControls.UI.RadPanel();
+            pictureBoxDrawing = new System.Windows.Forms.PictureBox();
+            lblDimDataRNF = new Telerik.WinControls.UI.RadLabel();
+            lblDrawingRNF = new Telerik.WinControls.UI.RadLabel();
+            FlowDirectionPictureBox = new System.Windows.Forms.PictureBox();
+            rgvDimension = new Telerik.WinControls.UI.RadGridView();
+            lblNoDimensionFound = new System.Windows.Forms.Label();
+            rpvpPricing = new Telerik.WinControls.UI.RadPageViewPage();
+            rcbShowZeroPrices = new Telerik.WinControls.UI.RadCheckBox();
+            radPanel15 = new Telerik.WinControls.UI.RadPanel();
+            lblCurrancyDisAmt = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxDisAmt = new Telerik.WinControls.UI.RadTextBox();
+            radlblDisAmt = new Telerik.WinControls.UI.RadLabel();
+            radPanel11 = new Telerik.WinControls.UI.RadPanel();
+            lblCurrancyCFQ = new Telerik.WinControls.UI.RadLabel();
+            lblCurrencyExchangRate = new Telerik.WinControls.UI.RadLabel();
+            lblCurrencyForQuote = new Telerik.WinControls.UI.RadLabel();
+            lblCurrency = new Telerik.WinControls.UI.RadLabel();
+            txtCurrencyForQuote = new Telerik.WinControls.UI.RadTextBox();
+            ddlCurrency = new Telerik.WinControls.UI.RadDropDownList();
+            txtCurrencyExchangRate = new Telerik.WinControls.UI.RadTextBox();
+            radPanel16 = new Telerik.WinControls.UI.RadPanel();
+            radlbltotalNetPrice = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxTotalNetPrice = new Telerik.WinControls.UI.RadTextBox();
+            radtxtboxTotalUnitPrice = new Telerik.WinControls.UI.RadTextBox();
+            radlblTotalunitPrice = new Telerik.WinControls.UI.RadLabel();
+            radPanel17 = new Telerik.WinControls.UI.RadPanel();
+            radlblAdderTotal = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxotherAdderTotal = new Telerik.WinControls.UI.RadTextBox();
+            radPanel18 = new Telerik.WinControls.UI.RadPanel();
+            lblCurrancyDisUniPri = new Telerik.WinControls.UI.RadLabel();
+            txtDiscountedUnitPrice = new Telerik.WinControls.UI.RadTextBox();
+            disUnitPrice = new Telerik.WinControls.UI.RadLabel();
+            rgvLineItemAdderPricing = new Telerik.WinControls.UI.RadGridView();
+            txtTotalLPrice = new Telerik.WinControls.UI.RadTextBox();
+            txtTotalCNPrice = new Telerik.WinControls.UI.RadTextBox();
+            txtTotalPrice = new Telerik.WinControls.UI.RadTextBox();
+            rgvLineItemPricing = new Telerik.WinControls.UI.RadGridView();
+            lblTotalPrice = new Telerik.WinControls.UI.RadLabel();
+            rpnlCurrency = new Telerik.WinControls.UI.RadPanel();
+            lblItemQty = new Telerik.WinControls.UI.RadLabel();
+            txtItemQty = new Telerik.WinControls.UI.RadTextBox();
+            rcbSalesPrice = new Telerik.WinControls.UI.RadCheckBox();
+            txtSalePrice = new Telerik.WinControls.UI.RadTextBox();
+            lblDiscountType = new Telerik.WinControls.UI.RadLabel();
+            ddlDiscountType = new Telerik.WinControls.UI.RadDropDownList();
+            radddlDisAppOn = new Telerik.WinControls.UI.RadDropDownList();
+            radlblDisAppOn = new Telerik.WinControls.UI.RadLabel();
+            rcbDiscount = new Telerik.WinControls.UI.RadCheckBox();
+            lblMultiplier = new Telerik.WinControls.UI.RadLabel();
+            txtDiscount = new Telerik.WinControls.UI.RadTextBox();
+            txtMultiplier = new Telerik.WinControls.UI.RadTextBox();
+            rpvpCosting = new Telerik.WinControls.UI.RadPageViewPage();
+            radDock1 = new Telerik.WinControls.UI.Docking.RadDock();
+            documentWindow1 = new Telerik.WinControls.UI.Docking.DocumentWindow();
+            lblCurrencySymbol = new Telerik.WinControls.UI.RadLabel();
+            checkBox_ShowPartNumber = new System.Windows.Forms.CheckBox();
+            checkBox_ShowZeroPrice = new System.Windows.Forms.CheckBox();
+            rgvLineItemAdderCosting = new Telerik.WinControls.UI.RadGridView();
+            radPanel1 = new Telerik.WinControls.UI.RadPanel();
+            Txb_TotPcost = new Telerik.WinControls.UI.RadTextBox();
+            Txb_TotHours = new Telerik.WinControls.UI.RadTextBox();
+            Txb_TotMachinCost = new Telerik.WinControls.UI.RadTextBox();
+            Txb_TotQuatVal = new Telerik.WinControls.UI.RadTextBox();
+            Txb_TotTotalCost = new Telerik.WinControls.UI.RadTextBox();
+            radLabel24 = new Telerik.WinControls.UI.RadLabel();
+            checkBox1 = new System.Windows.Forms.CheckBox();
+            radPanel4 = new Telerik.WinControls.UI.RadPanel();
+            Txb_DiscountedPrice = new Telerik.WinControls.UI.RadTextBox();
+            radLabel74 = new Telerik.WinControls.UI.RadLabel();
+            radLabel76 = new Telerik.WinControls.UI.RadLabel();
+            radLabel75 = new Telerik.WinControls.UI.RadLabel();
+            Txb_Discount = new Telerik.WinControls.UI.RadTextBox();
+            checkBox_currencyRounding = new System.Windows.Forms.CheckBox();
+            radLabel70 = new Telerik.WinControls.UI.RadLabel();
+            txb_LineitemPrice = new Telerik.WinControls.UI.RadTextBox();
+            radLabel61 = new Telerik.WinControls.UI.RadLabel();
+            radTxb_CostingQty = new Telerik.WinControls.UI.RadTextBox();
+            radTxb_Currency = new Telerik.WinControls.UI.RadTextBox();
+            radLabel59 = new Telerik.WinControls.UI.RadLabel();
+            radLabel60 = new Telerik.WinControls.UI.RadLabel();
+            radDropDown_Currency = new Telerik.WinControls.UI.RadDropDownList();
+            lblCurrencySymbolforDropDown = new Telerik.WinControls.UI.RadLabel();
+            radTxb_CurrencyExchangeRate = new Telerik.WinControls.UI.RadTextBox();
+            radLabel27 = new Telerik.WinControls.UI.RadLabel();
+            AdderQuateTotal = new Telerik.WinControls.UI.RadTextBox();
+            radLabel26 = new Telerik.WinControls.UI.RadLabel();
+            radtxtboxotherAdderTotalCosting = new Telerik.WinControls.UI.RadTextBox();
+            radLabel25 = new Telerik.WinControls.UI.RadLabel();
+            radLabel22 = new Telerik.WinControls.UI.RadLabel();
+            radLabel23 = new Telerik.WinControls.UI.RadLabel();
+            radLabel21 = new Telerik.WinControls.UI.RadLabel();
+            Txb_Price = new Telerik.WinControls.UI.RadTextBox();
+            Txb_PriceRounded = new Telerik.WinControls.UI.RadTextBox();
+            Txb_MarkUp = new Telerik.WinControls.UI.RadTextBox();
+            Txb_TotMachinFactor = new Telerik.WinControls.UI.RadTextBox();
+            rgvLineItemCosting = new Telerik.WinControls.UI.RadGridView();
+            documentContainer1 = new Telerik.WinControls.UI.Docking.DocumentContainer();
+            documentTabStrip1 = new Telerik.WinControls.UI.Docking.DocumentTabStrip();
+            documentWindow2 = new Telerik.WinControls.UI.Docking.DocumentWindow();
+            checkBox_TortazaRecomendSpare = new System.Windows.Forms.CheckBox();
+            radLabel72 = new Telerik.WinControls.UI.RadLabel();
+            txb_LineItemQty = new Telerik.WinControls.UI.RadTextBox();
+            radLabel71 = new Telerik.WinControls.UI.RadLabel();
+            grandTotalCurrencySymbol = new Telerik.WinControls.UI.RadLabel();
+            txb_GrandTotal = new Telerik.WinControls.UI.RadTextBox();
+            radGridView_SparePart = new Telerik.WinControls.UI.RadGridView();
+            toolTabStrip1 = new Telerik.WinControls.UI.Docking.ToolTabStrip();
+            toolWindow1 = new Telerik.WinControls.UI.Docking.ToolWindow();
+            tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            lbl_AdjustmentFactor_val = new System.Windows.Forms.Label();
+            label28 = new System.Windows.Forms.Label();
+            lbl_Purchase_Mfg_val = new System.Windows.Forms.Label();
+            label22 = new System.Windows.Forms.Label();
+            lbl_PCost_Quantity = new System.Windows.Forms.Label();
+            label27 = new System.Windows.Forms.Label();
+            label26 = new System.Windows.Forms.Label();
+            lbl_PCost_PartName = new System.Windows.Forms.Label();
+            lbl_Density_val = new System.Windows.Forms.Label();
+            lbl_Volume_val = new System.Windows.Forms.Label();
+            label31 = new System.Windows.Forms.Label();
+            label30 = new System.Windows.Forms.Label();
+            label21 = new System.Windows.Forms.Label();
+            lbl_UroKg_text = new System.Windows.Forms.Label();
+            label20 = new System.Windows.Forms.Label();
+            PDetails_PCost_Label = new System.Windows.Forms.Label();
+            label24 = new System.Windows.Forms.Label();
+            lbl_purchsingDetail_CostPCF = new System.Windows.Forms.Label();
+            lbl_material_val = new System.Windows.Forms.Label();
+            lbl_weight_val = new System.Windows.Forms.Label();
+            lbl_UroKg_val = new System.Windows.Forms.Label();
+            lbl_PCF_val = new System.Windows.Forms.Label();
+            lbl_Uro_val = new System.Windows.Forms.Label();
+            lbl_PCost_val = new System.Windows.Forms.Label();
+            checkBox_AllDetails = new System.Windows.Forms.CheckBox();
+            radGridView_MachinHoursDetail = new Telerik.WinControls.UI.RadGridView();
+            label43 = new System.Windows.Forms.Label();
+            label44 = new System.Windows.Forms.Label();
+            splitPanel2 = new Telerik.WinControls.UI.SplitPanel();
+            radSplitContainer1 = new Telerik.WinControls.UI.RadSplitContainer();
+            spltPnlSpecSet = new Telerik.WinControls.UI.SplitPanel();
+            ddlCPositionerSeries = new Telerik.WinControls.UI.RadDropDownList();
+            ddlCActuatorSeries = new Telerik.WinControls.UI.RadDropDownList();
+            CheckBox_ShowAllParts = new Telerik.WinControls.UI.RadGridView();
+            rgvSpecSet = new Telerik.WinControls.UI.RadGridView();
+            ddlCValveType = new Telerik.WinControls.UI.RadDropDownList();
+            ddlCActuatorType = new Telerik.WinControls.UI.RadDropDownList();
+            rpvComponent = new Telerik.WinControls.UI.RadPageView();
+            rpvpDefault = new Telerik.WinControls.UI.RadPageViewPage();
+            ddlCValveSeries = new Telerik.WinControls.UI.RadDropDownList();
+            spltPnlPricing = new Telerik.WinControls.UI.SplitPanel();
+            rgbPricing = new Telerik.WinControls.UI.RadGroupBox();
+            rgvPricing = new Telerik.WinControls.UI.RadGridView();
+            GroupBoxPricing = new Telerik.WinControls.UI.RadGroupBox();
+            rgvPricingGrid = new Telerik.WinControls.UI.RadGridView();
 
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)//Item#334 satisical text
-            {
-                SetSaturatedTempFromNIST(columnIndex);
-            }
+            ((System.ComponentModel.ISupportInitialize)radButton1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rgvSizingDetails).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGridView3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGridView2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radTextBoxControl10).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlCompanyName).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rscActuator).BeginInit();
+            rscActuator.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)splitPanel1).BeginInit();
+            splitPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)rpvLineItem).BeginInit();
+            rpvLineItem.SuspendLayout();
+            rpvpLineitemInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radblModifiedVersion).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radlblCreatedVersion).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel20).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox1).BeginInit();
+            radGroupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radtxtDataSheet).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radTbSeqNo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLblSeqNo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radTbItemNo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox14).BeginInit();
+            radGroupBox14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radtxtCustNotes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox13).BeginInit();
+            radGroupBox13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radtxtEngNotes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radlblitemval).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radpanelIndustry).BeginInit();
+            radpanelIndustry.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radTextServiceOther).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel64).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csDrpLIService).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radtxtboxApplicationOther).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel69).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radtxtboxProcessOther).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radtxtboxIndustryOther).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)DateRequired).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel67).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csddlApplication).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csddlProcess).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csddlIndustry).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel90).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox6).BeginInit();
+            radGroupBox6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radTxtLineItemRev).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csddlCompanyName).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radtxtReprsentativeName).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radlblRepresentName).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)DateRevision).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)csddlManufacturingsite).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel86).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radlblManufacturingsite).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtRevision).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtRevisionComments).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel85).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel84).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox8).BeginInit();
+            radGroupBox8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radtxtCalculationNotes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel77).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtPIDNo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radDateModifiedDate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel10).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radtxtModifiedBy).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel8).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)DateProject).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel9).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)DateCreation).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel87).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtPreparedBy).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel89).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel88).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel68).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtLineNo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox9).BeginInit();
+            radGroupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)rgvTagInfo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rgvTagInfo.MasterTemplate).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox10).BeginInit();
+            radGroupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)txtQuantity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtNotes).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtProductDescription).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel91).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel92).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel93).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtTag).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblTag).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel94).BeginInit();
+            rpvpSizingConstraints.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox11).BeginInit();
+            radGroupBox11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radPanel12).BeginInit();
+            radPanel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)ddlCavitatingVelocityUOM).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radgrpGasSizingk).BeginInit();
+            radgrpGasSizingk.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)rbIdealGas).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rbRealGas).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtCavitatingVelocityTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblKineticEnergy).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtCavitatingVelocityLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblKPa).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radLabel78).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblKineticEnergyforcriticalflows).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblAdditionalAttenuation).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblKineticEnergyforsubcriticalflows).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblFlashingVelocity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlDensity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lbldensity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtadditinalAttenuation).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlFlashingVelocityUOM).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlLiquidVelocityUOM).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtLiquidVelocityTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtKineticEnergyforcriticalflowsTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtKineticEnergyforsubcriticalflowsLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtKineticEnergyforsubcriticalflowsTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtKineticEnergyforcriticalflowsLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtFlashingVelocityTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtFlashingVelocityLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtGasVelocityTolerance).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGroupBox15).BeginInit();
+            radGroupBox15.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radlblAmbientMax).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radlblAmbientMin).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radTextBox1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radTextBox2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtThirdHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtFifthHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtFourthHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtSecondHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtFirstHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtLiquidVelocityLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtMaxNoiseDBA).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblThirdHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblSecondHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblFirstHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblFifthHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblFourthHeading).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rlblMaxAllowablenoise).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radchkboxReducedTrimSize).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtGasVelocityLimit).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rlblliquidvelocity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rlblmaxgasvelocity).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radgrpPctOpen).BeginInit();
+            radgrpPctOpen.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)rbpercentopen100).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rbpercentopen90).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)rbpercentopen80).BeginInit();
+            rpvpSizing.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radSplitContainer2).BeginInit();
+            radSplitContainer2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)splitPanel3).BeginInit();
+            splitPanel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)radGrpFluidData).BeginInit();
+            radGrpFluidData.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)ddlSinglePhaseFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlGasFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ddlLiquidFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)chkTwoPhase).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radbtnOtherFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblGasFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)lblLiquidFluid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radGrpDesignData).BeginInit();
+            radGrpDesignData.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)txtMaxPress).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtMinTemp).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtMaxTemp).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtMinPress).BeginInit();
 
-            // if Temperature and P1 is entered
-            if (rgvServiceConditions.Rows[2].Cells[columnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[columnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[columnIndex].Value).Equals("...")
-                && rgvServiceConditions.Rows[6].Cells[columnIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[columnIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[columnIndex].Value).Equals("..."))
-            {
-                if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.Liquid)
-                {
-                    //  Item start 272 - Fluid type - Gas (Real) and state - liquid from NIST
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+            InitializeComponentPart9();
+            InitializeComponentPart10();
+            InitializeComponentPart11();
+            InitializeComponentPart12();
+            InitializeComponentPart13();
 
-                    if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
-                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8129)//Item#334 satisical text
-                    {
-
-                        //  Item start 257- NIST-Spr-Grav from saturated liquid
-                        if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.calculationType == (int)CommonBL.CalType.PackageArea)//Item sizing change
-                        {
-                            bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                        }
-                        else
-                        {
-                            if (!LineItemBL.ServiceConditions[columnIndex - 2].isPvOverriden)
-                            {
-                                Int64 UnitIdPressure = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value));//vapor pressure
-                                double vaporPressNIST = LineItemBL.ServiceConditions.CalculateSTANDARD_VaporPressure(LineItemBL.ServiceConditions[columnIndex - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId);
-                                this.LineItemBL.ServiceConditions[columnIndex - 2].PV_Calculated = new CommonShared.tUnitValue(vaporPressNIST, UnitIdPressure);
-                                this.LineItemBL.ServiceConditions[columnIndex - 2].PV = new CommonShared.tUnitValue(vaporPressNIST, UnitIdPressure);
-                            }
-
-                            if (LineItemBL.ServiceConditions[columnIndex - 2].P1.value < LineItemBL.ServiceConditions[columnIndex - 2].PV.value || LineItemBL.ServiceConditions[columnIndex - 2].PV.value == 0)
-                            {
-                                bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                            }
-                            else
-                            {
-                                bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                            }
-                        }
-
-                    }
-                    else if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)
-                    {
-                        bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                    }//  Item End 272
-                    else
-                    {
-
-                        bFluidTypeStatusFlag = CheckonSatTempPress(columnIndex);
-                        //If Temperature is > saturated Liquid Temperature then gas state
-                    }
-                }
-                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.GAS)
-                {
-                    //  Item start 272
-
-                    if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)
-                    {
-                        bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                    }
-                    else if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
-                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8132)//Item#334 satisical text
-                    {
-                        //  Item start 257- NIST-Spr-Grav from saturated liquid
-                        if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.calculationType == (int)CommonBL.CalType.PackageArea)//Item sizing change
-                        {
-                            bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                        }
-                        else
-                        {
-                            Int64 UnitIdPressure = CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[7].Cells[1].Value));//vapor pressure
-                            double vaporPressNIST = LineItemBL.ServiceConditions.CalculateSTANDARD_VaporPressure(LineItemBL.ServiceConditions[columnIndex - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId);
-                            this.LineItemBL.ServiceConditions[columnIndex - 2].PV_Calculated = new CommonShared.tUnitValue(vaporPressNIST, UnitIdPressure);
-                            this.LineItemBL.ServiceConditions[columnIndex - 2].PV = new CommonShared.tUnitValue(vaporPressNIST, UnitIdPressure);
-
-                            if (LineItemBL.ServiceConditions[columnIndex - 2].P1.value < LineItemBL.ServiceConditions[columnIndex - 2].PV.value || LineItemBL.ServiceConditions[columnIndex - 2].PV.value == 0)
-                            {
-                                bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                            }
-                            else
-                            {
-                                bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                            }
-                        }
-                    }///  Item End 272
-                    else
-                    {
-                        bFluidTypeStatusFlag = CheckonSatTempPress(columnIndex);
-                        //If Temperature is > saturated gas Temperature then gas state
-                    }
-                }
-                else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.TwoPhase)
-                {
-                    rgvServiceConditions_TwoPhaseLiquidFluidProperties(columnIndex, this.checkServiceCond_Valid);
-                    rgvServiceConditions_TwoPhaseGasFluidProperties(columnIndex, this.checkServiceCond_Valid);
-                }
-            }
-
-            if (bFluidTypeStatusFlag)
-            {
-                RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15003), CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
-
-                if (LineItemBL.ServiceConditions.Exists(s => s.FluidStateID_Cond != LineItemBL.ServiceConditions.FluidDetails.FluidStateID))
-                {
-                    if (LineItemBL.ServiceConditions.Exists(s => s.FluidStateID_Cond == (Int64)fluidState.GAS))
-                    {
-                        CommonShared.FluidState_Rule = (Int64)fluidState.GAS;
-                    }
-                    else
-                    {
-                        CommonShared.FluidState_Rule = (Int64)fluidState.Liquid;
-                    }
-                }
-                else
-                {
-                    CommonShared.FluidState_Rule = LineItemBL.ServiceConditions.FluidDetails.FluidStateID;
-                }
-            }
-        }
-
-        //Temperature is > saturated Liquid Temperature then gas state
-        private bool CheckonSatTempPress(Int32 columnIndex)
-        {
-            bool bFluidTypeStatusFlag = false;
-            double pressureSatNIST = 0;
-
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8129)//Item#334 satisical text
-            {
-                bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-            }
-            else if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8132)//Item#334 satisical text
-            {
-                bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-            }
-            else
-            {
-                if (LineItemBL.ServiceConditions[columnIndex - 2].SaturatedTemp <= 0)
-                {
-                    //if saturate temperature is null then calculate the pressure sat temperature based on pressure
-                    pressureSatNIST = SetSaturatedPressFromNIST(columnIndex);
-                }
-
-                if (LineItemBL.ServiceConditions[columnIndex - 2].SaturatedTemp > 0)
-                {
-                    if (LineItemBL.ServiceConditions[columnIndex - 2].SaturatedTemp < UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[columnIndex - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId, CommonBL.TemperatureUnit.K))
-                    {
-                        bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                    }
-                    else
-                    {
-                        bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                    }
-                }
-                else if (pressureSatNIST <= 0 || pressureSatNIST > UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[columnIndex - 2].P1.value, LineItemBL.ServiceConditions[0].P1.uomId, CommonBL.PressureUnit.PSIA))
-                {
-                    bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
-                }
-                else
-                {
-                    bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                }
-            }
-
-            return bFluidTypeStatusFlag;
-        }
-
-        private bool SetGasStateUI(int ColumnIndex)
-        {
-            bool bStatus = false;
-            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)fluidState.GAS;
-            foreach (int i in System.Enum.GetValues(typeof(DisableRowIndexOnGas)))
-            {
-                this.rgvServiceConditions.Rows[i].Cells[ColumnIndex].ReadOnly = true;
-                rgvServiceConditions.Rows[i].Cells[ColumnIndex].Value = "...";
-            }
-
-            ClearLiquidProperties(ColumnIndex);
-
-            foreach (int j in System.Enum.GetValues(typeof(DisableRowIndexOnLiquid)))
-            {
-                this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].ReadOnly = false;
-                this.rgvServiceConditions.Rows[1].Cells[1].ReadOnly = false;
-                if (j == 1 && Convert.ToString(this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value).Equals("..."))
-                {
-                    this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value = "";
-                    LineItemBL.ServiceConditions[ColumnIndex - 2].FlowRateGas = new CommonShared.tUnitValue(0, CommonShared.GetUnitsID(Convert.ToString(this.rgvServiceConditions.Rows[1].Cells[1].Value)));
-                    LineItemBL.ServiceConditions[ColumnIndex - 2].FlowRate = new CommonShared.tUnitValue(0, CommonShared.GetUnitsID(Convert.ToString(this.rgvServiceConditions.Rows[0].Cells[1].Value)));
-                    bStatus = true;
-                }
-                if (Convert.ToString(rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value) == "...")
-                {
-                    rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value = "";
-                }
-            }
-
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED ||
-                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)//Item#334 //  Item #266 - Set Service Condition Fluid State Wise Fluid  Properties.
-            {
-                SetSTANDARDFluidDetailsForGAS(ColumnIndex, this.checkServiceCond_Valid);
-            }
-            else
-            {
-                rgvServiceConditions_SingleGasFluidProperties(ColumnIndex, this.checkServiceCond_Valid);
-            }
-            return bStatus;
-        }
-
-        private bool SetLiquidStateUI(int ColumnIndex)
-        {
-            bool bStatus = false;
-            LineItemBL.ServiceConditions[ColumnIndex - 2].FluidStateID_Cond = (int)fluidState.Liquid;
-            foreach (int i in System.Enum.GetValues(typeof(DisableRowIndexOnLiquid)))
-            {
-                this.rgvServiceConditions.Rows[i].Cells[ColumnIndex].ReadOnly = true;
-                rgvServiceConditions.Rows[i].Cells[ColumnIndex].Value = "...";
-            }
-
-            ClearGasProperties(ColumnIndex);
-
-            foreach (int j in System.Enum.GetValues(typeof(DisableRowIndexOnGas)))
-            {
-                this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].ReadOnly = false;
-                this.rgvServiceConditions.Rows[0].Cells[1].ReadOnly = false;
-
-                if (j == 0 && Convert.ToString(this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value).Equals("..."))
-                {
-                    this.rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value = "";
-                    LineItemBL.ServiceConditions[ColumnIndex - 2].FlowRate = new CommonShared.tUnitValue(0, CommonShared.GetUnitsID(Convert.ToString(this.rgvServiceConditions.Rows[0].Cells[1].Value)));
-                    LineItemBL.ServiceConditions[ColumnIndex - 2].FlowRateGas = new CommonShared.tUnitValue(0, CommonShared.GetUnitsID(Convert.ToString(this.rgvServiceConditions.Rows[1].Cells[1].Value)));
-                    bStatus = true;
-                }
-                if (Convert.ToString(rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value) == "...")
-                {
-                    rgvServiceConditions.Rows[j].Cells[ColumnIndex].Value = "";
-                }
-            }
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED ||
-                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID) //Item#334 - For ISA Attachment Fluid should be consider as GAS type - also for Std Fluid types //  Item #266 - Set Service Condition Fluid State Wise Fluid  Properties.
-            {
-                SetSTANDARDFluidDetailsForLIQUID(ColumnIndex, this.checkServiceCond_Valid);
-            }
-            else
-            {
-                rgvServiceConditions_SingleLiquidFluidProperties(ColumnIndex, this.checkServiceCond_Valid);
-            }
-            return bStatus;
-        }
-
-        private void SetSTANDARDFluidDetailsForGAS(int colIndex, Boolean checkSerCondValid)
-        {
-            ClearLiquidProperties(colIndex);
-
-            // if Temperature and P1 is entered
-            if (rgvServiceConditions.Rows[2].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[colIndex].Value).Equals("...")
-                  && rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("..."))
-            {
-                if (!LineItemBL.ServiceConditions[colIndex - 2].isDensityOverriden && !LineItemBL.ServiceConditions[colIndex - 2].isInletDensityCalcManual)
-                {
-                    if (!this.chkTwoPhase.Checked)
-                    {
-                        LineItemBL.ServiceConditions[colIndex - 2].InletDensity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertDensity(LineItemBL.ServiceConditions.FluidDetails.Density, (long)CommonBL.DensityUnit.kg_m3, LineItemBL.ServiceConditions[0].InletDensity.uomId), CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
-                        LineItemBL.ServiceConditions[colIndex - 2].InletDensity_Calculated = new CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
-                    }
-                    rgvServiceConditions.Rows[8].Cells[colIndex].Value = CommonBL.SetCommonFormat((LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value));
-                }
-                if (!LineItemBL.ServiceConditions[colIndex - 2].isMWOverriden && !LineItemBL.ServiceConditions[colIndex - 2].isMWCalcManual)
-                {
-                    LineItemBL.ServiceConditions[colIndex - 2].MW = LineItemBL.ServiceConditions.FluidDetails.MW;
-                    LineItemBL.ServiceConditions[colIndex - 2].MW_Calculated = LineItemBL.ServiceConditions.FluidDetails.MW;
-                    rgvServiceConditions.Rows[9].Cells[colIndex].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions.FluidDetails.MW);
-                }
-
-                if (!LineItemBL.ServiceConditions[colIndex - 2].isKOverriden)
-                {
-                    LineItemBL.ServiceConditions[colIndex - 2].K = LineItemBL.ServiceConditions.FluidDetails.K;
-                    LineItemBL.ServiceConditions[colIndex - 2].K_Calculated = LineItemBL.ServiceConditions.FluidDetails.K;
-                    rgvServiceConditions.Rows[12].Cells[colIndex].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].K);
-                }
-
-                double temperature = UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value, LineItemBL.ServiceConditions[0].Temperature.uomId, CommonBL.TemperatureUnit.K);
-                double criticalTemp = UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions.FluidDetails.CriticalTemp, (long)CommonBL.TemperatureUnit.C, CommonBL.TemperatureUnit.K);
-                double p1 = UOMConversion.UnitConversion.convertPressureToBarA(LineItemBL.ServiceConditions[colIndex - 2].P1.value, LineItemBL.ServiceConditions[0].P1.uomId);
-                double criticalPressure = UOMConversion.UnitConversion.convertPressureToBarA(UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions.FluidDetails.CriticalPressure, 5L, LineItemBL.ServiceConditions[0].P1.uomId), LineItemBL.ServiceConditions[0].P1.uomId);
-                double z = LineItemBL.ServiceConditions[colIndex - 2].Z;
-
-                if (LineItemBL.ServiceConditions.calculationType != (int)CommonBL.CalType.PackageArea) // Item sizing change
-                {
-                    if (!LineItemBL.ServiceConditions[colIndex - 2].isZOverriden && !LineItemBL.ServiceConditions[colIndex - 2].isZCalcManual)
-                    {
-                        if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)//Item#334 satisical text
-                        {
-                            z = LineItemBL.ServiceConditions.Calc_Z(temperature, criticalTemp, p1, criticalPressure);
-                        }
-                        else
-                        {
-                            z = LineItemBL.ServiceConditions.FluidDetails.Z;
-                        }
-
-                        LineItemBL.ServiceConditions[colIndex - 2].Z = z;
-                        LineItemBL.ServiceConditions[colIndex - 2].Z_Calculated = z;
-                        rgvServiceConditions.Rows[11].Cells[colIndex].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Z);
-                    }
-
-                    if (!this.chkTwoPhase.Checked && !LineItemBL.ServiceConditions[colIndex - 2].isDensityOverriden)
-                    {
-                        double density = 0, nistP2 = 0;
-                        double p1Psi = UOMConversion.UnitConversion.convertPressureFromBarA(p1, CommonBL.PressureUnit.PSIA);
-                        if (ddlSinglePhaseFluid.Text.Trim().ToUpper().Equals("STEAM") && LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)
-                        {
-                            double v2 = LineItemBL.ServiceConditions.CalculateSTEAM_SpecificVolume(ref p1Psi, ref temperature);
-                            density = 1 / v2;
-                        }
-                        else
-                        {
-                            double avgMW = 28.97; //as defiend in standard
-                            double specificGravity = LineItemBL.ServiceConditions[colIndex - 2].MW / avgMW;
-                            density = avgMW / 8.314 * ((specificGravity * (p1 * 100)) / (temperature * z));
-                        }
-
-                        if (!LineItemBL.ServiceConditions[colIndex - 2].isT2Overriden)
-                        {
-                            double pin = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P1.value, LineItemBL.ServiceConditions[colIndex - 2].P1.uomId, 170L);
-                            double pout = UOMConversion.UnitConversion.ConvertPressure(LineItemBL.ServiceConditions[colIndex - 2].P2.value, LineItemBL.ServiceConditions[colIndex - 2].P2.uomId, 170L);
-                            double temp1 = UOMConversion.UnitConversion.ConvertTemperature(LineItemBL.ServiceConditions[colIndex - 2].Temperature.value, LineItemBL.ServiceConditions[colIndex - 2].Temperature.uomId, CommonBL.TemperatureUnit.K);
-                            double k = LineItemBL.ServiceConditions[colIndex - 2].K;
-                            //t2 = t1((p2/p1)^((k-1)/k))
-                            nistP2 = temp1 * (Math.Pow(pout / pin, (k - 1) / k));
-                            nistP2 = UOMConversion.UnitConversion.ConvertTemperature(nistP2, CommonBL.TemperatureUnit.K, LineItemBL.ServiceConditions[0].Temperature.uomId);
-                            if (Double.IsNaN(nistP2) || Double.IsInfinity(nistP2)) { nistP2 = temp1; }
-                            LineItemBL.ServiceConditions[colIndex - 2].T2 = new CommonShared.tUnitValue(nistP2, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[6].Cells[1].Value)));
-                            LineItemBL.ServiceConditions[colIndex - 2].T2_Calculated = LineItemBL.ServiceConditions[colIndex - 2].T2;
-                        }
-
-                        LineItemBL.ServiceConditions[colIndex - 2].InletDensity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertDensity(density, (long)CommonBL.DensityUnit.kgPerM3A, LineItemBL.ServiceConditions[0].InletDensity.uomId), CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
-                        LineItemBL.ServiceConditions[colIndex - 2].InletDensity_Calculated = new CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[8].Cells[1].Value)));
-                        rgvServiceConditions.Rows[8].Cells[colIndex].Value = CommonBL.SetCommonFormat((LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value));
-                    }
-                }
-                if (!checkSerCondValid)
-                {
-                    LineItemBL.ServiceConditions[colIndex - 2].ServiceCond_Fail = false;
-                    CheckVpWaring[colIndex - 2] = false;
-                }
-            }
-
-            if (LineItemBL.SimilarToFluidID > 0)
-            {
-                if (rgvServiceConditions.Rows[3].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[3].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[3].Cells[colIndex].Value).Equals("..."))
-                {
-                    SetT2FromNIST(colIndex);
-                    if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("..."))
-                    {
-                        SetOutletDensityFromNIST(colIndex); //Item 255 - NIST-Spr-Grav
-                    }
-                }
-            }
         }
     }
 }

@@ -1,731 +1,839 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Diagnostics;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using System.Web;
+using Microsoft.Reporting.WinForms;
+using UOMConversion;
+
 namespace AL.CPQ.Forms
 {
-    partial class ModifyProject
+    public partial class ModifyProject : AL.Common.MDIChild
     {
-        
-        private void InitializeComponentPart5()
+        #region Properties
+        private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModifyProject));
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn7 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn1 = new Telerik.WinControls.UI.GridViewDecimalColumn();
-            Telerik.WinControls.UI.GridViewDecimalColumn gridViewDecimalColumn2 = new Telerik.WinControls.UI.GridViewDecimalColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn8 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn9 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn10 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
-            Telerik.WinControls.UI.GridViewCommandColumn gridViewCommandColumn2 = new Telerik.WinControls.UI.GridViewCommandColumn();
-            this.radlblSpringSafetyFac.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblSpringSafetyFac.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblSpringSafetyFac.Size = new System.Drawing.Size(109, 20);
-            this.radlblSpringSafetyFac.TabIndex = 31;
-            this.radlblSpringSafetyFac.Text = "Spring Safety Factor ";
-            this.radlblSpringSafetyFac.Visible = false;
-            // 
-            // csddlActMaterial
-            // 
-            this.csddlActMaterial.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlActMaterial.Location = new System.Drawing.Point(131, 34);
-            this.csddlActMaterial.Name = "csddlActMaterial";
-            this.csddlActMaterial.Size = new System.Drawing.Size(181, 20);
-            this.csddlActMaterial.TabIndex = 105;
-            this.csddlActMaterial.Text = "csDropDown1";
-            this.csddlActMaterial.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlActMaterial_SelectedIndexChanged);
-            // 
-            // radlblActSafetyFac
-            // 
-            this.radlblActSafetyFac.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblActSafetyFac.Location = new System.Drawing.Point(5, 118);
-            this.radlblActSafetyFac.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblActSafetyFac.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblActSafetyFac.Name = "radlblActSafetyFac";
-            // 
-            // 
-            // 
-            this.radlblActSafetyFac.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblActSafetyFac.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblActSafetyFac.Size = new System.Drawing.Size(120, 20);
-            this.radlblActSafetyFac.TabIndex = 30;
-            this.radlblActSafetyFac.Text = "Actuator Safety Factor ";
-            // 
-            // radGroupBoxValve
-            // 
-            this.radGroupBoxValve.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.radGroupBoxValve.Controls.Add(this.csddlTrimChar);
-            this.radGroupBoxValve.Controls.Add(this.radlblGasketMaterial);
-            this.radGroupBoxValve.Controls.Add(this.radlblTrimChar);
-            this.radGroupBoxValve.Controls.Add(this.radlblPackingMaterial);
-            this.radGroupBoxValve.Controls.Add(this.csddlRetainerType);
-            this.radGroupBoxValve.Controls.Add(this.radlblBodyMaterial);
-            this.radGroupBoxValve.Controls.Add(this.radlblRetainerType);
-            this.radGroupBoxValve.Controls.Add(this.csddlFlowDir);
-            this.radGroupBoxValve.Controls.Add(this.radlblFlowDir);
-            this.radGroupBoxValve.Controls.Add(this.csddlTrimType);
-            this.radGroupBoxValve.Controls.Add(this.radlblTrimType);
-            this.radGroupBoxValve.Controls.Add(this.csddlGasketMat);
-            this.radGroupBoxValve.Controls.Add(this.csddlBodyStyle);
-            this.radGroupBoxValve.Controls.Add(this.csddlPackingMat);
-            this.radGroupBoxValve.Controls.Add(this.radlblBodyStyle);
-            this.radGroupBoxValve.Controls.Add(this.csddlBodyMat);
-            this.radGroupBoxValve.HeaderText = "Valve";
-            this.radGroupBoxValve.Location = new System.Drawing.Point(12, 86);
-            this.radGroupBoxValve.Name = "radGroupBoxValve";
-            this.radGroupBoxValve.Size = new System.Drawing.Size(315, 295);
-            this.radGroupBoxValve.TabIndex = 94;
-            this.radGroupBoxValve.Text = "Valve";
-            // 
-            // csddlTrimChar
-            // 
-            this.csddlTrimChar.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlTrimChar.Location = new System.Drawing.Point(131, 230);
-            this.csddlTrimChar.Name = "csddlTrimChar";
-            this.csddlTrimChar.Size = new System.Drawing.Size(174, 20);
-            this.csddlTrimChar.TabIndex = 102;
-            this.csddlTrimChar.Text = "csDropDown1";
-            this.csddlTrimChar.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlTrimChar_SelectedIndexChanged);
-            // 
-            // radlblGasketMaterial
-            // 
-            this.radlblGasketMaterial.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblGasketMaterial.Location = new System.Drawing.Point(5, 90);
-            this.radlblGasketMaterial.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblGasketMaterial.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblGasketMaterial.Name = "radlblGasketMaterial";
-            // 
-            // 
-            // 
-            this.radlblGasketMaterial.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblGasketMaterial.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblGasketMaterial.Size = new System.Drawing.Size(105, 20);
-            this.radlblGasketMaterial.TabIndex = 41;
-            this.radlblGasketMaterial.Text = "Gaskets";
-            // 
-            // radlblTrimChar
-            // 
-            this.radlblTrimChar.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblTrimChar.Location = new System.Drawing.Point(5, 230);
-            this.radlblTrimChar.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblTrimChar.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblTrimChar.Name = "radlblTrimChar";
-            // 
-            // 
-            // 
-            this.radlblTrimChar.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblTrimChar.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblTrimChar.Size = new System.Drawing.Size(105, 20);
-            this.radlblTrimChar.TabIndex = 45;
-            this.radlblTrimChar.Text = "Trim Characteristic";
-            // 
-            // radlblPackingMaterial
-            // 
-            this.radlblPackingMaterial.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblPackingMaterial.Location = new System.Drawing.Point(5, 62);
-            this.radlblPackingMaterial.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblPackingMaterial.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblPackingMaterial.Name = "radlblPackingMaterial";
-            // 
-            // 
-            // 
-            this.radlblPackingMaterial.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblPackingMaterial.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblPackingMaterial.Size = new System.Drawing.Size(105, 20);
-            this.radlblPackingMaterial.TabIndex = 39;
-            this.radlblPackingMaterial.Text = "Packing Material";
-            // 
-            // csddlRetainerType
-            // 
-            this.csddlRetainerType.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlRetainerType.Location = new System.Drawing.Point(131, 202);
-            this.csddlRetainerType.Name = "csddlRetainerType";
-            this.csddlRetainerType.Size = new System.Drawing.Size(174, 20);
-            this.csddlRetainerType.TabIndex = 101;
-            this.csddlRetainerType.Text = "csDropDown1";
-            this.csddlRetainerType.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlRetainerType_SelectedIndexChanged);
-            // 
-            // radlblBodyMaterial
-            // 
-            this.radlblBodyMaterial.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblBodyMaterial.Location = new System.Drawing.Point(5, 34);
-            this.radlblBodyMaterial.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblBodyMaterial.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblBodyMaterial.Name = "radlblBodyMaterial";
-            // 
-            // 
-            // 
-            this.radlblBodyMaterial.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblBodyMaterial.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblBodyMaterial.Size = new System.Drawing.Size(105, 20);
-            this.radlblBodyMaterial.TabIndex = 37;
-            this.radlblBodyMaterial.Text = "Body Material";
-            // 
-            // radlblRetainerType
-            // 
-            this.radlblRetainerType.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblRetainerType.Location = new System.Drawing.Point(5, 202);
-            this.radlblRetainerType.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblRetainerType.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblRetainerType.Name = "radlblRetainerType";
-            // 
-            // 
-            // 
-            this.radlblRetainerType.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblRetainerType.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblRetainerType.Size = new System.Drawing.Size(105, 20);
-            this.radlblRetainerType.TabIndex = 43;
-            this.radlblRetainerType.Text = "Retainer Type";
-            // 
-            // csddlFlowDir
-            // 
-            this.csddlFlowDir.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlFlowDir.Location = new System.Drawing.Point(131, 174);
-            this.csddlFlowDir.Name = "csddlFlowDir";
-            this.csddlFlowDir.Size = new System.Drawing.Size(174, 20);
-            this.csddlFlowDir.TabIndex = 100;
-            this.csddlFlowDir.Text = "csDropDown1";
-            this.csddlFlowDir.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlFlowDir_SelectedIndexChanged);
-            // 
-            // radlblFlowDir
-            // 
-            this.radlblFlowDir.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblFlowDir.Location = new System.Drawing.Point(5, 174);
-            this.radlblFlowDir.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblFlowDir.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblFlowDir.Name = "radlblFlowDir";
-            // 
-            // 
-            // 
-            this.radlblFlowDir.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblFlowDir.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblFlowDir.Size = new System.Drawing.Size(105, 20);
-            this.radlblFlowDir.TabIndex = 41;
-            this.radlblFlowDir.Text = "Flow Direction";
-            // 
-            // csddlTrimType
-            // 
-            this.csddlTrimType.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlTrimType.Location = new System.Drawing.Point(131, 146);
-            this.csddlTrimType.Name = "csddlTrimType";
-            this.csddlTrimType.Size = new System.Drawing.Size(174, 20);
-            this.csddlTrimType.TabIndex = 99;
-            this.csddlTrimType.Text = "csDropDown1";
-            this.csddlTrimType.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlTrimType_SelectedIndexChanged);
-            // 
-            // radlblTrimType
-            // 
-            this.radlblTrimType.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblTrimType.Location = new System.Drawing.Point(5, 146);
-            this.radlblTrimType.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblTrimType.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblTrimType.Name = "radlblTrimType";
-            // 
-            // 
-            // 
-            this.radlblTrimType.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblTrimType.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblTrimType.Size = new System.Drawing.Size(105, 20);
-            this.radlblTrimType.TabIndex = 39;
-            this.radlblTrimType.Text = "Trim Type";
-            // 
-            // csddlGasketMat
-            // 
-            this.csddlGasketMat.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlGasketMat.Location = new System.Drawing.Point(131, 90);
-            this.csddlGasketMat.Name = "csddlGasketMat";
-            this.csddlGasketMat.Size = new System.Drawing.Size(174, 20);
-            this.csddlGasketMat.TabIndex = 97;
-            this.csddlGasketMat.Text = "csDropDown1";
-            this.csddlGasketMat.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlGasketMat_SelectedIndexChanged);
-            // 
-            // csddlBodyStyle
-            // 
-            this.csddlBodyStyle.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlBodyStyle.Location = new System.Drawing.Point(131, 118);
-            this.csddlBodyStyle.Name = "csddlBodyStyle";
-            this.csddlBodyStyle.Size = new System.Drawing.Size(174, 20);
-            this.csddlBodyStyle.TabIndex = 98;
-            this.csddlBodyStyle.Text = "csDropDown1";
-            this.csddlBodyStyle.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlBodyStyle_SelectedIndexChanged);
-            // 
-            // csddlPackingMat
-            // 
-            this.csddlPackingMat.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlPackingMat.Location = new System.Drawing.Point(131, 62);
-            this.csddlPackingMat.Name = "csddlPackingMat";
-            this.csddlPackingMat.Size = new System.Drawing.Size(174, 20);
-            this.csddlPackingMat.TabIndex = 96;
-            this.csddlPackingMat.Text = "csDropDown1";
-            this.csddlPackingMat.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlPackingMat_SelectedIndexChanged);
-            // 
-            // radlblBodyStyle
-            // 
-            this.radlblBodyStyle.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblBodyStyle.Location = new System.Drawing.Point(5, 118);
-            this.radlblBodyStyle.MaximumSize = new System.Drawing.Size(120, 20);
-            this.radlblBodyStyle.MinimumSize = new System.Drawing.Size(105, 20);
-            this.radlblBodyStyle.Name = "radlblBodyStyle";
-            // 
-            // 
-            // 
-            this.radlblBodyStyle.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.radlblBodyStyle.RootElement.MinSize = new System.Drawing.Size(105, 20);
-            this.radlblBodyStyle.Size = new System.Drawing.Size(105, 20);
-            this.radlblBodyStyle.TabIndex = 37;
-            this.radlblBodyStyle.Text = "Body Style";
-            // 
-            // csddlBodyMat
-            // 
-            this.csddlBodyMat.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.csddlBodyMat.Location = new System.Drawing.Point(131, 34);
-            this.csddlBodyMat.Name = "csddlBodyMat";
-            this.csddlBodyMat.Size = new System.Drawing.Size(174, 20);
-            this.csddlBodyMat.TabIndex = 95;
-            this.csddlBodyMat.Text = "csDropDown1";
-            this.csddlBodyMat.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlBodyMat_SelectedIndexChanged);
-            // 
-            // ddlProfileName
-            // 
-            this.ddlProfileName.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.ddlProfileName.Location = new System.Drawing.Point(194, 3);
-            this.ddlProfileName.Name = "ddlProfileName";
-            this.ddlProfileName.Size = new System.Drawing.Size(155, 20);
-            this.ddlProfileName.TabIndex = 3;
-            this.ddlProfileName.Text = "Default Profile";
-            this.ddlProfileName.Visible = false;
-            this.ddlProfileName.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlProfileName_SelectedIndexChanged);
-            // 
-            // lblProfileName
-            // 
-            this.lblProfileName.Location = new System.Drawing.Point(1, 3);
-            this.lblProfileName.MaximumSize = new System.Drawing.Size(191, 20);
-            this.lblProfileName.MinimumSize = new System.Drawing.Size(71, 20);
-            this.lblProfileName.Name = "lblProfileName";
-            // 
-            // 
-            // 
-            this.lblProfileName.RootElement.MaxSize = new System.Drawing.Size(191, 20);
-            this.lblProfileName.RootElement.MinSize = new System.Drawing.Size(71, 20);
-            this.lblProfileName.Size = new System.Drawing.Size(183, 20);
-            this.lblProfileName.TabIndex = 32;
-            this.lblProfileName.Text = "Copy Values From User Preferences";
-            this.lblProfileName.Visible = false;
-            // 
-            // radPageViewPricing
-            // 
-            this.radPageViewPricing.Controls.Add(this.rdgroupboxActuator);
-            this.radPageViewPricing.Location = new System.Drawing.Point(10, 37);
-            this.radPageViewPricing.Name = "radPageViewPricing";
-            this.radPageViewPricing.Size = new System.Drawing.Size(1337, 564);
-            this.radPageViewPricing.Text = "Project Commercial";
-            // 
-            // rdgroupboxActuator
-            // 
-            this.rdgroupboxActuator.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.rdgroupboxActuator.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.rdgroupboxActuator.Controls.Add(this.radGroupBox9);
-            this.rdgroupboxActuator.Controls.Add(this.radGroupBox8);
-            this.rdgroupboxActuator.Controls.Add(this.radGroupBox1);
-            this.rdgroupboxActuator.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.rdgroupboxActuator.HeaderText = "";
-            this.rdgroupboxActuator.Location = new System.Drawing.Point(3, 3);
-            this.rdgroupboxActuator.Name = "rdgroupboxActuator";
-            this.rdgroupboxActuator.Size = new System.Drawing.Size(1331, 558);
-            this.rdgroupboxActuator.TabIndex = 32;
-            // 
-            // radGroupBox9
-            // 
-            this.radGroupBox9.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.radGroupBox9.Controls.Add(this.rgvProjectAdder);
-            this.radGroupBox9.HeaderText = "";
-            this.radGroupBox9.Location = new System.Drawing.Point(7, 274);
-            this.radGroupBox9.Name = "radGroupBox9";
-            this.radGroupBox9.Size = new System.Drawing.Size(1306, 279);
-            this.radGroupBox9.TabIndex = 60;
-            // 
-            // rgvProjectAdder
-            // 
-            this.rgvProjectAdder.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left)));
-            this.rgvProjectAdder.Location = new System.Drawing.Point(6, 9);
-            // 
-            // rgvProjectAdder
-            // 
-            this.rgvProjectAdder.MasterTemplate.AddNewRowPosition = Telerik.WinControls.UI.SystemRowPosition.Bottom;
-            this.rgvProjectAdder.MasterTemplate.AllowDeleteRow = false;
-            gridViewTextBoxColumn7.AllowFiltering = false;
-            gridViewTextBoxColumn7.AllowGroup = false;
-            gridViewTextBoxColumn7.AllowHide = false;
-            gridViewTextBoxColumn7.AllowReorder = false;
-            gridViewTextBoxColumn7.AllowResize = false;
-            gridViewTextBoxColumn7.HeaderText = "Adder";
-            gridViewTextBoxColumn7.Name = "Adder";
-            gridViewTextBoxColumn7.Width = 700;
-            gridViewDecimalColumn1.FieldName = "Position";
-            gridViewDecimalColumn1.HeaderText = "Position";
-            gridViewDecimalColumn1.Name = "Position";
-            gridViewDecimalColumn1.Width = 80;
-            gridViewDecimalColumn2.FieldName = "Qty";
-            gridViewDecimalColumn2.HeaderText = "Quantity";
-            gridViewDecimalColumn2.Name = "Quantity";
-            gridViewDecimalColumn2.Width = 80;
-            gridViewTextBoxColumn8.AllowFiltering = false;
-            gridViewTextBoxColumn8.AllowGroup = false;
-            gridViewTextBoxColumn8.AllowHide = false;
-            gridViewTextBoxColumn8.AllowReorder = false;
-            gridViewTextBoxColumn8.AllowResize = false;
-            gridViewTextBoxColumn8.FieldName = "UnitPrice";
-            gridViewTextBoxColumn8.HeaderText = "Price";
-            gridViewTextBoxColumn8.Name = "UnitPrice";
-            gridViewTextBoxColumn8.TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
-            gridViewTextBoxColumn8.Width = 100;
-            gridViewTextBoxColumn9.FieldName = "AdderScreenSeq";
-            gridViewTextBoxColumn9.HeaderText = "ScreenSeq";
-            gridViewTextBoxColumn9.IsVisible = false;
-            gridViewTextBoxColumn9.Name = "ScreenSeq";
-            gridViewTextBoxColumn9.Width = 10;
-            gridViewTextBoxColumn10.HeaderText = "Line Amount";
-            gridViewTextBoxColumn10.IsVisible = false;
-            gridViewTextBoxColumn10.Name = "LineAmount";
-            gridViewTextBoxColumn10.ReadOnly = true;
-            gridViewTextBoxColumn10.Width = 120;
-            gridViewCommandColumn2.Image = global::AL.Properties.Resources.Cross;
-            gridViewCommandColumn2.ImageLayout = System.Windows.Forms.ImageLayout.Center;
-            gridViewCommandColumn2.Name = "Delete";
-            gridViewCommandColumn2.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            gridViewCommandColumn2.Width = 20;
-            this.rgvProjectAdder.MasterTemplate.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[] {
-            gridViewTextBoxColumn7,
-            gridViewDecimalColumn1,
-            gridViewDecimalColumn2,
-            gridViewTextBoxColumn8,
-            gridViewTextBoxColumn9,
-            gridViewTextBoxColumn10,
-            gridViewCommandColumn2});
-            this.rgvProjectAdder.MasterTemplate.EnableGrouping = false;
-            this.rgvProjectAdder.Name = "rgvProjectAdder";
-            this.rgvProjectAdder.Size = new System.Drawing.Size(997, 265);
-            this.rgvProjectAdder.TabIndex = 58;
-            this.rgvProjectAdder.Text = "radGridView1";
-            this.rgvProjectAdder.ValueChanged += new System.EventHandler(this.rgvProjectAdder_ValueChanged);
-            this.rgvProjectAdder.CellValueChanged += new Telerik.WinControls.UI.GridViewCellEventHandler(this.rgvProjectAdder_CellValueChanged);
-            this.rgvProjectAdder.CommandCellClick += new Telerik.WinControls.UI.CommandCellClickEventHandler(this.rgvProjectAdder_CommandCellClick);
-            // 
-            // radGroupBox8
-            // 
-            this.radGroupBox8.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.radGroupBox8.Controls.Add(this.radlblPurchasingFactor);
-            this.radGroupBox8.Controls.Add(this.radtxtbxPurchasingFactor);
-            this.radGroupBox8.HeaderText = "";
-            this.radGroupBox8.Location = new System.Drawing.Point(7, 9);
-            this.radGroupBox8.Name = "radGroupBox8";
-            this.radGroupBox8.Size = new System.Drawing.Size(1306, 32);
-            this.radGroupBox8.TabIndex = 59;
-            // 
-            // radlblPurchasingFactor
-            // 
-            this.radlblPurchasingFactor.Font = new System.Drawing.Font("Segoe UI", 8.25F);
-            this.radlblPurchasingFactor.Location = new System.Drawing.Point(16, 6);
-            this.radlblPurchasingFactor.Name = "radlblPurchasingFactor";
-            this.radlblPurchasingFactor.Size = new System.Drawing.Size(150, 18);
-            this.radlblPurchasingFactor.TabIndex = 45;
-            this.radlblPurchasingFactor.Text = "Purchasing Correction Factor";
-            // 
-            // radtxtbxPurchasingFactor
-            // 
-            this.radtxtbxPurchasingFactor.Location = new System.Drawing.Point(187, 6);
-            this.radtxtbxPurchasingFactor.MaxLength = 5;
-            this.radtxtbxPurchasingFactor.Name = "radtxtbxPurchasingFactor";
-            this.radtxtbxPurchasingFactor.Size = new System.Drawing.Size(155, 20);
-            this.radtxtbxPurchasingFactor.TabIndex = 46;
-            this.radtxtbxPurchasingFactor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.radtxtbxPurchasingFactor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.radtxtbxPurchasingFactor_KeyPress);
-            // 
-            // radGroupBox1
-            // 
-            this.radGroupBox1.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
-            this.radGroupBox1.Controls.Add(this.radBtnEditCommData);
-            this.radGroupBox1.Controls.Add(this.radLabel37);
-            this.radGroupBox1.Controls.Add(this.radLabel41);
-            this.radGroupBox1.Controls.Add(this.radddlDeliveryTerms);
-            this.radGroupBox1.Controls.Add(this.radLabel40);
-            this.radGroupBox1.Controls.Add(this.radddlPaymentCond);
-            this.radGroupBox1.Controls.Add(this.radLabel39);
-            this.radGroupBox1.Controls.Add(this.radddlDeliveryTime);
-            this.radGroupBox1.Controls.Add(this.radLabel38);
-            this.radGroupBox1.Controls.Add(this.radddlWarranty);
-            this.radGroupBox1.Controls.Add(this.radddlBidValidity);
-            this.radGroupBox1.HeaderText = "Commercial Offer Data";
-            this.radGroupBox1.Location = new System.Drawing.Point(7, 47);
-            this.radGroupBox1.Name = "radGroupBox1";
-            this.radGroupBox1.Size = new System.Drawing.Size(1306, 220);
-            this.radGroupBox1.TabIndex = 57;
-            this.radGroupBox1.Text = "Commercial Offer Data";
-            // 
-            // radBtnEditCommData
-            // 
-            this.radBtnEditCommData.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
-            this.radBtnEditCommData.Image = ((System.Drawing.Image)(resources.GetObject("radBtnEditCommData.Image")));
-            this.radBtnEditCommData.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radBtnEditCommData.ImageScalingSize = new System.Drawing.Size(0, 0);
-            this.radBtnEditCommData.Location = new System.Drawing.Point(728, 37);
-            this.radBtnEditCommData.Name = "radBtnEditCommData";
-            this.radBtnEditCommData.Size = new System.Drawing.Size(25, 25);
-            this.radBtnEditCommData.TabIndex = 81;
-            this.radBtnEditCommData.Click += new System.EventHandler(this.radBtnEditCommData_Click);
-            // 
-            // radLabel37
-            // 
-            this.radLabel37.Location = new System.Drawing.Point(16, 37);
-            this.radLabel37.Name = "radLabel37";
-            this.radLabel37.Size = new System.Drawing.Size(80, 18);
-            this.radLabel37.TabIndex = 52;
-            this.radLabel37.Text = "Delivery Terms";
-            // 
-            // radLabel41
-            // 
-            this.radLabel41.Location = new System.Drawing.Point(16, 184);
-            this.radLabel41.Name = "radLabel41";
-            this.radLabel41.Size = new System.Drawing.Size(62, 18);
-            this.radLabel41.TabIndex = 56;
-            this.radLabel41.Text = "Bid Validity";
-            // 
-            // radddlDeliveryTerms
-            // 
-            this.radddlDeliveryTerms.Location = new System.Drawing.Point(187, 37);
-            this.radddlDeliveryTerms.Name = "radddlDeliveryTerms";
-            this.radddlDeliveryTerms.Size = new System.Drawing.Size(521, 20);
-            this.radddlDeliveryTerms.TabIndex = 47;
-            // 
-            // radLabel40
-            // 
-            this.radLabel40.Location = new System.Drawing.Point(16, 147);
-            this.radLabel40.Name = "radLabel40";
-            this.radLabel40.Size = new System.Drawing.Size(52, 18);
-            this.radLabel40.TabIndex = 55;
-            this.radLabel40.Text = "Warranty";
-            // 
-            // radddlPaymentCond
-            // 
-            this.radddlPaymentCond.Location = new System.Drawing.Point(186, 70);
-            this.radddlPaymentCond.Name = "radddlPaymentCond";
-            this.radddlPaymentCond.Size = new System.Drawing.Size(522, 20);
-            this.radddlPaymentCond.TabIndex = 48;
-            // 
-            // radLabel39
-            // 
-            this.radLabel39.Location = new System.Drawing.Point(16, 107);
-            this.radLabel39.Name = "radLabel39";
-            this.radLabel39.Size = new System.Drawing.Size(74, 18);
-            this.radLabel39.TabIndex = 54;
-            this.radLabel39.Text = "Delivery Time";
-            // 
-            // radddlDeliveryTime
-            // 
-            this.radddlDeliveryTime.Location = new System.Drawing.Point(186, 107);
-            this.radddlDeliveryTime.Name = "radddlDeliveryTime";
-            this.radddlDeliveryTime.Size = new System.Drawing.Size(522, 20);
-            this.radddlDeliveryTime.TabIndex = 49;
-            // 
-            // radLabel38
-            // 
-            this.radLabel38.Location = new System.Drawing.Point(16, 70);
-            this.radLabel38.Name = "radLabel38";
-            this.radLabel38.Size = new System.Drawing.Size(107, 18);
-            this.radLabel38.TabIndex = 53;
-            this.radLabel38.Text = "Payment Conditions";
-            // 
-            // radddlWarranty
-            // 
-            this.radddlWarranty.Location = new System.Drawing.Point(187, 147);
-            this.radddlWarranty.Name = "radddlWarranty";
-            this.radddlWarranty.Size = new System.Drawing.Size(521, 20);
-            this.radddlWarranty.TabIndex = 50;
-            // 
-            // radddlBidValidity
-            // 
-            this.radddlBidValidity.Location = new System.Drawing.Point(187, 184);
-            this.radddlBidValidity.Name = "radddlBidValidity";
-            this.radddlBidValidity.Size = new System.Drawing.Size(521, 20);
-            this.radddlBidValidity.TabIndex = 51;
-            // 
-            // radlblPONumber
-            // 
-            this.radlblPONumber.Location = new System.Drawing.Point(1108, 125);
-            this.radlblPONumber.Name = "radlblPONumber";
-            this.radlblPONumber.Size = new System.Drawing.Size(70, 18);
-            this.radlblPONumber.TabIndex = 112;
-            this.radlblPONumber.Text = "P.O. Number";
-            // 
-            // txtPONumber
-            // 
-            this.txtPONumber.Location = new System.Drawing.Point(1190, 125);
-            this.txtPONumber.Name = "txtPONumber";
-            this.txtPONumber.Size = new System.Drawing.Size(155, 20);
-            this.txtPONumber.TabIndex = 113;
-            // 
-            // radlblPODate
-            // 
-            this.radlblPODate.Location = new System.Drawing.Point(1107, 92);
-            this.radlblPODate.Name = "radlblPODate";
-            this.radlblPODate.Size = new System.Drawing.Size(53, 18);
-            this.radlblPODate.TabIndex = 111;
-            this.radlblPODate.Text = "P.O. Date";
-            // 
-            // radDTPPODate
-            // 
-            this.radDTPPODate.CustomFormat = "dd-MM-yyyy";
-            this.radDTPPODate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.radDTPPODate.Location = new System.Drawing.Point(1190, 92);
-            this.radDTPPODate.Name = "radDTPPODate";
-            this.radDTPPODate.Size = new System.Drawing.Size(155, 20);
-            this.radDTPPODate.TabIndex = 112;
-            this.radDTPPODate.TabStop = false;
-            this.radDTPPODate.Text = "05-09-2019";
-            this.radDTPPODate.Value = new System.DateTime(2019, 9, 5, 0, 0, 0, 0);
-            ((Telerik.WinControls.Primitives.TextPrimitive)(this.radDTPPODate.GetChildAt(0).GetChildAt(2).GetChildAt(0).GetChildAt(1).GetChildAt(0).GetChildAt(0))).TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            ((Telerik.WinControls.Primitives.TextPrimitive)(this.radDTPPODate.GetChildAt(0).GetChildAt(2).GetChildAt(0).GetChildAt(1).GetChildAt(0).GetChildAt(0))).Alignment = System.Drawing.ContentAlignment.MiddleLeft;
-            ((Telerik.WinControls.UI.RadMaskedEditBoxElement)(this.radDTPPODate.GetChildAt(0).GetChildAt(2).GetChildAt(1))).Text = "05-09-2019";
-            ((Telerik.WinControls.UI.RadMaskedEditBoxElement)(this.radDTPPODate.GetChildAt(0).GetChildAt(2).GetChildAt(1))).Enabled = false;
-            // 
-            // ModifyProject
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1358, 612);
-            this.Controls.Add(this.radPanelModifyProject);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "ModifyProject";
-            // 
-            // 
-            // 
-            this.RootElement.ApplyShapeToControl = true;
-            this.Text = "ModifyProject";
-            this.ThemeName = "ControlDefault";
-            this.Load += new System.EventHandler(this.ModifyProject_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.radButton1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxPricing)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radSplitContainer1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radPanelModifyProject)).EndInit();
-            this.radPanelModifyProject.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.radPanelProject1)).EndInit();
-            this.radPanelProject1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.radPageView_Project)).EndInit();
-            this.radPageView_Project.ResumeLayout(false);
-            this.ProjectInfo.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.radPanelProject2)).EndInit();
-            this.radPanelProject2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxPlantInfo)).EndInit();
-            this.radGroupBoxPlantInfo.ResumeLayout(false);
-            this.radGroupBoxPlantInfo.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddProcess)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddIndustry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelcountry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csddlcountry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelRegion)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CSddlRegion)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelindustry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTxtboxotherprocess)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CSddlIndustry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxotherindustry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CSddlProcess)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelProcess)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox2)).EndInit();
-            this.radGroupBox2.ResumeLayout(false);
-            this.radGroupBox2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.radButtonRepresentativeDet)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radddlRepName)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtAddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblAddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtEmail)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblEmail)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtRepPhone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblPhone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblName)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxIndustryDetails)).EndInit();
-            this.radGroupBoxIndustryDetails.ResumeLayout(false);
-            this.radGroupBoxIndustryDetails.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.radddlEndUser)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddEndUser)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxEPC)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelEPCContractor)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelEndUser)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxcustomerDetails)).EndInit();
-            this.radGroupBoxcustomerDetails.ResumeLayout(false);
-            this.radGroupBoxcustomerDetails.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddCustomer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblcontactmailAst)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csDropDownContactPerson)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTextCustPO)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel29)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxContPhone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel27)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel28)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxContEmail)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel15)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxVATNo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel14)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radddlCustName)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csddlCustcountry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel13)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxPincode)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelPincode)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTextboxCity)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelCity)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxcustaddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblcustomer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelCustAddress)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtphone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtCustEmail)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelCustphone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxProjectDetails)).EndInit();
-            this.radGroupBoxProjectDetails.ResumeLayout(false);
-            this.radGroupBoxProjectDetails.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel36)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDrpProdType)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDrpUserHandling)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLblUsersHandling)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel30)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csddlTypeofInquiry)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTbLines)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTbQuantity)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel32)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel31)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csDropDownSubType)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeModifiedDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDateTimePicker_createDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel17)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel26)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxModifedBy)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel25)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxNotes)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel24)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeStatusDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel23)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CSddlQuoteStatus)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel22)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTbRevisedBy)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel21)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeOfferRevDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel20)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblnquiryDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabelCreatedby)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTbOfferRevNo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radtxtCreatedby)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel19)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csddlOfferType)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel18)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxCustRef)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel16)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblofferAst)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblofferNO)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radDateTimePickerInquiryDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblDueDate)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblQuotestatus)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTxtboxOfferNo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.csTxtboxInquiryNo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radlblInquiryNo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radddlCurrency)).EndInit();
+            this.radGroupBoxPricing = new Telerik.WinControls.UI.RadGroupBox();
+            this.radSplitContainer1 = new Telerik.WinControls.UI.RadSplitContainer();
+            this.radPanelModifyProject = new Telerik.WinControls.UI.RadPanel();
+            this.radPanelProject1 = new Telerik.WinControls.UI.RadPanel();
+            this.radPageView_Project = new Telerik.WinControls.UI.RadPageView();
+            this.ProjectInfo = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radPanelProject2 = new Telerik.WinControls.UI.RadPanel();
+            this.radGroupBoxPlantInfo = new Telerik.WinControls.UI.RadGroupBox();
+            this.radButtonAddProcess = new Telerik.WinControls.UI.RadButton();
+            this.radButtonAddIndustry = new Telerik.WinControls.UI.RadButton();
+            this.radLabelcountry = new Telerik.WinControls.UI.RadLabel();
+            this.csddlcountry = new AL.Common.DraviNo.CsDropDown();
+            this.radLabelRegion = new Telerik.WinControls.UI.RadLabel();
+            this.CSddlRegion = new AL.Common.DraviNo.CsDropDown();
+            this.radLabelindustry = new Telerik.WinControls.UI.RadLabel();
+            this.radTxtboxotherprocess = new AL.DraviNo.CsTextbox();
+            this.CSddlIndustry = new Telerik.WinControls.UI.RadDropDownList();
+            this.radtxtboxotherindustry = new AL.DraviNo.CsTextbox();
+            this.CSddlProcess = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLabelProcess = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBox2 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radButtonRepresentativeDet = new Telerik.WinControls.UI.RadButton();
+            this.radddlRepName = new Telerik.WinControls.UI.RadDropDownList();
+            this.radtxtAddress = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.radlblAddress = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtEmail = new Telerik.WinControls.UI.RadTextBox();
+            this.radlblEmail = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtRepPhone = new Telerik.WinControls.UI.RadTextBox();
+            this.radlblPhone = new Telerik.WinControls.UI.RadLabel();
+            this.radlblName = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBoxIndustryDetails = new Telerik.WinControls.UI.RadGroupBox();
+            this.radddlEndUser = new Telerik.WinControls.UI.RadDropDownList();
+            this.radButtonAddEndUser = new Telerik.WinControls.UI.RadButton();
+            this.csTextboxEPC = new AL.DraviNo.CsTextbox();
+            this.radLabelEPCContractor = new Telerik.WinControls.UI.RadLabel();
+            this.radLabelEndUser = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBoxcustomerDetails = new Telerik.WinControls.UI.RadGroupBox();
+            this.radButtonAddCustomer = new Telerik.WinControls.UI.RadButton();
+            this.radlblcontactmailAst = new Telerik.WinControls.UI.RadLabel();
+            this.csDropDownContactPerson = new Telerik.WinControls.UI.RadDropDownList();
+            this.radTextCustPO = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel29 = new Telerik.WinControls.UI.RadLabel();
+            this.csTextboxContPhone = new AL.DraviNo.CsTextbox();
+            this.radLabel27 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel28 = new Telerik.WinControls.UI.RadLabel();
+            this.csTextboxContEmail = new AL.DraviNo.CsTextbox();
+            this.radLabel15 = new Telerik.WinControls.UI.RadLabel();
+            this.csTextboxVATNo = new AL.DraviNo.CsTextbox();
+            this.radLabel14 = new Telerik.WinControls.UI.RadLabel();
+            this.radddlCustName = new Telerik.WinControls.UI.RadDropDownList();
+            this.csddlCustcountry = new AL.Common.DraviNo.CsDropDown();
+            this.radLabel13 = new Telerik.WinControls.UI.RadLabel();
+            this.csTextboxPincode = new AL.DraviNo.CsTextbox();
+            this.radLabelPincode = new Telerik.WinControls.UI.RadLabel();
+            this.csTextboxCity = new AL.DraviNo.CsTextbox();
+            this.radLabelCity = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtboxcustaddress = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.radlblcustomer = new Telerik.WinControls.UI.RadLabel();
+            this.radLabelCustAddress = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtphone = new Telerik.WinControls.UI.RadTextBox();
+            this.radtxtCustEmail = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabelCustphone = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBoxProjectDetails = new Telerik.WinControls.UI.RadGroupBox();
+            this.radLabel36 = new Telerik.WinControls.UI.RadLabel();
+            this.radDrpProdType = new AL.Common.DraviNo.CsDropDown();
+            this.radDrpUserHandling = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLblUsersHandling = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel30 = new Telerik.WinControls.UI.RadLabel();
+            this.csddlTypeofInquiry = new AL.Common.DraviNo.CsDropDown();
+            this.radTbLines = new Telerik.WinControls.UI.RadTextBox();
+            this.radTbQuantity = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel32 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel31 = new Telerik.WinControls.UI.RadLabel();
+            this.csDropDownSubType = new Telerik.WinControls.UI.RadDropDownList();
+            this.radDateTimeModifiedDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radDateTimePicker_createDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radLabel17 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel26 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBoxModifedBy = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel25 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBoxNotes = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.radLabel24 = new Telerik.WinControls.UI.RadLabel();
+            this.radDateTimeStatusDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radLabel23 = new Telerik.WinControls.UI.RadLabel();
+            this.CSddlQuoteStatus = new AL.Common.DraviNo.CsDropDown();
+            this.radLabel22 = new Telerik.WinControls.UI.RadLabel();
+            this.radTbRevisedBy = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel21 = new Telerik.WinControls.UI.RadLabel();
+            this.radDateTimeOfferRevDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radLabel20 = new Telerik.WinControls.UI.RadLabel();
+            this.radlblnquiryDate = new Telerik.WinControls.UI.RadLabel();
+            this.radLabelCreatedby = new Telerik.WinControls.UI.RadLabel();
+            this.csTbOfferRevNo = new AL.DraviNo.CsTextbox();
+            this.radtxtCreatedby = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel19 = new Telerik.WinControls.UI.RadLabel();
+            this.csddlOfferType = new AL.Common.DraviNo.CsDropDown();
+            this.radLabel18 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBoxCustRef = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.radLabel16 = new Telerik.WinControls.UI.RadLabel();
+            this.radlblofferAst = new Telerik.WinControls.UI.RadLabel();
+            this.radlblofferNO = new Telerik.WinControls.UI.RadLabel();
+            this.radDateTimePickerInquiryDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radlblDueDate = new Telerik.WinControls.UI.RadLabel();
+            this.radlblQuotestatus = new Telerik.WinControls.UI.RadLabel();
+            this.csTxtboxOfferNo = new AL.DraviNo.CsTextbox();
+            this.csTxtboxInquiryNo = new AL.DraviNo.CsTextbox();
+            this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
+            this.radlblInquiryNo = new Telerik.WinControls.UI.RadLabel();
+            this.radddlCurrency = new Telerik.WinControls.UI.RadDropDownList();
+            this.radlblproject = new Telerik.WinControls.UI.RadLabel();
+            this.radlblsubmissinDate = new Telerik.WinControls.UI.RadLabel();
+            this.radDateTimePickerSubmissionDate = new Telerik.WinControls.UI.RadDateTimePicker();
+            this.radTxtproject = new Telerik.WinControls.UI.RadTextBox();
+            this.radBtnCreateFolder = new Telerik.WinControls.UI.RadButton();
+            this.ProjectPreferences = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radPageView2 = new Telerik.WinControls.UI.RadPageView();
+            this.radPageEngineeringUnits = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGroupBox5 = new Telerik.WinControls.UI.RadGroupBox();
+            this.lblKPa = new Telerik.WinControls.UI.RadLabel();
+            this.ddlDensity = new Telerik.WinControls.UI.RadDropDownList();
+            this.lbldensity = new Telerik.WinControls.UI.RadLabel();
+            this.lblKineticEnergy = new Telerik.WinControls.UI.RadLabel();
+            this.ddlPressure = new Telerik.WinControls.UI.RadDropDownList();
+            this.lblPressure = new Telerik.WinControls.UI.RadLabel();
+            this.ddlVelocity = new Telerik.WinControls.UI.RadDropDownList();
+            this.lblVelocity = new Telerik.WinControls.UI.RadLabel();
+            this.lblViscosity = new Telerik.WinControls.UI.RadLabel();
+            this.ddlTemperature = new Telerik.WinControls.UI.RadDropDownList();
+            this.ddlViscocity = new Telerik.WinControls.UI.RadDropDownList();
+            this.lblTemperature = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBox4 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radlblUnitSystem = new Telerik.WinControls.UI.RadLabel();
+            this.ddlUnitSystem = new AL.Common.DraviNo.CsDropDown();
+            this.radGroupBox3 = new Telerik.WinControls.UI.RadGroupBox();
+            this.lblGasFlowRate = new Telerik.WinControls.UI.RadLabel();
+            this.ddlGasFlowRate = new Telerik.WinControls.UI.RadDropDownList();
+            this.lblLiquidFLowRate = new Telerik.WinControls.UI.RadLabel();
+            this.ddlLiquidFLowRate = new Telerik.WinControls.UI.RadDropDownList();
+            this.radPageGlobalSizingParam = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGroupBox7 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radLabel42 = new Telerik.WinControls.UI.RadLabel();
+            this.ddlCavitatingVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtCavitatingVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.txtCavitatingVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.lbldBA2 = new Telerik.WinControls.UI.RadLabel();
+            this.lbldBA1 = new Telerik.WinControls.UI.RadLabel();
+            this.lblKPa2 = new Telerik.WinControls.UI.RadLabel();
+            this.lblKPa1 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel35 = new Telerik.WinControls.UI.RadLabel();
+            this.lblTolerance = new Telerik.WinControls.UI.RadLabel();
+            this.lblLimit = new Telerik.WinControls.UI.RadLabel();
+            this.lblKineticEnergyforcriticalflows = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel33 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel34 = new Telerik.WinControls.UI.RadLabel();
+            this.lblKineticEnergyforsubcriticalflows = new Telerik.WinControls.UI.RadLabel();
+            this.lblFlashingVelocity = new Telerik.WinControls.UI.RadLabel();
+            this.txtAdditionalAttenuation = new Telerik.WinControls.UI.RadTextBox();
+            this.ddlFlashingVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            this.ddlLiquidVelocityUOM = new Telerik.WinControls.UI.RadDropDownList();
+            this.txtKineticEnergyforcriticalflowsTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.txtKineticEnergyforsubcriticalflowsLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.txtKineticEnergyforsubcriticalflowsTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.txtKineticEnergyforcriticalflowsLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.txtFlashingVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.txtFlashingVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.txtLiquidVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.txtGasVelocityTolerance = new Telerik.WinControls.UI.RadTextBox();
+            this.txtGasVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel11 = new Telerik.WinControls.UI.RadLabel();
+            this.txtLiquidVelocityLimit = new Telerik.WinControls.UI.RadTextBox();
+            this.txtMaximumAllowableNoise = new Telerik.WinControls.UI.RadTextBox();
+            this.lblMaximumLiquidVelocity = new Telerik.WinControls.UI.RadLabel();
+            this.radchkboxReducedTrimSize = new Telerik.WinControls.UI.RadCheckBox();
+            this.radGroupBox10 = new Telerik.WinControls.UI.RadGroupBox();
+            this.rdbtn80 = new Telerik.WinControls.UI.RadRadioButton();
+            this.rdbtn100 = new Telerik.WinControls.UI.RadRadioButton();
+            this.rdbtn90 = new Telerik.WinControls.UI.RadRadioButton();
+            this.radPageViewProcessData = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGroupBoxRenameServiceConditions = new Telerik.WinControls.UI.RadGroupBox();
+            this.radGroupBox14 = new Telerik.WinControls.UI.RadGroupBox();
+            this.csUnitValueAmbientMax = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueAmbientMinimum = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.radlblAmbientMax = new Telerik.WinControls.UI.RadLabel();
+            this.radlblAmbientMin = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox1 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox2 = new Telerik.WinControls.UI.RadTextBox();
+            this.radChkboxDrvCondFifthHeading = new Telerik.WinControls.UI.RadCheckBox();
+            this.radChkboxDrvCondFourthHeading = new Telerik.WinControls.UI.RadCheckBox();
+            this.radChkboxDrvCondThirdHeading = new Telerik.WinControls.UI.RadCheckBox();
+            this.radChkboxDrvCondSecondHeading = new Telerik.WinControls.UI.RadCheckBox();
+            this.radChkboxDrvCondFirstHeading = new Telerik.WinControls.UI.RadCheckBox();
+            this.radlblDrivingcond = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel6 = new Telerik.WinControls.UI.RadLabel();
+            this.ddlFluid = new Telerik.WinControls.UI.RadDropDownList();
+            this.csUnitValueMaxDesignTemperature = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMaxDesignPressure = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMinDesignTemperature = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.csUnitValueMinDesignPressure = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.txtCond3 = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.txtCond5 = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.txtCond4 = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.txtCond2 = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.txtCond1 = new Telerik.WinControls.UI.RadTextBoxControl();
+            this.radLabel10 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel9 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel12 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel7 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel8 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel2 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel3 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel4 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel5 = new Telerik.WinControls.UI.RadLabel();
+            this.radPageViewActuation = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGroupBox6 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radlblActuator = new Telerik.WinControls.UI.RadLabel();
+            this.radlblValve = new Telerik.WinControls.UI.RadLabel();
+            this.csddlActuator = new AL.Common.DraviNo.CsDropDown();
+            this.csddlValve = new AL.Common.DraviNo.CsDropDown();
+            this.radGroupBoxAct = new Telerik.WinControls.UI.RadGroupBox();
+            this.radlblActMaterial = new Telerik.WinControls.UI.RadLabel();
+            this.lblFailDirection = new Telerik.WinControls.UI.RadLabel();
+            this.ddlFailPosition = new Telerik.WinControls.UI.RadDropDownList();
+            this.radtxtboxSpringSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.lblAvailableAirSupply = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtboxActSafetyFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.csUnitValueAvailableAirSupply = new AL.Common.DraviNo.CsUnitValueInput1();
+            this.radlblSpringSafetyFac = new Telerik.WinControls.UI.RadLabel();
+            this.csddlActMaterial = new AL.Common.DraviNo.CsDropDown();
+            this.radlblActSafetyFac = new Telerik.WinControls.UI.RadLabel();
+            this.radGroupBoxValve = new Telerik.WinControls.UI.RadGroupBox();
+            this.csddlTrimChar = new AL.Common.DraviNo.CsDropDown();
+            this.radlblGasketMaterial = new Telerik.WinControls.UI.RadLabel();
+            this.radlblTrimChar = new Telerik.WinControls.UI.RadLabel();
+            this.radlblPackingMaterial = new Telerik.WinControls.UI.RadLabel();
+            this.csddlRetainerType = new AL.Common.DraviNo.CsDropDown();
+            this.radlblBodyMaterial = new Telerik.WinControls.UI.RadLabel();
+            this.radlblRetainerType = new Telerik.WinControls.UI.RadLabel();
+            this.csddlFlowDir = new AL.Common.DraviNo.CsDropDown();
+            this.radlblFlowDir = new Telerik.WinControls.UI.RadLabel();
+            this.csddlTrimType = new AL.Common.DraviNo.CsDropDown();
+            this.radlblTrimType = new Telerik.WinControls.UI.RadLabel();
+            this.csddlGasketMat = new AL.Common.DraviNo.CsDropDown();
+            this.csddlBodyStyle = new AL.Common.DraviNo.CsDropDown();
+            this.csddlPackingMat = new AL.Common.DraviNo.CsDropDown();
+            this.radlblBodyStyle = new Telerik.WinControls.UI.RadLabel();
+            this.csddlBodyMat = new AL.Common.DraviNo.CsDropDown();
+            this.ddlProfileName = new Telerik.WinControls.UI.RadDropDownList();
+            this.lblProfileName = new Telerik.WinControls.UI.RadLabel();
+            this.radPageViewPricing = new Telerik.WinControls.UI.RadPageViewPage();
+            this.rdgroupboxActuator = new Telerik.WinControls.UI.RadGroupBox();
+            this.radGroupBox9 = new Telerik.WinControls.UI.RadGroupBox();
+            this.rgvProjectAdder = new Telerik.WinControls.UI.RadGridView();
+            this.radGroupBox8 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radlblPurchasingFactor = new Telerik.WinControls.UI.RadLabel();
+            this.radtxtbxPurchasingFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.radGroupBox1 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radBtnEditCommData = new Telerik.WinControls.UI.RadButton();
+            this.radLabel37 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel41 = new Telerik.WinControls.UI.RadLabel();
+            this.radddlDeliveryTerms = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLabel40 = new Telerik.WinControls.UI.RadLabel();
+            this.radddlPaymentCond = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLabel39 = new Telerik.WinControls.UI.RadLabel();
+            this.radddlDeliveryTime = new Telerik.WinControls.UI.RadDropDownList();
+            this.radLabel38 = new Telerik.WinControls.UI.RadLabel();
+            this.radddlWarranty = new Telerik.WinControls.UI.RadDropDownList();
+            this.radddlBidValidity = new Telerik.WinControls.UI.RadDropDownList();
+            this.radlblPONumber = new Telerik.WinControls.UI.RadLabel();
+            this.txtPONumber = new Telerik.WinControls.UI.RadTextBox();
+            this.radlblPODate = new Telerik.WinControls.UI.RadLabel();
+            this.radDTPPODate = new Telerik.WinControls.UI.RadDateTimePicker();
+            ((System.ComponentModel.ISupportInitialize)(this.radButton1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxPricing)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radSplitContainer1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radPanelModifyProject)).BeginInit();
+            this.radPanelModifyProject.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radPanelProject1)).BeginInit();
+            this.radPanelProject1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radPageView_Project)).BeginInit();
+            this.radPageView_Project.SuspendLayout();
+            this.ProjectInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radPanelProject2)).BeginInit();
+            this.radPanelProject2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxPlantInfo)).BeginInit();
+            this.radGroupBoxPlantInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddProcess)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddIndustry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelcountry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlcountry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelRegion)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CSddlRegion)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelindustry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTxtboxotherprocess)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CSddlIndustry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxotherindustry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CSddlProcess)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelProcess)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox2)).BeginInit();
+            this.radGroupBox2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radButtonRepresentativeDet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlRepName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtAddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblAddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtEmail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblEmail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtRepPhone)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblPhone)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxIndustryDetails)).BeginInit();
+            this.radGroupBoxIndustryDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlEndUser)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddEndUser)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxEPC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelEPCContractor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelEndUser)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxcustomerDetails)).BeginInit();
+            this.radGroupBoxcustomerDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radButtonAddCustomer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblcontactmailAst)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csDropDownContactPerson)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextCustPO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxContPhone)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxContEmail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxVATNo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlCustName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlCustcountry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxPincode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelPincode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTextboxCity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelCity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxcustaddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblcustomer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelCustAddress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtphone)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtCustEmail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelCustphone)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxProjectDetails)).BeginInit();
+            this.radGroupBoxProjectDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel36)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDrpProdType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDrpUserHandling)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLblUsersHandling)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlTypeofInquiry)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTbLines)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTbQuantity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csDropDownSubType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeModifiedDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimePicker_createDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxModifedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxNotes)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeStatusDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CSddlQuoteStatus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTbRevisedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimeOfferRevDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblnquiryDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabelCreatedby)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTbOfferRevNo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtCreatedby)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlOfferType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextBoxCustRef)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblofferAst)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblofferNO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimePickerInquiryDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblDueDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblQuotestatus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTxtboxOfferNo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csTxtboxInquiryNo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblInquiryNo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlCurrency)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblproject)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblsubmissinDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDateTimePickerSubmissionDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTxtproject)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radBtnCreateFolder)).BeginInit();
+            this.ProjectPreferences.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radPageView2)).BeginInit();
+            this.radPageView2.SuspendLayout();
+            this.radPageEngineeringUnits.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox5)).BeginInit();
+            this.radGroupBox5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKPa)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlDensity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbldensity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKineticEnergy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlPressure)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPressure)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlVelocity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblVelocity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblViscosity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlTemperature)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlViscocity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblTemperature)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox4)).BeginInit();
+            this.radGroupBox4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblUnitSystem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlUnitSystem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox3)).BeginInit();
+            this.radGroupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lblGasFlowRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlGasFlowRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblLiquidFLowRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlLiquidFLowRate)).BeginInit();
+            this.radPageGlobalSizingParam.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox7)).BeginInit();
+            this.radGroupBox7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel42)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlCavitatingVelocityUOM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCavitatingVelocityLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCavitatingVelocityTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbldBA2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lbldBA1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKPa2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKPa1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKineticEnergyforcriticalflows)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblKineticEnergyforsubcriticalflows)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblFlashingVelocity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAdditionalAttenuation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlFlashingVelocityUOM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlLiquidVelocityUOM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtKineticEnergyforcriticalflowsTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtKineticEnergyforsubcriticalflowsLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtKineticEnergyforsubcriticalflowsTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtKineticEnergyforcriticalflowsLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtFlashingVelocityTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtFlashingVelocityLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLiquidVelocityTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGasVelocityTolerance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGasVelocityLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLiquidVelocityLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMaximumAllowableNoise)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblMaximumLiquidVelocity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radchkboxReducedTrimSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox10)).BeginInit();
+            this.radGroupBox10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.rdbtn80)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdbtn100)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdbtn90)).BeginInit();
+            this.radPageViewProcessData.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxRenameServiceConditions)).BeginInit();
+            this.radGroupBoxRenameServiceConditions.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox14)).BeginInit();
+            this.radGroupBox14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblAmbientMax)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblAmbientMin)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radTextBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radChkboxDrvCondFifthHeading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radChkboxDrvCondFourthHeading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radChkboxDrvCondThirdHeading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radChkboxDrvCondSecondHeading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radChkboxDrvCondFirstHeading)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblDrivingcond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlFluid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCond3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCond5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCond4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCond2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCond1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel5)).BeginInit();
+            this.radPageViewActuation.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox6)).BeginInit();
+            this.radGroupBox6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblActuator)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblValve)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlActuator)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlValve)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxAct)).BeginInit();
+            this.radGroupBoxAct.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblActMaterial)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblFailDirection)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlFailPosition)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxSpringSafetyFactor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblAvailableAirSupply)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtboxActSafetyFactor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblSpringSafetyFac)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlActMaterial)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblActSafetyFac)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBoxValve)).BeginInit();
+            this.radGroupBoxValve.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlTrimChar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblGasketMaterial)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblTrimChar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblPackingMaterial)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlRetainerType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblBodyMaterial)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblRetainerType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlFlowDir)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblFlowDir)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlTrimType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblTrimType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlGasketMat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlBodyStyle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlPackingMat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblBodyStyle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.csddlBodyMat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ddlProfileName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblProfileName)).BeginInit();
+            this.radPageViewPricing.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.rdgroupboxActuator)).BeginInit();
+            this.rdgroupboxActuator.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox9)).BeginInit();
+            this.radGroupBox9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.rgvProjectAdder)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rgvProjectAdder.MasterTemplate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox8)).BeginInit();
+            this.radGroupBox8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblPurchasingFactor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radtxtbxPurchasingFactor)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radGroupBox1)).BeginInit();
+            this.radGroupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.radBtnEditCommData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlDeliveryTerms)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlPaymentCond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlDeliveryTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radLabel38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlWarranty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radddlBidValidity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblPONumber)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPONumber)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radlblPODate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radDTPPODate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // radGroupBoxPricing
+            // 
+            this.radGroupBoxPricing.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this.radGroupBoxPricing.HeaderText = "";
+            this.radGroupBoxPricing.Location = new System.Drawing.Point(0, 0);
+            this.radGroupBoxPricing.Name = "radGroupBoxPricing";
+            this.radGroupBoxPricing.Size = new System.Drawing.Size(200, 100);
+            this.radGroupBoxPricing.TabIndex = 0;
+            // 
+            // radSplitContainer1
+            // 
+            this.radSplitContainer1.Collapsed = true;
+            this.radSplitContainer1.IsCleanUpTarget = true;
+            this.radSplitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.radSplitContainer1.Name = "radSplitContainer1";
+            // 
+            // 
+            // 
+            this.radSplitContainer1.RootElement.MinSize = new System.Drawing.Size(25, 25);
+            this.radSplitContainer1.Size = new System.Drawing.Size(481, 118);
+            this.radSplitContainer1.SplitterWidth = 4;
+            this.radSplitContainer1.TabIndex = 0;
+            this.radSplitContainer1.TabStop = false;
+            // 
+            // radPanelModifyProject
+            // 
+            this.radPanelModifyProject.Controls.Add(this.radPanelProject1);
+            this.radPanelModifyProject.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPanelModifyProject.Location = new System.Drawing.Point(0, 0);
+            this.radPanelModifyProject.Name = "radPanelModifyProject";
+            this.radPanelModifyProject.Size = new System.Drawing.Size(1358, 612);
+            this.radPanelModifyProject.TabIndex = 1;
+            // 
+            // radPanelProject1
+            // 
+            this.radPanelProject1.Controls.Add(this.radPageView_Project);
+            this.radPanelProject1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPanelProject1.Location = new System.Drawing.Point(0, 0);
+            this.radPanelProject1.Name = "radPanelProject1";
+            this.radPanelProject1.Size = new System.Drawing.Size(1358, 612);
+            this.radPanelProject1.TabIndex = 20;
+            // 
+            // radPageView_Project
+            // 
+            this.radPageView_Project.AutoScroll = true;
+            this.radPageView_Project.Controls.Add(this.ProjectInfo);
+            this.radPageView_Project.Controls.Add(this.ProjectPreferences);
+            this.radPageView_Project.Controls.Add(this.radPageViewPricing);
+            this.radPageView_Project.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPageView_Project.Location = new System.Drawing.Point(0, 0);
+            this.radPageView_Project.Name = "radPageView_Project";
+            this.radPageView_Project.SelectedPage = this.ProjectInfo;
+            this.radPageView_Project.Size = new System.Drawing.Size(1358, 612);
+            this.radPageView_Project.TabIndex = 0;
+            this.radPageView_Project.Text = "radPageView1";
+            // 
+            // ProjectInfo
+            // 
+            this.ProjectInfo.Controls.Add(this.radPanelProject2);
+            this.ProjectInfo.Location = new System.Drawing.Point(10, 37);
+            this.ProjectInfo.Name = "ProjectInfo";
+            this.ProjectInfo.Size = new System.Drawing.Size(1337, 564);
+            this.ProjectInfo.Text = "Project Information";
+            // 
+            // radPanelProject2
+            // 
+            this.radPanelProject2.AutoScroll = true;
+            this.radPanelProject2.Controls.Add(this.radGroupBoxPlantInfo);
+            this.radPanelProject2.Controls.Add(this.radGroupBox2);
+            this.radPanelProject2.Controls.Add(this.radGroupBoxIndustryDetails);
+            this.radPanelProject2.Controls.Add(this.radGroupBoxcustomerDetails);
+            this.radPanelProject2.Controls.Add(this.radGroupBoxProjectDetails);
+            this.radPanelProject2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPanelProject2.Location = new System.Drawing.Point(0, 0);
+            this.radPanelProject2.Name = "radPanelProject2";
+            this.radPanelProject2.Size = new System.Drawing.Size(1337, 564);
+            this.radPanelProject2.TabIndex = 23;
+            // 
+            // radGroupBoxPlantInfo
+            // 
+            this.radGroupBoxPlantInfo.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this.radGroupBoxPlantInfo.Controls.Add(this.radButtonAddProcess);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radButtonAddIndustry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radLabelcountry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.csddlcountry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radLabelRegion);
+            this.radGroupBoxPlantInfo.Controls.Add(this.CSddlRegion);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radLabelindustry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radTxtboxotherprocess);
+            this.radGroupBoxPlantInfo.Controls.Add(this.CSddlIndustry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radtxtboxotherindustry);
+            this.radGroupBoxPlantInfo.Controls.Add(this.CSddlProcess);
+            this.radGroupBoxPlantInfo.Controls.Add(this.radLabelProcess);
+            this.radGroupBoxPlantInfo.HeaderText = "Plant Information";
+            this.radGroupBoxPlantInfo.Location = new System.Drawing.Point(1000, 237);
+            this.radGroupBoxPlantInfo.Name = "radGroupBoxPlantInfo";
+            this.radGroupBoxPlantInfo.Size = new System.Drawing.Size(425, 234);
+            this.radGroupBoxPlantInfo.TabIndex = 42;
+            this.radGroupBoxPlantInfo.Text = "Plant Information";
+            // 
+            // radButtonAddProcess
+            // 
+            this.radButtonAddProcess.Enabled = false;
+            this.radButtonAddProcess.Image = ((System.Drawing.Image)(resources.GetObject("radButtonAddProcess.Image")));
+            this.radButtonAddProcess.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radButtonAddProcess.Location = new System.Drawing.Point(245, 62);
+            this.radButtonAddProcess.Name = "radButtonAddProcess";
+            this.radButtonAddProcess.Size = new System.Drawing.Size(20, 22);
+            this.radButtonAddProcess.TabIndex = 40;
+            this.radButtonAddProcess.Click += new System.EventHandler(this.radButtonAddProcess_Click);
+            // 
+            // radButtonAddIndustry
+            // 
+            this.radButtonAddIndustry.Image = ((System.Drawing.Image)(resources.GetObject("radButtonAddIndustry.Image")));
+            this.radButtonAddIndustry.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radButtonAddIndustry.Location = new System.Drawing.Point(245, 27);
+            this.radButtonAddIndustry.Name = "radButtonAddIndustry";
+            this.radButtonAddIndustry.Size = new System.Drawing.Size(20, 22);
+            this.radButtonAddIndustry.TabIndex = 39;
+            this.radButtonAddIndustry.Click += new System.EventHandler(this.radButtonAddIndustry_Click);
+            // 
+            // radLabelcountry
+            // 
+            this.radLabelcountry.Location = new System.Drawing.Point(5, 102);
+            this.radLabelcountry.Name = "radLabelcountry";
+            this.radLabelcountry.Size = new System.Drawing.Size(46, 18);
+            this.radLabelcountry.TabIndex = 25;
+            this.radLabelcountry.Text = "Country";
+            // 
+            // csddlcountry
+            // 
+            this.csddlcountry.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.csddlcountry.Location = new System.Drawing.Point(87, 102);
+            this.csddlcountry.Name = "csddlcountry";
+            // 
+            // 
+            // 
+            this.csddlcountry.RootElement.StretchVertically = true;
+            this.csddlcountry.Size = new System.Drawing.Size(155, 20);
+            this.csddlcountry.TabIndex = 35;
+            // 
+            // radLabelRegion
+            // 
+            this.radLabelRegion.Location = new System.Drawing.Point(5, 136);
+            this.radLabelRegion.Name = "radLabelRegion";
+            this.radLabelRegion.Size = new System.Drawing.Size(41, 18);
+            this.radLabelRegion.TabIndex = 5;
+            this.radLabelRegion.Text = "Region";
+            // 
+            // CSddlRegion
+            // 
+            this.CSddlRegion.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.CSddlRegion.Enabled = false;
+            this.CSddlRegion.Location = new System.Drawing.Point(87, 136);
+            this.CSddlRegion.Name = "CSddlRegion";
+            // 
+            // 
+            // 
+            this.CSddlRegion.RootElement.StretchVertically = true;
+            this.CSddlRegion.Size = new System.Drawing.Size(155, 20);
+            this.CSddlRegion.TabIndex = 36;
+            this.CSddlRegion.Text = "csDropDown3";
+            this.CSddlRegion.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.CSddlRegion_SelectedIndexChanged);
+            // 
+            // radLabelindustry
+            // 
+            this.radLabelindustry.Location = new System.Drawing.Point(5, 28);
+            this.radLabelindustry.Name = "radLabelindustry";
+            this.radLabelindustry.Size = new System.Drawing.Size(47, 18);
+            this.radLabelindustry.TabIndex = 3;
+            this.radLabelindustry.Text = "Industry";
+            // 
+            // radTxtboxotherprocess
+            // 
+            this.radTxtboxotherprocess.DecimalAllowed = false;
+            this.radTxtboxotherprocess.Location = new System.Drawing.Point(269, 64);
+            this.radTxtboxotherprocess.MaxLength = 255;
+            this.radTxtboxotherprocess.Name = "radTxtboxotherprocess";
+            this.radTxtboxotherprocess.negativeSign = null;
+            this.radTxtboxotherprocess.NumericEntry = false;
+            this.radTxtboxotherprocess.Size = new System.Drawing.Size(155, 20);
+            this.radTxtboxotherprocess.TabIndex = 34;
+            // 
+            // CSddlIndustry
+            // 
+            this.CSddlIndustry.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.CSddlIndustry.Location = new System.Drawing.Point(87, 28);
+            this.CSddlIndustry.Name = "CSddlIndustry";
+            // 
+            // 
+            // 
+            this.CSddlIndustry.RootElement.StretchVertically = true;
+            this.CSddlIndustry.Size = new System.Drawing.Size(155, 20);
+            this.CSddlIndustry.TabIndex = 31;
+            this.CSddlIndustry.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.CSddlIndustry_SelectedIndexChanged_1);
+            // 
+            // radtxtboxotherindustry
+            // 
+            this.radtxtboxotherindustry.DecimalAllowed = false;
+            this.radtxtboxotherindustry.Location = new System.Drawing.Point(269, 28);
+            this.radtxtboxotherindustry.MaxLength = 255;
+            this.radtxtboxotherindustry.Name = "radtxtboxotherindustry";
+            this.radtxtboxotherindustry.negativeSign = null;
+            this.radtxtboxotherindustry.NumericEntry = false;
+            this.radtxtboxotherindustry.Size = new System.Drawing.Size(155, 20);
+            this.radtxtboxotherindustry.TabIndex = 32;
+            // 
+            // CSddlProcess
+            // 
+            this.CSddlProcess.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
+            this.CSddlProcess.Location = new System.Drawing.Point(87, 64);
+            this.CSddlProcess.Name = "CSddlProcess";
+            // 
+            // 
+            // 
+            this.CSddlProcess.RootElement.StretchVertically = true;
+            this.CSddlProcess.Size = new System.Drawing.Size(155, 20);
+            this.CSddlProcess.TabIndex = 33;
+            this.CSddlProcess.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.CSddlProcess_SelectedIndexChanged);
+            // 
+            // radLabelProcess
+            // 
+            this.radLabelProcess.Location = new System.Drawing.Point(5, 64);
+            this.radLabelProcess.Name = "radLabelProcess";
+            this.radLabelProcess.Size = new System.Drawing.Size(44, 18);
+            this.radLabelProcess.TabIndex = 4;
+            this.radLabelProcess.Text = "Process";
+            // 
+            // radGroupBox2
+            // 
+            this.radGroupBox2.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this.radGroupBox2.Controls.Add(this.radButtonRepresentativeDet);
+            this.radGroupBox2.Controls.Add(this.radddlRepName);
+            this.radGroupBox2.Controls.Add(this.radtxtAddress);
+            this.radGroupBox2.Controls.Add(this.radlblAddress);
+            this.radGroupBox2.Controls.Add(this.radtxtEmail);
+            this.radGroupBox2.Controls.Add(this.radlblEmail);
+            this.radGroupBox2.Controls.Add(this.radtxtRepPhone);
+            this.radGroupBox2.Controls.Add(this.radlblPhone);
+            this.radGroupBox2.Controls.Add(this.radlblName);
+            this.radGroupBox2.HeaderText = "Representative Details";
+            this.radGroupBox2.Location = new System.Drawing.Point(0, 477);
+            this.radGroupBox2.Name = "radGroupBox2";
+            this.radGroupBox2.Size = new System.Drawing.Size(1320, 93);
+            this.radGroupBox2.TabIndex = 73;
+            this.radGroupBox2.Text = "Representative Details";
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
         }
+        #endregion _region_properties
 
     }
 }
