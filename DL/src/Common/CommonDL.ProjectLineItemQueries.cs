@@ -95,8 +95,7 @@ namespace DL.Common
         /// </summary>
         public static int GetMaxProjectEnqNumber1(string date)
         {
-            DateTime inquiryDate = DateTime.ParseExact(date, "MM-dd-yyyy", System.Globalization.CultureInfo.InvariantCulture);
-            return GetMaxProjectEnqNumber(inquiryDate);
+            return GetMaxProjectEnqNumber(DateTime.ParseExact(date, "MM-dd-yyyy", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static int ProjectExistOrNot(string ProjectName, string ProjectguId)

@@ -864,7 +864,7 @@ namespace AL.CPQ.Forms
             if (chkSimilarTo.Checked && ddlPressurePV.SelectedValue != null && ddlSimilarToFluid.Text != string.Empty && !chkAddtoLibrary.Checked)
             {
                 psat = LineItemBL.ServiceConditions.CalculateNIST_VaporPressure(ddlSimilarToFluid.Text, 100, (int)CommonShared.Temp1Units.DegC);
-                Res = UOMConversion.UnitConversion.ConvertPressureBar(psat, (int)CommonShared.UOM.MEGAPASCAL, (int)Convert.ToInt32(ddlPressurePV.SelectedValue));
+                Res = UOMConversion.UnitConversion.ConvertPressureBar(psat, (int)CommonShared.UOM.MEGAPASCAL, Convert.ToInt32(ddlPressurePV.SelectedValue));
                 Pv = Math.Round(Res, 3);
             }
             else

@@ -311,7 +311,7 @@ namespace AL.CPQ.Forms
             {
                 if (xlCommonApp == null)
                 {
-                    xlCommonApp = (Excel.Application)Activator.CreateInstance(typeof(Excel.Application));
+                    xlCommonApp = new Excel.Application();
                 }
                 return xlCommonApp;
             }
@@ -438,8 +438,7 @@ namespace AL.CPQ.Forms
         /// </summary>
         private string ActuatorSizingInformation(string sTempFileName, string SelectedFilePath, Excel.Application xlApp, LineItemBL lineItemBL)
         {
-            DataTable dtActuator = lineItemBL.GetActuatorData();
-            return WriteTableWorkbook(dtActuator, "Actuator Sizing", lineItemBL, sTempFileName, SelectedFilePath, xlApp);
+            return WriteTableWorkbook(lineItemBL.GetActuatorData(), "Actuator Sizing", lineItemBL, sTempFileName, SelectedFilePath, xlApp);
         }
 
         /// <summary>
