@@ -874,7 +874,7 @@ namespace AL.CPQ.Forms
             // lblActDeltaPUnit
             // 
             this.lblActDeltaPUnit.AutoSize = true;
-            this.lblActDeltaPUnit.Location = new System.Drawing.Point(825, IndexofTemperaturedegF);
+            this.lblActDeltaPUnit.Location = new System.Drawing.Point(825, 100);
             this.lblActDeltaPUnit.MinimumSize = new System.Drawing.Size(0, 20);
             this.lblActDeltaPUnit.Name = "lblActDeltaPUnit";
             this.lblActDeltaPUnit.Size = new System.Drawing.Size(24, 20);
@@ -884,7 +884,7 @@ namespace AL.CPQ.Forms
             // lblActP1Unit
             // 
             this.lblActP1Unit.AutoSize = true;
-            this.lblActP1Unit.Location = new System.Drawing.Point(683, IndexofTemperaturedegF);
+            this.lblActP1Unit.Location = new System.Drawing.Point(683, 100);
             this.lblActP1Unit.MinimumSize = new System.Drawing.Size(0, 20);
             this.lblActP1Unit.Name = "lblActP1Unit";
             this.lblActP1Unit.Size = new System.Drawing.Size(37, 20);

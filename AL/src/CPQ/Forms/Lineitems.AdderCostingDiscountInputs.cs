@@ -272,10 +272,10 @@ namespace AL.CPQ.Forms
                 decimal val = 0;
                 if (decimal.TryParse(txtDiscount.Text, out val))
                 {
-                    // A percentage equal to IndexofTemperaturedegF is refused as a 100 percent
-                    // discount: the box is cleared, prices are recomputed, and focus returns here.
+                    // A 100 percent discount is refused: the box is cleared, prices are recomputed,
+                    // and focus returns here.
                     // Amount discounts are not checked this way.
-                    if (val == IndexofTemperaturedegF && (int)ddlDiscountType.SelectedValue == (int)CommonShared.DiscountTypes.PERCENTAGE)
+                    if (val == 100 && (int)ddlDiscountType.SelectedValue == (int)CommonShared.DiscountTypes.PERCENTAGE)
                     {
                         txtDiscount.Text = string.Empty;
                         ApplyDiscount();

@@ -626,8 +626,7 @@ namespace AL.CPQ.Forms
 
         private void rbpercentopen100_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            // The 100 percent option stores IndexofTemperaturedegF rather than a literal number.
-            LineItemBL.ServiceConditions.limitPercentOpen = IndexofTemperaturedegF;
+            LineItemBL.ServiceConditions.limitPercentOpen = 100;
 
             if (rbpercentopen100.IsChecked == true && !this.IsLaodFromDB)
             { 

@@ -63,7 +63,7 @@ namespace AL.CPQ.Forms
                                 return;
                             }
                             else
-                                addDis = IndexofTemperaturedegF / totalCNPrice * discountAmount;
+                                addDis = 100 / totalCNPrice * discountAmount;
                         }
                     }
                     else if (Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(Shared.CommonShared.DiscountApplicableOn.OnAdderNConfigOptics))
@@ -91,7 +91,7 @@ namespace AL.CPQ.Forms
                             }
                             if (Convert.ToInt32(radddlDisAppOn.SelectedValue) == Convert.ToInt32(Shared.CommonShared.DiscountApplicableOn.OnConfigOpticsOnly))
                             {
-                                addDis = IndexofTemperaturedegF / totalCNPrice * discountAmount;
+                                addDis = 100 / totalCNPrice * discountAmount;
                             }
                         }
                     }
@@ -142,21 +142,21 @@ namespace AL.CPQ.Forms
                                     if (priceItem.Cells["ComponentLevelDiscount"].Value == null || Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) == 0)
                                     {
                                         discountAmount = addDis;
-                                        totalDisc = CNPrice * addDis / IndexofTemperaturedegF;
+                                        totalDisc = CNPrice * addDis / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                         priceItem.Cells["ComponentLevelDiscount"].Value = addDis;
                                         priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                     }
                                     else
                                     {
-                                        totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / IndexofTemperaturedegF;
+                                        totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                         priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                     }
                                 }
                                 else if (priceItem.Cells["ComponentLevelDiscount"].Value != null && Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) != 0)
                                 {
-                                    totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / IndexofTemperaturedegF;
+                                    totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / 100;
                                     priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                     priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                 }
@@ -211,21 +211,21 @@ namespace AL.CPQ.Forms
                                     if (priceItem.Cells["ComponentLevelDiscount"].Value == null || Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) == 0)
                                     {
                                         discountAmount = addDis;
-                                        totalDisc = CNPrice * addDis / IndexofTemperaturedegF;
+                                        totalDisc = CNPrice * addDis / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                         priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                         priceItem.Cells["ComponentLevelDiscount"].Value = addDis;
                                     }
                                     else
                                     {
-                                        totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / IndexofTemperaturedegF;
+                                        totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                         priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                     }
                                 }
                                 else if (priceItem.Cells["ComponentLevelDiscount"].Value != null && Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) != 0)
                                 {
-                                    totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / IndexofTemperaturedegF;
+                                    totalDisc = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / 100;
                                     priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
                                     priceItem.Cells["DeductedAmt"].Value = totalDisc;
                                 }
@@ -301,7 +301,7 @@ namespace AL.CPQ.Forms
                         totalDisc = totalCNPrice - salePrice;
                         discountAmount = totalDisc;
 
-                        decimal discountPercentage = IndexofTemperaturedegF / totalCNPrice * totalDisc;
+                        decimal discountPercentage = 100 / totalCNPrice * totalDisc;
 
                         foreach (Telerik.WinControls.UI.GridViewRowInfo priceItem in rgvLineItemPricing.Rows)
                         {
@@ -324,13 +324,13 @@ namespace AL.CPQ.Forms
 
                                     if (!(priceItem.Cells["ComponentLevelDiscount"].Value == null || Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) == 0 || Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) != Math.Round(discountPercentage, 2)))
                                     {
-                                        totalLPrice = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / IndexofTemperaturedegF;
+                                        totalLPrice = CNPrice * Convert.ToDecimal(priceItem.Cells["ComponentLevelDiscount"].Value) / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalLPrice);
                                         priceItem.Cells["DeductedAmt"].Value = Math.Round(totalLPrice, 2);
                                     }
                                     else
                                     {
-                                        totalLPrice = CNPrice * discountPercentage / IndexofTemperaturedegF;
+                                        totalLPrice = CNPrice * discountPercentage / 100;
                                         priceItem.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalLPrice);
                                         priceItem.Cells["DeductedAmt"].Value = Math.Round(totalLPrice, 2);
                                         priceItem.Cells["ComponentLevelDiscount"].Value = Math.Round(discountPercentage, 2);
@@ -355,7 +355,7 @@ namespace AL.CPQ.Forms
 
                                 decimal.TryParse(Convert.ToString(item.Cells["CNPrice"].Value), out CNPrice);
 
-                                totalDisc = CNPrice * discountPercentage / IndexofTemperaturedegF;
+                                totalDisc = CNPrice * discountPercentage / 100;
                                 item.Cells["NetPrice"].Value = string.Format("{0:F}", CNPrice - totalDisc);
 
                             }

@@ -143,7 +143,7 @@ namespace AL.CPQ.Forms
             this.lbl_Density_val.AutoSize = true;
             this.lbl_Density_val.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbl_Density_val.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_Density_val.Location = new System.Drawing.Point(201, IndexofTemperaturedegF);
+            this.lbl_Density_val.Location = new System.Drawing.Point(201, 100);
             this.lbl_Density_val.Name = "lbl_Density_val";
             this.lbl_Density_val.Size = new System.Drawing.Size(193, 20);
             this.lbl_Density_val.TabIndex = 11;
@@ -176,7 +176,7 @@ namespace AL.CPQ.Forms
             this.label30.AutoSize = true;
             this.label30.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label30.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label30.Location = new System.Drawing.Point(3, IndexofTemperaturedegF);
+            this.label30.Location = new System.Drawing.Point(3, 100);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(192, 20);
             this.label30.TabIndex = 11;
@@ -841,10 +841,10 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn209});
             this.rgvPricingGrid.MasterTemplate.EnableGrouping = false;
             this.rgvPricingGrid.MasterTemplate.ShowRowHeaderColumn = false;
-            this.rgvPricingGrid.MaximumSize = new System.Drawing.Size(500, IndexofTemperaturedegF);
+            this.rgvPricingGrid.MaximumSize = new System.Drawing.Size(500, 100);
             this.rgvPricingGrid.Name = "rgvPricingGrid";
             this.rgvPricingGrid.ReadOnly = true;
-            this.rgvPricingGrid.RootElement.MaxSize = new System.Drawing.Size(500, IndexofTemperaturedegF);
+            this.rgvPricingGrid.RootElement.MaxSize = new System.Drawing.Size(500, 100);
             this.rgvPricingGrid.ShowGroupPanel = false;
             this.rgvPricingGrid.ShowNoDataText = false;
             this.rgvPricingGrid.Size = new System.Drawing.Size(464, 30);

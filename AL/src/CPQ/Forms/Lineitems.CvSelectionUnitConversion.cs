@@ -185,10 +185,9 @@ namespace AL.CPQ.Forms
 
         private void SetPercentOpenFromTrimCv()
         {
-            // The 100 % option is compared against IndexofTemperaturedegF, while 90 and 80 are
-            // compared as literals. A value matching none of them leaves the radio buttons
-            // unchanged.
-            if (LineItemBL.ServiceConditions.limitPercentOpen == IndexofTemperaturedegF)
+            // The limit is compared against 100, 90 and 80. A value matching none of them leaves
+            // the radio buttons unchanged.
+            if (LineItemBL.ServiceConditions.limitPercentOpen == 100)
             {
                 rbpercentopen100.IsChecked = true;
             }

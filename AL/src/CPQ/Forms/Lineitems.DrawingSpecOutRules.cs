@@ -144,16 +144,16 @@ namespace AL.CPQ.Forms
                     rgvDimension.MasterTemplate.Refresh();
                     foreach (GridViewDataColumn cc in this.rgvDimension.Columns)
                     {
-                        // The first column gets the fixed width held in IndexofTemperaturedegF.
+                        // The first column gets a fixed width of 100.
                         // The other columns share the rest of the grid width.
                         if (cc.Index == 0)
                         {
-                            cc.Width = IndexofTemperaturedegF;
+                            cc.Width = 100;
                             cc.TextAlignment = ContentAlignment.MiddleCenter;
                         }
                         else
                         {
-                            cc.Width = (rgvDimension.Width - IndexofTemperaturedegF) / (rgvDimension.Columns.Count - 1);
+                            cc.Width = (rgvDimension.Width - 100) / (rgvDimension.Columns.Count - 1);
                             cc.TextAlignment = ContentAlignment.MiddleCenter;
 
                         }

@@ -145,12 +145,12 @@ namespace AL.CPQ.Forms
             { rbRealGas.IsChecked = true; }
             else if (LineItemBL.ValveSizingGask == 70601)
             { rbIdealGas.IsChecked = true; }
-            // PercentOpen is matched against IndexofTemperaturedegF, 80 and 90. Any other value
+            // PercentOpen is matched against 100, 80 and 90. Any other value
             // leaves limitPercentOpen and the radio buttons unchanged.
-            if (LineItemBL.PercentOpen == IndexofTemperaturedegF)
+            if (LineItemBL.PercentOpen == 100)
             {
                 rbpercentopen100.IsChecked = true;
-                LineItemBL.ServiceConditions.limitPercentOpen = IndexofTemperaturedegF;
+                LineItemBL.ServiceConditions.limitPercentOpen = 100;
             }
             else if (LineItemBL.PercentOpen == 80)
             {
@@ -314,7 +314,7 @@ namespace AL.CPQ.Forms
                         if (this.txtAvailableAirSupplyMax.Text == "" || UnitConversion.ConvertPressureToPSIG(Convert.ToDouble(this.txtAvailableAirSupplyMax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue)) > 100.0)
                         {
                             this.txtAvailableAirSupplyMax.Text = "100";
-                            this.txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(IndexofTemperaturedegF), 4, Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue))));
+                            this.txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(100), 4, Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue))));
                         }
                     }
                     else if ((actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV2KADSBR) || actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV4KADSBR)) && (this.txtAvailableAirSupplyMax.Text == "" || UnitConversion.ConvertPressure(Convert.ToDouble(this.txtAvailableAirSupplyMax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue), 4) == 90.0 || UnitConversion.ConvertPressureBar(Convert.ToDouble(this.txtAvailableAirSupplyMax.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)), Convert.ToUInt16(this.rddlAvailableAirSupply.SelectedValue), 4) == 90.0 && actuatorType == Convert.ToInt32(CommonShared.ActuatorType.GPAV4KADSBR)))
@@ -369,7 +369,7 @@ namespace AL.CPQ.Forms
 
                     if ((txtAvailableAirSupplyMax.Text == string.Empty || txtAvailableAirSupplyMax.Text == null || txtAvailableAirSupplyMax.Text == "-" || txtAvailableAirSupplyMax.Text == "" || txtAvailableAirSupplyMax.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() || txtAvailableAirSupplyMax.Text == "-" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString()))
                     {
-                        txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(IndexofTemperaturedegF), 4, Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
+                        txtAvailableAirSupplyMax.Text = Convert.ToString(Convert.ToInt32(UnitConversion.ConvertPressure(Convert.ToDouble(100), 4, Convert.ToUInt16(rddlAvailableAirSupply.SelectedValue))));
                     }
                     // Both ends are rounded to whole psig before comparison. For example, 29.6
                     // becomes 30 and passes the 30 psig floor.

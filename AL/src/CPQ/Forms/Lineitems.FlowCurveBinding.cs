@@ -273,7 +273,7 @@ namespace AL.CPQ.Forms
                   rgv_condLabel_Point.CurrentRow = null;
                   foreach (GridViewDataColumn dc in rgv_condLabel_Point.Columns)
                   {
-                      dc.Width = IndexofTemperaturedegF;
+                      dc.Width = 100;
                       dc.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                   }
 

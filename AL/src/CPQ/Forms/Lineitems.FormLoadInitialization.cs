@@ -507,13 +507,12 @@ namespace AL.CPQ.Forms
                             this.rbIdealGas.IsChecked = true;
                         }
 
-                        // The 100%-open option is matched against IndexofTemperaturedegF, not
-                        // against a literal 100. A PercentOpen value other than that, 90 or 80
-                        // leaves no button checked and limitPercentOpen unchanged.
-                        if (LineItemBL.PercentOpen == IndexofTemperaturedegF)
+                        // A PercentOpen value other than 100, 90 or 80 leaves no button checked
+                        // and limitPercentOpen unchanged.
+                        if (LineItemBL.PercentOpen == 100)
                         {
                             this.rbpercentopen100.IsChecked = true;
-                            LineItemBL.ServiceConditions.limitPercentOpen = IndexofTemperaturedegF;
+                            LineItemBL.ServiceConditions.limitPercentOpen = 100;
                         }
                         else if (LineItemBL.PercentOpen == 90)
                         {

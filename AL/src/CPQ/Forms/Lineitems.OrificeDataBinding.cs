@@ -497,7 +497,7 @@ namespace AL.CPQ.Forms
                 {
 
                     // The first two columns are left aligned labels; every other column is right
-                    // aligned and takes the width held in IndexofTemperaturedegF.
+                    // aligned and 100 wide.
                     if (column.Index == 0)
                     {
                         column.Width = 170;
@@ -511,7 +511,7 @@ namespace AL.CPQ.Forms
                         continue;
                     }
                     else
-                        column.Width = IndexofTemperaturedegF;
+                        column.Width = 100;
                     column.TextAlignment = ContentAlignment.MiddleRight;
                 }
 

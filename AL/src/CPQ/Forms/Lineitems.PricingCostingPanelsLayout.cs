@@ -403,7 +403,7 @@ namespace AL.CPQ.Forms
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtSalePrice).MaxLength = 11;
             ((System.Windows.Forms.Control)this.txtSalePrice).Name = "txtSalePrice";
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtSalePrice).ShortcutsEnabled = false;
-            ((System.Windows.Forms.Control)this.txtSalePrice).Size = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            ((System.Windows.Forms.Control)this.txtSalePrice).Size = new System.Drawing.Size(100, 20);
             ((System.Windows.Forms.Control)this.txtSalePrice).TabIndex = 9;
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtSalePrice).TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSalePrice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSalePrice_KeyDown);
@@ -471,7 +471,7 @@ namespace AL.CPQ.Forms
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtDiscount).MaxLength = 11;
             ((System.Windows.Forms.Control)this.txtDiscount).Name = "txtDiscount";
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtDiscount).ShortcutsEnabled = false;
-            ((System.Windows.Forms.Control)this.txtDiscount).Size = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            ((System.Windows.Forms.Control)this.txtDiscount).Size = new System.Drawing.Size(100, 20);
             ((System.Windows.Forms.Control)this.txtDiscount).TabIndex = 7;
             ((Telerik.WinControls.UI.RadTextBoxBase)this.txtDiscount).TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDiscount.TextChanged += new System.EventHandler(this.txtDiscount_TextChanged);
@@ -603,7 +603,7 @@ namespace AL.CPQ.Forms
             ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn20).HeaderText = "Price ()";
             ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn20).Name = "NetPrice";
             ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn20).TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
-            ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn20).Width = IndexofTemperaturedegF;
+            ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn20).Width = 100;
             Telerik.WinControls.UI.GridViewTextBoxColumn gridViewTextBoxColumn21 = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn21).HeaderText = "ScreenSeq";
             ((Telerik.WinControls.UI.GridViewColumn)gridViewTextBoxColumn21).IsVisible = false;
@@ -715,7 +715,7 @@ namespace AL.CPQ.Forms
             this.checkBox1.AutoSize = true;
             this.checkBox1.Location = new System.Drawing.Point(4, 0);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(IndexofTemperaturedegF, 17);
+            this.checkBox1.Size = new System.Drawing.Size(100, 17);
             this.checkBox1.TabIndex = 34;
             this.checkBox1.Text = "Show Breakup";
             this.checkBox1.UseVisualStyleBackColor = true;

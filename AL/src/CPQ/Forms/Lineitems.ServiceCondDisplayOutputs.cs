@@ -251,7 +251,7 @@ namespace AL.CPQ.Forms
                         if (LineItemBL.ServiceConditions[0].PercentOpen.uomId == 4016)
                         {
                             LineItemBL.ServiceConditions[i - 2].PercentOpen = new CommonShared.tUnitValue(100, 4016);
-                            rgvServiceConditions.Rows[19].Cells[i].Value = IndexofTemperaturedegF;
+                            rgvServiceConditions.Rows[19].Cells[i].Value = 100;
                         }
                         else
                         {

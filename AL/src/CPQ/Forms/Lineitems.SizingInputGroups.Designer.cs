@@ -181,10 +181,10 @@ namespace AL.CPQ.Forms
             // lblThirdHeading
             //
             this.lblThirdHeading.Location = new System.Drawing.Point(54, 128);
-            this.lblThirdHeading.MaximumSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblThirdHeading.MaximumSize = new System.Drawing.Size(100, 20);
             this.lblThirdHeading.MinimumSize = new System.Drawing.Size(77, 20);
             this.lblThirdHeading.Name = "lblThirdHeading";
-            this.lblThirdHeading.RootElement.MaxSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblThirdHeading.RootElement.MaxSize = new System.Drawing.Size(100, 20);
             this.lblThirdHeading.RootElement.MinSize = new System.Drawing.Size(77, 20);
             this.lblThirdHeading.Size = new System.Drawing.Size(77, 20);
             this.lblThirdHeading.TabIndex = 87;
@@ -194,10 +194,10 @@ namespace AL.CPQ.Forms
             // lblSecondHeading
             //
             this.lblSecondHeading.Location = new System.Drawing.Point(54, IndexofFluidState);
-            this.lblSecondHeading.MaximumSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblSecondHeading.MaximumSize = new System.Drawing.Size(100, 20);
             this.lblSecondHeading.MinimumSize = new System.Drawing.Size(88, 20);
             this.lblSecondHeading.Name = "lblSecondHeading";
-            this.lblSecondHeading.RootElement.MaxSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblSecondHeading.RootElement.MaxSize = new System.Drawing.Size(100, 20);
             this.lblSecondHeading.RootElement.MinSize = new System.Drawing.Size(88, 20);
             this.lblSecondHeading.Size = new System.Drawing.Size(88, 20);
             this.lblSecondHeading.TabIndex = 86;
@@ -220,10 +220,10 @@ namespace AL.CPQ.Forms
             // lblFifthHeading
             //
             this.lblFifthHeading.Location = new System.Drawing.Point(54, 182);
-            this.lblFifthHeading.MaximumSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblFifthHeading.MaximumSize = new System.Drawing.Size(100, 20);
             this.lblFifthHeading.MinimumSize = new System.Drawing.Size(74, 20);
             this.lblFifthHeading.Name = "lblFifthHeading";
-            this.lblFifthHeading.RootElement.MaxSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblFifthHeading.RootElement.MaxSize = new System.Drawing.Size(100, 20);
             this.lblFifthHeading.RootElement.MinSize = new System.Drawing.Size(74, 20);
             this.lblFifthHeading.Size = new System.Drawing.Size(74, 20);
             this.lblFifthHeading.TabIndex = 84;

@@ -537,7 +537,7 @@ namespace AL.CPQ.Forms
             this.radpanelIndustry.Controls.Add(this.radLabel90);
             this.radpanelIndustry.Location = new System.Drawing.Point(1, 307);
             this.radpanelIndustry.Name = "radpanelIndustry";
-            this.radpanelIndustry.Size = new System.Drawing.Size(590, IndexofTemperaturedegF);
+            this.radpanelIndustry.Size = new System.Drawing.Size(590, 100);
             this.radpanelIndustry.TabIndex = 99;
             // 
             // radTextServiceOther
@@ -663,7 +663,7 @@ namespace AL.CPQ.Forms
             this.csddlIndustry.Location = new System.Drawing.Point(77, 15);
             this.csddlIndustry.Name = "csddlIndustry";
             this.csddlIndustry.Size = new System.Drawing.Size(168, 20);
-            this.csddlIndustry.TabIndex = IndexofTemperaturedegF;
+            this.csddlIndustry.TabIndex = 100;
             this.csddlIndustry.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.csddlIndustry_SelectedIndexChanged_2);
             // 
             // radLabel90

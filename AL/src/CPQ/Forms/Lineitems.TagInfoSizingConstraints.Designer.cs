@@ -15,7 +15,7 @@ namespace AL.CPQ.Forms
             radDateModifiedDate.Name = "radDateModifiedDate";
             radDateModifiedDate.ReadOnly = true;
             radDateModifiedDate.Size = new System.Drawing.Size(168, 20);
-            radDateModifiedDate.TabIndex = IndexofTemperaturedegF;
+            radDateModifiedDate.TabIndex = 100;
             radDateModifiedDate.TabStop = false;
             radDateModifiedDate.Text = "01-10-2020 08:28 AM";
             radDateModifiedDate.Value = new System.DateTime(2020, 10, 1, 8, 28, 0, 0);
@@ -452,11 +452,11 @@ namespace AL.CPQ.Forms
             // 
             this.lblKineticEnergy.Location = new System.Drawing.Point(348, 290);
             this.lblKineticEnergy.MaximumSize = new System.Drawing.Size(120, 20);
-            this.lblKineticEnergy.MinimumSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblKineticEnergy.MinimumSize = new System.Drawing.Size(100, 20);
             this.lblKineticEnergy.Name = "lblKineticEnergy";
             this.lblKineticEnergy.RootElement.MaxSize = new System.Drawing.Size(120, 20);
-            this.lblKineticEnergy.RootElement.MinSize = new System.Drawing.Size(IndexofTemperaturedegF, 20);
-            this.lblKineticEnergy.Size = new System.Drawing.Size(IndexofTemperaturedegF, 20);
+            this.lblKineticEnergy.RootElement.MinSize = new System.Drawing.Size(100, 20);
+            this.lblKineticEnergy.Size = new System.Drawing.Size(100, 20);
             this.lblKineticEnergy.TabIndex = 188;
             this.lblKineticEnergy.Text = "Kinetic Energy";
             this.lblKineticEnergy.Visible = false;
@@ -566,7 +566,7 @@ namespace AL.CPQ.Forms
             // 
             // lblFlashingVelocity
             // 
-            this.lblFlashingVelocity.Location = new System.Drawing.Point(348, IndexofTemperaturedegF);
+            this.lblFlashingVelocity.Location = new System.Drawing.Point(348, 100);
             this.lblFlashingVelocity.MaximumSize = new System.Drawing.Size(132, 20);
             this.lblFlashingVelocity.MinimumSize = new System.Drawing.Size(110, 20);
             this.lblFlashingVelocity.Name = "lblFlashingVelocity";

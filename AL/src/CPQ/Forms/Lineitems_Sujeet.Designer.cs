@@ -61,7 +61,7 @@ namespace AL.CPQ.Forms
             this.radLabel75.TabIndex = 47;
             this.radLabel75.Text = "Discount";
             this.Txb_Discount.Location = new System.Drawing.Point(486, 94);
-            this.Txb_Discount.MaxLength = IndexofTemperaturedegF;
+            this.Txb_Discount.MaxLength = 100;
             this.Txb_Discount.Name = "Txb_Discount";
             this.Txb_Discount.Size = new System.Drawing.Size(77, 20);
             this.Txb_Discount.TabIndex = 48;
@@ -263,7 +263,7 @@ namespace AL.CPQ.Forms
             // Txb_MarkUp
             // 
             this.Txb_MarkUp.Location = new System.Drawing.Point(486, 49);
-            this.Txb_MarkUp.MaxLength = IndexofTemperaturedegF;
+            this.Txb_MarkUp.MaxLength = 100;
             this.Txb_MarkUp.Name = "Txb_MarkUp";
             this.Txb_MarkUp.Size = new System.Drawing.Size(77, 20);
             this.Txb_MarkUp.TabIndex = 14;
@@ -343,7 +343,7 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn38.IsVisible = false;
             gridViewTextBoxColumn38.Name = "PartNumber";
             gridViewTextBoxColumn38.ReadOnly = true;
-            gridViewTextBoxColumn38.Width = IndexofTemperaturedegF;
+            gridViewTextBoxColumn38.Width = 100;
             gridViewTextBoxColumn39.FieldName = "PurchsMfg";
             gridViewTextBoxColumn39.HeaderText = "Purchase/Mfg";
             gridViewTextBoxColumn39.IsVisible = false;
@@ -615,7 +615,7 @@ namespace AL.CPQ.Forms
             gridViewTextBoxColumn57.IsVisible = false;
             gridViewTextBoxColumn57.Name = "Sp_PartNumber";
             gridViewTextBoxColumn57.ReadOnly = true;
-            gridViewTextBoxColumn57.Width = IndexofTemperaturedegF;
+            gridViewTextBoxColumn57.Width = 100;
             gridViewTextBoxColumn58.FieldName = "SparePartsQty";
             gridViewTextBoxColumn58.HeaderText = "Qty";
             gridViewTextBoxColumn58.Name = "Sp_QTy";
