@@ -578,7 +578,7 @@ namespace AL.CPQ.Forms
 			lblDrawingRNF.BackColor = System.Drawing.Color.Transparent;
 			lblDrawingRNF.Location = new System.Drawing.Point(292, 236);
 			lblDrawingRNF.Name = "lblDrawingRNF";
-			lblDrawingRNF.Size = new System.Drawing.Size(IndexofFluidState, 18);
+			lblDrawingRNF.Size = new System.Drawing.Size(101, 18);
 			lblDrawingRNF.TabIndex = 49;
 			lblDrawingRNF.Text = "Drawing not found";
 			lblDrawingRNF.Visible = false;

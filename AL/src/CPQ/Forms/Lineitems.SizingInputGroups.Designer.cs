@@ -136,7 +136,7 @@ namespace AL.CPQ.Forms
             //
             // txtSecondHeading
             //
-            this.txtSecondHeading.Location = new System.Drawing.Point(154, IndexofFluidState);
+            this.txtSecondHeading.Location = new System.Drawing.Point(154, 101);
             this.txtSecondHeading.MaxLength = 9;
             this.txtSecondHeading.Name = "txtSecondHeading";
             this.txtSecondHeading.Size = new System.Drawing.Size(173, 20);
@@ -193,7 +193,7 @@ namespace AL.CPQ.Forms
             //
             // lblSecondHeading
             //
-            this.lblSecondHeading.Location = new System.Drawing.Point(54, IndexofFluidState);
+            this.lblSecondHeading.Location = new System.Drawing.Point(54, 101);
             this.lblSecondHeading.MaximumSize = new System.Drawing.Size(100, 20);
             this.lblSecondHeading.MinimumSize = new System.Drawing.Size(88, 20);
             this.lblSecondHeading.Name = "lblSecondHeading";

@@ -612,7 +612,7 @@ namespace AL.CPQ.Forms
             this.radtxtboxIndustryOther.MaxLength = 255;
             this.radtxtboxIndustryOther.Name = "radtxtboxIndustryOther";
             this.radtxtboxIndustryOther.Size = new System.Drawing.Size(127, 20);
-            this.radtxtboxIndustryOther.TabIndex = IndexofFluidState;
+            this.radtxtboxIndustryOther.TabIndex = 101;
             this.radtxtboxIndustryOther.Visible = false;
             // 
             // DateRequired
@@ -774,7 +774,7 @@ namespace AL.CPQ.Forms
             // 
             this.radlblManufacturingsite.Location = new System.Drawing.Point(4, 44);
             this.radlblManufacturingsite.Name = "radlblManufacturingsite";
-            this.radlblManufacturingsite.Size = new System.Drawing.Size(IndexofFluidState, 18);
+            this.radlblManufacturingsite.Size = new System.Drawing.Size(101, 18);
             this.radlblManufacturingsite.TabIndex = 93;
             this.radlblManufacturingsite.Text = "Manufacturing Site";
             // 
@@ -863,7 +863,7 @@ namespace AL.CPQ.Forms
             this.radLabel77.Location = new System.Drawing.Point(3, 130);
             this.radLabel77.Name = "radLabel77";
             this.radLabel77.Size = new System.Drawing.Size(94, 18);
-            this.radLabel77.TabIndex = IndexofFluidState;
+            this.radLabel77.TabIndex = 101;
             this.radLabel77.Text = "Calculation Notes";
             this.radLabel77.Visible = false;
             // 
@@ -994,7 +994,7 @@ namespace AL.CPQ.Forms
             this.radLabel88.Location = new System.Drawing.Point(3, 150);
             this.radLabel88.Name = "radLabel88";
             this.radLabel88.Size = new System.Drawing.Size(72, 18);
-            this.radLabel88.TabIndex = IndexofFluidState;
+            this.radLabel88.TabIndex = 101;
             this.radLabel88.Text = "Prepared By";
             this.radLabel88.Visible = false;
             // 

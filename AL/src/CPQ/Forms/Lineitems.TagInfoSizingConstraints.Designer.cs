@@ -11,7 +11,7 @@ namespace AL.CPQ.Forms
             radDateModifiedDate.CustomFormat = "dd-MM-yyyy hh:mm tt";
             radDateModifiedDate.Enabled = false;
             radDateModifiedDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            radDateModifiedDate.Location = new System.Drawing.Point(102, IndexofFluidState);
+            radDateModifiedDate.Location = new System.Drawing.Point(102, 101);
             radDateModifiedDate.Name = "radDateModifiedDate";
             radDateModifiedDate.ReadOnly = true;
             radDateModifiedDate.Size = new System.Drawing.Size(168, 20);
@@ -668,7 +668,7 @@ namespace AL.CPQ.Forms
             // ddlFlashingVelocityUOM
             // 
             this.ddlFlashingVelocityUOM.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            this.ddlFlashingVelocityUOM.Location = new System.Drawing.Point(791, IndexofFluidState);
+            this.ddlFlashingVelocityUOM.Location = new System.Drawing.Point(791, 101);
             this.ddlFlashingVelocityUOM.Name = "ddlFlashingVelocityUOM";
             this.ddlFlashingVelocityUOM.RootElement.StretchVertically = true;
             this.ddlFlashingVelocityUOM.Size = new System.Drawing.Size(67, 20);
@@ -752,7 +752,7 @@ namespace AL.CPQ.Forms
             // 
             // txtFlashingVelocityTolerance
             // 
-            this.txtFlashingVelocityTolerance.Location = new System.Drawing.Point(665, IndexofFluidState);
+            this.txtFlashingVelocityTolerance.Location = new System.Drawing.Point(665, 101);
             this.txtFlashingVelocityTolerance.MaxLength = 10;
             this.txtFlashingVelocityTolerance.Name = "txtFlashingVelocityTolerance";
             this.txtFlashingVelocityTolerance.Size = new System.Drawing.Size(110, 20);
@@ -763,7 +763,7 @@ namespace AL.CPQ.Forms
             // 
             // txtFlashingVelocityLimit
             // 
-            this.txtFlashingVelocityLimit.Location = new System.Drawing.Point(541, IndexofFluidState);
+            this.txtFlashingVelocityLimit.Location = new System.Drawing.Point(541, 101);
             this.txtFlashingVelocityLimit.MaxLength = 10;
             this.txtFlashingVelocityLimit.Name = "txtFlashingVelocityLimit";
             this.txtFlashingVelocityLimit.Size = new System.Drawing.Size(110, 20);
