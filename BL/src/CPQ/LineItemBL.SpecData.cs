@@ -1183,19 +1183,15 @@ namespace BL.CPQ
                                 dr1["QA4"] = dr1["Die/LiquidPenetrantTest"];
                             }
                         }
-                        // Magnetic particle and Acid pickling are read at the positions held in
-                        // detailInfoprojectlength and MaxLength, not at literal indexes. Those
-                        // members must hold the positions of these two tests in this component's
-                        // spec set.
-                        if (Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                        if (Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "" &&
                             dr1["QA4"].ToString() == string.Empty &&
-                            Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                            Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "No")
                         {
                             dr1["MagneticParticleTest"] =
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].AttribStr + " : " +
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].ValueStr;
+                                Components[51425].ComponentSpecSet[23].AttribStr + " : " +
+                                Components[51425].ComponentSpecSet[23].ValueStr;
                             if (dr1["QA"].ToString() !=
                                 dr1["MagneticParticleTest"].ToString() &&
                                 dr1["QA1"].ToString() !=
@@ -1242,12 +1238,12 @@ namespace BL.CPQ
                                 dr1["QA4"] = dr1["NACE"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[MaxLength].ValueStr != ""
+                        if (Components[51425].ComponentSpecSet[25].ValueStr != ""
                             && dr1["QA4"].ToString() == string.Empty
-                            && Components[51425].ComponentSpecSet[MaxLength].ValueStr != "No")
+                            && Components[51425].ComponentSpecSet[25].ValueStr != "No")
                         {
-                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[MaxLength].AttribStr + ":" +
-                                                  Components[51425].ComponentSpecSet[MaxLength].ValueStr;
+                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[25].AttribStr + ":" +
+                                                  Components[51425].ComponentSpecSet[25].ValueStr;
                             if (dr1["QA"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA1"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA2"].ToString() != dr1["AcidPickling"].ToString()
@@ -1524,15 +1520,15 @@ namespace BL.CPQ
                                 dr1["QA5"] = dr1["Die/LiquidPenetrantTest"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                        if (Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "" &&
                             dr1["QA5"].ToString() == string.Empty &&
-                            Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                            Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "No")
                         {
                             dr1["MagneticParticleTest"] =
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].AttribStr + " : " +
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].ValueStr;
+                                Components[51425].ComponentSpecSet[23].AttribStr + " : " +
+                                Components[51425].ComponentSpecSet[23].ValueStr;
                             if (dr1["QA"].ToString() !=
                                 dr1["MagneticParticleTest"].ToString() &&
                                 dr1["QA1"].ToString() !=
@@ -1584,12 +1580,12 @@ namespace BL.CPQ
                                 dr1["QA5"] = dr1["NACE"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[MaxLength].ValueStr != ""
+                        if (Components[51425].ComponentSpecSet[25].ValueStr != ""
                             && dr1["QA5"].ToString() == string.Empty
-                            && Components[51425].ComponentSpecSet[MaxLength].ValueStr != "No")
+                            && Components[51425].ComponentSpecSet[25].ValueStr != "No")
                         {
-                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[MaxLength].AttribStr + ":" +
-                                                  Components[51425].ComponentSpecSet[MaxLength].ValueStr;
+                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[25].AttribStr + ":" +
+                                                  Components[51425].ComponentSpecSet[25].ValueStr;
                             if (dr1["QA"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA1"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA2"].ToString() != dr1["AcidPickling"].ToString()
@@ -1895,15 +1891,15 @@ namespace BL.CPQ
                                 dr1["QA6"] = dr1["Die/LiquidPenetrantTest"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                        if (Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "" &&
                             dr1["QA6"].ToString() == string.Empty &&
-                            Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                            Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "No")
                         {
                             dr1["MagneticParticleTest"] =
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].AttribStr + " : " +
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].ValueStr;
+                                Components[51425].ComponentSpecSet[23].AttribStr + " : " +
+                                Components[51425].ComponentSpecSet[23].ValueStr;
                             if (dr1["QA"].ToString() !=
                                 dr1["MagneticParticleTest"].ToString() &&
                                 dr1["QA1"].ToString() !=
@@ -1960,12 +1956,12 @@ namespace BL.CPQ
                                 dr1["QA6"] = dr1["NACE"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[MaxLength].ValueStr != ""
+                        if (Components[51425].ComponentSpecSet[25].ValueStr != ""
                             && dr1["QA6"].ToString() == string.Empty
-                            && Components[51425].ComponentSpecSet[MaxLength].ValueStr != "No")
+                            && Components[51425].ComponentSpecSet[25].ValueStr != "No")
                         {
-                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[MaxLength].AttribStr + ":" +
-                                                  Components[51425].ComponentSpecSet[MaxLength].ValueStr;
+                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[25].AttribStr + ":" +
+                                                  Components[51425].ComponentSpecSet[25].ValueStr;
                             if (dr1["QA"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA1"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA2"].ToString() != dr1["AcidPickling"].ToString()
@@ -2289,15 +2285,15 @@ namespace BL.CPQ
                                 dr1["QA7"] = dr1["Die/LiquidPenetrantTest"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                        if (Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "" &&
                             dr1["QA7"].ToString() == string.Empty &&
-                            Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                            Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "No")
                         {
                             dr1["MagneticParticleTest"] =
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].AttribStr + " : " +
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].ValueStr;
+                                Components[51425].ComponentSpecSet[23].AttribStr + " : " +
+                                Components[51425].ComponentSpecSet[23].ValueStr;
                             if (dr1["QA"].ToString() !=
                                 dr1["MagneticParticleTest"].ToString() &&
                                 dr1["QA1"].ToString() !=
@@ -2358,12 +2354,12 @@ namespace BL.CPQ
                                 dr1["QA7"] = dr1["NACE"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[MaxLength].ValueStr != ""
+                        if (Components[51425].ComponentSpecSet[25].ValueStr != ""
                             && dr1["QA7"].ToString() == string.Empty
-                            && Components[51425].ComponentSpecSet[MaxLength].ValueStr != "No")
+                            && Components[51425].ComponentSpecSet[25].ValueStr != "No")
                         {
-                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[MaxLength].AttribStr + ":" +
-                                                  Components[51425].ComponentSpecSet[MaxLength].ValueStr;
+                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[25].AttribStr + ":" +
+                                                  Components[51425].ComponentSpecSet[25].ValueStr;
                             if (dr1["QA"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA1"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA2"].ToString() != dr1["AcidPickling"].ToString()
@@ -2712,15 +2708,15 @@ namespace BL.CPQ
                                 dr1["QA8"] = dr1["Die/LiquidPenetrantTest"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                        if (Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "" &&
                             dr1["QA8"].ToString() == string.Empty &&
-                            Components[51425].ComponentSpecSet[detailInfoprojectlength]
+                            Components[51425].ComponentSpecSet[23]
                                 .ValueStr != "No")
                         {
                             dr1["MagneticParticleTest"] =
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].AttribStr + " : " +
-                                Components[51425].ComponentSpecSet[detailInfoprojectlength].ValueStr;
+                                Components[51425].ComponentSpecSet[23].AttribStr + " : " +
+                                Components[51425].ComponentSpecSet[23].ValueStr;
                             if (dr1["QA"].ToString() !=
                                 dr1["MagneticParticleTest"].ToString() &&
                                 dr1["QA1"].ToString() !=
@@ -2788,12 +2784,12 @@ namespace BL.CPQ
                                 dr1["QA8"] = dr1["NACE"];
                             }
                         }
-                        if (Components[51425].ComponentSpecSet[MaxLength].ValueStr != ""
+                        if (Components[51425].ComponentSpecSet[25].ValueStr != ""
                             && dr1["QA8"].ToString() == string.Empty
-                            && Components[51425].ComponentSpecSet[MaxLength].ValueStr != "No")
+                            && Components[51425].ComponentSpecSet[25].ValueStr != "No")
                         {
-                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[MaxLength].AttribStr + ":" +
-                                                  Components[51425].ComponentSpecSet[MaxLength].ValueStr;
+                            dr1["AcidPickling"] = Components[51425].ComponentSpecSet[25].AttribStr + ":" +
+                                                  Components[51425].ComponentSpecSet[25].ValueStr;
                             if (dr1["QA"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA1"].ToString() != dr1["AcidPickling"].ToString()
                                 && dr1["QA2"].ToString() != dr1["AcidPickling"].ToString()
