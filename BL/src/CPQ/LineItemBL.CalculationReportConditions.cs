@@ -560,9 +560,9 @@ namespace BL.CPQ
                     {
                         drCondition["% Open Unit"] = "%";
                     }
-                    // For liquids, the noise unit label comes from the EPCMaxLength resource; the
-                    // other phase branches hard-code "dBA".
-                    drCondition["ValveSPLUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, EPCMaxLength);
+                    // For liquids, the noise unit label comes from resource 50; the other phase
+                    // branches hard-code "dBA".
+                    drCondition["ValveSPLUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 50);
                     // Required Cv is dimensionless, so its unit cell is empty rather than DBNull.
                     drCondition["Required Cv Unit"] = String.Empty;
                     drCondition["SpecificGravityMolWeightUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, (int)ResourceCommonShared.UIDataCode.Fluid.MolecularWeightTitle);

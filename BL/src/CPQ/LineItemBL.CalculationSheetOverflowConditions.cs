@@ -692,9 +692,9 @@ namespace BL.CPQ
                         _DataRow["PercentOpenUnit"] = "%";
                     }
 
-                    // For liquids the noise unit text comes from a resource chosen by EPCMaxLength
-                    // in CurrentLanguage. The other fluid states use the fixed text "dBA".
-                    _DataRow["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, EPCMaxLength);
+                    // For liquids the noise unit text is resource 50 in CurrentLanguage. The other
+                    // fluid states use the fixed text "dBA".
+                    _DataRow["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 50);
                     _DataRow["CvUnit"] = string.Empty;
                     _DataRow["SpecificGravityMolWeightUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 198);
                     // OutletDensityUnit is written a second time with the same rule as above, so

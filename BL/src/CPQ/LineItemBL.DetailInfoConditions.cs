@@ -452,7 +452,7 @@ namespace BL.CPQ
                 else
                     drDetailInfo["PercentOpenUnit"] = "%";
 
-                drDetailInfo["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, EPCMaxLength);
+                drDetailInfo["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 50);
                 drDetailInfo["CvUnit"] = string.Empty;
 
                 if (ServiceConditions[0].PD.uomId == 0)

@@ -550,9 +550,8 @@ namespace BL.CPQ
                     }
                
                     // For liquid lines the noise unit label is the localized string whose id is
-                    // EPCMaxLength, the same value that caps ProjectName and EPC lengths. The
-                    // other branches print "dBA" directly.
-                    dr_LineItemConditionForReport["NoiseUnit"] = Shared.CommonShared.GetString(Shared.CommonShared.CurrentLanguage, EPCMaxLength);
+                    // 50. The other branches print "dBA" directly.
+                    dr_LineItemConditionForReport["NoiseUnit"] = Shared.CommonShared.GetString(Shared.CommonShared.CurrentLanguage, 50);
                     dr_LineItemConditionForReport["CvUnit"] = string.Empty;
                     dr_LineItemConditionForReport["SpecificGravityMolWeightUnit"] = Shared.CommonShared.GetString(Shared.CommonShared.CurrentLanguage, (int)CommonShared.UnitLabels.MolecularWeight);
                     // OutletDensityUnit is assigned a second time here with the same result as

@@ -612,8 +612,8 @@ namespace BL.CPQ
                         dtrow1["% Open Unit"] = "%";
                     }
                     // In the liquid branch, the noise unit is a localized string looked up by
-                    // EPCMaxLength, while the other branches use the literal "dBA".
-                    dtrow1["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, EPCMaxLength);
+                    // id 50, while the other branches use the literal "dBA".
+                    dtrow1["NoiseUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 50);
                     dtrow1["Required Cv Unit"] = string.Empty;
 
                     dtrow1["SpecificGravityMolWeightUnit"] = CommonShared.GetString(CommonShared.CurrentLanguage, 198);
