@@ -564,9 +564,7 @@ namespace BL.CPQ
                         else if (item.Key == 74318) //Pipe VIbration
                         {
                             ProductID = GetComponentIdOfCompType(Convert.ToInt32(Shared.CommonShared.ProductType.BODY));
-                            // Pipe vibration is placed at the position given by
-                            // DetailInfoReportLength rather than a fixed number.
-                            SpecScrSeq = DetailInfoReportLength;
+                            SpecScrSeq = 15;
                         }
                         else if (item.Key == 74317)//Draw Scale
                         {
