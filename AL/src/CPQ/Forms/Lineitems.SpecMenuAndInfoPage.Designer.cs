@@ -985,7 +985,7 @@ namespace AL.CPQ.Forms
             this.radLabel89.Location = new System.Drawing.Point(3, 209);
             this.radLabel89.Name = "radLabel89";
             this.radLabel89.Size = new System.Drawing.Size(183, 18);
-            this.radLabel89.TabIndex = IndexofTemperature;
+            this.radLabel89.TabIndex = 6;
             this.radLabel89.Text = "PID No*";
             this.radLabel89.Visible = false;
             // 
