@@ -27,8 +27,8 @@ namespace BL.Common
         /// Design temperature and pressure are converted to these units before being stored, so
         /// rule conditions compare values in a single unit system.
         /// </summary>
-        private const long MetricTemperatureUnitId = 14;
-        private const long MetricPressureUnitId = 4;
+        private const long RuleTemperatureUnitId = 14;
+        private const long RulePressureUnitId = 4;
 
         /// <summary>
         /// These fixed columns come first in the configuration table. GetAttributeColumnName must
@@ -266,7 +266,7 @@ namespace BL.Common
                 else
                 {
                     DRow["DesignMaxTemp"] = Math.Round(UnitConversion.ConvertTemperature(LineItemBL.DesignDataTemperatureMax,
-                        (long)LineItemBL.DesignDataTemperatureUnit, MetricTemperatureUnitId), 3);
+                        (long)LineItemBL.DesignDataTemperatureUnit, RuleTemperatureUnitId), 3);
                 }
 
                 if (-777777.7777777 == LineItemBL.DesignDataTemperatureMin)
@@ -276,7 +276,7 @@ namespace BL.Common
                 else
                 {
                     DRow["DesignMinTemp"] = Math.Round(UnitConversion.ConvertTemperature(LineItemBL.DesignDataTemperatureMin,
-                            (long)LineItemBL.DesignDataTemperatureUnit, MetricTemperatureUnitId), 3);
+                            (long)LineItemBL.DesignDataTemperatureUnit, RuleTemperatureUnitId), 3);
                 }
 
                 if (-777777.7777777 == LineItemBL.DesignDataPressureMax)
@@ -286,7 +286,7 @@ namespace BL.Common
                 else
                 {
                     DRow["DesignMaxPress"] = Math.Round(UnitConversion.ConvertPressureBar(LineItemBL.DesignDataPressureMax,
-                        (long)LineItemBL.DesignDataPressureUnit, MetricPressureUnitId), 3);
+                        (long)LineItemBL.DesignDataPressureUnit, RulePressureUnitId), 3);
                 }
 
                 if (-777777.7777777 == LineItemBL.DesignDataPressureMin)
@@ -296,7 +296,7 @@ namespace BL.Common
                 else
                 {
                     DRow["DesignMinPress"] = Math.Round(UnitConversion.ConvertPressureBar(LineItemBL.DesignDataPressureMin,
-                        (long)LineItemBL.DesignDataPressureUnit, MetricPressureUnitId), 3);
+                        (long)LineItemBL.DesignDataPressureUnit, RulePressureUnitId), 3);
                 }
 
                 DRow["MaxP1"] = Math.Round(CommonShared.MaxPressure, 3);

@@ -15,11 +15,6 @@ namespace AL.CPQ.Forms
         #region Service condition grid helpers
 
         /// <summary>
-        /// The row of the temperature in the service conditions grid.
-        /// </summary>
-        private const int IndexofTemperature = (int)gridRowIndex.Temperature;
-
-        /// <summary>
         /// The result rows of the service conditions grid. Inputs (flow, pressures, temperature and
         /// the fluid properties) are never in this list, so clearing the results keeps what the
         /// user typed.
