@@ -88,15 +88,15 @@ namespace UtilityBak
                     // even when the login already existed. With CHECK_POLICY=ON a password that
                     // fails the Windows policy makes CREATE LOGIN fail, and the whole restore
                     // stops.
-                    string str11 = @"USE master IF NOT EXISTS (SELECT name FROM [master].[sys].[syslogins] WHERE NAME = N'" + EscapeSqlLiteral(Shared.sqlusername) + "') CREATE LOGIN [" + EscapeSqlIdentifier(Shared.sqlusername) + "] WITH PASSWORD=N'" + EscapeSqlLiteral(Shared.sqlpassword) + "' , DEFAULT_DATABASE=[Master], CHECK_EXPIRATION=OFF, CHECK_POLICY=ON EXEC master..sp_addsrvrolemember @loginame = N'" + EscapeSqlLiteral(Shared.sqlusername) + "', @rolename = N'sysadmin'";
-                    SqlCommand sql_cmnd11 = new SqlCommand(str11, con);
-                    sql_cmnd11.CommandTimeout = Shared.TimeOut;
-                    sql_cmnd11.ExecuteNonQuery();
+                    string strQUserLogin = @"USE master IF NOT EXISTS (SELECT name FROM [master].[sys].[syslogins] WHERE NAME = N'" + EscapeSqlLiteral(Shared.sqlusername) + "') CREATE LOGIN [" + EscapeSqlIdentifier(Shared.sqlusername) + "] WITH PASSWORD=N'" + EscapeSqlLiteral(Shared.sqlpassword) + "' , DEFAULT_DATABASE=[Master], CHECK_EXPIRATION=OFF, CHECK_POLICY=ON EXEC master..sp_addsrvrolemember @loginame = N'" + EscapeSqlLiteral(Shared.sqlusername) + "', @rolename = N'sysadmin'";
+                    SqlCommand sql_cmndUserLogin = new SqlCommand(strQUserLogin, con);
+                    sql_cmndUserLogin.CommandTimeout = Shared.TimeOut;
+                    sql_cmndUserLogin.ExecuteNonQuery();
 
-                    string str111 = @"USE master IF NOT EXISTS (SELECT name FROM [master].[sys].[syslogins] WHERE NAME = N'" + EscapeSqlLiteral(Shared.sqldbausername) + "') CREATE LOGIN [" + EscapeSqlIdentifier(Shared.sqldbausername) + "] WITH PASSWORD=N'" + EscapeSqlLiteral(Shared.sqldbapasword) + "' , DEFAULT_DATABASE=[Master], CHECK_EXPIRATION=OFF, CHECK_POLICY=ON EXEC master..sp_addsrvrolemember @loginame = N'" + EscapeSqlLiteral(Shared.sqldbausername) + "', @rolename = N'sysadmin'";
-                    SqlCommand sql_cmnd111 = new SqlCommand(str111, con);
-                    sql_cmnd111.CommandTimeout = Shared.TimeOut;
-                    sql_cmnd111.ExecuteNonQuery();
+                    string strQDbaLogin = @"USE master IF NOT EXISTS (SELECT name FROM [master].[sys].[syslogins] WHERE NAME = N'" + EscapeSqlLiteral(Shared.sqldbausername) + "') CREATE LOGIN [" + EscapeSqlIdentifier(Shared.sqldbausername) + "] WITH PASSWORD=N'" + EscapeSqlLiteral(Shared.sqldbapasword) + "' , DEFAULT_DATABASE=[Master], CHECK_EXPIRATION=OFF, CHECK_POLICY=ON EXEC master..sp_addsrvrolemember @loginame = N'" + EscapeSqlLiteral(Shared.sqldbausername) + "', @rolename = N'sysadmin'";
+                    SqlCommand sql_cmndDbaLogin = new SqlCommand(strQDbaLogin, con);
+                    sql_cmndDbaLogin.CommandTimeout = Shared.TimeOut;
+                    sql_cmndDbaLogin.ExecuteNonQuery();
 
                     //Creating Transaction DB
                     string strQtran = @"USE master IF NOT EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') BEGIN CREATE DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] END ";
@@ -110,21 +110,21 @@ namespace UtilityBak
                     if (!CheckForExistingRecords(Shared.sqlusername, Shared.sqlpassword))
                     {
                         //If transaction DB is already exist then inactive and drop it.
-                        string strQ2KillAct1 = @"IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') ALTER DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE ";
-                        SqlCommand sql_cmnd2KillAct1 = new SqlCommand(strQ2KillAct1, con);
-                        sql_cmnd2KillAct1.CommandTimeout = Shared.TimeOut;
-                        sql_cmnd2KillAct1.ExecuteNonQuery();
+                        string strQSingleTran = @"IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') ALTER DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE ";
+                        SqlCommand sql_cmndSingleTran = new SqlCommand(strQSingleTran, con);
+                        sql_cmndSingleTran.CommandTimeout = Shared.TimeOut;
+                        sql_cmndSingleTran.ExecuteNonQuery();
 
-                        string str11Qs = @"USE master IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') BEGIN DROP DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] END ";
-                        SqlCommand sql_cmnd11Qs = new SqlCommand(str11Qs, con);
-                        sql_cmnd11Qs.CommandTimeout = Shared.TimeOut;
-                        sql_cmnd11Qs.ExecuteNonQuery();
+                        string strQDrpTran = @"USE master IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') BEGIN DROP DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] END ";
+                        SqlCommand sql_cmndDrpTran = new SqlCommand(strQDrpTran, con);
+                        sql_cmndDrpTran.CommandTimeout = Shared.TimeOut;
+                        sql_cmndDrpTran.ExecuteNonQuery();
 
                         //Restoring Transaction DB
-                        string strQR4tran = @"USE master IF NOT EXISTS( select * from sys.databases where name= N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') RESTORE DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] FROM DISK='" + EscapeSqlLiteral(Shared.TranFilepath) + "' WITH REPLACE,FILE=1, MOVE N'" + EscapeSqlLiteral(Shared.TranLogicalName) + "' TO N'" + EscapeSqlLiteral(Shared.DirectoryPath) + "\\" + EscapeSqlLiteral(Shared.Tran_MDF) + "',  MOVE N'" + EscapeSqlLiteral(Shared.TranLogicalName_LogFile) + "' TO N'" + EscapeSqlLiteral(Shared.DirectoryPath) + "\\" + EscapeSqlLiteral(Shared.Tran_LDF) + "' ,NOUNLOAD,STATS=10";
-                        SqlCommand sql_cmnd2K4tran = new SqlCommand(strQR4tran, con);
-                        sql_cmnd2K4tran.CommandTimeout = Shared.TimeOut;
-                        sql_cmnd2K4tran.ExecuteNonQuery();
+                        string strQRestTran = @"USE master IF NOT EXISTS( select * from sys.databases where name= N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') RESTORE DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] FROM DISK='" + EscapeSqlLiteral(Shared.TranFilepath) + "' WITH REPLACE,FILE=1, MOVE N'" + EscapeSqlLiteral(Shared.TranLogicalName) + "' TO N'" + EscapeSqlLiteral(Shared.DirectoryPath) + "\\" + EscapeSqlLiteral(Shared.Tran_MDF) + "',  MOVE N'" + EscapeSqlLiteral(Shared.TranLogicalName_LogFile) + "' TO N'" + EscapeSqlLiteral(Shared.DirectoryPath) + "\\" + EscapeSqlLiteral(Shared.Tran_LDF) + "' ,NOUNLOAD,STATS=10";
+                        SqlCommand sql_cmndRestTran = new SqlCommand(strQRestTran, con);
+                        sql_cmndRestTran.CommandTimeout = Shared.TimeOut;
+                        sql_cmndRestTran.ExecuteNonQuery();
 
                         string strQstatustran = @"IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.TranDatabase) + "') ALTER DATABASE [" + EscapeSqlIdentifier(Shared.TranDatabase) + "] SET MULTI_USER";
                         SqlCommand sql_cmndstatustran = new SqlCommand(strQstatustran, con);
@@ -135,9 +135,9 @@ namespace UtilityBak
 
                     //Set Reference DB to single user
                     string strQRef = @"IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.RefDatabase) + "') ALTER DATABASE [" + EscapeSqlIdentifier(Shared.RefDatabase) + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE ";
-                    SqlCommand sql_cmnd3Kill = new SqlCommand(strQRef, con);
-                    sql_cmnd3Kill.CommandTimeout = Shared.TimeOut;
-                    sql_cmnd3Kill.ExecuteNonQuery();
+                    SqlCommand sql_cmndSingleRef = new SqlCommand(strQRef, con);
+                    sql_cmndSingleRef.CommandTimeout = Shared.TimeOut;
+                    sql_cmndSingleRef.ExecuteNonQuery();
 
                     //Drop Reference DB
                     string strQDrpRef = @"USE master IF EXISTS (SELECT name FROM master.dbo.sysdatabases WHERE name = N'" + EscapeSqlLiteral(Shared.RefDatabase) + "') BEGIN DROP DATABASE [" + EscapeSqlIdentifier(Shared.RefDatabase) + "] END ";
