@@ -1448,12 +1448,12 @@ namespace AL.CPQ.Forms
 
                     if (isErrMsg)
                     {
-                        var out1 = RadMessageBox.Show(CommonShared.Translate("Some of the attribute values might be invalid. Do you want to use these values ?"), CommonShared.AppTitle, MessageBoxButtons.YesNoCancel, RadMessageIcon.Question);
-                        if (out1 == DialogResult.No)
+                        var answer = RadMessageBox.Show(CommonShared.Translate("Some of the attribute values might be invalid. Do you want to use these values ?"), CommonShared.AppTitle, MessageBoxButtons.YesNoCancel, RadMessageIcon.Question);
+                        if (answer == DialogResult.No)
                         {
                             Close();
                         }
-                        else if (out1 == DialogResult.Yes)
+                        else if (answer == DialogResult.Yes)
                         {
                             // CheckTrimCvOK becomes true only on a completed selection.
                             // btnOk_Click clears it first, so an early return for an invalid curve
