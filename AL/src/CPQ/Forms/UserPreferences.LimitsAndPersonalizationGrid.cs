@@ -333,17 +333,17 @@ namespace AL.CPQ.Forms
                                  return;
                              }
 
-                             int temp = Convert.ToInt32(radGridPersonalization.CurrentRow.Cells["SummarySeq"].Value);
-                             int temp1 = Convert.ToInt32(radGridPersonalization.CurrentRow.Cells["GridSeq"].Value);
+                             int currentSummarySeq = Convert.ToInt32(radGridPersonalization.CurrentRow.Cells["SummarySeq"].Value);
+                             int currentGridSeq = Convert.ToInt32(radGridPersonalization.CurrentRow.Cells["GridSeq"].Value);
                              for (int i = 0; i < radGridPersonalization.Rows.Count; i++)
                              {
-                                 if (radGridPersonalization.Rows[i].Cells["SummarySeq"].Value != null && temp < Convert.ToInt32(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value))
+                                 if (radGridPersonalization.Rows[i].Cells["SummarySeq"].Value != null && currentSummarySeq < Convert.ToInt32(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value))
                                  {
                                      radGridPersonalization.BeginUpdate();
                                      radGridPersonalization.Rows[i].Cells["SummarySeq"].Value = Convert.ToInt32(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value) - 1;
                                      radGridPersonalization.EndUpdate();
                                  }
-                                 if (radGridPersonalization.Rows[i].Cells["GridSeq"].Value != null && temp1 < Convert.ToInt32(radGridPersonalization.Rows[i].Cells["GridSeq"].Value))
+                                 if (radGridPersonalization.Rows[i].Cells["GridSeq"].Value != null && currentGridSeq < Convert.ToInt32(radGridPersonalization.Rows[i].Cells["GridSeq"].Value))
                                  {
                                      radGridPersonalization.BeginUpdate();
                                      radGridPersonalization.Rows[i].Cells["GridSeq"].Value = Convert.ToInt32(radGridPersonalization.Rows[i].Cells["GridSeq"].Value) - 1;
@@ -443,25 +443,25 @@ namespace AL.CPQ.Forms
                              {
                                  // Both maxima start at 0, so when no row is numbered yet the
                                  // first checked row gets 1 in each list.
-                                 int max = 0;
-                                 int max1 = 0;
+                                 int maxSummarySeq = 0;
+                                 int maxGridSeq = 0;
                                  int currentrow = radGridPersonalization.CurrentRow.Index;
                                  for (int i = 0; i < radGridPersonalization.Rows.Count; i++)
                                  {
-                                     if (radGridPersonalization.Rows[i].Cells["SummarySeq"].Value != null && max < int.Parse(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value.ToString()))
+                                     if (radGridPersonalization.Rows[i].Cells["SummarySeq"].Value != null && maxSummarySeq < int.Parse(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value.ToString()))
                                      {
-                                         max = int.Parse(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value.ToString());
+                                         maxSummarySeq = int.Parse(radGridPersonalization.Rows[i].Cells["SummarySeq"].Value.ToString());
                                      }
-                                     if (radGridPersonalization.Rows[i].Cells["GridSeq"].Value != null && max1 < int.Parse(radGridPersonalization.Rows[i].Cells["GridSeq"].Value.ToString()))
+                                     if (radGridPersonalization.Rows[i].Cells["GridSeq"].Value != null && maxGridSeq < int.Parse(radGridPersonalization.Rows[i].Cells["GridSeq"].Value.ToString()))
                                      {
-                                         max1 = int.Parse(radGridPersonalization.Rows[i].Cells["GridSeq"].Value.ToString());
+                                         maxGridSeq = int.Parse(radGridPersonalization.Rows[i].Cells["GridSeq"].Value.ToString());
                                      }
                                  }
                                  radGridPersonalization.BeginUpdate();
-                                 radGridPersonalization.CurrentRow.Cells["SummarySeq"].Value = max + 1;
+                                 radGridPersonalization.CurrentRow.Cells["SummarySeq"].Value = maxSummarySeq + 1;
                                  radGridPersonalization.CurrentRow.Cells["SummaryCheck"].Value = true;
                                  radGridPersonalization.CurrentRow.Cells["GridCheck"].Value = true;
-                                 radGridPersonalization.CurrentRow.Cells["GridSeq"].Value = max1 + 1;
+                                 radGridPersonalization.CurrentRow.Cells["GridSeq"].Value = maxGridSeq + 1;
                                  radGridPersonalization.EndUpdate();
 
                              }
