@@ -169,15 +169,15 @@ namespace BL.CPQ
             // One slot per service condition. Slots for conditions that do not exist keep the
             // default 0.0, so the maximums below never fall under 0, and an all-missing set
             // reports 0.
-            double[] input1 = new double[ServiceConditions.Count];
-            double[] input2 = new double[ServiceConditions.Count];
+            double[] pressureDrops = new double[ServiceConditions.Count];
+            double[] inletPressures = new double[ServiceConditions.Count];
 
             for (int i = 0; i < ServiceConditions.Count; i++)
             {
                 if (ServiceConditions[i].ServiceConditionExist)
                 {
-                    input1[i] = Convert.ToDouble(CommonBL.SetCommonFormat(this.ServiceConditions[i].PD.value).Trim());
-                    input2[i] = Convert.ToDouble(CommonBL.SetCommonFormat(this.ServiceConditions[i].P1.value).Trim());
+                    pressureDrops[i] = Convert.ToDouble(CommonBL.SetCommonFormat(this.ServiceConditions[i].PD.value).Trim());
+                    inletPressures[i] = Convert.ToDouble(CommonBL.SetCommonFormat(this.ServiceConditions[i].P1.value).Trim());
                 }
             }
 
@@ -194,7 +194,7 @@ namespace BL.CPQ
             
             // Max over all slots. For example, PD values 2.5, 0 (missing) and 4.1 give 4.1. The
             // LINQ Max throws only when there are no service conditions at all.
-            dRow["MaximumPressureDrop"] = input1.Max();
+            dRow["MaximumPressureDrop"] = pressureDrops.Max();
             dRow["TemperatureUnit"] = CommonShared.GetString(DesignDataTemperatureUnit);
 
             if (this.ServiceConditions[0].P1.uomId == 0)
@@ -206,7 +206,7 @@ namespace BL.CPQ
             }
             dRow["Temperature"] = DesignDataTemperatureMax;
             
-            dRow["MaximumInletPressure"] = input2.Max();
+            dRow["MaximumInletPressure"] = inletPressures.Max();
             // Maps the design pressure unit to its absolute-pressure counterpart before looking up
             // the label. DesignDataPressureUnit must be a non-negative integer text, or
             // Convert.ToUInt32 throws.
@@ -516,10 +516,10 @@ namespace BL.CPQ
             dRow["FluidDataFirstFluid"] = CommonShared.GetString(CommonShared.ReportLanguage, FluidDataFirstFluid);
             dRow["FluidDataSecondFluid"] = CommonShared.GetString(CommonShared.ReportLanguage, FluidDataSecondFluid);
 
-            DataTable dt1 = CommonBL.CustomFluids();
+            DataTable dtCustomFluids = CommonBL.CustomFluids();
             // SingleOrDefault throws if the custom fluid list holds more than one row with this
             // FluidID. It also throws on a null FluidID, because Field<int> cannot return null.
-            var val = dt1.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataFirstFluid);
+            var val = dtCustomFluids.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataFirstFluid);
             // State 8003 produces "first/second" fluid text. Otherwise OtherFluidStateID, when it
             // is non-zero, overrides the condition's state for choosing a branch.
             if (ServiceConditions.FluidDetails.FluidStateID != 8003)
@@ -573,13 +573,13 @@ namespace BL.CPQ
                 var SecondFluidName = string.Empty;
                 if (FluidDataFirstFluid != 0)
                 {                    
-                    var val2 = dt1.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataFirstFluid);
-                    if (val2 != null)
+                    var firstFluidRow = dtCustomFluids.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataFirstFluid);
+                    if (firstFluidRow != null)
                     {
-                        firstFluidName = val2["FluidName"].ToString();
+                        firstFluidName = firstFluidRow["FluidName"].ToString();
                         // An "OTHER" or blank catalogue name is replaced by the user-entered name,
                         // even when that name is empty.
-                        if (val2["FluidName"].ToString() == "OTHER" || val2["FluidName"].ToString() == "")
+                        if (firstFluidRow["FluidName"].ToString() == "OTHER" || firstFluidRow["FluidName"].ToString() == "")
                         {
                             firstFluidName = OtherFirstFluidName;
                         }
@@ -587,11 +587,11 @@ namespace BL.CPQ
                 }
                 if (FluidDataSecondFluid != 0)
                 {                    
-                    var val2 = dt1.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataSecondFluid);
-                    if (val2 != null)
+                    var secondFluidRow = dtCustomFluids.AsEnumerable().SingleOrDefault(r => r.Field<int>("FluidID") == FluidDataSecondFluid);
+                    if (secondFluidRow != null)
                     {
-                        SecondFluidName = val2["FluidName"].ToString();
-                        if (val2["FluidName"].ToString() == "OTHER" || val2["FluidName"].ToString() == "")
+                        SecondFluidName = secondFluidRow["FluidName"].ToString();
+                        if (secondFluidRow["FluidName"].ToString() == "OTHER" || secondFluidRow["FluidName"].ToString() == "")
                         {
                             SecondFluidName = OtherSecondFluidName;
                         }
