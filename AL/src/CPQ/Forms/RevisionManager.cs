@@ -252,7 +252,7 @@ namespace AL.CPQ.Forms
                 {
                     CommonAL.SetStatusText("Reverting Project Revision...");
 
-                    BL.CPQ.ProjectCommonOperation obj1 = new BL.CPQ.ProjectCommonOperation();
+                    BL.CPQ.ProjectCommonOperation projectOperation = new BL.CPQ.ProjectCommonOperation();
                     string strGUID = Convert.ToString(rgvProjectRevision.Rows[0].Cells["ProjectGUID"].Value);
                     int strProjectId = Convert.ToInt32(rgvProjectRevision.Rows[0].Cells["ProjectID"].Value);
                     int strUserId = Convert.ToInt32(rgvProjectRevision.Rows[0].Cells["UserID"].Value);
@@ -260,7 +260,7 @@ namespace AL.CPQ.Forms
 
                     // The grids are rebound only on success, but the status text reports the
                     // revert whatever the result.
-                    if (obj1.RevertProjectRevision(strGUID, strProjectId, strProjectRevId, strUserId))
+                    if (projectOperation.RevertProjectRevision(strGUID, strProjectId, strProjectRevId, strUserId))
                     {
                         BindRevisionGrid();
                         // The project row index is taken before BindGrid and restored afterwards
@@ -342,8 +342,8 @@ namespace AL.CPQ.Forms
 
                     }
 
-                    BL.CPQ.ProjectCommonOperation obj1 = new BL.CPQ.ProjectCommonOperation();
-                    if (obj1.ReviseProject(strGUID, strProjectId, strProjectRevNo, strUserId, radtxtboxLogmsg.Text.Trim(), liItemCollection))
+                    BL.CPQ.ProjectCommonOperation projectOperation = new BL.CPQ.ProjectCommonOperation();
+                    if (projectOperation.ReviseProject(strGUID, strProjectId, strProjectRevNo, strUserId, radtxtboxLogmsg.Text.Trim(), liItemCollection))
                     {
                         // The box is hidden and cleared only after ReviseProject succeeds.
                         radGroupBoxLogmsg.Visible = false;
@@ -399,8 +399,8 @@ namespace AL.CPQ.Forms
 
                     }
 
-                    BL.CPQ.ProjectCommonOperation obj1 = new BL.CPQ.ProjectCommonOperation();
-                    obj1.SaveReviseProject(strGUID, strProjectId, strProjectRevNo, strUserId, radtxtboxLogmsg.Text.Trim(), liItemCollection);
+                    BL.CPQ.ProjectCommonOperation projectOperation = new BL.CPQ.ProjectCommonOperation();
+                    projectOperation.SaveReviseProject(strGUID, strProjectId, strProjectRevNo, strUserId, radtxtboxLogmsg.Text.Trim(), liItemCollection);
 
                 }
             }
