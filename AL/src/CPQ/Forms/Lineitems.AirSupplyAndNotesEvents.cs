@@ -200,7 +200,7 @@ namespace AL.CPQ.Forms
                 GridCellElement cell = senderRad.ElementTree.GetElementAtPoint(e.Location) as GridCellElement;
                 if (cell != null)
                 {
-                    Spec obj = (Spec)cell.RowInfo.DataBoundItem;
+                    Spec clickedSpec = (Spec)cell.RowInfo.DataBoundItem;
 
                     // Right-clicking a value cell selects the first row that shares its attribute
                     // id, scrolls that row into view and then clears the spec. bMouseRightClick is
@@ -211,9 +211,9 @@ namespace AL.CPQ.Forms
                         this.bMouseRightClick = true;
                         for (int i = 0; i < senderRad.Rows.Count; i++)
                         {
-                            Spec obj1 = (Spec)senderRad.Rows[i].DataBoundItem;
+                            Spec rowSpec = (Spec)senderRad.Rows[i].DataBoundItem;
 
-                            if (obj1.AttribId == obj.AttribId)
+                            if (rowSpec.AttribId == clickedSpec.AttribId)
                             {
                                 rgvSpecSet.CurrentRow = senderRad.Rows[i];
                                 this.SetGridCurrentRowEnsureVisible();
