@@ -208,15 +208,15 @@ namespace BL.CPQ
                 // already in the table, so each spare part appears only once.
                 if (LineItemCostingsSpectParts.Count() > 0)
                 {
-                    foreach (LineItemCosting LIC1 in LineItemCostingsSpectParts)
+                    foreach (LineItemCosting sparePartCosting in LineItemCostingsSpectParts)
                     {
-                        int SparePartId = LIC1.PartID;
+                        int SparePartId = sparePartCosting.PartID;
                         bool exists = dtRecommendedSparePart.AsEnumerable().Any(row => SparePartId == row.Field<int>("SparePartId"));
-                        if (LIC1.ComponentType != (int)Shared.CommonShared.ComponentType.MATERIAL && !exists)
+                        if (sparePartCosting.ComponentType != (int)Shared.CommonShared.ComponentType.MATERIAL && !exists)
                         {
                             // A spare part with no matching spec entry gets no row, because its
                             // part number, quantities and material all come from that entry.
-                            var TempArr = SpecSet.Where(x => x.SparePartId == LIC1.PartID).FirstOrDefault();
+                            var TempArr = SpecSet.Where(x => x.SparePartId == sparePartCosting.PartID).FirstOrDefault();
                             if (TempArr != null)
                             {
                                 DataRow dr = dtRecommendedSparePart.NewRow();
@@ -232,9 +232,9 @@ namespace BL.CPQ
 
                                 // This writes the part number back onto the shared costing record,
                                 // so it stays set after this method returns.
-                                LIC1.PartNumber = TempArr.AttribStr.ToString().Substring(index + 1);
+                                sparePartCosting.PartNumber = TempArr.AttribStr.ToString().Substring(index + 1);
 
-                                string strPartNumber = LIC1.PartNumber;
+                                string strPartNumber = sparePartCosting.PartNumber;
                                 CommSparesAtt = "CommSpares_" + strPartNumber;
                                 TwoYrSparesAtt = "2YrSpares_" + strPartNumber;
                                 FiveYrSparesAtt = "5YrSpares_" + strPartNumber;
@@ -255,9 +255,9 @@ namespace BL.CPQ
                                 {
                                     dr["5Y"] = Convert.ToInt32(tempFiveYrSparesAtt.ValueStr);
                                 }
-                                dr["PartNo"] = LIC1.PartNumber;
-                                dr["Description"] = LIC1.PartName;
-                                dr["SparePartId"] = LIC1.PartID;
+                                dr["PartNo"] = sparePartCosting.PartNumber;
+                                dr["Description"] = sparePartCosting.PartName;
+                                dr["SparePartId"] = sparePartCosting.PartID;
                                 // With CostingPartId 0 and a non-zero SparePartId, pricing below
                                 // takes the LineItemCostingsSpectParts branch, and the composite
                                 // lookup by ParentId 0 matches only records whose ParentId is 0.
@@ -279,8 +279,8 @@ namespace BL.CPQ
                                 // attributes are absent. A blank or "NA" costing factor or
                                 // construction quantity also stays 1.
                                 int ConstructQty = 1;
-                                costingFactorAtt = "CostingFactor_" + LIC1.PartNumber;
-                                ConstructQtyAtt = "ConstructQty_" + LIC1.PartNumber;
+                                costingFactorAtt = "CostingFactor_" + sparePartCosting.PartNumber;
+                                ConstructQtyAtt = "ConstructQty_" + sparePartCosting.PartNumber;
                                 var tempCostingFactorAtt = SpecSet.Where(x => x.AttribStr == costingFactorAtt).FirstOrDefault();
                                 if (tempCostingFactorAtt != null && tempCostingFactorAtt.ValueStr != "NA" && tempCostingFactorAtt.ValueStr != string.Empty)
                                 {
