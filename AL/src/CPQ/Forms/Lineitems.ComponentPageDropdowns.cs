@@ -32,10 +32,10 @@ namespace AL.CPQ.Forms
             // are not reloaded.
             if (!rpvComponent.Pages.Any(_pages => Convert.ToInt32(_pages.Tag) == ProductID))
             {
-                RadPageViewPage pg1 = new RadPageViewPage();
-                pg1.Text = CommonShared.GetString(ProductID);
-                pg1.Tag = ProductID;
-                rpvComponent.Pages.Add(pg1);
+                RadPageViewPage componentPage = new RadPageViewPage();
+                componentPage.Text = CommonShared.GetString(ProductID);
+                componentPage.Tag = ProductID;
+                rpvComponent.Pages.Add(componentPage);
                 rpvComponent.Refresh();
 
                 if (LineItemBL.GetComponentIdOfCompType(Convert.ToInt32(CommonShared.ProductType.Valve)) == ProductID)
