@@ -106,34 +106,34 @@ namespace AL.CPQ.Forms
                         // a row of its own.
                         if (column.ColumnName != "ReferenceNum" && column.ColumnName != "LineNum" && column.ColumnName != "LastModify" && LineItemBL.dtDimensionFigdata.Rows[0][column] != null && LineItemBL.dtDimensionFigdata.Rows[0][column] != DBNull.Value && System.Convert.ToInt32(LineItemBL.dtDimensionFigdata.Rows[0][column]) != 0 && !column.ToString().Contains("mm"))
                         {
-                            var r3 = dt.NewRow();
+                            var dimensionRow = dt.NewRow();
                             if (column.ColumnName != "Weight")
                             {
-                                r3[CommonShared.GetString(CommonShared.CurrentLanguage, 15016)] = column.ColumnName;
-                                r3[CommonShared.GetString(CommonShared.CurrentLanguage, 15017)] = LineItemBL.dtDimensionFigdata.Rows[0][column];
+                                dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 15016)] = column.ColumnName;
+                                dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 15017)] = LineItemBL.dtDimensionFigdata.Rows[0][column];
                                 // The millimetre cell is filled only when a matching "<name>mm"
                                 // column exists and has a value. Otherwise the cell stays empty,
                                 // so a dimension with no metric value still shows its inch value.
                                 if (LineItemBL.dtDimensionFigdata.Columns[column + "mm"] != null && LineItemBL.dtDimensionFigdata.Rows[0][column + "mm"] != null && LineItemBL.dtDimensionFigdata.Rows[0][column + "mm"].ToString() != "")
                                 {
-                                    r3[CommonShared.GetString(CommonShared.CurrentLanguage, 194)] = System.Convert.ToDouble(LineItemBL.dtDimensionFigdata.Rows[0][column + "mm"]).ToString("f2");
+                                    dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 194)] = System.Convert.ToDouble(LineItemBL.dtDimensionFigdata.Rows[0][column + "mm"]).ToString("f2");
                                 }
                             }
                             else
                             {
-                                r3[CommonShared.GetString(CommonShared.CurrentLanguage, 15016)] = column.ColumnName;
+                                dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 15016)] = column.ColumnName;
                                 // Weight carries its unit text in the value cell, while the other
                                 // dimensions show a bare number.
-                                r3[CommonShared.GetString(CommonShared.CurrentLanguage, 15017)] = LineItemBL.dtDimensionFigdata.Rows[0][column] + " " + CommonShared.GetString(CommonShared.CurrentLanguage, 266).ToLower();
+                                dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 15017)] = LineItemBL.dtDimensionFigdata.Rows[0][column] + " " + CommonShared.GetString(CommonShared.CurrentLanguage, 266).ToLower();
                                 if (LineItemBL.dtDimensionFigdata.Rows[0][column] != null && LineItemBL.dtDimensionFigdata.Rows[0][column].ToString() != "")
                                 {
                                     // Weight is not paired with an "mm" column. The metric value
                                     // is worked out here from pounds using 0.453592 kg per pound,
                                     // so 10 becomes "4.54" followed by the unit text.
-                                    r3[CommonShared.GetString(CommonShared.CurrentLanguage, 194)] = (System.Convert.ToDouble(LineItemBL.dtDimensionFigdata.Rows[0][column]) * .453592).ToString("f2") + " " + CommonShared.GetString(CommonShared.CurrentLanguage, 15019);
+                                    dimensionRow[CommonShared.GetString(CommonShared.CurrentLanguage, 194)] = (System.Convert.ToDouble(LineItemBL.dtDimensionFigdata.Rows[0][column]) * .453592).ToString("f2") + " " + CommonShared.GetString(CommonShared.CurrentLanguage, 15019);
                                 }
                             }
-                            dt.Rows.Add(r3);
+                            dt.Rows.Add(dimensionRow);
                         }
                     }
                     // The table is built with one row per dimension and then transposed for
