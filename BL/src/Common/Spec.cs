@@ -713,7 +713,7 @@ namespace BL.Common
                         }
                     }
                     RuleEngine.RuleEngine.EvaluateRules(this.LineItemBL, false, true);
-                    ISpecOption tsp1;
+                    ISpecOption conflictOption;
                     // Second pass: any UI attribute that had a value in the original set but is
                     // now 0 in the copy gets the first valid non-zero option. Rules are
                     // re-evaluated before each fill after the first, so earlier picks narrow later
@@ -732,10 +732,10 @@ namespace BL.Common
                                 //loop again in spec option & assign the valid value & exit the loop
                                 for (int j = 0; j < this.LineItemBL.SpecSet_Conflict[i].SpecOptionSet.Count; j++)
                                 {
-                                    tsp1 = this.LineItemBL.SpecSet_Conflict[i].SpecOptionSet[j];
-                                    if (tsp1.isValid && tsp1.ValueId != 0)
+                                    conflictOption = this.LineItemBL.SpecSet_Conflict[i].SpecOptionSet[j];
+                                    if (conflictOption.isValid && conflictOption.ValueId != 0)
                                     {
-                                        SetSpecFirstOrDefaultValue(LineItemBL.SpecSet_Conflict[i], (SpecOption)tsp1);
+                                        SetSpecFirstOrDefaultValue(LineItemBL.SpecSet_Conflict[i], (SpecOption)conflictOption);
                                         break;
                                     }
                                 }
