@@ -62,15 +62,15 @@ namespace BL.Common
         {
             if (Component.LineItemBL.FormMode == CommonShared.FormMode.Edit || Component.LineItemBL.FormMode == CommonShared.FormMode.New)
             {
-                Stopwatch sw = new Stopwatch();
-                sw.Start();
+                Stopwatch rulesStopwatch = new Stopwatch();
+                rulesStopwatch.Start();
                 LoadRules(Component);
-                sw.Stop();
+                rulesStopwatch.Stop();
 
-                Stopwatch sw1 = new Stopwatch();
-                sw1.Start();
+                Stopwatch costingStopwatch = new Stopwatch();
+                costingStopwatch.Start();
                 LoadCosting(Component);
-                sw1.Stop();
+                costingStopwatch.Stop();
 
                 // The price, parts list and lead time sets of the product, which Remove takes out
                 // again.
@@ -799,12 +799,12 @@ namespace BL.Common
                     // Weight rows are matched in the shared table on both product and part. Each
                     // row becomes one weight detail whose ConfigID is then reread from column 0.
                     DataRow[] drPartAttWeight = CommonShared.dtAllPartsWeight.Select("ProductID = '" + Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].ProductId + "' AND PartID = '" + Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].PartID + "'");
-                    string[] W1 = drPartAttWeight.AsEnumerable().Select(ar => Convert.ToString(ar["ConfigID"])).ToArray();
+                    string[] weightConfigIds = drPartAttWeight.AsEnumerable().Select(ar => Convert.ToString(ar["ConfigID"])).ToArray();
                     Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostweightCnt = drPartAttWeight.Length;
 
-                    // Puting the count of W1 as no. of W array;
-                    Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostingWeightDtls = W1.Select(ar =>
-                    /*Puting W1 in for each loop and then 'Select' or  make a new array from the W1 with new class*/
+                    // Puting the count of weightConfigIds as no. of W array;
+                    Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostingWeightDtls = weightConfigIds.Select(ar =>
+                    /*Puting weightConfigIds in for each loop and then 'Select' or  make a new array from the weightConfigIds with new class*/
                     new CostingWeightDtl() { ProductID = Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].ProductId, ConfigID = Convert.ToInt32(ar) }).ToArray();
 
                     for (int iPartAttWeight = 0; iPartAttWeight < Component.LineItemBL.arrCostingSetHdr[iPartSetHdr].CostweightCnt; iPartAttWeight++)
