@@ -533,12 +533,12 @@ namespace AL.CPQ.Forms
                 if (FlagEntityoptionSetDefault == true)
                 {
                     //Check option wether loged first time if it is first time load default option select by user.
-                    DataTable dtkk = CommonBL.GetProposallogdefaultoption(ProposalEntityId, CommonShared.LoginUserId);
-                    if (dtkk.Rows.Count > 0)
+                    DataTable dtDefaultOption = CommonBL.GetProposallogdefaultoption(ProposalEntityId, CommonShared.LoginUserId);
+                    if (dtDefaultOption.Rows.Count > 0)
                     {
-                        if (dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "0" && dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "1" && dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "")
+                        if (dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "0" && dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "1" && dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "")
                         {
-                            drpName.SelectedValue = dtkk.Rows[0]["ENTITYOPTIONID"];
+                            drpName.SelectedValue = dtDefaultOption.Rows[0]["ENTITYOPTIONID"];
                             return;
                         }
                     }
@@ -578,7 +578,7 @@ namespace AL.CPQ.Forms
                 ProposalGenerationBL.UserName = CommonShared.LoginUserId.ToString();
                 dt = CommonBL.GetProposalEntityOptionLang(ProposalEntityId, CommonShared.LoginUserId, 2);
 
-                DataTable dtkk = new DataTable();
+                DataTable dtDefaultOption = new DataTable();
                 if (drpName.SelectedValue != null)
                 {
                     dropvalue = Convert.ToInt32(drpName.SelectedValue);
@@ -622,13 +622,13 @@ namespace AL.CPQ.Forms
                     if (FlagEntityoptionSetDefault == true)
                     {
                         //Check option wether loged first time if it is first time load default option select by user.
-                        dtkk = CommonBL.GetProposallogdefaultoption(ProposalEntityId, CommonShared.LoginUserId);
-                        if (dtkk.Rows.Count > 0)
+                        dtDefaultOption = CommonBL.GetProposallogdefaultoption(ProposalEntityId, CommonShared.LoginUserId);
+                        if (dtDefaultOption.Rows.Count > 0)
                         {
 
-                            if (dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "0" && dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "1" && dtkk.Rows[0]["ENTITYOPTIONID"].ToString() != "")
+                            if (dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "0" && dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "1" && dtDefaultOption.Rows[0]["ENTITYOPTIONID"].ToString() != "")
                             {
-                                drpName.SelectedValue = dtkk.Rows[0]["ENTITYOPTIONID"];
+                                drpName.SelectedValue = dtDefaultOption.Rows[0]["ENTITYOPTIONID"];
                             }
                         }
                     }
