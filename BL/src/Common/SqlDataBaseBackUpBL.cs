@@ -8,12 +8,12 @@ namespace BL.Common
 {
     public class SqlDataBaseBackUpBL
     {
-        private SqlDataBaseBackUpDL sdbb = new SqlDataBaseBackUpDL();
+        private SqlDataBaseBackUpDL backupDL = new SqlDataBaseBackUpDL();
 
         #region getDatabase Name
         public DataTable GetDataBaseName()
         {
-            return sdbb.GetDataBaseName();
+            return backupDL.GetDataBaseName();
         }
         #endregion
         /// <summary>

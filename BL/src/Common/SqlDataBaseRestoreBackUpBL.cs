@@ -8,20 +8,20 @@ namespace BL.Common
 {
     public class SqlDataBaseRestoreBackUpBL
     {
-        private SqlDataBaseRestoreBackUpDL sdbb = new SqlDataBaseRestoreBackUpDL();
+        private SqlDataBaseRestoreBackUpDL restoreDL = new SqlDataBaseRestoreBackUpDL();
         /// <summary>
         /// The restore runs first, then OpenConnectionDbBakup is called. If the restore throws,
         /// OpenConnectionDbBakup is never reached.
         /// </summary>
         public void Restore(string FileName)
         {
-            sdbb.Restore(FileName);
+            restoreDL.Restore(FileName);
             SQLFunctions.OpenConnectionDbBakup();
         }
 
         public Boolean CheckDBName(string FileName)
         {
-            return sdbb.CheckDBName(FileName);
+            return restoreDL.CheckDBName(FileName);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace BL.Common
             {
                 try
                 {
-                    sdbb.Backup(fileName, dbname);   
+                    restoreDL.Backup(fileName, dbname);   
                 }
 
                 catch (Exception ex)
