@@ -24,7 +24,7 @@ namespace AL.CPQ.Forms
         #endregion
 
         #region Define class object
-        private SqlDataBaseBackUpBL sdbb = new SqlDataBaseBackUpBL();
+        private SqlDataBaseBackUpBL backupBL = new SqlDataBaseBackUpBL();
         #endregion
 
         #region Define local variables
@@ -52,7 +52,7 @@ namespace AL.CPQ.Forms
             // flag to pick its message.
             try
             {
-                sdbb.backup(fileName, dbname);
+                backupBL.backup(fileName, dbname);
                 IsSuccess = true;
             }
             catch (Exception ex)
@@ -133,7 +133,7 @@ namespace AL.CPQ.Forms
         {
             // The "name" column serves as both display text and value, so SelectedValue is the
             // database name passed to the backup.
-            ddldbname.DataSource = sdbb.GetDataBaseName();
+            ddldbname.DataSource = backupBL.GetDataBaseName();
             ddldbname.DisplayMember = "name";
             ddldbname.ValueMember = "name";
         }

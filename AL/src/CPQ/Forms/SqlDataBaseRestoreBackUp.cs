@@ -71,7 +71,7 @@ namespace AL.CPQ.Forms
                     string identityName = WindowsIdentity.GetCurrent().Name;
 
                     //Check whether backup file has our database or not
-                    IsChecked = sdbb.CheckDBName(DatabaseName);
+                    IsChecked = restoreBL.CheckDBName(DatabaseName);
 
                     // A safety copy of the current database is taken before the restore. If that
                     // copy fails, BackupFilename stays empty and the catch block will not roll
@@ -87,7 +87,7 @@ namespace AL.CPQ.Forms
                     else
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        sdbb.Restore(openFileDialog.FileName);
+                        restoreBL.Restore(openFileDialog.FileName);
 
                         Cursor.Current = Cursors.Default;
 
@@ -208,7 +208,7 @@ namespace AL.CPQ.Forms
             }
         }
         #region Defining Class objects
-        private SqlDataBaseRestoreBackUpBL sdbb = new SqlDataBaseRestoreBackUpBL();
+        private SqlDataBaseRestoreBackUpBL restoreBL = new SqlDataBaseRestoreBackUpBL();
         #endregion
 
         #region Defining Local Variables
@@ -261,7 +261,7 @@ namespace AL.CPQ.Forms
                         dbname = "AlneRen";
                         if (fileName != string.Empty)
                         {
-                            sdbb.backup(fileName, dbname);
+                            restoreBL.backup(fileName, dbname);
                             RadMessageBox.Show("AlneRen database backup created successfully on below path " + fileName, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                         }
                     }
@@ -273,7 +273,7 @@ namespace AL.CPQ.Forms
 
                     if (fileName != string.Empty)
                     {
-                        sdbb.backup(fileName, dbname);
+                        restoreBL.backup(fileName, dbname);
                         RadMessageBox.Show("AlneRen database backup created successfully on below path " + fileName, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                     }
                 }
@@ -338,7 +338,7 @@ namespace AL.CPQ.Forms
                     dbname = "AlneRen";
                     if (fileName != string.Empty)
                     {
-                        sdbb.backup(fileName, dbname);
+                        restoreBL.backup(fileName, dbname);
                     }
                 }
                 else
@@ -348,7 +348,7 @@ namespace AL.CPQ.Forms
 
                     if (fileName != string.Empty)
                     {
-                        sdbb.backup(fileName, dbname);
+                        restoreBL.backup(fileName, dbname);
 
                     }
                 }
