@@ -27,9 +27,9 @@ namespace AL.CPQ.Forms
         /// <remarks>Additionally added Revision Dated : 2014-May-13</remarks>
         private void SetSTANDARDFluidDetailsForLIQUID(int colIndex, bool checkSerCondValid)
         {
-            // tmpP1 is the inlet density divided by 1000 and is passed to the viscosity
+            // specificGravity is the inlet density divided by 1000 and is passed to the viscosity
             // conversion.
-            double tmpP1;
+            double specificGravity;
             long LUnitID;
             double tmpPV;
 
@@ -107,16 +107,16 @@ namespace AL.CPQ.Forms
                     // Density is converted into unit 191 and divided by 1000 before the viscosity
                     // conversion uses it, so InletDensity must already be set. That is why the
                     // DENSITY step runs first.
-                    tmpP1 = UOMConversion.UnitConversion.convertDensity(LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value, LineItemBL.ServiceConditions[0].InletDensity.uomId, 191) / 1000;
+                    specificGravity = UOMConversion.UnitConversion.convertDensity(LineItemBL.ServiceConditions[colIndex - 2].InletDensity.value, LineItemBL.ServiceConditions[0].InletDensity.uomId, 191) / 1000;
                     // User-defined fluids (ID 9999 or type 50277) have their viscosity read in
                     // source unit 33. Database fluids use unit 193.
                     if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.FluidDetails.FluidType == 50277) // Others - Defined by user
                     {
-                        LineItemBL.ServiceConditions[colIndex - 2].Viscosity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertViscosity(LineItemBL.ServiceConditions.FluidDetails.Viscosity, 33, LineItemBL.ServiceConditions[0].Viscosity.uomId, tmpP1), Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
+                        LineItemBL.ServiceConditions[colIndex - 2].Viscosity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertViscosity(LineItemBL.ServiceConditions.FluidDetails.Viscosity, 33, LineItemBL.ServiceConditions[0].Viscosity.uomId, specificGravity), Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
                     }
                     else
                     {
-                        LineItemBL.ServiceConditions[colIndex - 2].Viscosity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertViscosity(LineItemBL.ServiceConditions.FluidDetails.Viscosity, 193, LineItemBL.ServiceConditions[0].Viscosity.uomId, tmpP1), Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
+                        LineItemBL.ServiceConditions[colIndex - 2].Viscosity = new CommonShared.tUnitValue(UOMConversion.UnitConversion.convertViscosity(LineItemBL.ServiceConditions.FluidDetails.Viscosity, 193, LineItemBL.ServiceConditions[0].Viscosity.uomId, specificGravity), Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
 
                     }
                     LineItemBL.ServiceConditions[colIndex - 2].Viscosity_Calculated = new CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value, Shared.CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
