@@ -18,7 +18,6 @@ namespace AL.CPQ.Forms
     public partial class ModifyProject : AL.Common.MDIChild
     {
         /// <summary>
-        /// Task No:15161 AlneRen Web Based Calculation tool Offer NO & users Validations to be -Extended to desktop Application
         /// used to set the tolerance from the entered limit
         /// </summary>
         /// <param name="sender">textbox</param>
@@ -41,7 +40,7 @@ namespace AL.CPQ.Forms
                 {
                     // The tolerance is always the limit plus 10 percent; for example, a limit of 5
                     // gives 5.5 before formatting.
-                    txtLiquidVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtLiquidVelocityLimit.Text)*1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                    txtLiquidVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtLiquidVelocityLimit.Text)*1.10));
                 }                
             }
             else if (Convert.ToString(((Control)sender).Name) == "txtGasVelocityLimit")
@@ -58,7 +57,7 @@ namespace AL.CPQ.Forms
                 {
                     // The gas tolerance is also 10 percent above its limit, but it goes through a
                     // different formatter from the liquid and flashing tolerances.
-                    txtGasVelocityTolerance.Text = Convert.ToString(CommonBL.SetCvStrokeFormat(Convert.ToDouble(txtGasVelocityLimit.Text)*1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                    txtGasVelocityTolerance.Text = Convert.ToString(CommonBL.SetCvStrokeFormat(Convert.ToDouble(txtGasVelocityLimit.Text)*1.10));
                 }
             }
             else if (Convert.ToString(((Control)sender).Name) == "txtFlashingVelocityLimit")
@@ -73,7 +72,7 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    txtFlashingVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtFlashingVelocityLimit.Text) * 1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                    txtFlashingVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtFlashingVelocityLimit.Text) * 1.10));
                 }
             }
             else if(Convert.ToString(((Control)sender).Name) == "txtKineticEnergyforcriticalflowsLimit")
@@ -90,7 +89,7 @@ namespace AL.CPQ.Forms
                 {
                     // The kinetic energy tolerances use the same 10 percent rule; for example, a
                     // limit of 200 gives 220 before formatting.
-                    txtKineticEnergyforcriticalflowsTolerance.Text = Convert.ToString(CommonBL.SetStrokeFormat(Convert.ToDouble(txtKineticEnergyforcriticalflowsLimit.Text) * 1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                    txtKineticEnergyforcriticalflowsTolerance.Text = Convert.ToString(CommonBL.SetStrokeFormat(Convert.ToDouble(txtKineticEnergyforcriticalflowsLimit.Text) * 1.10));
                 }
             }
             else if(Convert.ToString(((Control)sender).Name) == "txtKineticEnergyforsubcriticalflowsLimit")
@@ -106,7 +105,7 @@ namespace AL.CPQ.Forms
                 }
                 else
                 {
-                    txtKineticEnergyforsubcriticalflowsTolerance.Text = Convert.ToString(CommonBL.SetStrokeFormat(Convert.ToDouble(txtKineticEnergyforsubcriticalflowsLimit.Text)*1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                    txtKineticEnergyforsubcriticalflowsTolerance.Text = Convert.ToString(CommonBL.SetStrokeFormat(Convert.ToDouble(txtKineticEnergyforsubcriticalflowsLimit.Text)*1.10));
                 }
             }
             // This check stands apart from the chain above, so it runs for every sender, but it
@@ -120,14 +119,13 @@ namespace AL.CPQ.Forms
                     txtCavitatingVelocityLimit.Text == "-.")
                 {
                     txtCavitatingVelocityTolerance.Text = String.Empty;
-                    return;//Task No: 17451 Winextra - Error message appear when open calc sheet
+                    return; // a number still being typed is not parsed, so opening the calculation sheet shows no error
                 }
-                txtCavitatingVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtCavitatingVelocityLimit.Text) * 1.10));//Task No:16268 AlneRen Application Window Alert_Value Precision
+                txtCavitatingVelocityTolerance.Text = Convert.ToString(CommonBL.UnitValueFormat(Convert.ToDouble(txtCavitatingVelocityLimit.Text) * 1.10));
             }
         }
 
         /// <summary>
-        /// Task No:15161 AlneRen Web Based Calculation tool Offer NO & users Validations to be -Extended to desktop Application
         /// used to check for valid control
         /// </summary>
         /// <param name="sender">max liquid velocity</param>
@@ -137,7 +135,7 @@ namespace AL.CPQ.Forms
             // dotpressed is never set, so validateDecimal always gets false for it.
             bool dotpressed=false;
             bool properKey=false;
-            if (Char.IsControl(e.KeyChar))//Task No:16536 Project / offer number copy and paste issue
+            if (Char.IsControl(e.KeyChar)) // copy and paste of the project / offer number
             {
                 e.Handled = false;
                 properKey = true;
@@ -165,13 +163,13 @@ namespace AL.CPQ.Forms
             if (e.Handled || properKey == true)
             {
                 // Backspace returns with e.Handled still false, so the deletion goes ahead.
-                if (e.KeyChar == Convert.ToChar(8)) // Backspace (Task No:16536 Project / offer number copy and paste issue)
+                if (e.KeyChar == Convert.ToChar(8)) // Backspace
                 {
                     return;
                 }
                 // Character 22 (Ctrl+V) is let through so that pasting works even though other
                 // control keys are blocked.
-                if (e.KeyChar == Convert.ToChar(22))//Added task :17272  WinExtra_Copy and Paste Issue
+                if (e.KeyChar == Convert.ToChar(22))
                 {
                     e.Handled = false;
                     return;
@@ -181,7 +179,6 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Task ID : 11685
         /// This method is used to replace the offer number prefix based on the offer type.
         /// </summary>
         /// <param name="sender">ddloffertype</param>
@@ -206,16 +203,16 @@ namespace AL.CPQ.Forms
                         csTxtboxOfferNo.Text = csTxtboxOfferNo.Text.Replace('D', 'F');
                     }
                 }
-            }//Task ID : 11685 End
+            }
         }
 
         /// <summary>
-        /// Task - Velocity Tolerance, Velocity Limit and AlertValue Should be 10%
+        /// Velocity tolerance, velocity limit and alert value should be 10%
         /// Dropdown drop UOM control check
         /// </summary>
         /// <param name="sender">rad drop UOM</param>
         /// <param name="e">position changed event</param>
-        private void ddlLiquidVelocityUOM_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)//Added task :14279 AlneRen App window - Chemical Injection issues
+        private void ddlLiquidVelocityUOM_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
 
             // The limit is converted from the unit stored in ProjectBL.LiquidVelocityUOM to the
@@ -224,7 +221,7 @@ namespace AL.CPQ.Forms
             if (txtLiquidVelocityLimit.Text != string.Empty && txtLiquidVelocityLimit.Text != string.Empty && txtLiquidVelocityLimit.Text != "-" && txtLiquidVelocityLimit.Text != CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator && txtLiquidVelocityLimit.Text != "-." && ddlLiquidVelocityUOM.SelectedValue != null)
             {
                 double orivalue = Convert.ToDouble(txtLiquidVelocityLimit.Text);
-                txtLiquidVelocityLimit.Text = Convert.ToString(Convert.ToDouble(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue, ProjectBL.LiquidVelocityUOM, Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue)))));//Task No:16268 AlneRen Application Window - Alert_Value Precision
+                txtLiquidVelocityLimit.Text = Convert.ToString(Convert.ToDouble(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue, ProjectBL.LiquidVelocityUOM, Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue)))));
                 if (txtFlashingVelocityLimit.Text != null &&
                     txtFlashingVelocityLimit.Text != string.Empty &&
                     txtFlashingVelocityLimit.Text != "-" &&
@@ -234,7 +231,7 @@ namespace AL.CPQ.Forms
                     double orivalue1 = Convert.ToDouble(txtFlashingVelocityLimit.Text);
                     // The flashing limit shares the liquid unit, so it is converted with the same
                     // from and to units.
-                    txtFlashingVelocityLimit.Text = Convert.ToString(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue1, ProjectBL.LiquidVelocityUOM, Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue))));//Task No:16268 AlneRen Application Window - Alert_Value Precision
+                    txtFlashingVelocityLimit.Text = Convert.ToString(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue1, ProjectBL.LiquidVelocityUOM, Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue))));
                 }
                 else
                 {
@@ -248,7 +245,7 @@ namespace AL.CPQ.Forms
             }
             // The flashing unit follows the liquid unit even when the liquid limit is empty and
             // nothing was converted.
-            ddlFlashingVelocityUOM.SelectedValue = Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue); //Task:16929 - Maximum Flashing Velocity limit Tolerance  issue
+            ddlFlashingVelocityUOM.SelectedValue = Convert.ToInt32(ddlLiquidVelocityUOM.SelectedValue);
 
         }
 
@@ -301,7 +298,6 @@ namespace AL.CPQ.Forms
             }
         }
 
-        //Task No: 18574 WEB_App_Project_Details
         private void csTextboxContEmail_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
@@ -322,13 +318,12 @@ namespace AL.CPQ.Forms
                 e.Handled = true;              
             }
         }
-        //END
 
         private void csTextboxVATNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Same character rule as the address box, but paste with character 22 is not exempted
             // here.
-            System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(@"[^0-9a-zA-Z\s\b]");//Task No:17387
+            System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(@"[^0-9a-zA-Z\s\b]");
             if (re.IsMatch(e.KeyChar.ToString()))
             {
                 e.Handled = true;
@@ -353,12 +348,12 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Task - Velocity Tolerance, Velocity Limit and AlertValue Should be 10%
+        /// Velocity tolerance, velocity limit and alert value should be 10%
         /// Dropdown drop UOM control check
         /// </summary>
         /// <param name="sender">rad drop UOM</param>
         /// <param name="e">position changed event</param>
-        private void ddlCavitatingVelocityUOM_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)//Added task :14271 AlneRen App window - Chemical Injection issues
+        private void ddlCavitatingVelocityUOM_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             if (txtCavitatingVelocityLimit.Text != null &&
                     txtCavitatingVelocityLimit.Text != string.Empty &&
@@ -369,7 +364,7 @@ namespace AL.CPQ.Forms
                 double orivalue2 = Convert.ToDouble(txtCavitatingVelocityLimit.Text);
                 // The source unit comes from ProjectBL.CavitatingVelocityUOM, which the
                 // SelectedIndexChanging handler saves before the selection moves.
-                txtCavitatingVelocityLimit.Text = Convert.ToString(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue2, ProjectBL.CavitatingVelocityUOM, Convert.ToInt32(ddlCavitatingVelocityUOM.SelectedValue))));//Task No:16268 AlneRen Application Window - Alert_Value Precision
+                txtCavitatingVelocityLimit.Text = Convert.ToString(CommonBL.UnitValueFormat(UnitConversion.ConvertVelocity(orivalue2, ProjectBL.CavitatingVelocityUOM, Convert.ToInt32(ddlCavitatingVelocityUOM.SelectedValue))));
             }
         }
 
@@ -383,7 +378,6 @@ namespace AL.CPQ.Forms
             }
         }
         /// <summary>
-        /// Task 17212 WinXtra - Null Validation
         /// this method is used to turn off the accessibility request of the density dropdown
         /// </summary>
         /// <param name="sender">density</param>
@@ -421,7 +415,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        private void csUnitValueMaxDesignPressure_Leave(object sender, EventArgs e)//Task No:15290 Range validations
+        private void csUnitValueMaxDesignPressure_Leave(object sender, EventArgs e) // range validation
         {
            
             // A partial entry is cleared and focus is put back, and the range check is skipped for
@@ -449,7 +443,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        private void csUnitValueMaxDesignTemperature_Leave(object sender, EventArgs e)//Task No:15290 Range validations
+        private void csUnitValueMaxDesignTemperature_Leave(object sender, EventArgs e) // range validation
         {
             
             if (csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-" || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMaxDesignTemperature.TextBoxComponent.Text == "-.")
@@ -471,7 +465,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        private void csUnitValueMinDesignPressure_Leave(object sender, EventArgs e)//Task No:15290 Range validations
+        private void csUnitValueMinDesignPressure_Leave(object sender, EventArgs e) // range validation
         {
 
             if (csUnitValueMinDesignPressure.TextBoxComponent.Text == null || csUnitValueMinDesignPressure.TextBoxComponent.Text == "-" || csUnitValueMinDesignPressure.TextBoxComponent.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueMinDesignPressure.TextBoxComponent.Text == "-.")
@@ -511,7 +505,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        private void csUnitValueMinDesignTemperature_Leave(object sender, EventArgs e)//Task No:15290 Range validations
+        private void csUnitValueMinDesignTemperature_Leave(object sender, EventArgs e) // range validation
         {
             
             // Partial entries are cleared, but the checks below still run, and they skip because
@@ -646,7 +640,7 @@ namespace AL.CPQ.Forms
         private void txtAdditionalAttenuation_TextChanged(object sender, EventArgs e)
         {
         }
-        public void radddlEndUser_SelectedValueChanged(object sender, EventArgs e)//Task No:16526 AlneRen _Undo + Copy_Appwindow
+        public void radddlEndUser_SelectedValueChanged(object sender, EventArgs e)
         {
         }
     }
