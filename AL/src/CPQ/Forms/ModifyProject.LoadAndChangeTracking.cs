@@ -336,7 +336,6 @@ namespace AL.CPQ.Forms
                 this.csddlRetainerType.SelectedValue = ProjectBL.RetainerType;
                 this.csddlFlowDir.SelectedValue = ProjectBL.FlowDirection;
 
-                //#562
                 this.csUnitValueMinDesignPressure.DropDownComponent.SelectedValue = ProjectBL.MinDesignPressureUnit;
                 // -777777.7777777 marks a design value that has not been set and is shown as an
                 // empty box instead of a number.
@@ -383,8 +382,6 @@ namespace AL.CPQ.Forms
                     csUnitValueMaxDesignTemperature.TextBoxComponent.Text = BL.CPQ.CommonBL.UnitValueFormat_temperature(Convert.ToDouble(ProjectBL.MaxDesignTemperature));
                 }
 
-                //#562
-
                 this.csUnitValueAmbientMax.DropDownComponent.SelectedValue = ProjectBL.MaxAmbientTempUnit;
                 this.csUnitValueAmbientMax.TextBoxComponent.Text = BL.CPQ.CommonBL.UnitValueFormat_temperature(Convert.ToDouble(ProjectBL.MaximumAmbientTemp));
 
@@ -408,8 +405,6 @@ namespace AL.CPQ.Forms
                 this.ddlTemperature.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlTemperature_SelectedIndexChanged);
                 this.ddlViscocity.SelectedValue = ProjectBL.ViscosityUnit;
 
-                //#360
-
                 this.ddlVelocity.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlVelocity_SelectedIndexChanged);
                 // Velocity units come from the active profile rather than from ProjectBL.
                 this.ddlVelocity.SelectedValue = CommonBL.ActiveProfile.VelocityUnit;
@@ -420,8 +415,6 @@ namespace AL.CPQ.Forms
                 this.ddlLiquidVelocityUOM.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlLiquidVelocityUOM_SelectedIndexChanged);
                 this.ddlLiquidVelocityUOM.SelectedValue = CommonBL.ActiveProfile.LiquidVelocityUOM;
                 this.ddlLiquidVelocityUOM.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlLiquidVelocityUOM_SelectedIndexChanged);
-
-                //#360 - end
 
                 this.ddlCavitatingVelocityUOM.SelectedIndexChanged -= new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.ddlCavitatingVelocityUOM_SelectedIndexChanged);
                 this.ddlCavitatingVelocityUOM.SelectedValue = CommonBL.ActiveProfile.CavitatingVelocityUOM;
