@@ -51,7 +51,7 @@ namespace AL.CPQ.Forms
 
                     if (Convert.ToInt32(ddlPipeDataUnit.SelectedValue) == 15017)
                     {
-                        //Fix For the Issue 0000065: Problem on half even Sch L,0.375 OD Sch XXS not available
+                        // Half-inch sizes: no Sch L, and no Sch XXS for 0.375 OD
                         //2.06 OD Sch 160 Wall Thickness :0.218 & 1.80 OD Sch 160 Wall Thickness : 0.343
                         if (Convert.ToInt32(ddlSizeOut.SelectedValue) == 51080
                             || Convert.ToInt32(ddlSizeOut.SelectedValue) == 51106
@@ -162,7 +162,7 @@ namespace AL.CPQ.Forms
                 {
                     if (Convert.ToInt32(ddlPipeDataUnit.SelectedValue) == 15017)
                     {
-                        // Fix For the Issue 0000065: Problem on half even Sch L,0.375 OD Sch XXS not available
+                        // Half-inch sizes: no Sch L, and no Sch XXS for 0.375 OD
                         // 2.06 OD Sch 160 Wall Thickness : 0.218 & 1.80 OD Sch 160 Wall Thickness :0.343
                         if (Convert.ToInt32(ddlSchIn.SelectedValue) == 9999
                             || Convert.ToInt32(ddlSizeIn.SelectedValue) == 51080
@@ -229,7 +229,7 @@ namespace AL.CPQ.Forms
                 {
                     if (Convert.ToInt32(ddlPipeDataUnit.SelectedValue) == 15017)
                     {
-                        // Fix For the Issue 0000065: Problem on half even Sch L,0.375 OD Sch XXS not available
+                        // Half-inch sizes: no Sch L, and no Sch XXS for 0.375 OD
                         // 2.06 OD Sch 160 Wall Thickness : 0.218 & 1.80 OD Sch 160 Wall Thickness :0.343
                         if (Convert.ToInt32(ddlSchOut.SelectedValue) == 9999
                             || Convert.ToInt32(ddlSizeOut.SelectedValue) == 51080
