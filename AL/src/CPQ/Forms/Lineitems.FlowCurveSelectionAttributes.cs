@@ -215,7 +215,7 @@ namespace AL.CPQ.Forms
                                     item.Cells["Value"].ReadOnly = false;
                                 }
                             }
-                            else if (Convert.ToInt32(item.Cells["AttrID"].Value) == (int)Attributes.BODY_DRILLING)//CR 823205 : Body Drilling
+                            else if (Convert.ToInt32(item.Cells["AttrID"].Value) == (int)Attributes.BODY_DRILLING)
                             {
                                 if (LineItemBL.SpecSet[Attributes.BODY_DRILLING].ValueId == (int)ValueDesc.Others &&
                                     (LineItemBL.SpecSet[Attributes.VALVE_STYLE] == null || LineItemBL.SpecSet[Attributes.VALVE_STYLE].ValueId != (int)ValueDesc.Others) &&
