@@ -157,7 +157,7 @@ namespace AL.CPQ.Forms
             // service conditions.
             SetPercentOpenFromTrimCv();
 
-            // Defect id 13793,13760 :: To disable the model selection if user selected trim/Cv , aced type. To Release old model due to which ratio trim and trim type changes,no update happens to ascii
+            // To disable the model selection if user selected trim/Cv , aced type. To Release old model due to which ratio trim and trim type changes,no update happens to ascii
             if (CommonAL.CheckTrimCvOK)
             {              
                 LineItemBL.IsCalculateClicked = true;
@@ -289,7 +289,7 @@ namespace AL.CPQ.Forms
 
         private void ConvertUnits(int RowIndex)
         {
-            //Defect #9837: Unable to update TCV - Values are beyond the range defined in the DB.
+            // Converted so that TCV values stay within the range defined in the DB.
             int k = 0;
             for (int i = 0;i < CommonShared.MaxServiceConditions;i++)
             {
@@ -314,7 +314,6 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// This is used to convert flow rate untis if fluid density is changed
-        /// Bug# 9823
         /// </summary>
         private void LiquidFlowRateConversion(long eNewValue, long eOldValue)
         {
@@ -341,9 +340,8 @@ namespace AL.CPQ.Forms
                     }
                     else
                     {
-                        //calculate previous flow rate value to m3/hr, and convert from m3/hr to new selected unit, Bug# 9823....
+                        //calculate previous flow rate value to m3/hr, and convert from m3/hr to new selected unit
                         double densityVal = UOMConversion.UnitConversion.convertDensity((LineItemBL.ServiceConditions[tempSCIndex].InletDensity.value == 0 ? 0 : LineItemBL.ServiceConditions[tempSCIndex].InletDensity.value), LineItemBL.ServiceConditions[0].InletDensity.uomId, 191);
-                        //20284 - wLIQ Selection Screen issue
                         if (LineItemBL.FluidDataTwoPhase == true)
                         {
                             // For two-phase fluid the liquid-phase density is used instead. A
