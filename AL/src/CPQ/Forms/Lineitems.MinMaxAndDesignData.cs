@@ -319,10 +319,8 @@ namespace AL.CPQ.Forms
                         foreach (ISpecOption OptionSpec in LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.INLET_WELD_STYLE].SpecOptionSet)
                         {
                             var specOption = (SpecOption)OptionSpec;
-                            // Bug fix id: 15274
                             specOption.ValueStr = specOption.ValueStr.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                         }
-                        // Bug fix id: 15274
                         LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.INLET_WELD_STYLE].ValueStr = LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.INLET_WELD_STYLE].ValueStr.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     }
                     if (LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.OUTLET_WELD_STYLE] != null)
@@ -330,10 +328,8 @@ namespace AL.CPQ.Forms
                         foreach (ISpecOption OptionSpec in LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.OUTLET_WELD_STYLE].SpecOptionSet)
                         {
                             var specOption = (SpecOption)OptionSpec;
-                            // Bug fix id: 15274
                             specOption.ValueStr = specOption.ValueStr.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                         }
-                        // Bug fix id: 15274
                         LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.OUTLET_WELD_STYLE].ValueStr = LineItemBL.Components[weldStyleCompID].SpecSet[CommonShared.Attributes.OUTLET_WELD_STYLE].ValueStr.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     }
                 }
