@@ -160,7 +160,6 @@ namespace AL.CPQ.Forms
             }
         }
 
-        //1159 - Data Entry issue -start
         private void rgvServiceConditionstxt_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             // KeyValue 13 is the Enter key, so Enter behaves like Down.
@@ -228,6 +227,5 @@ namespace AL.CPQ.Forms
 
             }
         }
-        //1159 - Data Entry issue - End
     }
 }
