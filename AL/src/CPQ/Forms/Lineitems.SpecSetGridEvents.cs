@@ -51,7 +51,7 @@ namespace AL.CPQ.Forms
                 else
                     e.CellElement.Enabled = true;
 
-                //Bug Fix: Quote#5089-the second time it is made non-editable. The Stan Bhd Aka and the 
+                // The second time it is made non-editable: the Stan Bhd Aka and the
                 //Not applicable flags were being reset to editable
                 if (spec.AttribId == 1043 /*BodyBonnetTypeAKA*/)
                 {
@@ -162,7 +162,7 @@ namespace AL.CPQ.Forms
                 // Popup height is the item count times the item height, capped at maxheight. For
                 // example, 30 items of 20 px give 600, which is clipped to 400.
                 height = (dropDown.Items.Count * dropDown.ItemHeight > maxheight) ? maxheight : (dropDown.Items.Count * dropDown.ItemHeight);
-                //Bug Fix : 9648 Spec Name = "APPLICABLE STANDARD(BODY)"; Some findings.
+                // Spec Name = "APPLICABLE STANDARD(BODY)":
                 //If we fix the drop down list width. All the item will be visible in drdowlist.
                 foreach (RadListDataItem item in dropDown.Items)
                 {
@@ -552,9 +552,9 @@ namespace AL.CPQ.Forms
             {
                 Spec rgvCurrentSpec = (Spec)rgvSpecSet.CurrentRow.DataBoundItem;
 
-                //To fix issue #58840. Separate Special Trim Checkbox on the Daily label Header Form
+                // Separate Special Trim checkbox on the Daily label Header form
 
-                //To fix : 172151 - fixed Value below
+                // fixed value below
                 if (rgvCurrentSpec.AttribId == 4015)
                 {
                     CommonShared.IsSpecialTrim = false;
