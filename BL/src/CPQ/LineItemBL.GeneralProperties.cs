@@ -52,7 +52,7 @@ namespace BL.CPQ
                         }
                     }
 
-                    //ENH032_HasRules: Actuator Type == Actuator Actuator Series, it update, basing on config rules
+                    //HasRules: Actuator Type == Actuator Actuator Series, it update, basing on config rules
                     if (s.AttribId == (int)CommonShared.tAttrib.ActuatorActuatorSeriesID)
                     {
                         // This attribute is flagged for spec-out rules whatever the condition
@@ -83,14 +83,14 @@ namespace BL.CPQ
             BaseDL.fields["LineitemDescription"].UsedInSelection = true;
             BaseDL.fields["Application"].UsedInSelection = true;
             BaseDL.fields["Quantity"].UsedInSelection = true;
-            BaseDL.fields["ListPrice"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["CNMultiplier"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["CNPrice"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["MarkUp"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["Costing_Discount"].UsedInSelection = true; //For CR 4062
-            BaseDL.fields["NetPrice"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["CostPrice"].UsedInSelection = true;//For CR 4062
-            BaseDL.fields["LeadTime"].UsedInSelection = true;//For CR 4062
+            BaseDL.fields["ListPrice"].UsedInSelection = true;
+            BaseDL.fields["CNMultiplier"].UsedInSelection = true;
+            BaseDL.fields["CNPrice"].UsedInSelection = true;
+            BaseDL.fields["MarkUp"].UsedInSelection = true;
+            BaseDL.fields["Costing_Discount"].UsedInSelection = true;
+            BaseDL.fields["NetPrice"].UsedInSelection = true;
+            BaseDL.fields["CostPrice"].UsedInSelection = true;
+            BaseDL.fields["LeadTime"].UsedInSelection = true;
             BaseDL.fields["Item"].UsedInSelection = true;
             BaseDL.fields["ProductDescription"].UsedInSelection = true;
             BaseDL.fields["Notes"].UsedInSelection = true;
