@@ -11,7 +11,7 @@ namespace AL.CPQ.Forms {
         {
             bool bFluidTypeStatusFlag = false;
 
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)//Item#334 satisical text
+            if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)
             {
                 SetSaturatedTempFromNIST(columnIndex);
             }
@@ -25,7 +25,7 @@ namespace AL.CPQ.Forms {
                     //  Item start 272 - Fluid type - Gas (Real) and state - liquid from NIST
 
                     if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
-                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8129)//Item#334 satisical text
+                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8129)
                     {
 
                         //  Item start 257- NIST-Spr-Grav from saturated liquid
@@ -74,7 +74,7 @@ namespace AL.CPQ.Forms {
                         bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
                     }
                     else if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
-                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8132)//Item#334 satisical text
+                        LineItemBL.ServiceConditions.FluidDetails.FluidID != 8132)
                     {
                         //  Item start 257- NIST-Spr-Grav from saturated liquid
                         if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.calculationType == (int)CommonBL.CalType.PackageArea)//Item sizing change
@@ -139,11 +139,11 @@ namespace AL.CPQ.Forms {
             bool bFluidTypeStatusFlag = false;
             double pressureSatNIST = 0;
 
-            if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8129)//Item#334 satisical text
+            if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8129)
             {
                 bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
             }
-            else if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8132)//Item#334 satisical text
+            else if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 8132)
             {
                 bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
             }
@@ -209,7 +209,7 @@ namespace AL.CPQ.Forms {
             }
 
             if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED ||
-                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)//Item#334 //  Item #266 - Set Service Condition Fluid State Wise Fluid  Properties.
+                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID) // fluid properties by the service condition's fluid state
             {
                 SetSTANDARDFluidDetailsForGAS(ColumnIndex, this.checkServiceCond_Valid);
             }
@@ -250,7 +250,7 @@ namespace AL.CPQ.Forms {
                 }
             }
             if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED ||
-                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID) //Item#334 - For ISA Attachment Fluid should be consider as GAS type - also for Std Fluid types //  Item #266 - Set Service Condition Fluid State Wise Fluid  Properties.
+                LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID) // an ISA attachment fluid counts as a gas, as standard fluids do; fluid properties by the condition's fluid state
             {
                 SetSTANDARDFluidDetailsForLIQUID(ColumnIndex, this.checkServiceCond_Valid);
             }
@@ -302,7 +302,7 @@ namespace AL.CPQ.Forms {
                 {
                     if (!LineItemBL.ServiceConditions[colIndex - 2].isZOverriden && !LineItemBL.ServiceConditions[colIndex - 2].isZCalcManual)
                     {
-                        if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)//Item#334 satisical text
+                        if (LineItemBL.ServiceConditions.FluidDetails.FluidID != 9999)
                         {
                             z = LineItemBL.ServiceConditions.Calc_Z(temperature, criticalTemp, p1, criticalPressure);
                         }
