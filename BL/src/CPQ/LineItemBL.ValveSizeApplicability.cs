@@ -470,7 +470,7 @@ namespace BL.CPQ
                 return false;
             }
 
-            DataTableExt.ConvertColumnType(dtCvNoneSizingVariable, CommonConstants.CVTreeColumnLineNum, typeof(int));//To fix server lock issue
+            DataTableExt.ConvertColumnType(dtCvNoneSizingVariable, CommonConstants.CVTreeColumnLineNum, typeof(int)); // avoids a server lock
 
             // User-set (Default) sizing attributes and the user-set flow coefficient only narrow
             // the rows when more than one row is left. The capacity filter is added on to this
@@ -610,7 +610,7 @@ namespace BL.CPQ
                     {
                         // The chosen row's ID for each sizing-dependent attribute is stored, in
                         // the same order as SizingDependentAttributes.
-                        SizingDependentValues = new int[SizingDependentAttributes.Length]; //assigned outside to avoid recursive loop. moved back here to solve the cv2/pco lablel issue
+                        SizingDependentValues = new int[SizingDependentAttributes.Length]; // assigned here, not outside, so the cv2/pco label is right
                         for (int spcl = 0; spcl < SizingDependentAttributes.Length; spcl++)
                         {
                             int sAttribute = SizingDependentAttributes[spcl];
@@ -622,7 +622,7 @@ namespace BL.CPQ
                     {
                         if (ServiceConditions.ratedCV < ServiceConditions.maxCV || SpecSet[AttributesConstants.ValveSizeFlowCoefficient].Status == SpecStatus.Default)
                         {
-                            SizingDependentValues = new int[SizingDependentAttributes.Length]; //assigned outside to avoid recursive loop. moved back here to solve the cv2/pco lablel issue
+                            SizingDependentValues = new int[SizingDependentAttributes.Length]; // assigned here, not outside, so the cv2/pco label is right
                             for (int spcl = 0; spcl < SizingDependentAttributes.Length; spcl++)
                             {
                                 int sAttribute = SizingDependentAttributes[spcl];

@@ -453,7 +453,7 @@ namespace AL.CPQ.Forms
                 // The drawing is cleared before the new component is added.
                 pictureBoxDrawing.Image = null;
 
-                // Code added for Drawing and Red Mouse rollover issue
+                // Drawing and red mouse rollover
                 rpvpDrawingImage(true);
 
                 CommonAL.SetStatusText("Adding Component...");

@@ -65,7 +65,7 @@ namespace AL.CPQ.Forms
                 worksheet = workbook.Worksheets[2];
                 // ExportAsFixedFormat is called on ActiveSheet, not on worksheet, so the second
                 // sheet must be the active one for its page setup to apply to the output.
-                if (worksheet.Application.ActiveSheet.Name != SheetName) // added to fix the issue with sheet identification while printing.
+                if (worksheet.Application.ActiveSheet.Name != SheetName) // identifies the sheet while printing
                 {
                     worksheet.Activate();
                 }
@@ -83,7 +83,7 @@ namespace AL.CPQ.Forms
                 worksheet.PageSetup.FitToPagesTall = 1;
                 worksheet.PageSetup.Zoom = 100;
                 int numPages = worksheet.PageSetup.Pages.Count;
-                /* To fix the Excel printing in wrong order issue. */
+                /* Keeps Excel printing in order. */
                 worksheet.PageSetup.Order = Microsoft.Office.Interop.Excel.XlOrder.xlOverThenDown;
 
                 worksheet.PageSetup.CenterHorizontally = true;
