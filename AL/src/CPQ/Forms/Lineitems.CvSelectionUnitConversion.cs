@@ -113,15 +113,12 @@ namespace AL.CPQ.Forms
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // Enhancement 14033
             this.idx_rgvSpecSet = 0;
             if (this.rgvSpecSet.CurrentRow != null)
             {
                 this.idx_rgvSpecSet = this.rgvSpecSet.CurrentRow.Index;
             }
-            // End of Enhancement 14033
 
-            // Enhancement 14029
             this.avoidDefaultPreferenceSel = true;
 
             // The flag is set only for the duration of Calculate, so that the business layer can
@@ -147,7 +144,7 @@ namespace AL.CPQ.Forms
             CommonAL.CVSelection.LineItemBL = LineItemBL;
             CommonAL.CVSelection.ShowDialog();
 
-            // Enhancement 13645: Added the GetPropertyIdOfValveModel to get the Valve Model Id
+            // Gets the valve model id
             int lValveModelID = LineItemBL.GetComponentIdOfCompType((Int32)CommonShared.ProductType.Valve);
             // -1 means no valve component was found, and in that case the stored model id is kept.
             if (lValveModelID != -1)
@@ -163,7 +160,7 @@ namespace AL.CPQ.Forms
                 LineItemBL.IsCalculateClicked = true;
                 // Outputs are cleared because the chosen trim/Cv invalidates the earlier results.
                 rgvServiceConditions_ClearOutPuts();
-                //15655 Release selected model, if trim/Cv ,trim type changed
+                // Release selected model, if trim/Cv ,trim type changed
                 if (LineItemBL.Components.Count > 0 && LineItemBL.Components[LineItemBL.SpecSet[(CommonShared.Attributes)61268].ValueId] != null)
                 {
                     // The component selected by attribute 61268 is cleared and reset to its
@@ -172,12 +169,10 @@ namespace AL.CPQ.Forms
                     LineItemBL.Components[LineItemBL.SpecSet[(CommonShared.Attributes)61268].ValueId].SetDefault(true);
                 }
                 
-                //Enhancement 14033
                 if (rgvSpecSet.DataSource != null && idx_rgvSpecSet < rgvSpecSet.Rows.Count && rgvSpecSet.Rows[idx_rgvSpecSet] != null)
                 {
                     rgvSpecSet.CurrentRow = rgvSpecSet.Rows[idx_rgvSpecSet];
                     SetGridCurrentRowEnsureVisible();
-                    // End of Enhancement 14033
                 }
                 rgvSpecSet.MasterTemplate.Refresh(null);
             }           
