@@ -22,13 +22,13 @@ namespace AL.CPQ.Forms {
             {
                 if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.Liquid)
                 {
-                    //  Item start 272 - Fluid type - Gas (Real) and state - liquid from NIST
+                    // Fluid type - Gas (Real) and state - liquid from NIST
 
                     if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
                         LineItemBL.ServiceConditions.FluidDetails.FluidID != 8129)
                     {
 
-                        //  Item start 257- NIST-Spr-Grav from saturated liquid
+                        // NIST-Spr-Grav from saturated liquid
                         if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.calculationType == (int)CommonBL.CalType.PackageArea)//Item sizing change
                         {
                             bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
@@ -57,7 +57,7 @@ namespace AL.CPQ.Forms {
                     else if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)
                     {
                         bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
-                    }//  Item End 272
+                    }
                     else
                     {
 
@@ -67,8 +67,6 @@ namespace AL.CPQ.Forms {
                 }
                 else if (LineItemBL.ServiceConditions.FluidDetails.FluidStateID == (Int64)fluidState.GAS)
                 {
-                    //  Item start 272
-
                     if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.ISA_ATTACHMENT_C_LIQUID)
                     {
                         bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
@@ -76,7 +74,7 @@ namespace AL.CPQ.Forms {
                     else if (LineItemBL.ServiceConditions.FluidDetails.FluidType == (Int64)CommonBL.FluidType.STANDARD_LIQUID_GAS_MIXED &&
                         LineItemBL.ServiceConditions.FluidDetails.FluidID != 8132)
                     {
-                        //  Item start 257- NIST-Spr-Grav from saturated liquid
+                        // NIST-Spr-Grav from saturated liquid
                         if (LineItemBL.ServiceConditions.FluidDetails.FluidID == 9999 || LineItemBL.ServiceConditions.calculationType == (int)CommonBL.CalType.PackageArea)//Item sizing change
                         {
                             bFluidTypeStatusFlag = SetGasStateUI(columnIndex);
@@ -97,7 +95,7 @@ namespace AL.CPQ.Forms {
                                 bFluidTypeStatusFlag = SetLiquidStateUI(columnIndex);
                             }
                         }
-                    }///  Item End 272
+                    }
                     else
                     {
                         bFluidTypeStatusFlag = CheckonSatTempPress(columnIndex);
@@ -365,7 +363,7 @@ namespace AL.CPQ.Forms {
                     SetT2FromNIST(colIndex);
                     if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("..."))
                     {
-                        SetOutletDensityFromNIST(colIndex); //Item 255 - NIST-Spr-Grav
+                        SetOutletDensityFromNIST(colIndex);
                     }
                 }
             }
