@@ -11,7 +11,7 @@ using BL;
 using System.Drawing.Printing;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.Data;
-using ISAValveSizing_v01; //Added VSCRM-155 For Calling Dll
+using ISAValveSizing_v01;
 
 
 namespace AL.CPQ.Forms

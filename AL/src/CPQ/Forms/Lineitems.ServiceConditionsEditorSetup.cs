@@ -44,7 +44,7 @@ namespace AL.CPQ.Forms
 
         }
 
-        private void rgvServiceConditions_CellEditorInitialized(object sender, GridViewCellEventArgs e) // ILI-719
+        private void rgvServiceConditions_CellEditorInitialized(object sender, GridViewCellEventArgs e)
         {
             // While closing the cell editor on cell value change ,CellEditor Initialize event fires and EndEdit() is called once again, due to that CellEndEdit event fires twice. 
             // Hence used EndEditExecuted variable to ensure that the event will fire only once and will skip doing multiplication twice.
@@ -149,7 +149,6 @@ namespace AL.CPQ.Forms
                         ((RadTextBoxEditorElement)txtbxEditor.EditorElement).TextBoxItem.HostedControl.ContextMenu = new ContextMenu();
 
                     }
-                    //1764
                     RadTextBoxEditorElement element = (RadTextBoxEditorElement)((RadTextBoxEditor)e.ActiveEditor).EditorElement;
                     // Numbers are right-aligned in every non-unit editor; this cast assumes the
                     // active editor is a RadTextBoxEditor.
