@@ -42,7 +42,7 @@ namespace AL.CPQ.Forms
             // Rows 2 and 6 must both hold a real entry; an empty cell or the "..." placeholder
             // stops the calculation.
             if (rgvServiceConditions.Rows[2].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[2].Cells[colIndex].Value).Equals("...")
-                && rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("..."))//D16223
+                && rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("..."))
             {
                 // With no inlet density there is nothing to convert with, so the stored viscosity
                 // is only shown again.
@@ -81,14 +81,14 @@ namespace AL.CPQ.Forms
                     // different number for a different inlet density.
                     viscosity.value = UnitConversion.convertViscosity(LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value, (int)Shared.CommonShared.UOM.PASCAL_SECOND, LineItemBL.ServiceConditions[0].Viscosity.uomId, MassDensity);
                     LineItemBL.ServiceConditions[colIndex - 2].Viscosity = viscosity;
-                    //D16186:When we calculate viscosity for the power user we dont consider overridden Z ,so When we retriving the saved data for changed viscosity unit viscosity  value is calculated 
+                    // When we calculate viscosity for the power user we dont consider overridden Z ,so When we retriving the saved data for changed viscosity unit viscosity  value is calculated
 
                     LineItemBL.ServiceConditions[colIndex - 2].Viscosity_Calculated = new Shared.CommonShared.tUnitValue(LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value, CommonShared.GetUnitsID(Convert.ToString(rgvServiceConditions.Rows[10].Cells[1].Value)));
                 }
 
                 // Both branches format the value the same way, so viscosities below 0.001 and zero
                 // are shown just like any other value.
-                if (LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value < 0.001 && LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value != 0) {//D17064
+                if (LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value < 0.001 && LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value != 0) {
                     rgvServiceConditions.Rows[10].Cells[colIndex].Value = BL.CPQ.CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[colIndex - 2].Viscosity.value);
                 }
                 else {
@@ -117,7 +117,7 @@ namespace AL.CPQ.Forms
             {
                 SetT2FromNIST(colIndex);
 
-               if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("...")) {//D16223
+               if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("...")) {
                     SetOutletDensityFromNIST(colIndex);
                 }
             }
@@ -156,10 +156,10 @@ namespace AL.CPQ.Forms
                             RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15000), CommonAL.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
                             LineItemBL.ServiceConditions[colIndex - 2].ServiceCond_Fail = true;
                             CheckVpWaring[colIndex - 2] = true;
-                            LineItemBL.IsCalculateClicked = true; //D15695
+                            LineItemBL.IsCalculateClicked = true;
                             rgvServiceConditions_ClearOutPuts();
                         }
-                        else if(!checkSerCondValid)// 693099
+                        else if(!checkSerCondValid)
                         {
                             LineItemBL.ServiceConditions[colIndex - 2].ServiceCond_Fail = false;
                             CheckVpWaring[colIndex - 2] = false;
@@ -203,8 +203,8 @@ namespace AL.CPQ.Forms
             {
                 SetT2FromNIST(colIndex);
 
-                if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("...")) {//D16223
-                    SetOutletDensityFromNIST(colIndex); //D16324
+                if (rgvServiceConditions.Rows[6].Cells[colIndex].Value != null && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("") && !Convert.ToString(rgvServiceConditions.Rows[6].Cells[colIndex].Value).Equals("...")) {
+                    SetOutletDensityFromNIST(colIndex);
                 }
             }
 
@@ -263,7 +263,7 @@ namespace AL.CPQ.Forms
                 
                 // The failure flags for this column are cleared only when no validity check is
                 // being kept, just as in the liquid routine.
-                if (!checkSerCondValid)//693099
+                if (!checkSerCondValid)
                 {
                     LineItemBL.ServiceConditions[colIndex - 2].ServiceCond_Fail = false;
                     CheckVpWaring[colIndex - 2] = false;
