@@ -606,7 +606,6 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// This function is used to Re-Building the Cv Chart data based on selection adder
-        /// Rev 1.03 -- Redmine 3294
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -629,10 +628,10 @@ namespace AL.CPQ.Forms
             if (lineItemForm.LineItemBL.GetComponentIdOfCompType((Int32)CommonShared.ProductType.PRODUCTTYPE_TRIM) != -1)
             {
                 lineItemForm.ShowCvSelectionScreen();
-                lineItemForm.UpdateComponentPageView(false, true);   //26/10/2016 RM ID : 3294
+                lineItemForm.UpdateComponentPageView(false, true);
             }
 
-            if (lineItemForm.rgvSpecSet.DataSource != null && lineItemForm.rgvSpecSet.CurrentRow != null)  //13/06/2016 : RM ID : 3294
+            if (lineItemForm.rgvSpecSet.DataSource != null && lineItemForm.rgvSpecSet.CurrentRow != null)
             {
                 // After the rebuild, the first row whose AttribId matches the current spec is made
                 // current and scrolled into view. Later rows with the same AttribId are never
