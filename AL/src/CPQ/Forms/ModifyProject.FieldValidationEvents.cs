@@ -536,7 +536,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        //Add Button AL -540 Click Event 
+        //Add Button Click Event
         private void radButtonAddCustomer_Click(object sender, EventArgs e)
         {
             Customer objfrm = new Customer();
@@ -561,7 +561,7 @@ namespace AL.CPQ.Forms
             }
         }
 
-        //AL - 432 Add button Event 
+        //Add button Event
         private void radButtonRepresentativeDet_Click(object sender, EventArgs e)
         {
             Representative objfrm = new Representative();
@@ -603,7 +603,7 @@ namespace AL.CPQ.Forms
             args.VisualItem.ForeColor = System.Drawing.Color.Black;
         }
 
-        //AL - 508 Add button Event 
+        //Add button Event
         private void radButtonAddEndUser_Click(object sender, EventArgs e)
         {
             EndUser objfrm = new EndUser();
