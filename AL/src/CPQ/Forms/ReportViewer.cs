@@ -74,7 +74,7 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// EA-12765: This method creates PDF file from selected viewer. It ill file selected pdf file from selected location.
+        /// This method creates PDF file from selected viewer. It ill file selected pdf file from selected location.
         /// </summary>
         /// <param name="sTempFileName"></param>
         /// <param name="SelectedFilePath"></param>
