@@ -132,7 +132,7 @@ namespace BL.CPQ
                 drNew["Quote No."] = sValue;
             }
 
-            //CBB-207 Handling of phase based on the fluid state id value.
+            //Handling of phase based on the fluid state id value.
 
             if (ServiceConditions.FluidDetails.FluidStateID == 8001 || ServiceConditions.FluidDetails.FluidStateID == 8002)
             {
@@ -155,7 +155,7 @@ namespace BL.CPQ
             // user's free text in Other, and any other id uses ValueStr with "***" removed.
             if (SpecSet[CommonShared.Attributes.Series] != null && SpecSet[CommonShared.Attributes.Series].ValueId != 0)
             {
-                //CBB-277 Get the Series free text
+                //Get the Series free text
                 if(SpecSet[CommonShared.Attributes.Series].ValueId == 9999 )
                 {
                     sSeries = SpecSet[CommonShared.Attributes.Series].Other;
@@ -170,7 +170,7 @@ namespace BL.CPQ
             string sTrim = String.Empty;
             if (SpecSet[CommonShared.Attributes.Trim] != null && SpecSet[CommonShared.Attributes.Trim].ValueId != 0)
             {
-                //CBB-277 Get the Trim free text
+                //Get the Trim free text
                 if(SpecSet[CommonShared.Attributes.Trim].ValueId == 9999)
                 {
                     sTrim = SpecSet[CommonShared.Attributes.Trim].Other;
@@ -185,7 +185,7 @@ namespace BL.CPQ
             string sCharacteristic = String.Empty;
             if (SpecSet[CommonShared.Attributes.Characteristic] != null && SpecSet[CommonShared.Attributes.Characteristic].ValueId != 0)
             {
-                //CBB-277 Get the Characteristice free text
+                //Get the Characteristice free text
                 if(SpecSet[CommonShared.Attributes.Characteristic].ValueId == 9999 )
                 {
                     sCharacteristic = SpecSet[CommonShared.Attributes.Characteristic].Other;
@@ -256,7 +256,7 @@ namespace BL.CPQ
             string sConnectionSize = String.Empty;
             if (SpecSet[CommonShared.Attributes.EndConnection] != null && SpecSet[CommonShared.Attributes.EndConnection].ValueId != 0)
             {
-                //CBB-277 Get the End Connection Free text
+                //Get the End Connection Free text
                 if(SpecSet[CommonShared.Attributes.EndConnection].ValueId == 9999)
                 {
                     sConnectionSize = SpecSet[CommonShared.Attributes.EndConnection].Other;
@@ -390,7 +390,6 @@ namespace BL.CPQ
                 dtNewvalue.Columns.Add("CV");
 
                 int iValveStyle = 0;
-                //CBB-317
                 if (SpecSet[CommonShared.Attributes.ValveStyle] != null)
                 {
                     iValveStyle = SpecSet[CommonShared.Attributes.ValveStyle].ValueId;
