@@ -394,7 +394,7 @@ namespace BL.CPQ
                             dtrow1["% Open" + i] = System.Math.Round(ServiceConditions[i].PercentOpen.value * 2) / 2;
                             // Unlike the branch above, a zero opening is shown as blank here
                             // instead of "...".
-                            if (dtrow1["% Open" + i].ToString() == "0") { dtrow1["% Open" + i] = ""; } //12364
+                            if (dtrow1["% Open" + i].ToString() == "0") { dtrow1["% Open" + i] = ""; }
                             dtrow1["Noise" + i] = " ";
                         }
                         //PC
@@ -445,7 +445,7 @@ namespace BL.CPQ
 
                 // All unit columns are taken from the first condition. A unit id of 0 means none
                 // was chosen, so the matching default unit property is used instead.
-                if (ServiceConditions[0].FlowRate.uomId == 0)  //15303
+                if (ServiceConditions[0].FlowRate.uomId == 0)
                 { dtrow1["FlowRateLiquidUnit"] = CommonShared.GetString(CommonShared.ReportLanguage, LiquidFlowRateUnit).Trim(); }
                 else
                 {
