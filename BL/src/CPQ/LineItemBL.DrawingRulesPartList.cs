@@ -32,7 +32,7 @@ namespace BL.CPQ
                         {
                             if (isEnabled)
                             {
-                                //Change for Product specific Enable/Disable of rule PBI - OTS-81279
+                                // Product specific Enable/Disable of rule
                                 foreach (ISpecOutRuleSetHdr sphdr in this.ArrSpecOutRuleSetHdr.Where(x => x.Drawing_Rules_Applicable == true))
                                 {
                                     // Only TCP rules are enabled per product. Every other drawing
@@ -126,7 +126,6 @@ namespace BL.CPQ
                             }
                             else
                             {
-                                //Change for Product specific Enable/Disable of rule PBI - OTS-81279 end
                                 foreach (ISpecOutRuleSetHdr sphdr in this.ArrSpecOutRuleSetHdr.Where(x => x.Drawing_Rules_Applicable == true))
                                 {
                                     sphdr.IsEnabled = isEnabled;
@@ -507,7 +506,7 @@ namespace BL.CPQ
                                         // machine's settings.
                                         costValue = Convert.ToDouble(costingFactorSpec.ValueStr, CultureInfo.InvariantCulture);
                                     }
-                                    //Changes added for Building construction Quantity in drawing Notation - PBI298699
+                                    // Building construction Quantity in drawing Notation
                                     constructQtySpec = (Spec)SpecSet.Where(x => x.AttribStr == ConstructQtyAtt).FirstOrDefault();
                                     if (constructQtySpec != null)
                                     {
