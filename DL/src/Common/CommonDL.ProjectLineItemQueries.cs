@@ -769,8 +769,8 @@ namespace DL.Common
             }
             else
             {
-                FluidID = ScalarToInt(SQLFunctions.ExecuteScalar("SELECT MAX(FluidID) FROM CustomFluid_Ref", CommonShared.ConnectionType.OfflineGlobalDB), 9999);
-                FluidID = Math.Max(FluidID, 9999) + 1;
+                FluidID = ScalarToInt(SQLFunctions.ExecuteScalar("SELECT MAX(FluidID) FROM CustomFluid_Ref", CommonShared.ConnectionType.OfflineGlobalDB), CommonShared.OtherFluid);
+                FluidID = Math.Max(FluidID, CommonShared.OtherFluid) + 1;
                 sqlquery = "INSERT INTO CustomFluid_Ref (FluidID, FluidRank, FluidName, FluidType, FluidState, FluidPC, FluidTC, MW, FluidEqType, FluidRefTemp, Density, Viscosity, FluidEqA, FluidEqB, FluidEqC, FluidEqD, FluidEqE, K, SimilarToFluidID)" +
                            " VALUES (@FluidID, @FluidID, @FluidName, @FluidType, @FluidState, @FluidPC, @FluidTC, @MW, @FluidEqType, @FluidRefTemp, @Density, @Viscosity, @FluidEqA, @FluidEqB, @FluidEqC, @FluidEqD, @FluidEqE, @K, @SimilarToFluidID)";
             }
