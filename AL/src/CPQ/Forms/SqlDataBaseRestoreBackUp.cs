@@ -308,8 +308,8 @@ namespace AL.CPQ.Forms
                 }
                 string filepath = BL.CPQ.CommonBL.ActiveProfile.ReportDownloadPath + @"\AlneRen DBBACKUP\";
                 fileName = BL.CPQ.CommonBL.ActiveProfile.ReportDownloadPath + @"\AlneRen DBBACKUP\" + "AlneRenDB_" + Convert.ToString(DateTime.Now.ToString("dd_MM_yy")) + ".bak";
-                // The Authenticated Users rule, inherited by files and subfolders, is added only
-                // when the folder is first created; an existing folder keeps its permissions.
+                // The current user's rule, inherited by files and subfolders, is added only when
+                // the folder is first created; an existing folder keeps its permissions.
                 if (!System.IO.Directory.Exists(filepath))
                 {
                     System.IO.Directory.CreateDirectory(filepath);
@@ -317,7 +317,7 @@ namespace AL.CPQ.Forms
                     {
                         DirectorySecurity sec = System.IO.Directory.GetAccessControl(filepath);
                         var account = Environment.UserDomainName + @"\" + Environment.UserName;
-                        sec.AddAccessRule(new FileSystemAccessRule("Authenticated Users", FileSystemRights.FullControl,
+                        sec.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.FullControl,
                                              InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
                                              PropagationFlags.None, AccessControlType.Allow));
 
