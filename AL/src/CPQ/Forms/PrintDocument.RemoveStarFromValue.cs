@@ -24,11 +24,10 @@ namespace AL.CPQ.Forms
         {
             if (str != null)
             {
-                if (str.Contains("*"))
+                if (str.StartsWith("***"))
                 {
-                    // Any star anywhere in the value triggers removal of its first three
-                    // characters. A value containing a star but shorter than three characters
-                    // makes Remove throw ArgumentOutOfRangeException.
+                    // Only the "***" marker at the start of an invalid value is removed; any
+                    // other value, with or without a star, is passed back unchanged.
                     str = str.Remove(0, 3);
                 }
                 return str;
