@@ -93,10 +93,10 @@ namespace AL.CPQ.Forms
             foreach (var obj in baseBL.ToList())
             {
                 var linebl1 = (LineItemBL)obj;
-                // This list always comes from the first item, so with N line items the same adders
-                // are written N times, once before each item. DivPrice is overwritten here instead
-                // of added to, so earlier running totals are lost.
-                List<ProjectAdderDetail> lstprojectadder = linebl.ProjectBL.ProjectAdderDetails.Where(pad => pad.Location == "C" || pad.Location == "E" || pad.Location == "F" || pad.Location == "D").OrderBy(pad => pad.Position).ToList();
+                // The project's adders at these locations are written once, before the first
+                // item; the list is empty for every later item. DivPrice is overwritten here
+                // instead of added to, so earlier running totals are lost.
+                List<ProjectAdderDetail> lstprojectadder = linebl.ProjectBL.ProjectAdderDetails.Where(pad => linebl1 == linebl && (pad.Location == "C" || pad.Location == "E" || pad.Location == "F" || pad.Location == "D")).OrderBy(pad => pad.Position).ToList();
                 for (int i = 0; i < lstprojectadder.Count; i++)
                 {
                     wks.Application.ActiveSheet.Range("B" + Rowno).Value = lstprojectadder[i].Position;
