@@ -94,8 +94,7 @@ namespace AL.CPQ.Forms
             {
                 var linebl1 = (LineItemBL)obj;
                 // The project's adders at these locations are written once, before the first
-                // item; the list is empty for every later item. DivPrice is overwritten here
-                // instead of added to, so earlier running totals are lost.
+                // item; the list is empty for every later item.
                 List<ProjectAdderDetail> lstprojectadder = linebl.ProjectBL.ProjectAdderDetails.Where(pad => linebl1 == linebl && (pad.Location == "C" || pad.Location == "E" || pad.Location == "F" || pad.Location == "D")).OrderBy(pad => pad.Position).ToList();
                 for (int i = 0; i < lstprojectadder.Count; i++)
                 {
@@ -106,7 +105,7 @@ namespace AL.CPQ.Forms
                     wks.Application.ActiveSheet.Range("M" + Rowno).Value = Convert.ToDecimal(lstprojectadder[i].UnitPrice);
                     // Column O is read back from the sheet after B–M are filled, so its value
                     // relies on the template computing it from the row just written.
-                    DivPrice = Convert.ToDouble(wks.Application.ActiveSheet.Range("O" + Rowno).Value);
+                    DivPrice += Convert.ToDouble(wks.Application.ActiveSheet.Range("O" + Rowno).Value);
                     Rowno = Rowno + 1;
                 }
 
