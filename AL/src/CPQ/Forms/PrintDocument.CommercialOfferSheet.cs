@@ -200,9 +200,8 @@ namespace AL.CPQ.Forms
 
             }
             // Adders whose Position is above the last line item position (Pos - 10) are written
-            // after the items. The list is not filtered by Location, so an adder already written
-            // inside the item loop can be written again here.
-            List<ProjectAdderDetail> lstremainingadder = linebl.ProjectBL.ProjectAdderDetails.Where(pad => pad.Position > Pos - 10).OrderBy(pad => pad.Position).ToList();
+            // after the items, except those at the locations already written before them.
+            List<ProjectAdderDetail> lstremainingadder = linebl.ProjectBL.ProjectAdderDetails.Where(pad => pad.Position > Pos - 10 && !(pad.Location == "C" || pad.Location == "E" || pad.Location == "F" || pad.Location == "D")).OrderBy(pad => pad.Position).ToList();
             for (int i = 0; i < lstremainingadder.Count; i++)
             {
                 wks.Application.ActiveSheet.Range("B" + Rowno).Value = lstremainingadder[i].Position;
