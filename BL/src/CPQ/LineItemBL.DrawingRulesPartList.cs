@@ -172,14 +172,14 @@ namespace BL.CPQ
         }
 
         /// <summary>
-        /// A '*' anywhere in the string drops the first three characters, then a trailing "[Other]"
+        /// A leading "***" marker drops the first three characters, then a trailing "[Other]"
         /// is stripped. Null comes back as null.
         /// </summary>
         private string RemoveStarFromInvalidValue(string str)
         {
             if (str != null)
             {
-                if (str.Contains("*"))
+                if (str.StartsWith("***"))
                str = str.Remove(0, 3);
                     return RemoveOtherFromValue(str);                
             }
