@@ -272,7 +272,7 @@ namespace BL.CPQ
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
