@@ -862,7 +862,7 @@ namespace BL.CPQ
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
