@@ -1340,6 +1340,7 @@ namespace BL.CPQ
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
