@@ -542,12 +542,13 @@ namespace BL.CPQ
                 // The calculation type is fixed to "IEC" for every report built here.
                 dr["Type"] = "IEC";
                 // The row is added only after every cell is set, so callers see either one
-                // complete row or no row at all.
+                // complete row or the exception.
                 dataTable.Rows.Add(dr);
                 return dataTable;
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -555,8 +556,8 @@ namespace BL.CPQ
                 // table returned to the caller has always had Dispose called on it.
                 dataTable.Dispose();
             }
-            // This is reached only when an exception was swallowed above. The returned table then
-            // holds whatever columns were added before the failure, and no row.
+            // This is not reached: the try block returns the table and the catch rethrows any
+            // failure to the caller.
             return dataTable;
         }
         #endregion   
