@@ -14,7 +14,7 @@ namespace BL.CPQ
 
         public static System.Data.DataTable LoadAllProjects()
         {
-            DataTable dtReturn = LoadAllProjects();
+            DataTable dtReturn = new DL.CPQ.CopyData().LoadAllProjects(0);
             return dtReturn;
         }
 
