@@ -158,13 +158,18 @@ namespace ISAValveSizing_v01
                 if (_fluidId != 38 &&
                     _fluidTypeId != 4)
                 {
-                    Ti = dgK / Tc;
-                    A2 = 5.92714 - (6.09648 / Ti) - 1.28862 * Math.Log(Ti) + 0.169347 * Math.Pow(Ti, 6);
-                    B = 15.2518 - (15.6875 / Ti) - 13.4721 * Math.Log(Ti) + 0.43577 * Math.Pow(Ti, 6);
-                    Pi = A2 + A1 * B;
-                    Prt = Math.Exp(Pi);
-                    Pv = Prt * Pc;
-                    Pv = UnitConversion.convertPressureToBarA(Pv, UnitConversion.UOM_KPAA);
+                    // The correlation needs the critical temperature; without it the Pv passed in
+                    // is kept, as in the liquid method.
+                    if (Tc != 0)
+                    {
+                        Ti = dgK / Tc;
+                        A2 = 5.92714 - (6.09648 / Ti) - 1.28862 * Math.Log(Ti) + 0.169347 * Math.Pow(Ti, 6);
+                        B = 15.2518 - (15.6875 / Ti) - 13.4721 * Math.Log(Ti) + 0.43577 * Math.Pow(Ti, 6);
+                        Pi = A2 + A1 * B;
+                        Prt = Math.Exp(Pi);
+                        Pv = Prt * Pc;
+                        Pv = UnitConversion.convertPressureToBarA(Pv, UnitConversion.UOM_KPAA);
+                    }
                     if (A1 != 0)
                     {
                         Ti = dgK / Tc;

@@ -273,5 +273,17 @@ namespace Enterprise.Tests.Engineering
             double expected = 10000 / 63.3 * Math.Sqrt(0.001 * vg / (4.0 / 9 * 75) + 0.999 * vl / 80.41);
             Assert.InRange(cv, expected * 0.999, expected * 1.001);
         }
+
+        [Fact]
+        public void VapourPressureOfALiquidIsThePvGivenInItsPressureUnit()
+        {
+            AssignUnitIds();
+            double pv = 3.17, pc = 22064;
+
+            new Sizing_CalculateThermoDynamicProperties().GetPv("Water", 1, UnitConversion.UOM_DEGC, UnitConversion.UOM_BARA, 1, 10, 25, ref pv, ref pc);
+
+            // 3.17 kPa a, as the liquid method gives it: 0.0317 bar a.
+            Assert.Equal(0.0317, pv, 6);
+        }
     }
 }
