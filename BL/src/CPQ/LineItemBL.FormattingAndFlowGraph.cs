@@ -243,7 +243,7 @@ namespace BL.CPQ
                 iFlowCharId = SpecSet[CommonShared.Attributes.CONTROLVALVECHARACTERISTIC].ValueId;
             }
 
-            ServiceConditions.GetCvData(iValveComponentId, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, (int)CommonShared.Attributes.LINEARCV, iFlowCharId);
+            DataTable dtLinearCvData = ServiceConditions.GetCvData(iValveComponentId, LineNum_FlowCoefficient, ReferenceNum_FlowCoefficient, (int)CommonShared.Attributes.LINEARCV, iFlowCharId);
 
             // All four lookups share the valve component, line and reference numbers and differ
             // only in the attribute requested.
@@ -261,6 +261,15 @@ namespace BL.CPQ
             double[] arrEqLinCv= new double[10];
             double[] arrParaCv = new double[10];
             double[] arrEqPercentCv = new double[10];
+
+            // The % Cv column is the linear curve; without one it stays at zero.
+            if (dtLinearCvData != null && dtLinearCvData.Rows.Count > 0)
+            {
+                for (int iPOValue = 1; iPOValue <= dtLinearCvData.Columns.Count; iPOValue++)
+                {
+                    arrEqPercentCv[iPOValue - 1] = Convert.ToDouble(dtLinearCvData.Rows[0]["PO" + iPOValue + "0"]);
+                }
+            }
 
             if (dtquickOpenCvData != null && dtquickOpenCvData.Rows.Count > 0)
             {

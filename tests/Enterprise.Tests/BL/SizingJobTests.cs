@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using BL.CPQ;
 using DL.CPQ;
 using Enterprise.Tests.Database;
@@ -215,6 +216,29 @@ namespace Enterprise.Tests.BL
             }
             Assert.Equal(flp, sized.Flp, 2);
             Assert.InRange(sized.Cv, cv * 0.995, cv * 1.005);
+        }
+
+        [Fact]
+        public void FlowCharacteristicTableTakesItsPercentCvFromTheLinearCurve()
+        {
+            DataRow linear = CommonShared.dtFlowCoefficients_CV.NewRow();
+            linear["CoeffID"] = (int)CommonShared.Attributes.LINEARCV;
+            for (int po = 10; po <= 100; po += 10)
+            {
+                linear["PO" + po] = po;
+            }
+            CommonShared.dtFlowCoefficients_CV.Rows.Add(linear);
+            try
+            {
+                LineItemBL item = new LineItemBL(CommonShared.FormMode.New, 1, 1, 0, 0, 0, "5d0c6a3e-1f0b-4c7a-9a51-2b1f0e6a0001", string.Empty);
+                item.ServiceConditions.FluidDetails.FluidStateID = (int)CommonShared.FluidType.LIQUID;
+
+                Assert.Equal(50f, item.Flowcurve_Bind10To100PctData().Rows[4]["% Cv"]);
+            }
+            finally
+            {
+                CommonShared.dtFlowCoefficients_CV.Rows.Remove(linear);
+            }
         }
     }
 }
