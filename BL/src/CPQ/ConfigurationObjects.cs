@@ -705,10 +705,8 @@ namespace BL.CPQ
 
         public double DeductedAmt
         {
-            // The stored value is cut to an int before being returned as a double. For example,
-            // 12.75 reads back as 13, because Convert.ToInt32 rounds to the nearest integer, with
-            // halves going to the even number.
-            get { return Convert.ToInt32((DLRow["DeductedAmt"] == DBNull.Value) ? 0 : Convert.ToInt32(DLRow["DeductedAmt"])); }
+            // A DBNull amount reads as 0. Other values are returned unchanged, so 12.75 stays 12.75.
+            get { return Convert.ToDouble((DLRow["DeductedAmt"] == DBNull.Value) ? 0 : Convert.ToDouble(DLRow["DeductedAmt"])); }
             set { DLRow["DeductedAmt"] = value; }
         }
 
