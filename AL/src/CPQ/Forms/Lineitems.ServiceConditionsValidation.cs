@@ -458,9 +458,10 @@ namespace AL.CPQ.Forms
                 }
 
                 // The message is built only for columns that hold at least one value. The rows
-                // listed here follow the same fluid-state branches as the fail checks. Rows 3 and
-                // 4, however, are chosen by isValid, while the fail checks require both, so a
-                // column can fail with neither P2 nor Pressure Drop named.
+                // listed here follow the same fluid-state branches as the fail checks. Of rows 3
+                // and 4 only the one chosen by isValid is named. Pressure Drop is also named when
+                // P1 is given but the derived P2 is empty (a refused drop), since the fail checks
+                // require P2 too.
                 if (atleastOneValueNotNull)
                 {
                     if (chkTwoPhase.Checked)
@@ -493,7 +494,7 @@ namespace AL.CPQ.Forms
                         }
                         else
                         {
-                            if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals(""))
+                            if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("") || (rgvServiceConditions.Rows[2].Cells[u].Value != null && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("...") && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("") && (rgvServiceConditions.Rows[3].Cells[u].Value == null || rgvServiceConditions.Rows[3].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[3].Cells[u].Value.Equals(""))))
                                 if (!missingParts.ToString().Contains("Pressure Drop, "))
                                     missingParts.Append("Pressure Drop, ");
                         }
@@ -583,7 +584,7 @@ namespace AL.CPQ.Forms
                                 {
                                     if (!LineItemBL.ServiceConditions.IsDiverting3Way)
                                     {
-                                        if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals(""))
+                                        if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("") || (rgvServiceConditions.Rows[2].Cells[u].Value != null && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("...") && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("") && (rgvServiceConditions.Rows[3].Cells[u].Value == null || rgvServiceConditions.Rows[3].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[3].Cells[u].Value.Equals(""))))
                                             if (!missingParts.ToString().Contains("Pressure Drop, "))
                                                 missingParts.Append("Pressure Drop, ");
                                     }
@@ -648,7 +649,7 @@ namespace AL.CPQ.Forms
                                 {
                                     if (!LineItemBL.ServiceConditions.IsDiverting3Way)
                                     {
-                                        if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals(""))
+                                        if (rgvServiceConditions.Rows[4].Cells[u].Value == null || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[4].Cells[u].Value.Equals("") || (rgvServiceConditions.Rows[2].Cells[u].Value != null && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("...") && !rgvServiceConditions.Rows[2].Cells[u].Value.Equals("") && (rgvServiceConditions.Rows[3].Cells[u].Value == null || rgvServiceConditions.Rows[3].Cells[u].Value.Equals("...") || rgvServiceConditions.Rows[3].Cells[u].Value.Equals(""))))
                                             if (!missingParts.ToString().Contains("Pressure Drop, "))
                                                 missingParts.Append("Pressure Drop, ");
                                     }

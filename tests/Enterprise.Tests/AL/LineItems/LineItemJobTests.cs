@@ -413,6 +413,39 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void RefusedDifferentialPressure_CalculateAsksForItAgain()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Water);
+                    RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
+                    grid.CurrentRow = grid.Rows[PressureDrop];
+                    grid.CurrentColumn = grid.Columns[0];
+                    ((RadToggleButtonElement)grid.TableElement.GetCellElement(grid.Rows[PressureDrop], grid.Columns[0]).Children[0]).ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
+                    Enter(lineItem, P1, FirstCondition, "100");
+                    Enter(lineItem, Temperature, FirstCondition, "70");
+                    Enter(lineItem, PressureDrop, FirstCondition, "150");
+
+                    // The refused drop left no outlet pressure, so the condition is not sized.
+                    CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("", Result(lineItem, Cv, FirstCondition));
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Equal(new[] { "Inlet pressure can not be less than or equal to differential pressure.", "Please ensure Pressure Drop is not left empty." }, messages);
+        }
+
+        [Fact]
         public void NegativeQuantity_IsTakenAsOne()
         {
             DataRow project = Project(_program);
