@@ -56,10 +56,6 @@ namespace AL.CPQ.Forms
                 LineItemBL.OtherIndustry = radtxtboxIndustryOther.Text;
                 LineItemBL.OtherProcess = radtxtboxProcessOther.Text;
                 LineItemBL.DensityUnit = Convert.ToInt32(ddlDensity.SelectedValue);
-                // This is read before the blank check on line 89 fills in a default. An empty, "-"
-                // or lone separator entry therefore reaches Convert.ToDecimal first, and that call
-                // throws on such text.
-                LineItemBL.FlashingVelocityLimit = Convert.ToDecimal(txtFlashingVelocityLimit.Text);
 
                 // A lone "-" or decimal separator is what a user leaves behind partway through
                 // typing a number, and it cannot be parsed. Each such entry is replaced with a
@@ -86,6 +82,7 @@ namespace AL.CPQ.Forms
 
                 if (txtFlashingVelocityLimit.Text.Trim() == string.Empty || txtFlashingVelocityLimit.Text.Trim() == "-" || txtFlashingVelocityLimit.Text.Trim() == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || txtFlashingVelocityLimit.Text.Trim() == "-.")
                     txtFlashingVelocityLimit.Text = BL.CPQ.CommonBL.SetCommonFormat(Convert.ToDouble("0.0"));
+                LineItemBL.FlashingVelocityLimit = Convert.ToDecimal(txtFlashingVelocityLimit.Text);
 
                 // The kinetic energy limits are filled with SetStrokeFormat of 0, not
                 // SetCommonFormat of 0.0. Lines 344 and 345 read these with Convert.ToInt32, which

@@ -293,5 +293,36 @@ namespace Enterprise.Tests.AL.LineItems
             Assert.Equal(0, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE LineItemGUID = @Guid",
                 CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid))));
         }
+
+        [Fact]
+        public void Save_WithTheFlashingVelocityLimitLeftEmptyStoresZero()
+        {
+            DataRow project = Project(_program);
+            string guid = null;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    ProgramSession.Field<Control>(lineItem, "txtTag").Text = "FV-103";
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "3";
+                    ProgramSession.Field<Control>(lineItem, "txtFlashingVelocityLimit").Text = "";
+                    Activate(lineItem);
+
+                    SaveFromTheRibbon();
+
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                    Assert.Equal(0, lineItem.LineItemBL.FlashingVelocityLimit);
+                    guid = lineItem.LineItemBL.LineItemGUID;
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Equal(1, Convert.ToInt32(SQLFunctions.ExecuteScalar("SELECT COUNT(*) FROM LineItem WHERE LineItemGUID = @Guid",
+                CommonShared.ConnectionType.User, new SqlParameter("@Guid", guid))));
+        }
     }
 }
