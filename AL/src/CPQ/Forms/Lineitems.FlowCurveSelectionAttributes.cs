@@ -282,8 +282,6 @@ namespace AL.CPQ.Forms
                 blnNoAttributes = true;
             }
 
-            radgrpCustomTrim.Visible = false;
-
             return blnNoAttributes;
         }
         #endregion [Flowcurve]

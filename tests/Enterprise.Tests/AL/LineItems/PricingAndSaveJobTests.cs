@@ -265,6 +265,32 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void Reopened_FlowCurvePageShowsTheCustomTrimGroup()
+        {
+            DataRow project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name ORDER BY ProjectRevNo DESC",
+                CommonShared.ConnectionType.User, new SqlParameter("@Name", "Crude Unit Revamp")).Rows[0];
+            string guid = Convert.ToString(SQLFunctions.ExecuteScalar("SELECT LineItemGUID FROM LineItem WHERE ProjectID = @Project",
+                CommonShared.ConnectionType.User, new SqlParameter("@Project", project["ProjectID"])));
+            _program.Run(() =>
+            {
+                UseSeededProfile();
+                Lineitems lineItem = Reopen(project, guid);
+                try
+                {
+                    OrificeAndActuatorJobTests.OpenPage(lineItem, "rpvpFlowCurve");
+
+                    // The group holds the My Trim check box that turns a custom trim on.
+                    Assert.True(ProgramSession.Field<RadGridView>(lineItem, "rgvFlowCurveSelectionAttribs").Visible);
+                    Assert.True(ProgramSession.Field<RadGroupBox>(lineItem, "radgrpCustomTrim").Visible);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+        }
+
+        [Fact]
         public void Save_WithoutItemNumberIsRefused()
         {
             DataRow project = Project(_program);
