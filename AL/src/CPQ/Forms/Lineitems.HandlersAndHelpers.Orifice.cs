@@ -22,7 +22,7 @@ namespace AL.CPQ.Forms
             {
                 // The spec-out rule is kept off while the orifice attributes are rewritten. It is
                 // turned back on just before the rules are evaluated once.
-                LineItemBL.SupperessSpecoutRule = false;
+                LineItemBL.SupperessSpecoutRule = true;
                 if (LineItemBL.IsOrificePlateAccepted > 0)
                 {
                     LineItemBL.SpecSet[Attributes.Style_TYP_Orificekit].ValueId = 29;//Orifice();
@@ -93,7 +93,7 @@ namespace AL.CPQ.Forms
                 }
             }
 
-            LineItemBL.SupperessSpecoutRule = true;
+            LineItemBL.SupperessSpecoutRule = false;
             // This evaluates the rules once, after all orifice attributes have been written, and
             // then redraws the spec grid.
             RuleEngine.RuleEngine.EvaluateRules(LineItemBL, true, false);
