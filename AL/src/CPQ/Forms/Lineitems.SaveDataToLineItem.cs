@@ -85,8 +85,8 @@ namespace AL.CPQ.Forms
                 LineItemBL.FlashingVelocityLimit = Convert.ToDecimal(txtFlashingVelocityLimit.Text);
 
                 // The kinetic energy limits are filled with SetStrokeFormat of 0, not
-                // SetCommonFormat of 0.0. Lines 344 and 345 read these with Convert.ToInt32, which
-                // throws on text containing a decimal separator.
+                // SetCommonFormat of 0.0. They are read further down with Convert.ToDecimal, like
+                // the other limits.
                 if (txtKineticEnergyforsubcriticalflowsLimit.Text.Trim() == string.Empty || txtKineticEnergyforsubcriticalflowsLimit.Text.Trim() == "-" || txtKineticEnergyforsubcriticalflowsLimit.Text.Trim() == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || txtKineticEnergyforsubcriticalflowsLimit.Text.Trim() == "-.")
                     txtKineticEnergyforsubcriticalflowsLimit.Text = BL.CPQ.CommonBL.SetStrokeFormat(Convert.ToDouble("0"));
 
@@ -102,9 +102,8 @@ namespace AL.CPQ.Forms
                 if (txtGasVelocityTolerance.Text.Trim() == string.Empty || txtGasVelocityTolerance.Text.Trim() == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || txtGasVelocityTolerance.Text.Trim() == "-" || txtGasVelocityTolerance.Text.Trim() == "-.")
                     txtGasVelocityTolerance.Text = BL.CPQ.CommonBL.SetCommonFormat(Convert.ToDouble("0.0"));
 
-                // These tolerances get SetCommonFormat(0.0), yet lines 346 and 347 read them with
-                // Convert.ToInt32. The defaults must therefore still parse as whole numbers, or
-                // those calls throw.
+                // These tolerances get SetCommonFormat(0.0) and are read further down with
+                // Convert.ToDecimal.
                 if (txtKineticEnergyforsubcriticalflowsTolerance.Text.Trim() == string.Empty || txtKineticEnergyforsubcriticalflowsTolerance.Text.Trim() == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || txtKineticEnergyforsubcriticalflowsTolerance.Text.Trim() == "-" || txtKineticEnergyforsubcriticalflowsTolerance.Text.Trim() == "-.")
                     txtKineticEnergyforsubcriticalflowsTolerance.Text = BL.CPQ.CommonBL.SetCommonFormat(Convert.ToDouble("0.0"));
 
@@ -368,10 +367,10 @@ namespace AL.CPQ.Forms
                 LineItemBL.LiquidVelocityTolerance = Convert.ToDecimal(txtLiquidVelocityTolerance.Text);
                 LineItemBL.GasVelocityTolerance = Convert.ToDecimal(txtGasVelocityTolerance.Text);
 
-                LineItemBL.KineticEnergyforsubcriticalflowsLimit = Convert.ToInt32(txtKineticEnergyforsubcriticalflowsLimit.Text);
-                LineItemBL.KineticEnergyforcriticalflowsLimit = Convert.ToInt32(txtKineticEnergyforcriticalflowsLimit.Text);
-                LineItemBL.KineticEnergyforsubcriticalflowsTolerance = Convert.ToInt32(txtKineticEnergyforsubcriticalflowsTolerance.Text);
-                LineItemBL.KineticEnergyforcriticalflowsTolerance = Convert.ToInt32(txtKineticEnergyforcriticalflowsTolerance.Text);
+                LineItemBL.KineticEnergyforsubcriticalflowsLimit = Convert.ToDecimal(txtKineticEnergyforsubcriticalflowsLimit.Text);
+                LineItemBL.KineticEnergyforcriticalflowsLimit = Convert.ToDecimal(txtKineticEnergyforcriticalflowsLimit.Text);
+                LineItemBL.KineticEnergyforsubcriticalflowsTolerance = Convert.ToDecimal(txtKineticEnergyforsubcriticalflowsTolerance.Text);
+                LineItemBL.KineticEnergyforcriticalflowsTolerance = Convert.ToDecimal(txtKineticEnergyforcriticalflowsTolerance.Text);
 
                 LineItemBL.FlashingVelocityTolerance = Convert.ToDecimal(txtFlashingVelocityTolerance.Text);
 

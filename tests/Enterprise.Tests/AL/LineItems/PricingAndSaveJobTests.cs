@@ -321,7 +321,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
-        public void Save_WithTheFlashingVelocityLimitLeftEmptyStoresZero()
+        public void Save_WithTheFlashingVelocityLimitLeftEmptyAndAFractionalKineticEnergyLimit()
         {
             DataRow project = Project(_program);
             string guid = null;
@@ -333,12 +333,14 @@ namespace Enterprise.Tests.AL.LineItems
                     ProgramSession.Field<Control>(lineItem, "txtTag").Text = "FV-103";
                     ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "3";
                     ProgramSession.Field<Control>(lineItem, "txtFlashingVelocityLimit").Text = "";
+                    ProgramSession.Field<Control>(lineItem, "txtKineticEnergyforsubcriticalflowsLimit").Text = "480.5";
                     Activate(lineItem);
 
                     SaveFromTheRibbon();
 
                     Assert.True(CommonAL.MainForm.IsLISaved);
                     Assert.Equal(0, lineItem.LineItemBL.FlashingVelocityLimit);
+                    Assert.Equal(480.5m, lineItem.LineItemBL.KineticEnergyforsubcriticalflowsLimit);
                     guid = lineItem.LineItemBL.LineItemGUID;
                 }
                 finally
