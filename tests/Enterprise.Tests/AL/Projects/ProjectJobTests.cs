@@ -145,8 +145,9 @@ namespace Enterprise.Tests.AL.Projects
                 }
             }
             Assert.Equal(projectId, Convert.ToInt32(manager.radGridProjects.CurrentRow.Cells["ProjectID"].Value));
-            ProgramSession.Invoke(manager, "radGridProjects_Enter", null, EventArgs.Empty);
             ProgramSession.Invoke(manager, "radGridProjects_CellClick", null, null);
+            // Last, as the line item grid that the click fills may take the focus meanwhile.
+            ProgramSession.Invoke(manager, "radGridProjects_Enter", null, EventArgs.Empty);
         }
 
         /// <summary>
