@@ -99,13 +99,13 @@ namespace AL.CPQ.Forms
             ProjectBL.BidValidity = radddlBidValidity.Text;
             ProjectBL.PaymentConditions = radddlPaymentCond.Text;
 
-            // This call passes the CustomerID that ProjectBL holds at this moment. It is
-            // reassigned from the typed name only on the next statement.
-            BL.CPQ.CommonBL.UpdateCustomerCommercialInfo(ProjectBL.CustomerID, ProjectBL.DeliveryTime, ProjectBL.DeliveryTerms, ProjectBL.PaymentConditions, ProjectBL.BidValidity, ProjectBL.Warranty);
-
             // The customer is resolved by its trimmed display name, so two customers sharing a
             // name resolve the same way.
             ProjectBL.CustomerID = BL.CPQ.CommonBL.CustomerExistOrNot_Name(radddlCustName.Text.Trim());
+
+            // The commercial terms are written to the customer just resolved from the typed name.
+            BL.CPQ.CommonBL.UpdateCustomerCommercialInfo(ProjectBL.CustomerID, ProjectBL.DeliveryTime, ProjectBL.DeliveryTerms, ProjectBL.PaymentConditions, ProjectBL.BidValidity, ProjectBL.Warranty);
+
             ProjectBL.CustContactID = Convert.ToInt32(csDropDownContactPerson.SelectedValue);
             // MinDate stands for "no date chosen". In that case SubmissionDate keeps whatever
             // ProjectBL already held.

@@ -213,6 +213,31 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Project_SavedWithAnotherCustomer_WritesTheTermsToThatCustomer()
+        {
+            DataRow saved = SaveNewProject(_program, "Quay Terminal");
+            _program.Run(() =>
+            {
+                ModifyProject project = OpenProject(saved);
+                try
+                {
+                    ProgramSession.Field<RadDropDownList>(project, "radddlCustName").Text = "Delta Utilities";
+                    ProgramSession.Field<RadDropDownList>(project, "radddlDeliveryTime").Text = "12-14 weeks";
+                    project.Save();
+                    Assert.True(CommonShared.IsProjectSave);
+                }
+                finally
+                {
+                    CloseWithoutSaving(project);
+                }
+            });
+            Func<string, string> deliveryTime = customer => Convert.ToString(SQLFunctions.ExecuteScalar("SELECT DeliveryTime FROM CustomerInfo WHERE Customer = @Customer",
+                CommonShared.ConnectionType.User, new SqlParameter("@Customer", customer)));
+            Assert.Equal("12-14 weeks", deliveryTime("Delta Utilities"));
+            Assert.Equal("8-10 weeks", deliveryTime(FirstCustomer()));
+        }
+
+        [Fact]
         public void Project_WithoutCustomerIsRefused()
         {
             List<string> messages = _program.Run(() =>
