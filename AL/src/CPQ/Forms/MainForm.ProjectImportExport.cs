@@ -99,9 +99,8 @@ namespace AL.CPQ.Forms
                         string str = string.Empty;
                         StreamReader reader = new StreamReader(decompressionStream);
                         str = reader.ReadToEnd();
-                        // The text is re-encoded as ASCII before parsing. Only ASCII characters
-                        // reach the XML reader unchanged.
-                        byte[] bytesArr = System.Text.Encoding.ASCII.GetBytes(str);
+                        // The text is re-encoded as UTF-8, as export writes it, before parsing.
+                        byte[] bytesArr = System.Text.Encoding.UTF8.GetBytes(str);
                         MemoryStream ms = new MemoryStream(bytesArr);
                         XmlReaderSettings readerSettings = new XmlReaderSettings();
                         // With DTDs prohibited, a DOCTYPE makes ReadXml throw. With no resolver,

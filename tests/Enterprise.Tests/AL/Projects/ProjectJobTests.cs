@@ -423,6 +423,35 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Project_WithAccentedName_ExportedAndImportedBack_KeepsTheName()
+        {
+            DataRow source = SavedProject("Crude Unit Revamp");
+            _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(source["ProjectID"]));
+                CopyCurrentProject();
+            });
+            DataRow copy = NewestProject("Crude Unit Revamp - Copy");
+            SQLFunctions.ExecuteNonQuery("UPDATE Project SET ProjectName = @Name WHERE ProjectGUID = @Guid", CommonShared.ConnectionType.User,
+                new SqlParameter("@Name", "Kläranlage Süd"), new SqlParameter("@Guid", Convert.ToString(copy["ProjectGUID"])));
+            string file = System.IO.Path.Combine(_program.Server.DataFolder, "Klaeranlage.pxp");
+
+            _program.FileToPick = file;
+            _program.Run(() =>
+            {
+                SelectProject(Convert.ToInt32(copy["ProjectID"]));
+                ProgramSession.Click(CommonAL.MainForm, "rbtnExport_Click_1");
+            });
+            _program.FileToPick = file;
+            List<string> messages = _program.Run(() => ProgramSession.Click(CommonAL.MainForm, "rbtnImport_Click_2"));
+
+            Assert.Equal(new[] { "Project imported successfully. " }, messages.ToArray());
+            DataRow imported = NewestProject("K");
+            Assert.NotEqual(Convert.ToString(copy["ProjectGUID"]), Convert.ToString(imported["ProjectGUID"]));
+            Assert.StartsWith("Kläranlage Süd - Import", Convert.ToString(imported["ProjectName"]));
+        }
+
+        [Fact]
         public void Project_DeletedButNotWhileItIsOpen()
         {
             DataRow source = SavedProject("Crude Unit Revamp");
