@@ -91,14 +91,14 @@ namespace AL.CPQ.Forms
         }
         private void txtLiquidVelocityLimit_TextChanging(object sender, TextChangingEventArgs e)
         {
-            int val;
+            double val;
             string strNewValue = e.NewValue;
-            bool ValNumber = Int32.TryParse(strNewValue, out val);
-            // The change is allowed when the new text parses as an Int32, or is empty, or is a
-            // lone "-". It is also allowed when it contains the culture's decimal separator, which
-            // is first mapped to "." before the check. This lets partial input such as "-" or "1,"
-            // (on a comma culture) survive while typing. Any other text is rejected.
-            if ((ValNumber == false) && (strNewValue != string.Empty) && (strNewValue!="-") && strNewValue.ToString().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".").Contains(".") == false)
+            bool ValNumber = Double.TryParse(strNewValue, System.Globalization.NumberStyles.Float & ~System.Globalization.NumberStyles.AllowExponent, System.Globalization.CultureInfo.CurrentCulture, out val);
+            // The change is allowed when the new text parses as a number that the tolerance and
+            // the save can read, or is empty, or is a lone "-", a lone decimal separator or "-.",
+            // which the tolerance handler leaves unparsed. This lets partial input such as "-" or
+            // "1," (on a comma culture) survive while typing. Any other text is rejected.
+            if ((ValNumber == false) && (strNewValue != string.Empty) && (strNewValue!="-") && (strNewValue != System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) && (strNewValue != "-."))
             {
                 e.Cancel = true;
             }

@@ -238,6 +238,28 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void Project_VelocityLimitPastedWithItsUnit_IsRefused()
+        {
+            string limit = null;
+            _program.Run(() =>
+            {
+                ModifyProject project = OpenNewProject();
+                try
+                {
+                    Control box = ProgramSession.Field<Control>(project, "txtLiquidVelocityLimit");
+                    box.Text = "4.5";
+                    box.Text = "4.5 m/s";
+                    limit = box.Text;
+                }
+                finally
+                {
+                    CloseWithoutSaving(project);
+                }
+            });
+            Assert.Equal("4.5", limit);
+        }
+
+        [Fact]
         public void Project_WithoutCustomerIsRefused()
         {
             List<string> messages = _program.Run(() =>
