@@ -402,38 +402,10 @@ namespace Enterprise.Tests.AL.LineItems
 
                     Assert.Equal("", Result(lineItem, P2, FirstCondition));
                     Assert.True(lineItem.LineItemBL.ServiceConditions[0].ServiceCond_Fail);
-                }
-                finally
-                {
-                    Close(lineItem);
-                }
-            });
 
-            Assert.Equal(new[] { "Inlet pressure can not be less than or equal to differential pressure." }, messages);
-        }
-
-        [Fact]
-        public void RefusedDifferentialPressure_CalculateAsksForItAgain()
-        {
-            DataRow project = Project(_program);
-            List<string> messages = _program.Run(() =>
-            {
-                Lineitems lineItem = OpenNewLineItem(project);
-                try
-                {
-                    ChooseFluid(lineItem, Water);
-                    RadGridView grid = ProgramSession.Field<RadGridView>(lineItem, "rgvServiceConditions");
-                    grid.CurrentRow = grid.Rows[PressureDrop];
-                    grid.CurrentColumn = grid.Columns[0];
-                    ((RadToggleButtonElement)grid.TableElement.GetCellElement(grid.Rows[PressureDrop], grid.Columns[0]).Children[0]).ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
-                    Enter(lineItem, FlowLiquid, FirstCondition, "100");
-                    Enter(lineItem, P1, FirstCondition, "100");
-                    Enter(lineItem, Temperature, FirstCondition, "70");
-                    Enter(lineItem, PressureDrop, FirstCondition, "150");
-
-                    // The refused drop left no outlet pressure, so the condition is not sized.
+                    // The refused drop left no outlet pressure, so Calculate asks for it again
+                    // and the condition is not sized.
                     CommonAL.MainForm.rbtnCalculate_Click(null, EventArgs.Empty);
-
                     Assert.Equal("", Result(lineItem, Cv, FirstCondition));
                 }
                 finally
