@@ -868,7 +868,6 @@ namespace BL.CPQ
             {
                 ResultTable.Dispose();
             }
-            return ResultTable;
         }
 
 

@@ -556,9 +556,6 @@ namespace BL.CPQ
                 // table returned to the caller has always had Dispose called on it.
                 dataTable.Dispose();
             }
-            // This is not reached: the try block returns the table and the catch rethrows any
-            // failure to the caller.
-            return dataTable;
         }
         #endregion   
     }
