@@ -137,25 +137,26 @@ namespace AL.CPQ.Forms
                             string valveSize = datarow["ValveSize"].ToString().Substring(0, index);
                             DataRow foundRows;
                             // The packing price is looked up by the number before the first '-' in
-                            // the size, which must parse as an integer. If no LBRANGE..UBRANGE
-                            // band covers it, FirstOrDefault returns null and reading "Price"
-                            // throws.
-                            foundRows = CpuckPrice.Select("LBRANGE <=" + Convert.ToInt32(valveSize) + " AND UBRANGE >=" + Convert.ToInt32(valveSize) + "").FirstOrDefault();
-                            datarow["ActualPrice"] = foundRows["Price"];
+                            // the size; if it does not parse as an integer, 0 is used. If no
+                            // LBRANGE..UBRANGE band covers it, the packing price is 0.
+                            int ValveSizeIN = 0;
+                            int.TryParse(valveSize, out ValveSizeIN);
+                            foundRows = CpuckPrice.Select("LBRANGE <=" + ValveSizeIN + " AND UBRANGE >=" + ValveSizeIN + "").FirstOrDefault();
+                            datarow["ActualPrice"] = foundRows == null ? 0 : foundRows["Price"];
                         }
                         else
                         {
                             // A size without '-' is mapped to inches through the valve size
                             // reference table by its ValueId. If that ID is missing, ActualPrice
                             // stays null. If ValveSizeIn does not parse, 0 is used for the band
-                            // lookup.
+                            // lookup, and a size that no band covers gets a packing price of 0.
                             DataRow dt_valvesize = CommonShared.dtvalvesize_ref.Select("ValveSizeID=" + linebl1.SpecSet[Attributes.VALVESIZE].ValueId).FirstOrDefault();
                             int ValveSizeIN=0;
                             if(dt_valvesize!=null){
                               int.TryParse( dt_valvesize["ValveSizeIn"].ToString(),out ValveSizeIN);
                               DataRow foundRows;
                               foundRows = CpuckPrice.Select("LBRANGE <=" + Convert.ToInt32(ValveSizeIN) + "  AND UBRANGE >=" + ValveSizeIN + "").FirstOrDefault();
-                              datarow["ActualPrice"] = foundRows["Price"];
+                              datarow["ActualPrice"] = foundRows == null ? 0 : foundRows["Price"];
                             }
                         }
                     }
@@ -218,8 +219,8 @@ namespace AL.CPQ.Forms
 
             if (dt_sizes != null && dt_sizes.Rows.Count > 0)
             {
-                // Rows whose size found no packing band keep a null ActualPrice, and Field<int>
-                // throws on a null, so every listed size must have a price.
+                // Rows whose size is missing from the valve size reference table keep a null
+                // ActualPrice, and Field<int> throws on a null.
                 var SizesList = dt_sizes.AsEnumerable().Select(al => al.Field<int>("ActualPrice")).Distinct().ToList();
                 int maxvale = SizesList.Max();
                 bool IsMAx = false;
