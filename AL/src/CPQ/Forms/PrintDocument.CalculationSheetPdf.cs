@@ -62,8 +62,8 @@ namespace AL.CPQ.Forms
                 File.Delete(SelectedFilePath + "\\" + sTempFileName + ".pdf");
 
             }
-            // The condition count decides the layout. More than 6 adds a second page, fewer than 6
-            // hides it, and exactly 6 leaves the second sheet as the template has it.
+            // The condition count decides the layout. More than 6 adds a second page; 6 or fewer
+            // hides it.
             int intNumberofConditions = ServiceConditionCount(lineItemBL);
 
             DataTable dtConditions = lineItemBL.LineItemCondition();
@@ -269,9 +269,9 @@ namespace AL.CPQ.Forms
 
             try
             {
-                // With fewer than 6 conditions the second page is hidden, so only one sheet is
+                // With 6 or fewer conditions the second page is hidden, so only one sheet is
                 // visible.
-                if (intNumberofConditions < 6)
+                if (intNumberofConditions <= 6)
                 {
                     xlWorksheet = xlWorkbook.Worksheets["SIZING CALCULATION 2"];
                     if (xlWorksheet != null)
