@@ -168,6 +168,7 @@ namespace AL.CPQ.Forms
             catch (Exception ex)
             {
                 string details = String.Format("The file cannot be opened on your system.\nError message: {0}", ex.Message);
+                throw;
             }
             finally
             {
