@@ -392,7 +392,7 @@ namespace AL.CPQ.Forms
                                     ds.WriteXml(sw, XmlWriteMode.WriteSchema);
                                     string xmlString = sw.ToString();
 
-                                    using (GZipStream compressionStream = new GZipStream(File.OpenWrite(filePath),
+                                    using (GZipStream compressionStream = new GZipStream(File.Create(filePath),
                                     CompressionMode.Compress))
                                     {
                                         // StreamWriter writes UTF-8. Disposing it also closes the
@@ -510,7 +510,7 @@ namespace AL.CPQ.Forms
                                             ds.WriteXml(sw, XmlWriteMode.WriteSchema);
                                             string xmlString = sw.ToString();
 
-                                            using (GZipStream compressionStream = new GZipStream(File.OpenWrite(filePath),
+                                            using (GZipStream compressionStream = new GZipStream(File.Create(filePath),
                                             CompressionMode.Compress))
                                             {
                                                 using (StreamWriter str = new StreamWriter(compressionStream))

@@ -423,6 +423,7 @@ namespace Enterprise.Tests.AL.Projects
             DataRow source = SavedProject("Crude Unit Revamp");
             int items = LineItemCount(source["ProjectGUID"]);
             string file = System.IO.Path.Combine(_program.Server.DataFolder, "Crude Unit Revamp.pxp");
+            System.IO.File.WriteAllBytes(file, new byte[4 << 20]); // a larger earlier file of that name is replaced
 
             _program.FileToPick = file;
             List<string> messages = _program.Run(() =>
@@ -430,8 +431,8 @@ namespace Enterprise.Tests.AL.Projects
                 SelectProject(Convert.ToInt32(source["ProjectID"]));
                 ProgramSession.Click(CommonAL.MainForm, "rbtnExport_Click_1");
             });
-            Assert.Equal(new[] { "Project exported successfully. " }, messages.ToArray());
-            Assert.True(System.IO.File.Exists(file), file);
+            Assert.Equal("Project exported successfully. ", messages.Last()); // after the dialog's replace prompt
+            Assert.True(new System.IO.FileInfo(file).Length < 4 << 20, "the earlier file's tail is left after the export");
 
             _program.FileToPick = file;
             messages = _program.Run(() => ProgramSession.Click(CommonAL.MainForm, "rbtnImport_Click_2"));
