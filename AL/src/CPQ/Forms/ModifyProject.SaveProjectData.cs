@@ -45,9 +45,13 @@ namespace AL.CPQ.Forms
             {
                 csUnitValueAmbientMinimum.TextBoxComponent.Text = sEmpty;
             }
+            // After this, the maximum ambient text is either user input or the culture-formatted
+            // zero, which the range check and the save below can parse.
+            if (csUnitValueAmbientMax.TextBoxComponent.Text == string.Empty || csUnitValueAmbientMax.TextBoxComponent.Text == "-" || csUnitValueAmbientMax.TextBoxComponent.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueAmbientMax.TextBoxComponent.Text == "-.")
+            {
+                csUnitValueAmbientMax.TextBoxComponent.Text = sEmpty;
+            }
 
-            // At this point only the minimum ambient box has been normalised. The maximum is
-            // normalised after all three range checks, so here only an empty maximum counts as 0.
             if (Convert.ToDouble(csUnitValueAmbientMinimum.TextBoxComponent.Text == "" ? "0" : csUnitValueAmbientMinimum.TextBoxComponent.Text) > Convert.ToDouble(csUnitValueAmbientMax.TextBoxComponent.Text == "" ? "0" : csUnitValueAmbientMax.TextBoxComponent.Text))
             {
                 // On any failed range check the offending maximum is cleared and focused, and the
@@ -78,13 +82,6 @@ namespace AL.CPQ.Forms
                 return;
             }
 
-
-            // After this, the maximum ambient text is either user input or the culture-formatted
-            // zero, which line 84 can parse.
-            if (csUnitValueAmbientMax.TextBoxComponent.Text == string.Empty || csUnitValueAmbientMax.TextBoxComponent.Text == "-" || csUnitValueAmbientMax.TextBoxComponent.Text == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator || csUnitValueAmbientMax.TextBoxComponent.Text == "-.")
-            {
-                csUnitValueAmbientMax.TextBoxComponent.Text = sEmpty;
-            }
             ProjectBL.MinAmbientTempUnit = Convert.ToInt32(csUnitValueAmbientMinimum.DropDownComponent.SelectedValue);
             ProjectBL.MaxAmbientTempUnit = Convert.ToInt32(csUnitValueAmbientMax.DropDownComponent.SelectedValue);
             ProjectBL.MaximumAmbientTemp = Convert.ToDouble(csUnitValueAmbientMax.TextBoxComponent.Text);

@@ -189,7 +189,9 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void Project_CreatedSavedAndEdited()
         {
-            DataRow saved = SaveNewProject(_program, "Harbour Pump Station");
+            // A maximum ambient temperature left as a lone minus saves as 0.
+            DataRow saved = SaveNewProject(_program, "Harbour Pump Station",
+                project => ProgramSession.Field<global::AL.Common.DraviNo.CsUnitValueInput1>(project, "csUnitValueAmbientMax").TextBoxComponent.Text = "-");
             Assert.Equal(FirstCustomer(), Convert.ToString(saved["Customer"]));
 
             _program.Run(() =>
