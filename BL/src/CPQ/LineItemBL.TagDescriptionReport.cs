@@ -250,11 +250,10 @@ namespace BL.CPQ
                 // '-' expects exactly three parts.
                 CultureInfo ci = CultureInfo.CreateSpecificCulture("en-US");
                 string vFormat = "{0:dd-MMM-yy}";
-                string[] revDateArr = string.Format(ci, vFormat, DateTime.Now.Date.ToString("dd-MMM-yy")).Split('-');
+                string[] revDateArr = string.Format(ci, vFormat, Convert.ToDateTime(tblRev.Rows[0]["RevisionDate"]).ToString("dd-MMM-yy")).Split('-');
                 char c = revDateArr[1].First();
                 string tmpMonth = c.ToString().ToUpper() + revDateArr[1].Substring(1);
-                // Every revision column gets the date of the report run, not a date stored with
-                // the revision.
+                // Each revision column gets the date stored with that revision.
                 dr["LineItemRevisionDate" + i] = revDateArr[0] + "-" + tmpMonth + "-" + revDateArr[2];
 
                 //Putting person signature details
@@ -361,11 +360,11 @@ namespace BL.CPQ
                     //Gettinf signature details for last person who modified the record for each revision
                     revdata = CommonDL.getUserRevisionSignatureDetails(tblRev.Rows[0]["LastModifiedBy"].ToString());
 
-                    // Same date formatting as above: the run date, with the first letter of the
-                    // month raised to upper case.
+                    // Same date formatting as above: the revision's own date, with the first
+                    // letter of the month raised to upper case.
                     CultureInfo ci = CultureInfo.CreateSpecificCulture("en-US");
                     string vFormat = "{0:dd-MMM-yy}";
-                    string[] revDateArr = string.Format(ci, vFormat, DateTime.Now.Date.ToString("dd-MMM-yy")).Split('-');
+                    string[] revDateArr = string.Format(ci, vFormat, Convert.ToDateTime(tblRev.Rows[0]["RevisionDate"]).ToString("dd-MMM-yy")).Split('-');
                     char c = revDateArr[1].First();
                     string tmpMonth = c.ToString().ToUpper() + revDateArr[1].Substring(1);
                     dr["LineItemRevisionDate" + i] = revDateArr[0] + "-" + tmpMonth + "-" + revDateArr[2];

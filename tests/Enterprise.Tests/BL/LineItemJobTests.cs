@@ -1,7 +1,9 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using BL.Common;
 using BL.CPQ;
+using DL.Common;
 using Enterprise.Tests.Database;
 using Shared;
 using Xunit;
@@ -193,6 +195,35 @@ namespace Enterprise.Tests.BL
             Assert.Empty(item.LineItemPricings);
             Assert.Empty(item.PartsList);
             Assert.Empty(item.LineItemLeadTimes);
+        }
+
+        [Fact]
+        public void SparePartHeaderDatesTheRevisionWithItsOwnDate()
+        {
+            LineItemBL item = NewValveLineItem();
+            item.RevisionDate = new DateTime(2024, 3, 5);
+            item.LastModifiedBy = CommonBL.GetUserFullName(CommonShared.LoginUserId);
+            item.Save();
+            // The project's country, as the project form picks it (United States).
+            item.ProjectBL.Country = 50083;
+            // The spare part list's header cells, as its template names them.
+            string[] labels = { "PlantCountry", "Item", "Quantity", "CustRFQPO", "Tag", "Service", "Customer", "ProjectName",
+                "LineItemRevisionDate0", "RevDescription0", "RevNo0", "MADEBY0", "CHKBY0", "APPROV. BY0" };
+            try
+            {
+                for (int i = 0; i < labels.Length; i++)
+                {
+                    SQLFunctions.ExecuteNonQuery("INSERT INTO NonSpecAttributes (Id, ProductId, AttributeId, Location, FormLabel, CellRange, ReportType) VALUES (@Id, 0, 0, @Id, @Label, 'A1', @Report)", CommonShared.ConnectionType.Master,
+                        new SqlParameter("@Id", 99001 + i), new SqlParameter("@Label", labels[i]), new SqlParameter("@Report", ((int)CommonShared.ReportTypes.FRM_SparePartList).ToString()));
+                }
+                CommonBL.ClearCache();
+                Assert.Equal("05-Mar-24", item.SpearPartHeader().Rows[0]["LineItemRevisionDate0"]);
+            }
+            finally
+            {
+                SQLFunctions.ExecuteNonQuery("DELETE FROM NonSpecAttributes WHERE Id > 99000", CommonShared.ConnectionType.Master);
+                CommonBL.ClearCache();
+            }
         }
     }
 }
