@@ -768,31 +768,31 @@ namespace BL.CPQ
                             break;
                         case "102.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSubmittalby"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSubmittalby"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSubmittalby"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "103.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblCompany"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblCompany"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblCompany"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "104.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblContactInfo"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblContactInfo"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblContactInfo"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "105.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFactoryReview"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFactoryReview"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFactoryReview"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "106.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblGasFlowRate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblGasFlowRate"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblGasFlowRate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
@@ -804,463 +804,463 @@ namespace BL.CPQ
                             break;
                         case "108.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAirSetModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAirSetModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAirSetModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "109.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSOLModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSOLModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSOLModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "110.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSwitchModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSwitchModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSwitchModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "111.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSwitchType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSwitchType"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSwitchType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "112.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAllowNoise"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAllowNoise"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAllowNoise"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "113.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblValveFunction"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblValveFunction"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblValveFunction"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "114.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblDesignTempPress"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblDesignTempPress"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblDesignTempPress"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "115.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSpecGravMolWt"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSpecGravMolWt"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSpecGravMolWt"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "116.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblValveVelocity"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblValveVelocity"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblValveVelocity"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "117.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPipeVelocity"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPipeVelocity"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPipeVelocity"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "118.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPressureDrop"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPressureDrop"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPressureDrop"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "119.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblActTypeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblActTypeMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblActTypeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "120.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblActSizeSpring"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblActSizeSpring"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblActSizeSpring"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "121.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAirFail"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAirFail"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAirFail"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "122.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblVolumTank"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblVolumTank"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblVolumTank"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "123.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblTubingSizeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblTubingSizeMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblTubingSizeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "124.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFittingMfgMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFittingMfgMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFittingMfgMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "125.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblHandWheel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblHandWheel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblHandWheel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "126.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblORingsStroke"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblORingsStroke"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblORingsStroke"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "127.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblValveModelStyle"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblValveModelStyle"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblValveModelStyle"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "128.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSizePressureRating"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSizePressureRating"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSizePressureRating"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "129.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblTrimCvChar"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblTrimCvChar"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblTrimCvChar"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "130.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFlowDir"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFlowDir"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFlowDir"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "131.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBodyMatBonnetMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBodyMatBonnetMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBodyMatBonnetMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "132.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblEndConn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblEndConn"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblEndConn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "133.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFlangeFinish"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFlangeFinish"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFlangeFinish"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "134.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBonnetType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBonnetType"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBonnetType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "135.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblTrimTypeSealMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblTrimTypeSealMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblTrimTypeSealMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "136.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPlugMatFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPlugMatFacing"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPlugMatFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "137.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPlugStemFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPlugStemFacing"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPlugStemFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "138.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSeatMatFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSeatMatFacing"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSeatMatFacing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "139.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblRetainMatSleeveMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblRetainMatSleeveMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblRetainMatSleeveMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "140.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblGuideUppLow"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblGuideUppLow"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblGuideUppLow"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "141.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPackMatStyle"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPackMatStyle"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPackMatStyle"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "142.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPackLiveLoad"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPackLiveLoad"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPackLiveLoad"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "143.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBonnetPortBodyDrain"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBonnetPortBodyDrain"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBonnetPortBodyDrain"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "144.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBellowMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBellowMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBellowMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "145.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPBDgn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPBDgn"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPBDgn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "146.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBodyBoltBonnetFlg"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBodyBoltBonnetFlg"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBodyBoltBonnetFlg"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "147.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblGaskets"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblGaskets"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblGaskets"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "148.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblGlandFlangeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblGlandFlangeMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblGlandFlangeMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "149.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblGlandFlangeBolting"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblGlandFlangeBolting"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblGlandFlangeBolting"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "150.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSeatConfig"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSeatConfig"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSeatConfig"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "151.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblTypeMfg"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblTypeMfg"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblTypeMfg"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "152.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "153.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSignal"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSignal"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSignal"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "154.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblElecConn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblElecConn"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblElecConn"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "155.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblEnclosureMatl"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblEnclosureMatl"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblEnclosureMatl"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "156.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblElecProtection"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblElecProtection"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblElecProtection"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "157.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblIndMfg/Model"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblIndMfg/Model"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblIndMfg/Model"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "158.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSensorType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSensorType"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSensorType"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "159.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSensToIndicate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSensToIndicate"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSensToIndicate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "160.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSensorModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSensorModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSensorModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "161.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblEnclosed"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblEnclosed"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblEnclosed"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "163.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblEleConProtect"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblEleConProtect"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblEleConProtect"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "164.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblMfgModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblMfgModel"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblMfgModel"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "165.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblBodyMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblBodyMat"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblBodyMat"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "166.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblActionPort"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblActionPort"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblActionPort"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "167.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblVoltagePower"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblVoltagePower"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblVoltagePower"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "169.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAFRMfg/Model"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAFRMfg/Model"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAFRMfg/Model"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "170.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAFRMatl/Mesh"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAFRMatl/Mesh"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAFRMatl/Mesh"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "171.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFlowBooster"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFlowBooster"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFlowBooster"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "172.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblQuickExhaust"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblQuickExhaust"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblQuickExhaust"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "173.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblAirLockup"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblAirLockup"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblAirLockup"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "174.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblJunctionBox"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblJunctionBox"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblJunctionBox"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "175.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblTerminal/Matl"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblTerminal/Matl"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblTerminal/Matl"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "176.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblLoDBPlate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblLoDBPlate"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblLoDBPlate"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "177.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblSize/Rating"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblSize/Rating"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblSize/Rating"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "178.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPaint/Testing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPaint/Testing"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPaint/Testing"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "179.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblHydro/SeatLeak"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblHydro/SeatLeak"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblHydro/SeatLeak"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "180.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblFunctionalTest"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblFunctionalTest"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblFunctionalTest"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "181.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblMatrialTestCert"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblMatrialTestCert"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblMatrialTestCert"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "182.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblDrawings"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblDrawings"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblDrawings"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "183.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblCOO/COC"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblCOO/COC"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblCOO/COC"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "184.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblCustInsp/Test"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblCustInsp/Test"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblCustInsp/Test"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "185.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblIBR/CE/ATEX"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblIBR/CE/ATEX"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblIBR/CE/ATEX"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
                         case "186.000":
                             if (dr["Label"] == DBNull.Value)
-                                drnew["lblPacking/Cleaning"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
+                                drnew["lblPacking/Cleaning"] = Convert.ToString(dr["Label"]);
                             else
                                 drnew["lblPacking/Cleaning"] = CommonShared.GetString(Convert.ToInt32(dr["Label"]));
                             break;
