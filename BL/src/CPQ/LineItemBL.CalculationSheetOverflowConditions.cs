@@ -184,11 +184,11 @@ namespace BL.CPQ
                         _DataRow["RecoveryFactor" + i.ToString()] = CommonBL.SetCommonFormat(ServiceConditions[i].FL).Trim();
                         _DataRow["CriticalFlowFactor" + i.ToString()] = CommonBL.SetCommonFormat(ServiceConditions[i].Xf).Trim();
 
-                        // Removing "0.000" and "0,000" blanks a zero velocity under both decimal
-                        // separators. This is a substring replace, so it also cuts that text out
-                        // of a longer number. For example, "10.0005" would lose its "0.000" and
-                        // become "15".
-                        _DataRow["VelocityinUpstreamPipe" + i.ToString()] = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityPipeInlet.value).Trim().Replace("0.000", "").Replace("0,000", "");
+                        // A zero velocity formats as "0.000" or "0,000", depending on the decimal
+                        // separator, and is blanked. Only the whole text is compared, so a longer
+                        // number such as "10,000" keeps all its digits.
+                        var upstreamVelocity = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityPipeInlet.value).Trim();
+                        _DataRow["VelocityinUpstreamPipe" + i.ToString()] = (upstreamVelocity == "0.000" || upstreamVelocity == "0,000") ? "" : upstreamVelocity;
                         _DataRow["VelocityatValveOutlet" + i.ToString()] = CommonBL.SetCommonFormat(ServiceConditions[i].VelocityValveOutlet.value).Trim();
                         _DataRow["VelocityinDownstreamPipe" + i.ToString()] = SetCommonFormat(ServiceConditions[i].VelocityPipeOutlet.value).Trim();
                         // Mach numbers go through their own formatter, so their decimal places can
