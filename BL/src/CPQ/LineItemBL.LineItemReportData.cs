@@ -682,11 +682,10 @@ namespace BL.CPQ
                 dtRptFile.Columns.Add("CHKBY" + chararr[j]);
                 dtRptFile.Columns.Add("APPROV. BY" + chararr[j]);
 
-                // The revision date is always today's date, formatted the same way as
-                // RevisionDate. The month part is taken from DateString, which was computed
-                // earlier.
-                string[] Revisionstring = String.Format(System.Globalization.CultureInfo.CreateSpecificCulture("en-US"), "{0:dd-MMM-yy}", DateTime.Now.Date.ToString("dd-MMM-yy")).Split('-');
-                string Month1 = DateString[1].First().ToString().ToUpper() + DateString[1].Substring(1);
+                // The revision date is the one stored with the revision, formatted the same way
+                // as RevisionDate.
+                string[] Revisionstring = String.Format(System.Globalization.CultureInfo.CreateSpecificCulture("en-US"), "{0:dd-MMM-yy}", Convert.ToDateTime(dtRevision1.Rows[j]["RevisionDate"]).ToString("dd-MMM-yy")).Split('-');
+                string Month1 = Revisionstring[1].First().ToString().ToUpper() + Revisionstring[1].Substring(1);
                 rptSr["LineItemRevisionDate" + chararr[j]] = Revisionstring[0] + "-" + Month1 + "-" + Revisionstring[2];
                 // Revision 0 is labelled as the first issue and any higher number as a revision. A
                 // negative RevNo leaves the description unset.

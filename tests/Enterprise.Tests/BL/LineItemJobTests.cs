@@ -198,7 +198,7 @@ namespace Enterprise.Tests.BL
         }
 
         [Fact]
-        public void SparePartHeaderDatesTheRevisionWithItsOwnDate()
+        public void SparePartAndLineItemHeadersDateTheRevisionWithItsOwnDate()
         {
             LineItemBL item = NewValveLineItem();
             item.RevisionDate = new DateTime(2024, 3, 5);
@@ -218,6 +218,7 @@ namespace Enterprise.Tests.BL
                 }
                 CommonBL.ClearCache();
                 Assert.Equal("05-Mar-24", item.SpearPartHeader().Rows[0]["LineItemRevisionDate0"]);
+                Assert.Equal("05-Mar-24", item.GetLineItem().Rows[0]["LineItemRevisionDateA"]);
             }
             finally
             {
