@@ -97,10 +97,10 @@ namespace BL.CPQ
                         dr_LineItemConditionForReport["CriticalDeltaP" + serCondition] = SetCommonFormat(ServiceConditions[serCondition].ChokeDrop.value);
                         dr_LineItemConditionForReport["RecoveryFactor" + serCondition] = CommonBL.SetCommonFormat(ServiceConditions[serCondition].FL);
                         dr_LineItemConditionForReport["CriticalFlowFactor" + serCondition] = CommonBL.SetCommonFormat(ServiceConditions[serCondition].Xf);
-                        // A zero inlet velocity prints as blank. Both decimal separators are
-                        // removed because the format depends on culture. This is a plain text
-                        // replace, so a value such as "10.0005" would also lose its "0.000" part.
-                        dr_LineItemConditionForReport["VelocityinUpstreamPipe" + serCondition] = CommonBL.SetCommonFormat(ServiceConditions[serCondition].VelocityPipeInlet.value).Replace("0.000", "").Replace("0,000", "");
+                        // A zero inlet velocity prints as blank under either decimal separator.
+                        // Only the whole text is compared, so a longer number keeps all its digits.
+                        var upstreamVelocity = CommonBL.SetCommonFormat(ServiceConditions[serCondition].VelocityPipeInlet.value);
+                        dr_LineItemConditionForReport["VelocityinUpstreamPipe" + serCondition] = (upstreamVelocity == "0.000" || upstreamVelocity == "0,000") ? "" : upstreamVelocity;
                         dr_LineItemConditionForReport["VelocityatValveOutlet" + serCondition] = CommonBL.SetCommonFormat(ServiceConditions[serCondition].VelocityValveOutlet.value);
                         dr_LineItemConditionForReport["VelocityinDownstreamPipe" + serCondition] = SetCommonFormat(ServiceConditions[serCondition].VelocityPipeOutlet.value);
                         // Mach numbers use their own formatter, separate from the velocity format.
@@ -817,12 +817,12 @@ namespace BL.CPQ
                         // The signature lookup must return at least one row, because Rows[0] is
                         // read unconditionally below.
                         signCols = DL.Common.CommonDL.getUserRevisionSignatureDetails(dtRevision.Rows[0]["LastModifiedBy"].ToString());
-                        // The date is always today's, not the revision's. It is formatted in the
+                        // The date is the one stored with the revision. It is formatted in the
                         // current culture as dd-MMM-yy, split on '-', and the month's first letter
                         // is upper-cased. The split assumes the text has exactly three
                         // dash-separated parts; a culture whose month name contains no letters or
                         // has a different shape can throw or misalign the parts.
-                        string[] splitRevisionDate = String.Format(System.Globalization.CultureInfo.CreateSpecificCulture("en-US"), "{0:dd-MMM-yy}", System.DateTime.Now.Date.ToString("dd-MMM-yy")).Split('-');
+                        string[] splitRevisionDate = String.Format(System.Globalization.CultureInfo.CreateSpecificCulture("en-US"), "{0:dd-MMM-yy}", Convert.ToDateTime(dtRevision.Rows[0]["RevisionDate"]).ToString("dd-MMM-yy")).Split('-');
                         string strDay = splitRevisionDate[1].First().ToString().ToUpper() + splitRevisionDate[1].Substring(1);
                         dr_LineItemConditionForReport["LineItemRevisionDate" + RevisonCounter] = splitRevisionDate[0] + "-" + strDay + "-" + splitRevisionDate[2];
                         // All three signature cells are prefixed with the PreparedBy label,
