@@ -745,8 +745,9 @@ namespace AL.CPQ.Forms
                                             // This section's table names its revision columns
                                             // LineItem0 and LineItem1 instead of LineItemLatest
                                             // and LineItemPrevious. Those names must match the
-                                            // table that is bound for this node.
-                                            if (Row["Attributes"] == Row["Attributes"] && Row["LineItem0"] != Row["LineItem1"] && Convert.ToBoolean(Row["IsValueChanged"]))
+                                            // table that is bound for this node. With a single
+                                            // revision there is no LineItem1 and no row is kept.
+                                            if (dt_ProductData.Columns.Contains("LineItem1") && Row["Attributes"] == Row["Attributes"] && Row["LineItem0"] != Row["LineItem1"] && Convert.ToBoolean(Row["IsValueChanged"]))
                                             {
                                                 DR = dt_ProductDataFilter.NewRow();
 

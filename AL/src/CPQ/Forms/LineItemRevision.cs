@@ -281,9 +281,9 @@ namespace AL.CPQ.Forms
                 {
                     // The change check compares only the LineItem0 and LineItem1 columns. These
                     // columns exist only if GetRevisionData returned at least two rows; with
-                    // fewer, the column lookup throws. Any columns from a third revision onward
+                    // fewer, nothing is marked changed. Any columns from a third revision onward
                     // are never compared.
-                    if (dtSource.Rows[row]["LineItem0"].ToString().Trim() != dtSource.Rows[row]["LineItem1"].ToString().Trim())
+                    if (dtSource.Columns.Contains("LineItem1") && dtSource.Rows[row]["LineItem0"].ToString().Trim() != dtSource.Rows[row]["LineItem1"].ToString().Trim())
                     {
                         dtSource.Rows[row]["IsValueChanged"] = true;
                     }

@@ -71,5 +71,56 @@ namespace Enterprise.Tests.AL.Projects
             }
             Assert.Empty(_program.DisabledWindows());
         }
+
+        [Fact]
+        public void CompareRevision_LineItemSavedAsNewRevisionOfTheSameProjectRevision_OpensWithItsItemInformation()
+        {
+            DataRow project = LineItemJobTests.Project(_program);
+            DataTable shown = null;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = PricingAndSaveJobTests.CalculatedLineItem(project);
+                string guid;
+                try
+                {
+                    ProgramSession.Field<Control>(lineItem, "txtTag").Text = "CR-2";
+                    ProgramSession.Field<Control>(lineItem, "radTbItemNo").Text = "2";
+                    PricingAndSaveJobTests.SaveFromTheRibbon();
+                    guid = lineItem.LineItemBL.LineItemGUID;
+                }
+                finally
+                {
+                    LineItemJobTests.Close(lineItem);
+                }
+                LineItemJobTests.UseSeededProfile();
+                lineItem = PricingAndSaveJobTests.Reopen(project, guid);
+                try
+                {
+                    PricingAndSaveJobTests.SaveFromTheRibbon("radMenuItemSaveasRevision");
+                    Assert.True(CommonAL.MainForm.IsLISaved);
+                }
+                finally
+                {
+                    LineItemJobTests.Close(lineItem);
+                }
+
+                ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
+                ProgramSession.Invoke(CommonAL.ProjectManager, "radGridLineitems_Enter", null, EventArgs.Empty);
+                foreach (GridViewRowInfo row in CommonAL.ProjectManager.radGridLineitems.Rows)
+                {
+                    row.Cells["chkboxlineitem"].Value = Convert.ToString(row.Cells["Tag"].Value) == "CR-2";
+                }
+                DocumentJobTests.WhenOpen<LineItemRevision>(comparison =>
+                {
+                    ProgramSession.Field<RadCheckBox>(comparison, "chkShowChanges").Checked = false;
+                    shown = ((DataTable)comparison.rgvLineItemRevPrevious.DataSource).Copy();
+                    ProgramSession.Click(comparison, "rbtnCloseRev_Click");
+                });
+                ProgramSession.Click(CommonAL.MainForm, "btnCompareRevision_Click");
+                DocumentJobTests.ThrowDialogError();
+            });
+
+            Assert.Equal("CR-2", shown.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["Attributes"]) == "Tag")["LineItem0"]);
+        }
     }
 }
