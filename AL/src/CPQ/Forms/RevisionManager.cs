@@ -167,14 +167,14 @@ namespace AL.CPQ.Forms
                         }
                         else
                         {
-                            Convert.ToDateTime(dtProjectRev.Rows[j]["SubmissionDate"]);
+                            dtSbmDateNull = Convert.ToDateTime(dtProjectRev.Rows[j]["SubmissionDate"]);
                         }
                         rgvProjectRevision.Rows.Add(dtProjectRev.Rows[j]["ProjectRevNo"],
                                        dtProjectRev.Rows[j]["ProjectId"]
                                        , dtProjectRev.Rows[j]["ProjectName"]
                                        , dtProjectRev.Rows[j]["Customer"]
-                                       , DateTime.Now
-                                       , DateTime.Now
+                                       , dtSbmDateNull
+                                       , dtProjectRev.Rows[j]["AwardDate"]
                                        , dtProjectRev.Rows[j]["QuotedPrice"]
                                        , strCurrencyCode
                                        , Shared.CommonShared.UserName

@@ -111,6 +111,22 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void RevisionManager_ListsTheProjectRevisionWithItsSavedDates()
+        {
+            DataRow project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = 'Crude Unit Revamp'", CommonShared.ConnectionType.User).Rows[0];
+            object[] shown = null;
+            _program.Run(() =>
+            {
+                ProjectJobTests.SelectProject(Convert.ToInt32(project["ProjectID"]));
+                using (RevisionManager form = new RevisionManager(CommonAL.RevisionFor.Project))
+                {
+                    shown = new[] { form.rgvProjectRevision.Rows[0].Cells["SubmissionDate"].Value, form.rgvProjectRevision.Rows[0].Cells["AwardDate"].Value };
+                }
+            });
+            Assert.Equal(new[] { project["SubmissionDate"], project["AwardDate"] }, shown);
+        }
+
+        [Fact]
         public void RevisedLineItem_ASpecPickedAndSaved_LeavesTheEarlierRevisionsSpec()
         {
             const int LeakageClass = 30080, ClassV = 70021;
