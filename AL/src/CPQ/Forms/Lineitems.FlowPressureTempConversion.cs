@@ -14,9 +14,9 @@ namespace AL.CPQ.Forms
     {
         /// <summary>
         /// Converts every column's gas flow from eOldValue to eNewValue. The conversion needs P1,
-        /// temperature, MW and Z, so a column missing any of them is not converted and the user
-        /// gets an error instead. Grid column i maps to ServiceConditions[i - 2]. Column 0 holds
-        /// the row caption, which the messages reuse.
+        /// temperature, MW and Z, so a column missing any of them is not converted: the user
+        /// gets an error instead and the column's flow is emptied. Grid column i maps to
+        /// ServiceConditions[i - 2]. Column 0 holds the row caption, which the messages reuse.
         /// </summary>
         private void GasFlowrateConversion(long eNewValue, long eOldValue)
         {
@@ -47,8 +47,8 @@ namespace AL.CPQ.Forms
                     {
                         result[3] = 11;
                     }
-                    // Any non-zero slot means at least one input is missing. That column's flow is
-                    // left unconverted, but line 92 still stamps it with the new unit.
+                    // Any non-zero slot means at least one input is missing. That column's flow
+                    // cannot be converted, so it is emptied rather than kept under the new unit.
                     if (result.Max() > 0)
                     {
                         string _errorMessage = CommonShared.GetString(CommonShared.CurrentLanguage, 15001) + " ";
@@ -63,16 +63,22 @@ namespace AL.CPQ.Forms
                         _errorMessage = _errorMessage.Substring(0, _errorMessage.Length - 2); //To remove coma
 
                         RadMessageBox.Show(_errorMessage, CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                        rgvServiceConditions.Rows[1].Cells[i].Value = "";
+                        LineItemBL.ServiceConditions[i - 2].FlowRateGas = new CommonShared.tUnitValue(0, eNewValue);
                     }
                     else if (LineItemBL.ServiceConditions[i - 2].MW == 0)
                     {
                         // MW and Z are divisors in the density formula below, so a zero in either
-                        // is reported and the conversion is skipped.
+                        // is reported and the flow is emptied, as for a missing input.
                         RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15002) + " " + rgvServiceConditions.Rows[9].Cells[0].Value, CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                        rgvServiceConditions.Rows[1].Cells[i].Value = "";
+                        LineItemBL.ServiceConditions[i - 2].FlowRateGas = new CommonShared.tUnitValue(0, eNewValue);
                     }
                     else if (LineItemBL.ServiceConditions[i - 2].Z == 0)
                     {
                         RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15002) + " " + rgvServiceConditions.Rows[11].Cells[0].Value, CommonShared.AppTitle, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                        rgvServiceConditions.Rows[1].Cells[i].Value = "";
+                        LineItemBL.ServiceConditions[i - 2].FlowRateGas = new CommonShared.tUnitValue(0, eNewValue);
                     }
                     else
                     {
@@ -113,8 +119,8 @@ namespace AL.CPQ.Forms
                         rgvServiceConditions.Rows[1].Cells[i].Value = CommonBL.SetCommonFormat(LineItemBL.ServiceConditions[i - 2].FlowRateGas.value);
                     }
                 }
-                // Runs for every column, including empty or failed ones. Afterwards every column
-                // is tagged with eNewValue whether or not its value was converted.
+                // Runs for every column, including empty ones. Afterwards every column is
+                // tagged with eNewValue; a flow that could not be converted was emptied above.
                 LineItemBL.ServiceConditions[i - 2].FlowRateGas = new CommonShared.tUnitValue(LineItemBL.ServiceConditions[i - 2].FlowRateGas.value, eNewValue);
             }
             // Makes sure the grid-wide unit on element 0 is eNewValue once the loop ends.

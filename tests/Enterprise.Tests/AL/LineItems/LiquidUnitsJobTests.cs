@@ -229,6 +229,35 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void AGasFlowWithoutItsTemperature_IsNotCarriedIntoAnotherUnit()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    ChooseFluid(lineItem, Air);
+                    Enter(lineItem, FlowGas, FirstCondition, "100000");
+                    Enter(lineItem, P1, FirstCondition, "100");
+
+                    // Without the temperature the flow can't be converted, so it is emptied
+                    // rather than shown as 100000 Mscfh.
+                    ChooseUnit(lineItem, FlowGas, "Mscfh");
+
+                    Assert.Equal("", Result(lineItem, FlowGas, FirstCondition));
+                    Assert.Equal(0, lineItem.LineItemBL.ServiceConditions[0].FlowRateGas.value);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Equal(new[] { "Please enter a valid value for Temperature, Molecular Weight, Compressibility Factor (Z)" }, messages);
+        }
+
+        [Fact]
         public void ACaseWithoutItsInletPressure_IsRefused()
         {
             DataRow project = Project(_program);
