@@ -177,11 +177,17 @@ namespace AL.CPQ.Forms
             {
                 LineItemBL.ServiceConditions.LineNum_FlowCoefficient = LineItemBL.LineNum_FlowCoefficient;
                 LineItemBL.ServiceConditions.ReferenceNum_FlowCoefficient = LineItemBL.ReferenceNum_FlowCoefficient;
-                // Depends on the valve size spec existing and on a matching row. FirstOrDefault
-                // returns null when nothing matches, and dr is then dereferenced.
-                DataRow[] drs = CommonShared.dtvalvesize_ref.Select("ValveSizeID = " + LineItemBL.SpecSet[Attributes.ValveSize].ValueId);
-                DataRow dr = drs.FirstOrDefault();
-                LineItemBL.ServiceConditions.valveSize = LineItemBL.ServiceConditions._sizingDataFromUserInput.valveSize = Convert.ToDouble(dr["ValveSizeIn"]);
+                // The size is taken from the valve size spec's row. With no spec or no matching
+                // row the size stays 0, and the outlet area below falls back to the pipe's.
+                if (LineItemBL.SpecSet[Attributes.ValveSize] != null)
+                {
+                    DataRow[] drs = CommonShared.dtvalvesize_ref.Select("ValveSizeID = " + LineItemBL.SpecSet[Attributes.ValveSize].ValueId);
+                    DataRow dr = drs.FirstOrDefault();
+                    if (dr != null)
+                    {
+                        LineItemBL.ServiceConditions.valveSize = LineItemBL.ServiceConditions._sizingDataFromUserInput.valveSize = Convert.ToDouble(dr["ValveSizeIn"]);
+                    }
+                }
             }
 
             if (LineItemBL.ServiceConditions.ratingGroupID == 0)
