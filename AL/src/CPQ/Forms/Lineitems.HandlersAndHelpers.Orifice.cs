@@ -70,8 +70,7 @@ namespace AL.CPQ.Forms
                 if (LineItemBL.IsOrificePlateAccepted > 0 && LineItemBL.Orifice_NumberOfPlates >= 3)
                 {
                     LineItemBL.SpecSet[Attributes.Style_TYP_Orificekit_Size3].ValueId = CommonBL.GetStringIDForString(ddlPlate3Size.Text.Trim());
-                    // Unlike the other plate slots, plate 3 is stored with Accepted status.
-                    LineItemBL.SpecSet[Attributes.Style_TYP_Orificekit_Size3].Status = SpecStatus.Accepted;
+                    LineItemBL.SpecSet[Attributes.Style_TYP_Orificekit_Size3].Status = SpecStatus.Changed;
                 }
                 else
                 {
