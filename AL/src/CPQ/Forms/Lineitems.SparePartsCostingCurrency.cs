@@ -70,11 +70,12 @@ namespace AL.CPQ.Forms
                         _objLineItemSparePart.LineItemGUID = this.LineItemBL.LineItemGUID;
                         _objLineItemSparePart.ProjectGUID = this.LineItemBL.ProjectGUID;
 
-                        // The part ID and the running count are joined as strings, not added.
-                        // CostingPartId "12" with count 3 gives "123", which becomes 123. If the
-                        // joined digits exceed the Int32 range, Convert.ToInt32 throws
-                        // OverflowException.
-                        _objLineItemSparePart.SparePartID = Convert.ToInt32(this.dtRecommendedSparePart.Rows[i]["CostingPartId"].ToString() + count);
+                        // The part ID and the running count, padded to three digits, are joined
+                        // as strings, not added. CostingPartId "12" with count 3 gives "12003",
+                        // which becomes 12003, so part 1 with count 23 (1023) cannot take the
+                        // same ID. If the joined digits exceed the Int32 range, Convert.ToInt32
+                        // throws OverflowException.
+                        _objLineItemSparePart.SparePartID = Convert.ToInt32(this.dtRecommendedSparePart.Rows[i]["CostingPartId"].ToString() + count.ToString("D3"));
                         _objLineItemSparePart.SparePartItemNo = this.dtRecommendedSparePart.Rows[i]["PartNo"].ToString();
                         _objLineItemSparePart.SparePartDescription = this.dtRecommendedSparePart.Rows[i]["Description"].ToString();
                         _objLineItemSparePart.SparePartsMaterial = this.dtRecommendedSparePart.Rows[i]["Material"].ToString();
