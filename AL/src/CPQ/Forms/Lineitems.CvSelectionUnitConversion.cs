@@ -322,16 +322,20 @@ namespace AL.CPQ.Forms
                 {
                     // Row 8 must hold a value for this service condition before a conversion is
                     // tried. Otherwise the user gets a message naming row 8's label and the flow
-                    // rate is left as it was.
+                    // rate, which cannot be converted, is emptied.
                     if (rgvServiceConditions.Rows[8].Cells[SCloop].Value == null || Convert.ToString(rgvServiceConditions.Rows[8].Cells[SCloop].Value).Equals("") || Convert.ToString(rgvServiceConditions.Rows[8].Cells[SCloop].Value).Equals("..."))
                     {
                         //show message for specific service condition...
                         RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15001) + " " + rgvServiceConditions.Rows[8].Cells[0].Value, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        rgvServiceConditions.Rows[0].Cells[SCloop].Value = "";
+                        LineItemBL.ServiceConditions[tempSCIndex].FlowRate = new CommonShared.tUnitValue(0, eNewValue);
                     }
                     else if (LineItemBL.ServiceConditions[tempSCIndex].InletDensity.value == 0)
                     {
                         //show message for specific service condition...
                         RadMessageBox.Show(CommonShared.GetString(CommonShared.CurrentLanguage, 15002) + " " + rgvServiceConditions.Rows[8].Cells[0].Value, CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                        rgvServiceConditions.Rows[0].Cells[SCloop].Value = "";
+                        LineItemBL.ServiceConditions[tempSCIndex].FlowRate = new CommonShared.tUnitValue(0, eNewValue);
                     }
                     else
                     {
@@ -359,8 +363,8 @@ namespace AL.CPQ.Forms
                     }
                 }
                 // Runs for every service condition, including those skipped above, so each
-                // FlowRate ends up tagged with the new unit even when its value was not converted.
-                // A blank column keeps its old number under the new unit.
+                // FlowRate ends up tagged with the new unit; a flow that could not be converted
+                // was emptied above. A blank column keeps its old number under the new unit.
                 LineItemBL.ServiceConditions[tempSCIndex].FlowRate = new CommonShared.tUnitValue(LineItemBL.ServiceConditions[tempSCIndex].FlowRate.value, eNewValue);
             }
 

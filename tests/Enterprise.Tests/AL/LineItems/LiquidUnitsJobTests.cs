@@ -258,6 +258,33 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void ALiquidFlowWithoutItsDensity_IsNotCarriedIntoAnotherUnit()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    Enter(lineItem, FlowLiquid, FirstCondition, "220");
+
+                    // Without the density the flow can't be converted, so it is emptied rather
+                    // than shown as 220 m3/h.
+                    ChooseUnit(lineItem, FlowLiquid, "m3/h");
+
+                    Assert.Equal("", Result(lineItem, FlowLiquid, FirstCondition));
+                    Assert.Equal(0, lineItem.LineItemBL.ServiceConditions[0].FlowRate.value);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Single(messages);
+        }
+
+        [Fact]
         public void ACaseWithoutItsInletPressure_IsRefused()
         {
             DataRow project = Project(_program);
