@@ -313,7 +313,8 @@ namespace AL.CPQ.Forms
             // and the flag false.
             LineItemBL.ISFluidCancelled = false;
             // With Add to Library checked, the fluid goes to the library and the form stays open
-            // if that fails. Otherwise the values are written only to this line item.
+            // if that fails. Otherwise the values are written only to this line item, and the form
+            // stays open if they fail validation.
             if (chkAddtoLibrary.Checked)
             {
                 if (!SaveToLibrary())
@@ -323,7 +324,10 @@ namespace AL.CPQ.Forms
             }
             else
             {
-                CloseWithoutSaving();
+                if (!CloseWithoutSaving())
+                {
+                    return;
+                }
             }
             // This is set after either path, so the Similar To checkbox decides the stored id even
             // if the library path set it earlier.
@@ -624,9 +628,10 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// Writes the entered values to this line item only. Each value is kept both in its entered
-        /// units (the Other* fields with their unit) and in base units in FluidDetails.
+        /// units (the Other* fields with their unit) and in base units in FluidDetails. Returns
+        /// false when a required density or molecular weight is missing or 0.
         /// </summary>
-        private void CloseWithoutSaving()
+        private bool CloseWithoutSaving()
         {
             LineItemBL.ISFluidSaveToLibrary = false;
             double PC = 0, TC = 0, Pv = 0, Refer = 0, Density = 0, Viscosity = 0;
@@ -712,14 +717,14 @@ namespace AL.CPQ.Forms
                         {
                             // Liquids require a non-empty density that is not the literal text
                             // "0". Gases require a molecular weight that is not "0". Either
-                            // failure returns early, after the line item's name, state and fluid
-                            // id have already been written; the form still closes in btnOk_Click.
+                            // failure returns false, after the line item's name, state and fluid
+                            // id have already been written, and the form stays open.
                             if (cstxtDensity.Text.Trim() != "")
                             {
                                 if (cstxtDensity.Text.Trim() == "0")
                                 {
                                     RadMessageBox.Show("Density cannot be 0.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
-                                    cstxtDensity.Focus(); return;
+                                    cstxtDensity.Focus(); return false;
                                 }
                                 LineItemBL.OtherDensity = Convert.ToDouble(cstxtDensity.Text);
                                 LineItemBL.OtherDensityUnit = FromDenUom;
@@ -728,7 +733,7 @@ namespace AL.CPQ.Forms
                             else
                             {
                                 RadMessageBox.Show("Please enter Density.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
-                                cstxtDensity.Focus(); return;
+                                cstxtDensity.Focus(); return false;
                             }
 
                             if (cstxtPC.Text.Trim() != "")
@@ -764,14 +769,14 @@ namespace AL.CPQ.Forms
                                 if (cstxtMW.Text.Trim() == "0")
                                 {
                                     RadMessageBox.Show("Molecular Weight cannot be 0.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
-                                    cstxtMW.Focus(); return;
+                                    cstxtMW.Focus(); return false;
                                 }
                                 LineItemBL.OtherMw = LineItemBL.ServiceConditions.FluidDetails.MW = Convert.ToDouble(this.cstxtMW.Text);
                             }
                             else
                             {
                                 RadMessageBox.Show("Please enter Molecular Weight.", CommonShared.AppTitle, MessageBoxButtons.OK, RadMessageIcon.Info);
-                                cstxtMW.Focus(); return;
+                                cstxtMW.Focus(); return false;
                             }
                             if (cstxtCpbyCv.Text.Trim() != "")
                             {
@@ -795,6 +800,7 @@ namespace AL.CPQ.Forms
                     }
                 }
             }
+            return true;
         }
 
         /// <summary>

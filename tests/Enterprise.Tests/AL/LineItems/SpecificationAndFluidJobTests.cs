@@ -256,6 +256,40 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void CustomLiquid_WithoutDensityIsRefusedAndTheDialogStaysOpen()
+        {
+            DataRow project = Project(_program);
+            bool closedOnRefusal = true;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    EnterCustomFluid(lineItem, dialog =>
+                    {
+                        bool closing = false;
+                        dialog.FormClosing += (s, e) => closing = true;
+                        ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Liquid;
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Brine";
+                        Field(dialog, "cstxtDensity").Text = "";
+                        ProgramSession.Invoke(dialog, "btnOk_Click");
+                        closedOnRefusal = closing;
+                        Field(dialog, "cstxtDensity").Text = "75";
+                        ProgramSession.Invoke(dialog, "btnOk_Click");
+                    });
+                    Assert.Equal(75, lineItem.LineItemBL.OtherDensity);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.False(closedOnRefusal, "The dialog closed on the refused OK.");
+            Assert.Equal(new[] { "Please enter Density." }, messages);
+        }
+
+        [Fact]
         public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
         {
             DataRow project = Project(_program);
