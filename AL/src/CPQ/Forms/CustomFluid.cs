@@ -902,9 +902,9 @@ namespace AL.CPQ.Forms
             OtherPvMw = Math.Round(UOMConversion.UnitConversion.ConvertTemperature(OtherPvMw, (int)CommonShared.Temp1Units.DegF, Convert.ToInt32(ddlTemperatureRef.SelectedValue)), 3);
             DenMw = Math.Round(UOMConversion.UnitConversion.convertDensity(DenMw, (int)CommonShared.DensityUnits.LBCUFT, Convert.ToInt32(ddlDensity.SelectedValue)), 3);
             // DenMw was already converted into the density unit selected in the dropdown on the
-            // line above, but this line converts it again from LBCUFT. The result only feeds the
-            // viscosity conversion below.
-            double Dens = UOMConversion.UnitConversion.convertDensity(DenMw, (int)CommonShared.DensityUnits.LBCUFT, (int)CommonShared.DensityUnits.Gmcc) / 1000d;
+            // line above, so it is converted from that unit. The result only feeds the viscosity
+            // conversion below.
+            double Dens = UOMConversion.UnitConversion.convertDensity(DenMw, Convert.ToInt32(ddlDensity.SelectedValue), (int)CommonShared.DensityUnits.Gmcc) / 1000d;
             ViscMw = Math.Round(UnitConversion.convertViscosity(ViscMw, (int)CommonShared.ViscosityUnits.cP, Convert.ToInt32(ddlViscosity.SelectedValue), Dens), 3);
 
             OtherPCMw = double.IsInfinity(OtherPCMw) || double.IsNaN(OtherPCMw) ? 0 : OtherPCMw;

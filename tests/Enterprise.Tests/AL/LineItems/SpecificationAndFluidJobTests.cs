@@ -290,6 +290,42 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void CustomLiquid_DefaultViscosityIsTheSameInEitherDensityUnit()
+        {
+            DataRow project = Project(_program);
+            string[] viscosities = null;
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    EnterCustomFluid(lineItem, dialog =>
+                    {
+                        RadDropDownList state = ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState");
+                        // Centistokes, that the density converts to; the liquid defaults are
+                        // filled with the density in lb/ft3 and then in kg/m3.
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = 164;
+                        viscosities = new[] { (int)CommonShared.DensityUnits.LBCUFT, 191 }.Select(unit =>
+                        {
+                            state.SelectedValue = (int)CommonShared.FluidState.Gas;
+                            ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = unit;
+                            state.SelectedValue = (int)CommonShared.FluidState.Liquid;
+                            return Field(dialog, "cstxtViscosity").Text;
+                        }).ToArray();
+                        ProgramSession.Invoke(dialog, "btnCancel_Click");
+                    });
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal(viscosities[0], viscosities[1]);
+        }
+
+        [Fact]
         public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
         {
             DataRow project = Project(_program);
