@@ -16,9 +16,9 @@ namespace AL.CPQ.Forms
     public partial class EndUser : ModalForm
     {
         /// <summary>
-        /// AddMode and ModifyMode choose the SaveData branch. IsModified is set by the text
-        /// handlers. isclose suppresses the closing prompt, and isSave closes the form after a
-        /// successful save.
+        /// AddMode and ModifyMode choose the SaveData branch. IsModified is set by the text and
+        /// country handlers. isclose suppresses the closing prompt, and isSave closes the form
+        /// after a successful save.
         /// </summary>
         public BaseBL BaseBL;
         public FormMode FormMode;
@@ -960,13 +960,12 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// Changing the country does not count as an edit. This also clears any earlier modified
-        /// flag, so a later close will not prompt.
+        /// Changing the country counts as an edit, as typing in the text boxes does.
         /// </summary>
         private void csddCountry_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
             csddCountry.AccessibilityRequested = false;
-            IsModified = false;
+            IsModified = true;
         }
 
         /// <summary>

@@ -235,6 +235,27 @@ namespace Enterprise.Tests.AL.Projects
         }
 
         [Fact]
+        public void EndUser_EditedThenCountryChangedAsksToSaveOnClose()
+        {
+            _program.Answer = (text, buttons) => DialogResult.No;
+            List<string> messages = _program.Run(() =>
+            {
+                using (EndUser form = new EndUser())
+                {
+                    form.Show();
+                    ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "radddlEndUser").SelectedValue = 1;
+                    ProgramSession.Click(form, "btnModify_Click");
+                    Type(form, "radtxtCity", "Dallas");
+                    // Canada, in place of the end user's United States.
+                    ProgramSession.Field<Telerik.WinControls.UI.RadDropDownList>(form, "csddCountry").SelectedValue = 50082;
+                    ProgramSession.Click(form, "btnClose_Click");
+                }
+            });
+
+            Assert.Equal(new[] { "Do you want to save your data ?" }, messages);
+        }
+
+        [Fact]
         public void Industry_AddedAndATakenNameRefused()
         {
             List<string> messages = _program.Run(() =>
