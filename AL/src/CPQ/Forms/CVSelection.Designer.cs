@@ -295,7 +295,7 @@ namespace AL.CPQ.Forms
             this.radChkBoxKv.TabIndex = 3;
             this.radChkBoxKv.Text = "Kv";
             this.radChkBoxKv.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radChkBoxKv_ToggleStateChanged);
-            this.radChkBoxKv.Visible = false;
+            this.radChkBoxKv.Visible = true;
             // 
             // radChkBoxFl
             // 

@@ -120,6 +120,37 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void KvTicked_ShowsTheKvRows()
+        {
+            DataRow project = Project(_program);
+            bool shown = false;
+            int kvRows = 0;
+            _program.Run(() =>
+            {
+                Lineitems lineItem = CalculatedLineItem(project);
+                try
+                {
+                    SelectTrimCv(dialog =>
+                    {
+                        RadCheckBox kv = ProgramSession.Field<RadCheckBox>(dialog, "radChkBoxKv");
+                        shown = kv.Visible;
+                        kv.Checked = true;
+                        kvRows = ProgramSession.Field<RadGridView>(dialog, "radGridViewValveSelectionCv").Rows
+                            .Count(r => Convert.ToString(r.Cells["Type"].Value) == "Kv");
+                        ProgramSession.Invoke(dialog, "btnCancel_Click", dialog, EventArgs.Empty);
+                    });
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.True(shown, "The Kv box is hidden.");
+            Assert.True(kvRows > 0);
+        }
+
+        [Fact]
         public void CurveBelowTheRequiredCv_IsRefused()
         {
             DataRow project = Project(_program);
