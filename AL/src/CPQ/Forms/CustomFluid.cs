@@ -674,9 +674,9 @@ namespace AL.CPQ.Forms
             Refer = cstxtRefTemp.Text.Trim() == "" ? Refer : UOMConversion.UnitConversion.ConvertTemperature(Convert.ToDouble(this.cstxtRefTemp.Text), FromTRUom, (int)CommonShared.Temp1Units.DegF);
             Density = cstxtDensity.Text.Trim() == "" ? Density : UOMConversion.UnitConversion.convertDensity(Convert.ToDouble(this.cstxtDensity.Text), FromDenUom, (int)CommonShared.DensityUnits.LBCUFT);
             // The viscosity conversion takes a density. The density is already in LBCUFT; here it
-            // goes to Gmcc and is then divided by 1000 before it is passed on. An empty density
-            // box gives 0 here.
-            double Dens = UOMConversion.UnitConversion.convertDensity(Density, (int)CommonShared.DensityUnits.LBCUFT, (int)CommonShared.DensityUnits.Gmcc) / 1000d;
+            // goes to kg/m3 and is then divided by 1000 before it is passed on, as the line item
+            // passes it. An empty density box gives 0 here.
+            double Dens = UOMConversion.UnitConversion.convertDensity(Density, (int)CommonShared.DensityUnits.LBCUFT, CommonShared.UomDensityKgM3Id) / 1000d;
             Viscosity = cstxtViscosity.Text.Trim() == "" ? Viscosity : UnitConversion.convertViscosity(Convert.ToDouble(this.cstxtViscosity.Text), FromViscUom, (int)CommonShared.ViscosityUnits.cP, Dens);
 
             PC = double.IsInfinity(PC) || double.IsNaN(PC) ? 0 : PC;
@@ -904,7 +904,7 @@ namespace AL.CPQ.Forms
             // DenMw was already converted into the density unit selected in the dropdown on the
             // line above, so it is converted from that unit. The result only feeds the viscosity
             // conversion below.
-            double Dens = UOMConversion.UnitConversion.convertDensity(DenMw, Convert.ToInt32(ddlDensity.SelectedValue), (int)CommonShared.DensityUnits.Gmcc) / 1000d;
+            double Dens = UOMConversion.UnitConversion.convertDensity(DenMw, Convert.ToInt32(ddlDensity.SelectedValue), CommonShared.UomDensityKgM3Id) / 1000d;
             ViscMw = Math.Round(UnitConversion.convertViscosity(ViscMw, (int)CommonShared.ViscosityUnits.cP, Convert.ToInt32(ddlViscosity.SelectedValue), Dens), 3);
 
             OtherPCMw = double.IsInfinity(OtherPCMw) || double.IsNaN(OtherPCMw) ? 0 : OtherPCMw;

@@ -326,6 +326,38 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void CustomLiquid_ViscosityInCentistokesIsKeptInCentipoise()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    EnterCustomFluid(lineItem, dialog =>
+                    {
+                        // A water-like liquid for this line item only: 62.4 lb/ft3 and 1 cSt.
+                        ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Liquid;
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Condensate";
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = (int)CommonShared.DensityUnits.LBCUFT;
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = 164;
+                        Field(dialog, "cstxtDensity").Text = "62.4";
+                        Field(dialog, "cstxtViscosity").Text = "1";
+                        ProgramSession.Invoke(dialog, "btnOk_Click");
+                    });
+
+                    Assert.InRange(lineItem.LineItemBL.ServiceConditions.FluidDetails.Viscosity, 0.99, 1.01);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
         public void OtherPickedInTheFluidList_IsRefusedAndTheFluidStays()
         {
             DataRow project = Project(_program);
