@@ -256,7 +256,7 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
-        public void CustomLiquid_WithoutDensityIsRefusedAndTheDialogStaysOpen()
+        public void CustomLiquid_WithoutDensityIsRefusedAndTheDialogStaysOpen_ThenKeepsItsViscosityInCentipoise()
         {
             DataRow project = Project(_program);
             bool closedOnRefusal = true;
@@ -274,10 +274,16 @@ namespace Enterprise.Tests.AL.LineItems
                         Field(dialog, "cstxtDensity").Text = "";
                         ProgramSession.Invoke(dialog, "btnOk_Click");
                         closedOnRefusal = closing;
-                        Field(dialog, "cstxtDensity").Text = "75";
+                        // Then a water-like liquid for this line item only: 62.4 lb/ft3 and 1 cSt.
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = (int)CommonShared.DensityUnits.LBCUFT;
+                        ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = 164;
+                        Field(dialog, "cstxtDensity").Text = "62.4";
+                        Field(dialog, "cstxtViscosity").Text = "1";
                         ProgramSession.Invoke(dialog, "btnOk_Click");
                     });
-                    Assert.Equal(75, lineItem.LineItemBL.OtherDensity);
+                    Assert.Equal(62.4, lineItem.LineItemBL.OtherDensity);
+                    // 1 cSt at a specific gravity of 1 is kept as 1 cP.
+                    Assert.InRange(lineItem.LineItemBL.ServiceConditions.FluidDetails.Viscosity, 0.99, 1.01);
                 }
                 finally
                 {
@@ -323,38 +329,6 @@ namespace Enterprise.Tests.AL.LineItems
 
             Assert.Empty(messages);
             Assert.Equal(viscosities[0], viscosities[1]);
-        }
-
-        [Fact]
-        public void CustomLiquid_ViscosityInCentistokesIsKeptInCentipoise()
-        {
-            DataRow project = Project(_program);
-            List<string> messages = _program.Run(() =>
-            {
-                Lineitems lineItem = OpenNewLineItem(project);
-                try
-                {
-                    EnterCustomFluid(lineItem, dialog =>
-                    {
-                        // A water-like liquid for this line item only: 62.4 lb/ft3 and 1 cSt.
-                        ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Liquid;
-                        ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Condensate";
-                        ProgramSession.Field<RadDropDownList>(dialog, "ddlDensity").SelectedValue = (int)CommonShared.DensityUnits.LBCUFT;
-                        ProgramSession.Field<RadDropDownList>(dialog, "ddlViscosity").SelectedValue = 164;
-                        Field(dialog, "cstxtDensity").Text = "62.4";
-                        Field(dialog, "cstxtViscosity").Text = "1";
-                        ProgramSession.Invoke(dialog, "btnOk_Click");
-                    });
-
-                    Assert.InRange(lineItem.LineItemBL.ServiceConditions.FluidDetails.Viscosity, 0.99, 1.01);
-                }
-                finally
-                {
-                    Close(lineItem);
-                }
-            });
-
-            Assert.Empty(messages);
         }
 
         [Fact]
