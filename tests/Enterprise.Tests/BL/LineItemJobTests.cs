@@ -222,7 +222,7 @@ namespace Enterprise.Tests.BL
             }
             finally
             {
-                SQLFunctions.ExecuteNonQuery("DELETE FROM NonSpecAttributes WHERE Id > 99000", CommonShared.ConnectionType.Master);
+                SQLFunctions.ExecuteNonQuery("DELETE FROM NonSpecAttributes WHERE Id > @Id", CommonShared.ConnectionType.Master, new SqlParameter("@Id", 99000));
                 CommonBL.ClearCache();
             }
         }

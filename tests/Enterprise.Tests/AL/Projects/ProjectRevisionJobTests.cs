@@ -113,7 +113,8 @@ namespace Enterprise.Tests.AL.Projects
         [Fact]
         public void RevisionManager_ListsTheProjectRevisionWithItsSavedDates()
         {
-            DataRow project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = 'Crude Unit Revamp'", CommonShared.ConnectionType.User).Rows[0];
+            DataRow project = SQLFunctions.GetDataTable("SELECT * FROM Project WHERE ProjectName = @Name", CommonShared.ConnectionType.User,
+                new SqlParameter("@Name", "Crude Unit Revamp")).Rows[0];
             object[] shown = null;
             _program.Run(() =>
             {
