@@ -85,9 +85,9 @@ namespace AL.CPQ.Forms
             dt_sizes.Columns.Add("LineitemRevNo");
             dt_sizes.Columns.Add("ValveSize");
             dt_sizes.Columns.Add("LineitemQty");
-            // ActualPrice is typed int so that it can be read later with Field<int>. The other
-            // columns hold strings.
-            dt_sizes.Columns.Add("ActualPrice", typeof(int));
+            // ActualPrice is typed int so that it can be read later with Field<int>; a row that
+            // finds no packing price keeps 0. The other columns hold strings.
+            dt_sizes.Columns.Add("ActualPrice", typeof(int)).DefaultValue = 0;
             dt_sizes.Columns.Add("CalculatedPrice");
             #region Export to Offer Details
             foreach (var obj in baseBL.ToList())
@@ -148,7 +148,7 @@ namespace AL.CPQ.Forms
                         {
                             // A size without '-' is mapped to inches through the valve size
                             // reference table by its ValueId. If that ID is missing, ActualPrice
-                            // stays null. If ValveSizeIn does not parse, 0 is used for the band
+                            // stays 0. If ValveSizeIn does not parse, 0 is used for the band
                             // lookup, and a size that no band covers gets a packing price of 0.
                             DataRow dt_valvesize = CommonShared.dtvalvesize_ref.Select("ValveSizeID=" + linebl1.SpecSet[Attributes.VALVESIZE].ValueId).FirstOrDefault();
                             int ValveSizeIN=0;
@@ -219,8 +219,6 @@ namespace AL.CPQ.Forms
 
             if (dt_sizes != null && dt_sizes.Rows.Count > 0)
             {
-                // Rows whose size is missing from the valve size reference table keep a null
-                // ActualPrice, and Field<int> throws on a null.
                 var SizesList = dt_sizes.AsEnumerable().Select(al => al.Field<int>("ActualPrice")).Distinct().ToList();
                 int maxvale = SizesList.Max();
                 bool IsMAx = false;
