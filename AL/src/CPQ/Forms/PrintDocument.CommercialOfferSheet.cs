@@ -248,14 +248,13 @@ namespace AL.CPQ.Forms
             wks.Application.ActiveSheet.Range("L" + Rowno).Value = "1";
             wks.Application.ActiveSheet.Range("M" + Rowno).Value = last;
             DivPrice += Convert.ToDouble(wks.Application.ActiveSheet.Range("O" + Rowno).Value);
-            string CustomerContact = string.Empty;
+            string CustomerContact = linebl.ProjectBL.CustContact;
 
             #region Export to Offer Header
-            if (linebl.ProjectBL.CustContact != string.Empty)
+            if (linebl.ProjectBL.CustContact.Contains(","))
             {
-                // CustContact is expected as "Last, First" with one space after the comma, and it
-                // is written as "First Last". Without a comma, IndexOf returns -1 and Substring(0,
-                // -1) throws.
+                // A contact picked from the list reads "Last, First" and is written as "First
+                // Last". A name typed without a comma is written as it is.
                 int index = linebl.ProjectBL.CustContact.IndexOf(",");
                 CustomerContact = linebl.ProjectBL.CustContact.Substring((index + 2));
                 CustomerContact = CustomerContact + " " + linebl.ProjectBL.CustContact.Substring(0, index);
