@@ -93,11 +93,11 @@ namespace AL.CPQ.Forms
                         xlWorkSheet.PageSetup.Orientation = XlPageOrientation.xlPortrait;
                         xlWorkSheet.PageSetup.FitToPagesWide = 1;
                         // FitToPagesWide and FitToPagesTall of 1 squeeze the print area onto a
-                        // single A4 page; Zoom is set to 100 after them, and the export below
-                        // still asks for one page wide and one high.
+                        // single A4 page; Zoom is set to false after them so that Excel keeps this
+                        // fitting, and the export below still asks for one page wide and one high.
                         xlWorkSheet.PageSetup.ScaleWithDocHeaderFooter = true;
                         xlWorkSheet.PageSetup.FitToPagesTall = 1;
-                        xlWorkSheet.PageSetup.Zoom = 100;
+                        xlWorkSheet.PageSetup.Zoom = false;
 
 
                         // Pages.Count makes Excel lay out the pages with the settings above.
