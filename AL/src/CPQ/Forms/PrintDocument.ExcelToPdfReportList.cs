@@ -44,8 +44,8 @@ namespace AL.CPQ.Forms
                 /* Added OpenAfterPublish */
                 bool includeDocProps = true;
                 bool ignorePrintAreas = false;
-                // Only page 1 is exported; the fit-to-one-page settings below are meant to put the
-                // whole A1:H63 area on that page.
+                // Only page 1 is exported; the fit-to-one-page settings below put the whole A1:H63
+                // area on that page, with Zoom set to false so that Excel keeps this fitting.
                 object fromPage = 1;
                 object toPage = 1;
 
@@ -81,7 +81,7 @@ namespace AL.CPQ.Forms
                 worksheet.PageSetup.FitToPagesWide = 1;
                 worksheet.PageSetup.ScaleWithDocHeaderFooter = true;
                 worksheet.PageSetup.FitToPagesTall = 1;
-                worksheet.PageSetup.Zoom = 100;
+                worksheet.PageSetup.Zoom = false;
                 int numPages = worksheet.PageSetup.Pages.Count;
                 /* Keeps Excel printing in order. */
                 worksheet.PageSetup.Order = Microsoft.Office.Interop.Excel.XlOrder.xlOverThenDown;
