@@ -207,10 +207,10 @@ namespace ISAValveSizing_v01
 
         public void Get_GasProperties(double _FluidID, string _fluidName,
            long temperatureUnit, long pressureUnit,
-         double P1, double T1, ref double Mw, ref double k, ref double Pc, ref double Z, ref double rho1)
+         double P1, double T1, ref double Mw, ref double k, ref double Pc, double Tc, ref double Z, ref double rho1)
         {
             //-----*Declarations*--------//
-            double Tc = 0, dblT = 0;
+            double dblT = 0;
             double P, SG;
             double RuMw = 28.97;
 
@@ -226,7 +226,7 @@ namespace ISAValveSizing_v01
                 else
                 {
                     // Pc arrives in kPaA and is turned into barA to match P for the reduced
-                    // pressure in Calculate_Z.
+                    // pressure in Calculate_Z; Tc arrives in K, as Calculate_Z takes it.
                     Pc = UnitConversion.convertPressureToBarA(Pc, UnitConversion.UOM_KPAA);
                     dblT = UnitConversion.convertTemperatureToDegK(T1, temperatureUnit);
                     P = UnitConversion.convertPressureToBarA(P1, pressureUnit);

@@ -285,5 +285,19 @@ namespace Enterprise.Tests.Engineering
             // 3.17 kPa a, as the liquid method gives it: 0.0317 bar a.
             Assert.Equal(0.0317, pv, 6);
         }
+
+        [Fact]
+        public void GasDensityTakesItsCompressibilityFromTheGasCriticalPoint()
+        {
+            AssignUnitIds();
+            double mw = 16.04, k = 1.31, pc = 4599, z = 0, rho1 = 0;
+
+            // Methane, Tc 190.6 K and Pc 4599 kPa a, at 50 bar a and 20 C.
+            new Sizing_CalculateThermoDynamicProperties().Get_GasProperties(1, "Methane", UnitConversion.UOM_DEGC, UnitConversion.UOM_BARA, 50, 20, ref mw, ref k, ref pc, 190.6, ref z, ref rho1);
+
+            // Tr = 1.54 and Pr = 1.09 give Z near 0.91, and the density is the ideal one over Z.
+            Assert.InRange(z, 0.90, 0.92);
+            Assert.Equal(Rho(50, 20, 16.04) / z, rho1, 3);
+        }
     }
 }
