@@ -176,6 +176,7 @@ namespace ISAValveSizing_v01
             {
                 deltaP_ForCalculation = _sizingParameters.Fk * _sizingParameters.Xt;
                 _sizingParameters.DeltaPMax = _sizingParameters.Fk * _sizingParameters.Xt;
+                deltaP = deltaP_ForCalculation * _sizingParameters.P1_InStandardUnit;
             }
              else
             {
@@ -189,8 +190,8 @@ namespace ISAValveSizing_v01
                 _sizingParameters.Fp = 1.0;
             
 
-            // The absolute psi drop is used under the root, unlike the capped ratio used for Y. P1
-            // equal to P2 gives Infinity.
+            // The absolute psi drop is used under the root, capped at Fk*Xt*P1 like the ratio used
+            // for Y. P1 equal to P2 gives Infinity.
             _sizingParameters.Cv = (1 / _sizingParameters.Fp) * (((_sizingParameters.W_InStandardUnit + _sizingParameters.Q_InStandardUnit)) / FS) * System.Math.Sqrt(Term / (deltaP));
 
             //Calculate Fp and FLp coefficients

@@ -192,6 +192,31 @@ namespace Enterprise.Tests.Engineering
         }
 
         [Fact]
+        public void ChokedTwoPhaseIsSizedOnTheDropAtFkXt()
+        {
+            sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
+            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.Custom;
+            input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
+            input.temperatureUnit = UnitConversion.UOM_DEGF;
+            sizingParameters p = new sizingParameters
+            {
+                W = 9000, WUnit = UnitConversion.UOM_LBPHR,
+                Q = 1000, QUnit = UnitConversion.UOM_LBPHR,
+                P1 = 100, P2 = 10, T1 = 100, Pv = 1, Pc = 3200,
+                Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
+                ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
+                InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
+            };
+
+            double cv = Size(ref input, ref p);
+
+            // x = 0.9 is past Fk xT = 0.75: sized with Y = 2/3 and the drop Fk xT P1 = 75 psi.
+            double vg = (100 + 459.67) / (2.7 * 100), vl = 1 / 62.4;
+            double expected = 10000 / 63.3 * Math.Sqrt((0.1 * vg / (4.0 / 9) + 0.9 * vl) / 75);
+            Assert.InRange(cv, expected * 0.999, expected * 1.001);
+        }
+
+        [Fact]
         public void CavitationIsFlaggedWhenTheProcessSigmaIsBelowTheValveSigma()
         {
             sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.Liquid);
