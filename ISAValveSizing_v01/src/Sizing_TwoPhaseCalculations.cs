@@ -522,7 +522,7 @@ namespace ISAValveSizing_v01
 
                 double deltaP_modified = 0;
                 double Pv1 = UOMConversion.UnitConversion.ConvertPressure(_sizingParameters.Pv, _sizingDataFromUserInput.vaporPressureUnit, UnitConversion.UOM_PSIA);
-                double Pc1 = UOMConversion.UnitConversion.ConvertPressure(_sizingParameters.Pc, _sizingDataFromUserInput.pressureUnit, UnitConversion.UOM_PSIA);
+                double Pc1 = UOMConversion.UnitConversion.ConvertPressure(_sizingParameters.Pc, _sizingDataFromUserInput.criticalPressureUnit, UnitConversion.UOM_PSIA);
                 // Xtp is the square root of Pv over Pc. Pc1 of zero gives Infinity or NaN here and
                 // in everything derived from it. Example: Pv1 = 50, Pc1 = 3200 gives Xtp = 0.125.
                 double Xtp = System.Math.Sqrt(Pv1 / Pc1);

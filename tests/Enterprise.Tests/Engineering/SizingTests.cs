@@ -217,6 +217,33 @@ namespace Enterprise.Tests.Engineering
         }
 
         [Fact]
+        public void ManualTwoPhaseTakesTheCriticalPressureInItsOwnUnit()
+        {
+            sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
+            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.FlowControlManual;
+            input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
+            input.temperatureUnit = UnitConversion.UOM_DEGF;
+            sizingParameters p = new sizingParameters
+            {
+                W = 9000, WUnit = UnitConversion.UOM_LBPHR,
+                Q = 1000, QUnit = UnitConversion.UOM_LBPHR,
+                P1 = 100, P2 = 80, T1 = 100, Pv = 1, Pc = 220.64,
+                Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
+                ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
+                InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
+            };
+
+            double cv = Size(ref input, ref p);
+
+            // Pc is 220.64 bar a, 3200 psia: the liquid takes root(Pv / Pc) (P1 - 0.96 Pv) = 1.75 psi,
+            // the gas the whole 20 psi with Y = 1 - x / (3 Fk xT).
+            double x = 20.0 / 100, y = 1 - x / (3 * 0.75);
+            double vg = (100 + 459.67) / (2.7 * 100), vl = 1 / 62.4;
+            double expected = 10000 / 63.3 * Math.Sqrt(0.1 * vg / (y * y * 20) + 0.9 * vl / 1.75);
+            Assert.InRange(cv, expected * 0.999, expected * 1.001);
+        }
+
+        [Fact]
         public void CavitationIsFlaggedWhenTheProcessSigmaIsBelowTheValveSigma()
         {
             sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.Liquid);
