@@ -220,6 +220,15 @@ namespace AL.CPQ.Forms
                         // match on.
                         AdderpricingScreenSeq = LineItemBL.LineItemAdderPricings.Max(p => p.AdderPricingScrSeq);
                     }
+                    // A row that already has an entry keeps its number: the entry is replaced
+                    // instead of a second one being added, as on the costing grid. The number is
+                    // set one below, because the add below increments it first.
+                    LineItemAdderPricing rowAdderPricing = LineItemBL.LineItemAdderPricings.FirstOrDefault(p => p.AdderPricingScrSeq == Convert.ToInt32(e.Row.Cells["ScreenSeq"].Value));
+                    if (rowAdderPricing != null)
+                    {
+                        AdderpricingScreenSeq = rowAdderPricing.AdderPricingScrSeq - 1;
+                        LineItemBL.LineItemAdderPricings.DeleteAdderPricing(rowAdderPricing);
+                    }
                     if (rcbDiscount.Checked == true)
                     {
                         e.Row.Cells["ComponentLevelDiscount"].ReadOnly = false;

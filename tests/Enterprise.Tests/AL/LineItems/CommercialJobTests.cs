@@ -193,6 +193,21 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         [Fact]
+        public void AdderPriceChanged_ReplacesItsEntryUnderTheSameNumber()
+        {
+            Priced(Project(_program), lineItem =>
+            {
+                EnterAdder(lineItem, "rgvLineItemAdderPricing", "Tag plate", "CNPrice", 200m);
+                List<int> numbers = ScreenSeqs(lineItem);
+
+                ProgramSession.Field<RadGridView>(lineItem, "rgvLineItemAdderPricing").Rows[0].Cells["CNPrice"].Value = 250m;
+
+                Assert.Equal(numbers, ScreenSeqs(lineItem));
+                Assert.Equal("250", lineItem.LineItemBL.LineItemAdderPricings[0].AdderCNPrice);
+            });
+        }
+
+        [Fact]
         public void AdderNamedTwice_IsPricedOnce()
         {
             Priced(Project(_program), lineItem =>
