@@ -535,7 +535,7 @@ namespace AL.CPQ.Forms
                 {
                     if (Convert.ToInt32(ddlSinglePhaseFluid.SelectedValue) == 9999)
                     {
-                        LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameSecond = ddlSinglePhaseFluid.Text.Trim();
+                        LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameFirst = ddlSinglePhaseFluid.Text.Trim();
                     }
                     else
                     {

@@ -87,6 +87,22 @@ namespace Enterprise.Tests.AL.LineItems
         }
 
         /// <summary>
+        /// Fills the Custom Fluid dialog with a gas for this line item only, Add to Library left
+        /// unticked: biogas, 20 g/mol, Cp/Cv 1.3, Z 1, Pc 700 psia; then OK.
+        /// </summary>
+        private static void EnterBiogas(CustomFluid dialog)
+        {
+            ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Gas;
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Biogas";
+            ProgramSession.Field<RadDropDownList>(dialog, "ddlPressurePC").SelectedValue = (int)CommonShared.PressureUnits.PSIA;
+            Field(dialog, "cstxtPC").Text = "700";
+            Field(dialog, "cstxtTCCompressibility").Text = "1";
+            Field(dialog, "cstxtMW").Text = "20";
+            Field(dialog, "cstxtCpbyCv").Text = "1.3";
+            ProgramSession.Invoke(dialog, "btnOk_Click");
+        }
+
+        /// <summary>
         /// Clicks Custom Fluid on the line item and fills the dialog as a user does once it shows.
         /// </summary>
         private static void EnterCustomFluid(Lineitems lineItem, Action<CustomFluid> enter)
@@ -222,18 +238,7 @@ namespace Enterprise.Tests.AL.LineItems
                 Lineitems lineItem = OpenNewLineItem(project);
                 try
                 {
-                    EnterCustomFluid(lineItem, dialog =>
-                    {
-                        // Biogas, Add to Library left unticked: 20 g/mol, Cp/Cv 1.3, Z 1, Pc 700 psia.
-                        ProgramSession.Field<RadDropDownList>(dialog, "csddlFluidState").SelectedValue = (int)CommonShared.FluidState.Gas;
-                        ProgramSession.Field<RadDropDownList>(dialog, "ddlOtherFluid").Text = "Biogas";
-                        ProgramSession.Field<RadDropDownList>(dialog, "ddlPressurePC").SelectedValue = (int)CommonShared.PressureUnits.PSIA;
-                        Field(dialog, "cstxtPC").Text = "700";
-                        Field(dialog, "cstxtTCCompressibility").Text = "1";
-                        Field(dialog, "cstxtMW").Text = "20";
-                        Field(dialog, "cstxtCpbyCv").Text = "1.3";
-                        ProgramSession.Invoke(dialog, "btnOk_Click");
-                    });
+                    EnterCustomFluid(lineItem, EnterBiogas);
                     Assert.Equal(OtherFluid, lineItem.LineItemBL.FluidDataFirstFluid);
 
                     Enter(lineItem, FlowGas, FirstCondition, "1000");
@@ -245,6 +250,32 @@ namespace Enterprise.Tests.AL.LineItems
                     // Air (28.97 g/mol) takes a Cv of 0.328 here; the lighter gas about the root
                     // of the ratio less.
                     Assert.InRange(Number(Result(lineItem, Cv, FirstCondition)), 0.26, 0.30);
+                }
+                finally
+                {
+                    Close(lineItem);
+                }
+            });
+
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CustomFluidName_TypedInTheSinglePhaseFluidBox_GivesNoSecondFluidName()
+        {
+            DataRow project = Project(_program);
+            List<string> messages = _program.Run(() =>
+            {
+                Lineitems lineItem = OpenNewLineItem(project);
+                try
+                {
+                    EnterCustomFluid(lineItem, EnterBiogas);
+
+                    // A key typed in the fluid box, that holds the custom fluid.
+                    RadDropDownList fluids = ProgramSession.Field<RadDropDownList>(lineItem, "ddlSinglePhaseFluid");
+                    ProgramSession.Invoke(lineItem, "ddlSinglePhaseFluid_KeyPress", fluids, new KeyPressEventArgs('2'));
+
+                    Assert.Equal("", lineItem.LineItemBL.ServiceConditions.FluidDetails.OtherFluidNameSecond);
                 }
                 finally
                 {
