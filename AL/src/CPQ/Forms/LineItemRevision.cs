@@ -350,9 +350,9 @@ namespace AL.CPQ.Forms
                             dCurrency = dtcurrency.Rows.Cast<DataRow>().Where(dr => dr["ID"].ToString() == dtProjectRev.Rows[i]["Currency"].ToString()).Select(dr => ((String)dr["CurrencyCode"])).FirstOrDefault();
                             // The cell values must follow the grid's column order: revision
                             // number, id, name, customer, dates, price, currency, user, comment,
-                            // user id, GUID. Null submission or award dates throw in
-                            // Convert.ToDateTime.
-                            rgvLineItemRevPrevious.Rows.Add((dtProjectRev.Rows[i]["ProjectRevNo"]), dtProjectRev.Rows[i]["ProjectId"], dtProjectRev.Rows[i]["ProjectName"], dtProjectRev.Rows[i]["Customer"], Convert.ToDateTime(dtProjectRev.Rows[i]["SubmissionDate"]).ToString("yyyy-MM-dd"), Convert.ToDateTime(dtProjectRev.Rows[i]["AwardDate"]).ToString("yyyy-MM-dd"), dtProjectRev.Rows[i]["QuotedPrice"], dCurrency, dUsername, dtProjectRev.Rows[i]["RevisionComment"], dtProjectRev.Rows[i]["UserId"], dtProjectRev.Rows[i]["ProjectGUID"]);
+                            // user id, GUID. A revision without a submission or award date
+                            // leaves that cell empty.
+                            rgvLineItemRevPrevious.Rows.Add((dtProjectRev.Rows[i]["ProjectRevNo"]), dtProjectRev.Rows[i]["ProjectId"], dtProjectRev.Rows[i]["ProjectName"], dtProjectRev.Rows[i]["Customer"], (dtProjectRev.Rows[i]["SubmissionDate"] == System.DBNull.Value ? "" : Convert.ToDateTime(dtProjectRev.Rows[i]["SubmissionDate"]).ToString("yyyy-MM-dd")), (dtProjectRev.Rows[i]["AwardDate"] == System.DBNull.Value ? "" : Convert.ToDateTime(dtProjectRev.Rows[i]["AwardDate"]).ToString("yyyy-MM-dd")), dtProjectRev.Rows[i]["QuotedPrice"], dCurrency, dUsername, dtProjectRev.Rows[i]["RevisionComment"], dtProjectRev.Rows[i]["UserId"], dtProjectRev.Rows[i]["ProjectGUID"]);
                             // Row 0 is reselected on every pass, so the first revision stays
                             // current once the loop ends.
                             rgvLineItemRevPrevious.Rows[0].IsSelected = true;
