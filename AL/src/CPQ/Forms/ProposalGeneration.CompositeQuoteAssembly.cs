@@ -957,8 +957,10 @@ namespace AL.CPQ.Forms
                     #region Collect the generated files by report type
 
                     // Files are sorted by a marker in their path: DBDU goes to spec sheets, DBCU
-                    // to calculation sheets, DBSU to drawings. A path with more than one marker
-                    // lands in more than one list, and null entries are skipped.
+                    // to calculation sheets, DBFU (the flow curve that the sizing calcs' report
+                    // item makes with the calculation sheet) to sizing calcs, DBSU to drawings. A
+                    // path with more than one marker lands in more than one list, and null
+                    // entries are skipped.
                     for ( int kt = 0; kt < pdocument.AllDocFiles.Length; kt++ )
                     {
                         if ( pdocument.AllDocFiles[kt] != null )
@@ -974,6 +976,10 @@ namespace AL.CPQ.Forms
                             if ( pdocument.AllDocFiles[kt].ToString( ).Contains( "DBCU" ) )
                             {
                                 this.ArListCalcSheet.Add( pdocument.AllDocFiles[kt].ToString( ) );
+                            }
+                            if ( pdocument.AllDocFiles[kt].ToString( ).Contains( "DBFU" ) )
+                            {
+                                this.ArListSizingCalcs.Add( pdocument.AllDocFiles[kt].ToString( ) );
                             }
                             if ( pdocument.AllDocFiles[kt].ToString( ).Contains( "DBSU" ) )
                             {

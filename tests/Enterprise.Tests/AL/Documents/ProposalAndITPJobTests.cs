@@ -156,12 +156,12 @@ namespace Enterprise.Tests.AL.Documents
             string pdf = Directory.GetFiles(Path.Combine(folder, "Flotite", "PdfTemp"), "*.pdf").Single();
             PdfDocument proposalPdf = PdfReader.Open(pdf, PdfDocumentOpenMode.Import);
             // The cover page (terms, validity, currency and the tag-wise comments; two pages, as
-            // the template has two sections), then each ticked line item's spec sheet and
-            // calculation sheet under its tag.
+            // the template has two sections), then each ticked line item's spec sheet, sizing
+            // calcs (its flow curve) and calculation sheet under its tag.
             Assert.Equal(new[] { "Cover Page", "Line Item", "Line Item" }, proposalPdf.Outlines.Select(o => o.Title).ToArray());
-            Assert.Equal(new[] { "FV-301", "Valve Specsheet", "CalculationSheet" }, proposalPdf.Outlines[1].Outlines.Select(o => o.Title).ToArray());
-            Assert.Equal(new[] { "FV-302", "Valve Specsheet", "CalculationSheet" }, proposalPdf.Outlines[2].Outlines.Select(o => o.Title).ToArray());
-            Assert.Equal(6, proposalPdf.PageCount);
+            Assert.Equal(new[] { "FV-301", "Valve Specsheet", "Valve Detailed Sizing Calcs", "CalculationSheet" }, proposalPdf.Outlines[1].Outlines.Select(o => o.Title).ToArray());
+            Assert.Equal(new[] { "FV-302", "Valve Specsheet", "Valve Detailed Sizing Calcs", "CalculationSheet" }, proposalPdf.Outlines[2].Outlines.Select(o => o.Title).ToArray());
+            Assert.Equal(14, proposalPdf.PageCount);
         }
 
         [Fact]
