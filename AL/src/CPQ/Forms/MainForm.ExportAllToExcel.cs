@@ -254,8 +254,9 @@ namespace AL.CPQ.Forms
         }
 
         /// <summary>
-        /// One Excel instance is created and cached in xlCommonApp for later exports, and the
-        /// method returns that field.
+        /// An Excel instance is created when xlCommonApp holds none and cached there; an export
+        /// clears the field once it has quit or released that instance. The method returns the
+        /// field.
         /// </summary>
         private Microsoft.Office.Interop.Excel.Application CheckIfExcelPresent()
         {
@@ -399,8 +400,10 @@ namespace AL.CPQ.Forms
                     try
                     {
                         xlWorkBook.Save();
-                        // Quit closes this Excel instance once the file is saved.
+                        // Quit closes this Excel instance once the file is saved, so the field
+                        // is cleared and the next export starts a new one.
                         xlCommonApp.Quit();
+                        this.xlCommonApp = null;
 
                         rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                         RadMessageBox.Show("File exported successfully.", "Export to Excel", MessageBoxButtons.OK, RadMessageIcon.Info);
@@ -427,6 +430,7 @@ namespace AL.CPQ.Forms
                 if (Marshal.IsComObject(xlWorkSheetFirst)) Marshal.ReleaseComObject(xlWorkSheetFirst);
                 if (Marshal.IsComObject(xlWorkSheetSecond)) Marshal.ReleaseComObject(xlWorkSheetSecond);
                 if (Marshal.IsComObject(xlCommonApp)) Marshal.ReleaseComObject(xlCommonApp);
+                this.xlCommonApp = null;
                 if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook);
                 throw new Exception("ExportToExcel: \n" + ex.Message);
             }
