@@ -318,7 +318,8 @@ namespace AL.CPQ.Forms
                 tblRange.set_Value(Type.Missing, lUnitOutput);
                 tblRange.Font.Bold = true;
                 // For 3 rows and 5 columns, the block below fills A2:E4 in one call, under the
-                // bold header row.
+                // bold header row. A table without rows writes nothing there, as its range would
+                // reach back to the header row.
                 int r = dtFirst.Rows.Count;
 
                 object[,] arr = new object[r, dtFirst.Columns.Count];
@@ -330,7 +331,8 @@ namespace AL.CPQ.Forms
                         arr[i, j] = dtFirst.Rows[i][j];
                     }
                 }
-                xlWorkSheetFirst.get_Range((Excel.Range)xlWorkSheetFirst.Cells[2, 1], (Excel.Range)xlWorkSheetFirst.Cells[r + 1, dtFirst.Columns.Count]).set_Value(Type.Missing, arr);
+                if (r > 0)
+                    xlWorkSheetFirst.get_Range((Excel.Range)xlWorkSheetFirst.Cells[2, 1], (Excel.Range)xlWorkSheetFirst.Cells[r + 1, dtFirst.Columns.Count]).set_Value(Type.Missing, arr);
                 if (ExcelFilePath != null && ExcelFilePath != "")
                 {
                     try
@@ -393,7 +395,8 @@ namespace AL.CPQ.Forms
                         arrSecond[i, j] = dtSecond.Rows[i][j];
                     }
                 }
-                xlWorkSheetSecond.get_Range((Excel.Range)xlWorkSheetSecond.Cells[2, 1], (Excel.Range)xlWorkSheetSecond.Cells[rSecond + 1, dtSecond.Columns.Count]).set_Value(Type.Missing, arrSecond);
+                if (rSecond > 0)
+                    xlWorkSheetSecond.get_Range((Excel.Range)xlWorkSheetSecond.Cells[2, 1], (Excel.Range)xlWorkSheetSecond.Cells[rSecond + 1, dtSecond.Columns.Count]).set_Value(Type.Missing, arrSecond);
 
                 if (ExcelFilePath != null && ExcelFilePath != "")
                 {
