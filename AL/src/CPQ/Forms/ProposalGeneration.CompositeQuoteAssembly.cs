@@ -961,16 +961,19 @@ namespace AL.CPQ.Forms
                     // item makes with the calculation sheet) to sizing calcs, DBSU to drawings. A
                     // path with more than one marker lands in more than one list, and null
                     // entries are skipped.
+                    this.ArListSpecSheet.Clear( );
+                    this.ArListCalcSheet.Clear( );
+                    this.ArListSizingCalcs.Clear( );
+                    this.ArListDrawings.Clear( );
                     for ( int kt = 0; kt < pdocument.AllDocFiles.Length; kt++ )
                     {
                         if ( pdocument.AllDocFiles[kt] != null )
                         {
                             if ( pdocument.AllDocFiles[kt].ToString( ).Contains( "DBDU" ) )
                             {
-                                // The lists are only appended to here, never cleared, so every
-                                // call to PrintReport adds more entries. Since the merge reads
-                                // each list by item position, the n-th entry must still belong to
-                                // the n-th ticked item.
+                                // The lists are emptied above, so they hold only this call's
+                                // files. Since the merge reads each list by item position, the
+                                // n-th entry must belong to the n-th ticked item.
                                 this.ArListSpecSheet.Add( pdocument.AllDocFiles[kt].ToString( ) );
                             }
                             if ( pdocument.AllDocFiles[kt].ToString( ).Contains( "DBCU" ) )

@@ -140,6 +140,9 @@ namespace Enterprise.Tests.AL.Documents
                             technical[node].Checked = true;
                         }
                         ProgramSession.Click(proposal, "btnGenerateQuote_Click");
+                        // Generated a second time in the same window, as a user may: the second
+                        // proposal holds each line item once, as the first does.
+                        ProgramSession.Click(proposal, "btnGenerateQuote_Click");
                         ProgramSession.Click(proposal, "btncancel_Click");
                     });
                     ProgramSession.Invoke(CommonAL.MainForm, "radButtonElement9_Click");
