@@ -3463,8 +3463,7 @@ namespace BL.CPQ
                             // A "val" column is added only when the group key changes from the
                             // previous row. Rows of one group must therefore arrive together. If a
                             // group key turns up again after another group, Columns.Add throws on
-                            // the duplicate name, and the outer catch returns the table without
-                            // the data row.
+                            // the duplicate name, and the outer catch passes the error on.
                             if (csType != list[0])
                             {
                                 dtSpec.Columns.Add("val" + list[0]);
@@ -3729,7 +3728,7 @@ namespace BL.CPQ
                                 else if (Attrnm == 18332)
                                 {
                                     // This also uses list[1], so a LineItemNum with no '.' throws
-                                    // here and the method returns through the catch.
+                                    // here and the catch passes the error on.
                                     if (csType != list[1])
                                     {
                                         // The four test values are joined with " / ", in the order
@@ -3998,18 +3997,16 @@ namespace BL.CPQ
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
                 // Disposing a DataTable does not remove its rows or columns, so the returned table
-                // still holds the data. The same object is returned on both the normal path and
-                // the exception path.
+                // still holds the data.
                 dtSpec.Dispose();
             }
             {
-                // This is reached only after an exception. The caller then gets whatever was built
-                // up to the failure: possibly the columns with no data row, since dr1 is added
-                // only near the end.
+                // Not reached: the try block returns the table, and an exception is passed on.
                 return dtSpec;
             }
         }
