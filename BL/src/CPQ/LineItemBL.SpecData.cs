@@ -3296,10 +3296,9 @@ namespace BL.CPQ
                         // TO GET SEAT MATERIAL
                         if (Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.StSeatMaterial] != null)
                         {
-                            // The seat cell joins two spec values with "/". The second value is
-                            // read without a null check, so this line needs both attributes to
-                            // exist.
-                            dr1["SeatMaterial"] = Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.StSeatMaterial].ValueStr + "/" + Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.FlangeFace].ValueStr;
+                            // The seat cell joins two spec values with "/". Without the second,
+                            // only the seat material is shown.
+                            dr1["SeatMaterial"] = Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.StSeatMaterial].ValueStr + (Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.FlangeFace] != null ? "/" + Components[iValveID].SpecSet[(CommonShared.Attributes)CommonShared.Attributes.FlangeFace].ValueStr : string.Empty);
                         }
                         else
                         {

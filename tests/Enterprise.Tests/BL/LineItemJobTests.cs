@@ -226,5 +226,40 @@ namespace Enterprise.Tests.BL
                 CommonBL.ClearCache();
             }
         }
+
+        [Fact]
+        public void SpecDataShowsTheSeatMaterialOfAValveWithoutFlangeFacing()
+        {
+            // The valve given a seat material, stainless steel by default, and no flange facing.
+            string[] catalogue =
+            {
+                "INSERT INTO Attributes (AttributeID, AttributeTypeID, AffectsDrawing, ConvertDecimalSeperator, IgnoreFromRule, CostingPartID, SparePartID) VALUES (@Attr, 5, 0, 0, 0, 0, 0)",
+                "INSERT INTO AttributeValues (AttributeID, ValueID, DescriptionStringID, PrintDescriptionStringID, DrawingShortDescriptionStringId, ScrSeq) VALUES (@Attr, @Value, @Value, @Value, @Value, 1)",
+                "INSERT INTO ProductDtl (ProductID, AttributeID, ScrSeq, IsUIAttribute, IsNonEditable, Drawing, Pricing, AllowOther, AllowNA, AffectsValveSizing, AffectsActuatorSizing, IsAttrShowOnlyValidValues, IsGroupMaster, GroupNameID, AttributeColor, MaterialpopulationonDrawingAttId) VALUES (@Valve, @Attr, 30, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 0, 0)",
+                "INSERT INTO Validity (ProductID, AttributeID, ValueID, ScrSeq, ImageSource, EffectFrom, EffectTo, Location1, Location2, Location3, Location4, Location5, Location6) VALUES (@Valve, @Attr, @Value, 1, '', '2000-01-01', '2099-12-31', 1, 1, 1, 1, 1, 1)",
+                "INSERT INTO Template (TempID, ProdID, AttrID, ValueID) VALUES (1, @Valve, @Attr, @Value)",
+            };
+            try
+            {
+                foreach (string sql in catalogue)
+                {
+                    SQLFunctions.ExecuteNonQuery(sql, CommonShared.ConnectionType.Master, new SqlParameter("@Attr", (int)CommonShared.Attributes.StSeatMaterial),
+                        new SqlParameter("@Value", StainlessSteel), new SqlParameter("@Valve", GlobeValve));
+                }
+                CommonBL.ClearCache();
+                LineItemBL item = NewValveLineItem();
+
+                Assert.Equal("Stainless Steel CF8M", item.GetSpecData().Rows[0]["SeatMaterial"]);
+            }
+            finally
+            {
+                foreach (string table in new[] { "Attributes", "AttributeValues", "ProductDtl", "Validity" })
+                {
+                    SQLFunctions.ExecuteNonQuery("DELETE FROM " + table + " WHERE AttributeID = @Attr", CommonShared.ConnectionType.Master, new SqlParameter("@Attr", (int)CommonShared.Attributes.StSeatMaterial));
+                }
+                SQLFunctions.ExecuteNonQuery("DELETE FROM Template WHERE AttrID = @Attr", CommonShared.ConnectionType.Master, new SqlParameter("@Attr", (int)CommonShared.Attributes.StSeatMaterial));
+                CommonBL.ClearCache();
+            }
+        }
     }
 }
