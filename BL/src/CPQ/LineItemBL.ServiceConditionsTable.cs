@@ -738,8 +738,7 @@ namespace BL.CPQ
                 }
 
                 // The single row is added only after the unit columns are filled. An exception
-                // before this point skips the add and returns the table with its columns and no
-                // row.
+                // before this point skips the add and is passed on to the caller.
                 dtExport.Rows.Add(dtrow1);
 
                 #endregion
@@ -748,11 +747,13 @@ namespace BL.CPQ
                 return dtExport;
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
             finally
             {
-                // Dispose runs on both the normal and the exception path, and the same table
-                // object is still returned to the caller.
+                // Dispose runs on both the normal and the exception path; on the normal path the
+                // same table object is still returned to the caller.
                 dtExport.Dispose();
             }
             return dtExport;
