@@ -811,6 +811,9 @@ namespace BL.CPQ
                 // Must run before the child loop, because the child rows take
                 // BaseDL.LastKeyGenerated from this insert.
                 BaseDL.ImportData(dsImport.Tables[BaseDL.PrimaryTable], IsForITPRevision);
+                // The key is kept with itpGuid, so a later revision import writes its header
+                // under the same plan.
+                itpId = BaseDL.LastKeyGenerated;
  
             // Tables 0 and 1 are not matched here. Only tables from index 2 on are paired with a
             // relation whose PrimaryTable has the same name.
