@@ -59,6 +59,9 @@ namespace Enterprise.Tests.Outside
             // The save is confirmed, and the file is a workbook that ClosedXML reads.
             string file = Path.Combine(_folder, "Project Manager.xlsx");
             Assert.Equal(new[] { "File exported successfully." }, run.ExportMessages);
+            // The menu's closing is handled once again after the export, so the next pick runs one
+            // export.
+            Assert.Equal(1, run.ExportAllHandlers);
             Assert.True(File.Exists(file), "no workbook was written: " + string.Join(" | ", run.ExportMessages));
             using (XLWorkbook book = new XLWorkbook(file))
             {
@@ -191,6 +194,7 @@ namespace Enterprise.Tests.Outside
         public string[] ProjectColumns;
         public string[] LineItemColumns;
         public string[] ExportMessages;
+        public int ExportAllHandlers;
         public string UnwritablePath;
         public string UnwritableError;
         public string EmptyError;
@@ -271,6 +275,7 @@ namespace Enterprise.Tests.Outside
                 typeof(RadDropDownMenu).GetProperty("ClickedItem").SetValue(exportAll.DropDownMenu, Field<RadMenuItem>(mainForm, "radMenuItemProjectManager"));
                 run.ExportMessages = OnProgramThread(() => Method(mainForm, "rbtnExportAll_DropDownClosing")
                     .Invoke(mainForm, new object[] { exportAll, new RadPopupClosingEventArgs(RadPopupCloseReason.Mouse) }));
+                run.ExportAllHandlers = ((Delegate)typeof(RadDropDownButtonElement).GetField("DropDownClosing", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(exportAll)).GetInvocationList().Length;
 
                 // The same lists to a folder that does not exist, and an empty list.
                 run.UnwritablePath = Path.Combine(folder, "missing", "Project Manager.xlsx");

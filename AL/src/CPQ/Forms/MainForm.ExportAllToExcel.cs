@@ -136,7 +136,9 @@ namespace AL.CPQ.Forms
 
         /// <summary>
         /// The handler detaches itself on entry and attaches again before returning, and the
-        /// helpers it calls do the same. Removing a handler that is not attached does nothing.
+        /// helpers it calls do the same. Each attach first removes the handler, so it stays
+        /// attached once and a pick runs one export; removing a handler that is not attached
+        /// does nothing.
         /// </summary>
         private void rbtnExportAll_DropDownClosing(object sender, Telerik.WinControls.UI.RadPopupClosingEventArgs args)
         {
@@ -171,6 +173,7 @@ namespace AL.CPQ.Forms
                             }
                             rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                             GetFileNameToExport(dataTableLineItems, dataTableLineItemsComponents, "Project Manager", "LineItem's", ((Telerik.WinControls.UI.RadDropDownButtonElement)sender).DropDownMenu.ClickedItem.Text.ToString().Trim());
+                            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                         }
 
@@ -209,6 +212,7 @@ namespace AL.CPQ.Forms
                             }
                             rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                             GetFileNameToExport(dataTableLineItemsCust, dataTableLineItemsCustContact, "Customer", "CustomerContact", ((Telerik.WinControls.UI.RadDropDownButtonElement)sender).DropDownMenu.ClickedItem.Text.ToString().Trim());
+                            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
                         }
                     }
@@ -223,6 +227,7 @@ namespace AL.CPQ.Forms
                     }
                 }
             }
+            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
         }
 
@@ -250,6 +255,7 @@ namespace AL.CPQ.Forms
             {
                 case 1: ExportToExcel(dtFirst, dtSecond, lsFile, fisrtSheetName, secondSheetName, xlCommonApp); break;
             }
+            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
         }
 
@@ -272,6 +278,7 @@ namespace AL.CPQ.Forms
             {
                 RadMessageBox.Show("Excel Application is not present in your machine !!!", CommonShared.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, RadMessageIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
+            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
             return xlCommonApp;
         }
@@ -445,6 +452,7 @@ namespace AL.CPQ.Forms
                 if (Marshal.IsComObject(xlWorkSheetSecond)) Marshal.ReleaseComObject(xlWorkSheetSecond);
                 if (Marshal.IsComObject(xlWorkBook)) Marshal.ReleaseComObject(xlWorkBook);
             }
+            rbtnExportAll.DropDownClosing -= new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
             rbtnExportAll.DropDownClosing += new Telerik.WinControls.UI.RadPopupClosingEventHandler(rbtnExportAll_DropDownClosing);
         }
 
