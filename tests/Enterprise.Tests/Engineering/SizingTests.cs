@@ -164,24 +164,32 @@ namespace Enterprise.Tests.Engineering
             Assert.InRange(cv, expected * 0.999, expected * 1.001);
         }
 
-        [Fact]
-        public void TwoPhaseCvFollowsTheMixedSpecificVolumeEquation()
+        /// <summary>
+        /// Cv of 9000 lb/h of liquid (Gf 1) and 1000 lb/h of gas (Gg 1) at 100 psia and 100 F,
+        /// Pv 1 psia, xT 0.75, by the given two-phase method; Pc in the input's unit, bar a.
+        /// </summary>
+        private static double TwoPhaseCv(clsGlobalVariables.TwoPhaseCalculationMethod method, double p2, double pc)
         {
             sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
-            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.Custom;
+            input.twoPhaseCalculationMethod = (int)method;
             input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
             input.temperatureUnit = UnitConversion.UOM_DEGF;
             sizingParameters p = new sizingParameters
             {
                 W = 9000, WUnit = UnitConversion.UOM_LBPHR,
                 Q = 1000, QUnit = UnitConversion.UOM_LBPHR,
-                P1 = 100, P2 = 80, T1 = 100, Pv = 1, Pc = 3200,
+                P1 = 100, P2 = p2, T1 = 100, Pv = 1, Pc = pc,
                 Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
                 ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
                 InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
             };
+            return Size(ref input, ref p);
+        }
 
-            double cv = Size(ref input, ref p);
+        [Fact]
+        public void TwoPhaseCvFollowsTheMixedSpecificVolumeEquation()
+        {
+            double cv = TwoPhaseCv(clsGlobalVariables.TwoPhaseCalculationMethod.Custom, 80, 3200);
 
             // C = (W + Q) / 63.3 * sqrt((fg vg / Y^2 + fl vl) / dP), vg = T / (2.7 P1 Gg) ft3/lb,
             // vl = 1 / (62.4 Gf) ft3/lb, Y = 1 - x / (3 Fk xT), all in lb/h, psia and R.
@@ -194,21 +202,7 @@ namespace Enterprise.Tests.Engineering
         [Fact]
         public void ChokedTwoPhaseIsSizedOnTheDropAtFkXt()
         {
-            sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
-            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.Custom;
-            input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
-            input.temperatureUnit = UnitConversion.UOM_DEGF;
-            sizingParameters p = new sizingParameters
-            {
-                W = 9000, WUnit = UnitConversion.UOM_LBPHR,
-                Q = 1000, QUnit = UnitConversion.UOM_LBPHR,
-                P1 = 100, P2 = 10, T1 = 100, Pv = 1, Pc = 3200,
-                Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
-                ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
-                InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
-            };
-
-            double cv = Size(ref input, ref p);
+            double cv = TwoPhaseCv(clsGlobalVariables.TwoPhaseCalculationMethod.Custom, 10, 3200);
 
             // x = 0.9 is past Fk xT = 0.75: sized with Y = 2/3 and the drop Fk xT P1 = 75 psi.
             double vg = (100 + 459.67) / (2.7 * 100), vl = 1 / 62.4;
@@ -219,21 +213,7 @@ namespace Enterprise.Tests.Engineering
         [Fact]
         public void ManualTwoPhaseTakesTheCriticalPressureInItsOwnUnit()
         {
-            sizingDataFromUserInput input = Input((int)clsGlobalVariables.FluidState.TwoPhase);
-            input.twoPhaseCalculationMethod = (int)clsGlobalVariables.TwoPhaseCalculationMethod.FlowControlManual;
-            input.pressureUnit = input.vaporPressureUnit = UnitConversion.UOM_PSIA;
-            input.temperatureUnit = UnitConversion.UOM_DEGF;
-            sizingParameters p = new sizingParameters
-            {
-                W = 9000, WUnit = UnitConversion.UOM_LBPHR,
-                Q = 1000, QUnit = UnitConversion.UOM_LBPHR,
-                P1 = 100, P2 = 80, T1 = 100, Pv = 1, Pc = 220.64,
-                Gf = 1.0, Gg = 1.0, k = 1.4, Z = 1, Xt = 0.75,
-                ValveInletDia_InStandardUnit = 100, ValveOutletDia_InStandardUnit = 100,
-                InletPipeDia_InStandardUnit = 100, OutletPipeDia_InStandardUnit = 100
-            };
-
-            double cv = Size(ref input, ref p);
+            double cv = TwoPhaseCv(clsGlobalVariables.TwoPhaseCalculationMethod.FlowControlManual, 80, 220.64);
 
             // Pc is 220.64 bar a, 3200 psia: the liquid takes root(Pv / Pc) (P1 - 0.96 Pv) = 1.75 psi,
             // the gas the whole 20 psi with Y = 1 - x / (3 Fk xT).
