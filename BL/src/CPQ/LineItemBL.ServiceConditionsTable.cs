@@ -756,7 +756,6 @@ namespace BL.CPQ
                 // same table object is still returned to the caller.
                 dtExport.Dispose();
             }
-            return dtExport;
         }
     }
 }

@@ -4004,10 +4004,6 @@ namespace BL.CPQ
                 // still holds the data.
                 dtSpec.Dispose();
             }
-            {
-                // Not reached: the try block returns the table, and an exception is passed on.
-                return dtSpec;
-            }
         }
         #endregion-----------------------
 
